@@ -1,0 +1,102 @@
+using System;
+
+namespace ConfigurationSettings
+{
+    public class Configuration
+    {
+        /// <summary>
+        /// None is the first member and so the default value of an unassigned field of this type.
+        /// </summary>
+        public enum eVendorManagementSystem
+        {
+            None,
+            Perfection,
+        } 
+
+
+        public enum eProgramConfiguration
+        {
+            SupplyLogic,
+            MixLogic,
+            MixLogicSupplyLogic,
+        }
+
+        public enum eProgramSubConfiguration
+        {
+            Normal,
+            PurchaseOrders,
+            PurchaseOrderManagement,
+        }
+
+        public enum eBrandConfiguration
+        {
+            NotSpecified,
+            SingleSource,
+            AlmeFen_SC,
+            AlmeFen_Selberix,
+            AlmeFen_Selberix_Inv,
+            IxveTec,
+            SybeRio,
+            SelreVex,
+            ColorWheel,
+            EVVATIX,
+            ObtaViaInventory,
+            BravoLor,
+            JalroZa,
+        }
+
+        public enum eSubBrandConfiguration
+        {
+            NotSpecified,
+            SW_MellaTec,
+            SW_Ralsatra,
+            SW_U9K,
+            SW_MelleZa,
+            SW_Ixvetec,
+            SW_BriroDor,
+            SW_JalneTia,
+            SW_RendaNixGP,
+            SW_RendaNixGP_MLSL,
+            SW_Sellalor,
+        }
+
+        public enum eUserLoginType
+        {
+            FullRights,
+            RestrictedRights,
+        }
+
+
+        /// <summary>
+        /// The year is taken once, when the class is first touched, so a session running past New
+        /// Year keeps the old year until the title is set again.
+        /// </summary>
+        private static string m_DefaultWindowTitle = string.Format("SelreVex - Copyright © {0}", DateTime.Now.Year.ToString());
+        public static string DefaultWindowTitle { get { return m_DefaultWindowTitle; } set { m_DefaultWindowTitle = value; } }
+
+        public static eUserLoginType UserLoginType = eUserLoginType.FullRights;
+
+        /// <summary>
+        /// Defaults to the combined configuration; callers narrow it at startup by assigning
+        /// another member.
+        /// </summary>
+        public static eProgramConfiguration ProgramConfiguration = eProgramConfiguration.MixLogicSupplyLogic;
+        public static eProgramSubConfiguration ProgramSubConfiguration = eProgramSubConfiguration.Normal;
+        public static eVendorManagementSystem VendorManagementSystem = eVendorManagementSystem.None;
+        /// <summary>
+        /// NotSpecified is the starting value, so code reading this before a brand is chosen sees
+        /// no brand.
+        /// </summary>
+        public static eBrandConfiguration BrandConfiguration = eBrandConfiguration.NotSpecified;
+        public static eSubBrandConfiguration SubBrandConfiguration = eSubBrandConfiguration.NotSpecified;
+
+        /// <summary>
+        /// Defaults to 0.15 grams; decimal keeps small gram amounts exact when compared.
+        /// </summary>
+        public static decimal MinimumMixGrams
+        {
+            get;
+            set;
+        } = 0.15M;
+    }
+}

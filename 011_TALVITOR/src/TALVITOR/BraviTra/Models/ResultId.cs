@@ -1,0 +1,7 @@
+namespace TALVITOR.BraviTra.Models
+{
+    public class ResultId
+    {
+        public string Id { get; set; }
+    }
+}

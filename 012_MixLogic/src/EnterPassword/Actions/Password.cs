@@ -1,0 +1,7 @@
+namespace MixLogic.EnterPassword.Actions
+{
+    class Password
+    {
+        public const int Login = 1;
+    }
+}

@@ -1,0 +1,4 @@
+namespace MVC {
+    // Delegates inside the MVC model.
+    public delegate void UpdateViewStateEventHandler(IView ViewSource, out ulong ViewState);
+}

@@ -1,0 +1,488 @@
+using System;
+using System.Collections.Generic;
+
+using Equin.ApplicationFramework;
+
+using MVC;
+
+namespace MixLogicData
+{
+    public partial class Manager
+    {
+        [Serializable]
+        public partial class vwSearchAllProducts : Model, IvwSearchAllProducts
+        {
+            #region Queries
+            /// <summary>
+            /// Placeholders {0} to {20} follow the column order used by SelectQuery, DeleteQuery,
+            /// InsertQuery and UpdateQuery, so every argument list passed with these queries must
+            /// keep that same order.
+            /// </summary>
+            internal const string IdsQuery =
+                "\r\nSELECT\r\n" +
+                "\r\n" +
+                "FROM\r\n" +
+                "[vwSearchAllProducts]\r\n" +
+                "WHERE\r\n" +
+                "({0} is null OR [PaintSystemNumber] = {0})\r\n" +
+                " AND ({1} is null OR [PaintSystemShortDescription] = {1})\r\n" +
+                " AND ({2} is null OR [PaintSystemDescription] = {2})\r\n" +
+                " AND ({3} is null OR [ProductCategoryNumber] = {3})\r\n" +
+                " AND ({4} is null OR [ProductCategoryDescription] = {4})\r\n" +
+                " AND ({5} is null OR [ProductNumber] = {5})\r\n" +
+                " AND ({6} is null OR [ProductDescription] = {6})\r\n" +
+                " AND ({7} is null OR [ProductShortDescription] = {7})\r\n" +
+                " AND ({8} is null OR [Density] = {8})\r\n" +
+                " AND ({9} is null OR [VOCDry] = {9})\r\n" +
+                " AND ({10} is null OR [VOCDryME] = {10})\r\n" +
+                " AND ({11} is null OR [VOCTotal] = {11})\r\n" +
+                " AND ({12} is null OR [VOCTotalME] = {12})\r\n" +
+                " AND ({13} is null OR [WeightPercentWater] = {13})\r\n" +
+                " AND ({14} is null OR [WeightPercentSolidMaterial] = {14})\r\n" +
+                " AND ({15} is null OR [WeightPercentSolvent] = {15})\r\n" +
+                " AND ({16} is null OR [ContainsAluminum] = {16})\r\n" +
+                " AND ({17} is null OR [WeightPercentAcetone] = {17})\r\n" +
+                " AND ({18} is null OR [WeightPercentPctbf] = {18})\r\n" +
+                " AND ({19} is null OR [WeightPercentTba] = {19})\r\n" +
+                " AND ({20} is null OR [WeightPercentMa] = {20})\r\n";
+
+            /// <summary>
+            /// When argument n is null, clause n is true for every row, so that column does not
+            /// narrow the delete. With all 21 arguments null, every row in the view matches.
+            /// </summary>
+            internal const string DeleteQuery =
+                "\r\nDELETE FROM [vwSearchAllProducts] WHERE\r\n" +
+                "({0} is null OR [PaintSystemNumber] = {0})\r\n" +
+                " AND ({1} is null OR [PaintSystemShortDescription] = {1})\r\n" +
+                " AND ({2} is null OR [PaintSystemDescription] = {2})\r\n" +
+                " AND ({3} is null OR [ProductCategoryNumber] = {3})\r\n" +
+                " AND ({4} is null OR [ProductCategoryDescription] = {4})\r\n" +
+                " AND ({5} is null OR [ProductNumber] = {5})\r\n" +
+                " AND ({6} is null OR [ProductDescription] = {6})\r\n" +
+                " AND ({7} is null OR [ProductShortDescription] = {7})\r\n" +
+                " AND ({8} is null OR [Density] = {8})\r\n" +
+                " AND ({9} is null OR [VOCDry] = {9})\r\n" +
+                " AND ({10} is null OR [VOCDryME] = {10})\r\n" +
+                " AND ({11} is null OR [VOCTotal] = {11})\r\n" +
+                " AND ({12} is null OR [VOCTotalME] = {12})\r\n" +
+                " AND ({13} is null OR [WeightPercentWater] = {13})\r\n" +
+                " AND ({14} is null OR [WeightPercentSolidMaterial] = {14})\r\n" +
+                " AND ({15} is null OR [WeightPercentSolvent] = {15})\r\n" +
+                " AND ({16} is null OR [ContainsAluminum] = {16})\r\n" +
+                " AND ({17} is null OR [WeightPercentAcetone] = {17})\r\n" +
+                " AND ({18} is null OR [WeightPercentPctbf] = {18})\r\n" +
+                " AND ({19} is null OR [WeightPercentTba] = {19})\r\n" +
+                " AND ({20} is null OR [WeightPercentMa] = {20})\r\n";
+
+            /// <summary>
+            /// The VALUES placeholders are positional and map one-to-one onto the column list
+            /// above. Reordering either list without the other writes values into the wrong
+            /// columns.
+            /// </summary>
+            internal const string InsertQuery =
+                "\r\nINSERT INTO vwSearchAllProducts\r\n" +
+                "([PaintSystemNumber]\r\n" +
+                ",[PaintSystemShortDescription]\r\n" +
+                ",[PaintSystemDescription]\r\n" +
+                ",[ProductCategoryNumber]\r\n" +
+                ",[ProductCategoryDescription]\r\n" +
+                ",[ProductNumber]\r\n" +
+                ",[ProductDescription]\r\n" +
+                ",[ProductShortDescription]\r\n" +
+                ",[Density]\r\n" +
+                ",[VOCDry]\r\n" +
+                ",[VOCDryME]\r\n" +
+                ",[VOCTotal]\r\n" +
+                ",[VOCTotalME]\r\n" +
+                ",[WeightPercentWater]\r\n" +
+                ",[WeightPercentSolidMaterial]\r\n" +
+                ",[WeightPercentSolvent]\r\n" +
+                ",[ContainsAluminum]\r\n" +
+                ",[WeightPercentAcetone]\r\n" +
+                ",[WeightPercentPctbf]\r\n" +
+                ",[WeightPercentTba]\r\n" +
+                ",[WeightPercentMa])\r\n" +
+                "VALUES\r\n" +
+                "(\r\n" +
+                "{0}\r\n" +
+                ",{1}\r\n" +
+                ",{2}\r\n" +
+                ",{3}\r\n" +
+                ",{4}\r\n" +
+                ",{5}\r\n" +
+                ",{6}\r\n" +
+                ",{7}\r\n" +
+                ",{8}\r\n" +
+                ",{9}\r\n" +
+                ",{10}\r\n" +
+                ",{11}\r\n" +
+                ",{12}\r\n" +
+                ",{13}\r\n" +
+                ",{14}\r\n" +
+                ",{15}\r\n" +
+                ",{16}\r\n" +
+                ",{17}\r\n" +
+                ",{18}\r\n" +
+                ",{19}\r\n" +
+                ",{20}\r\n" +
+                ")\r\n" +
+                "\r\n";
+
+            /// <summary>
+            /// The SET list uses the same 0 to 20 numbering as the other queries, so one argument
+            /// array serves Select, Delete, Insert and Update alike.
+            /// </summary>
+            internal const string UpdateQuery =
+                "\r\nUPDATE [vwSearchAllProducts] SET\r\n" +
+                "[PaintSystemNumber] = {0}\r\n" +
+                ",[PaintSystemShortDescription] = {1}\r\n" +
+                ",[PaintSystemDescription] = {2}\r\n" +
+                ",[ProductCategoryNumber] = {3}\r\n" +
+                ",[ProductCategoryDescription] = {4}\r\n" +
+                ",[ProductNumber] = {5}\r\n" +
+                ",[ProductDescription] = {6}\r\n" +
+                ",[ProductShortDescription] = {7}\r\n" +
+                ",[Density] = {8}\r\n" +
+                ",[VOCDry] = {9}\r\n" +
+                ",[VOCDryME] = {10}\r\n" +
+                ",[VOCTotal] = {11}\r\n" +
+                ",[VOCTotalME] = {12}\r\n" +
+                ",[WeightPercentWater] = {13}\r\n" +
+                ",[WeightPercentSolidMaterial] = {14}\r\n" +
+                ",[WeightPercentSolvent] = {15}\r\n" +
+                ",[ContainsAluminum] = {16}\r\n" +
+                ",[WeightPercentAcetone] = {17}\r\n" +
+                ",[WeightPercentPctbf] = {18}\r\n" +
+                ",[WeightPercentTba] = {19}\r\n" +
+                ",[WeightPercentMa] = {20}\r\n" +
+                "WHERE\r\n" +
+                "\r\n";
+
+            /// <summary>
+            /// Each "{n} is null OR" clause makes a null filter argument match every row. For
+            /// example, passing only {5} narrows the result to a single ProductNumber, and all
+            /// other columns stay unfiltered. The 21 selected columns come back in this order, and
+            /// row readers index into them by position.
+            /// </summary>
+            internal const string SelectQuery =
+                "\r\nSELECT\r\n" +
+                "[PaintSystemNumber]\r\n" +
+                ",[PaintSystemShortDescription]\r\n" +
+                ",[PaintSystemDescription]\r\n" +
+                ",[ProductCategoryNumber]\r\n" +
+                ",[ProductCategoryDescription]\r\n" +
+                ",[ProductNumber]\r\n" +
+                ",[ProductDescription]\r\n" +
+                ",[ProductShortDescription]\r\n" +
+                ",[Density]\r\n" +
+                ",[VOCDry]\r\n" +
+                ",[VOCDryME]\r\n" +
+                ",[VOCTotal]\r\n" +
+                ",[VOCTotalME]\r\n" +
+                ",[WeightPercentWater]\r\n" +
+                ",[WeightPercentSolidMaterial]\r\n" +
+                ",[WeightPercentSolvent]\r\n" +
+                ",[ContainsAluminum]\r\n" +
+                ",[WeightPercentAcetone]\r\n" +
+                ",[WeightPercentPctbf]\r\n" +
+                ",[WeightPercentTba]\r\n" +
+                ",[WeightPercentMa]\r\n" +
+                "FROM\r\n" +
+                "[vwSearchAllProducts]\r\n" +
+                "WHERE\r\n" +
+                "({0} is null OR [PaintSystemNumber] = {0})\r\n" +
+                " AND ({1} is null OR [PaintSystemShortDescription] = {1})\r\n" +
+                " AND ({2} is null OR [PaintSystemDescription] = {2})\r\n" +
+                " AND ({3} is null OR [ProductCategoryNumber] = {3})\r\n" +
+                " AND ({4} is null OR [ProductCategoryDescription] = {4})\r\n" +
+                " AND ({5} is null OR [ProductNumber] = {5})\r\n" +
+                " AND ({6} is null OR [ProductDescription] = {6})\r\n" +
+                " AND ({7} is null OR [ProductShortDescription] = {7})\r\n" +
+                " AND ({8} is null OR [Density] = {8})\r\n" +
+                " AND ({9} is null OR [VOCDry] = {9})\r\n" +
+                " AND ({10} is null OR [VOCDryME] = {10})\r\n" +
+                " AND ({11} is null OR [VOCTotal] = {11})\r\n" +
+                " AND ({12} is null OR [VOCTotalME] = {12})\r\n" +
+                " AND ({13} is null OR [WeightPercentWater] = {13})\r\n" +
+                " AND ({14} is null OR [WeightPercentSolidMaterial] = {14})\r\n" +
+                " AND ({15} is null OR [WeightPercentSolvent] = {15})\r\n" +
+                " AND ({16} is null OR [ContainsAluminum] = {16})\r\n" +
+                " AND ({17} is null OR [WeightPercentAcetone] = {17})\r\n" +
+                " AND ({18} is null OR [WeightPercentPctbf] = {18})\r\n" +
+                " AND ({19} is null OR [WeightPercentTba] = {19})\r\n" +
+                " AND ({20} is null OR [WeightPercentMa] = {20})\r\n";
+            #endregion Queries
+
+            #region Set impl
+            /// <summary>
+            /// The list is created on first access, so callers never see null. The list lives
+            /// inside Property, so it belongs to this instance and is shared by everyone who reads
+            /// Items from it.
+            /// </summary>
+            public List<vwSearchAllProducts> Items
+            {
+                get
+                {
+                    if (Property.Items == null)
+                        Property.Items = new List<vwSearchAllProducts>();
+                    return Property.Items;
+                }
+            }
+            #endregion Set
+
+            #region Equin BindingListView impl
+            /// <summary>
+            /// The view wraps Property.Items, which is the same list Items returns. It is built
+            /// once, on first access. Any later list assigned to Property.Items is not picked up,
+            /// because the view already exists.
+            /// </summary>
+            public BindingListView<vwSearchAllProducts> BindingListItems
+            {
+                get
+                {
+                    // The wrapped list is read straight from the field. If Items has never been
+                    // read, this passes null to the view constructor.
+                    if (Property.BindingListItems == null)
+                        Property.BindingListItems = new BindingListView<vwSearchAllProducts>(Property.Items);
+                    return Property.BindingListItems;
+                }
+            }
+            #endregion Equin BindingListView impl
+
+            #region Get/Set impl
+
+            public string PaintSystemNumber
+            {
+                get
+                {
+                    return Property.PaintSystemNumber;
+                }
+                set
+                {
+                    // NeedsCommit is set only when the value actually differs. PropertyChanged
+                    // still fires on every assignment, including an assignment of the same value.
+                    // String comparison is by value, so null and "" count as different.
+                    if (Property.PaintSystemNumber != value)
+                        NeedsCommit = true;
+                    Property.PaintSystemNumber = value;
+                    OnPropertyChanged("PaintSystemNumber");
+                }
+            }
+            public string PaintSystemShortDescription
+            {
+                get
+                {
+                    return Property.PaintSystemShortDescription;
+                }
+                set
+                {
+                    if (Property.PaintSystemShortDescription != value)
+                        NeedsCommit = true;
+                    Property.PaintSystemShortDescription = value;
+                    OnPropertyChanged("PaintSystemShortDescription");
+                }
+            }
+            public string PaintSystemDescription
+            {
+                get
+                {
+                    return Property.PaintSystemDescription;
+                }
+                set
+                {
+                    if (Property.PaintSystemDescription != value)
+                        NeedsCommit = true;
+                    Property.PaintSystemDescription = value;
+                    OnPropertyChanged("PaintSystemDescription");
+                }
+            }
+            public string ProductCategoryNumber
+            {
+                get
+                {
+                    return Property.ProductCategoryNumber;
+                }
+                set
+                {
+                    if (Property.ProductCategoryNumber != value)
+                        NeedsCommit = true;
+                    Property.ProductCategoryNumber = value;
+                    OnPropertyChanged("ProductCategoryNumber");
+                }
+            }
+            public string ProductCategoryDescription
+            {
+                get
+                {
+                    return Property.ProductCategoryDescription;
+                }
+                set
+                {
+                    if (Property.ProductCategoryDescription != value)
+                        NeedsCommit = true;
+                    Property.ProductCategoryDescription = value;
+                    OnPropertyChanged("ProductCategoryDescription");
+                }
+            }
+            public string ProductNumber
+            {
+                get
+                {
+                    return Property.ProductNumber;
+                }
+                set
+                {
+                    if (Property.ProductNumber != value)
+                        NeedsCommit = true;
+                    Property.ProductNumber = value;
+                    OnPropertyChanged("ProductNumber");
+                }
+            }
+            public string ProductDescription
+            {
+                get
+                {
+                    return Property.ProductDescription;
+                }
+                set
+                {
+                    if (Property.ProductDescription != value)
+                        NeedsCommit = true;
+                    Property.ProductDescription = value;
+                    OnPropertyChanged("ProductDescription");
+                }
+            }
+            public string ProductShortDescription
+            {
+                get
+                {
+                    return Property.ProductShortDescription;
+                }
+                set
+                {
+                    if (Property.ProductShortDescription != value)
+                        NeedsCommit = true;
+                    Property.ProductShortDescription = value;
+                    OnPropertyChanged("ProductShortDescription");
+                }
+            }
+            public decimal? Density
+            {
+                get
+                {
+                    return Property.Density;
+                }
+                set
+                {
+                    // For decimal? values, null equals null, and null differs from any number. So
+                    // setting null over 0 marks the record as needing a commit. A scale difference
+                    // does not: 1.0m and 1.00m compare equal, so assigning one over the other
+                    // leaves NeedsCommit unchanged.
+                    if (Property.Density != value)
+                        NeedsCommit = true;
+                    Property.Density = value;
+                    OnPropertyChanged("Density");
+                }
+            }
+            public decimal? VOCDry
+            {
+                get
+                {
+                    return Property.VOCDry;
+                }
+                set
+                {
+                    if (Property.VOCDry != value)
+                        NeedsCommit = true;
+                    Property.VOCDry = value;
+                    OnPropertyChanged("VOCDry");
+                }
+            }
+            public decimal? VOCDryME
+            {
+                get
+                {
+                    return Property.VOCDryME;
+                }
+                set
+                {
+                    if (Property.VOCDryME != value)
+                        NeedsCommit = true;
+                    Property.VOCDryME = value;
+                    OnPropertyChanged("VOCDryME");
+                }
+            }
+            public decimal? VOCTotal
+            {
+                get
+                {
+                    return Property.VOCTotal;
+                }
+                set
+                {
+                    if (Property.VOCTotal != value)
+                        NeedsCommit = true;
+                    Property.VOCTotal = value;
+                    OnPropertyChanged("VOCTotal");
+                }
+            }
+            public decimal? VOCTotalME
+            {
+                get
+                {
+                    return Property.VOCTotalME;
+                }
+                set
+                {
+                    if (Property.VOCTotalME != value)
+                        NeedsCommit = true;
+                    Property.VOCTotalME = value;
+                    OnPropertyChanged("VOCTotalME");
+                }
+            }
+            public decimal? WeightPercentWater
+            {
+                get
+                {
+                    return Property.WeightPercentWater;
+                }
+                set
+                {
+                    if (Property.WeightPercentWater != value)
+                        NeedsCommit = true;
+                    Property.WeightPercentWater = value;
+                    OnPropertyChanged("WeightPercentWater");
+                }
+            }
+            public decimal? WeightPercentSolidMaterial
+            {
+                get
+                {
+                    return Property.WeightPercentSolidMaterial;
+                }
+                set
+                {
+                    if (Property.WeightPercentSolidMaterial != value)
+                        NeedsCommit = true;
+                    Property.WeightPercentSolidMaterial = value;
+                    OnPropertyChanged("WeightPercentSolidMaterial");
+                }
+            }
+            public decimal? WeightPercentSolvent
+            {
+                get
+                {
+                    return Property.WeightPercentSolvent;
+                }
+                set
+                {
+                    if (Property.WeightPercentSolvent != value)
+                        NeedsCommit = true;
+                    Property.WeightPercentSolvent = value;
+                    OnPropertyChanged("WeightPercentSolvent");
+                }
+            }
+            #endregion Get/Set
+        }
+    }
+}
