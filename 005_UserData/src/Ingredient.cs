@@ -30,7 +30,7 @@ namespace UserData
                 decimal? VOCGramsPerLiterRate = null,
                 decimal? VOCGramsPerLiterRateExempt = null)
             {
-                List<object[]> collection = Select(
+                List<object[]> collection = Manager.Select(
                     SelectQuery,
                     ColumnTypes,
                     new object[] {
@@ -113,7 +113,7 @@ namespace UserData
                 decimal? VOCGramsPerLiterRate = null,
                 decimal? VOCGramsPerLiterRateExempt = null)
             {
-                List<object[]> collection = Select(
+                List<object[]> collection = Manager.Select(
                     query,
                     ColumnTypes,
                     new object[] {
@@ -179,7 +179,7 @@ namespace UserData
             /// </summary>
             public static Ingredient SelectOne(int IngredientId)
             {
-                List<object[]> collection = Select(
+                List<object[]> collection = Manager.Select(
                     SelectQuery,
                     ColumnTypes,
                     new object[] {
@@ -266,7 +266,7 @@ namespace UserData
                 else
                 {
                     // IdsQuery returns a single int column, hence the one-entry type list.
-                    List<object[]> collection = Select(
+                    List<object[]> collection = Manager.Select(
                         IdsQuery,
                         new Type[] {
                             typeof(int)
@@ -295,7 +295,7 @@ namespace UserData
                     }
                 }
                 // The filtered delete runs last, after the mix lines above are gone.
-                return Delete(
+                return Manager.Delete(
                     DeleteQuery,
                     new object[] {
                         IngredientId,
@@ -333,7 +333,7 @@ namespace UserData
                 decimal? VOCGramsPerLiterRate = null,
                 decimal? VOCGramsPerLiterRateExempt = null)
             {
-                return Insert(
+                return Manager.Insert(
                     InsertQuery,
                     new object[] {
                         ProductNumber,
@@ -370,7 +370,7 @@ namespace UserData
                 decimal? VOCGramsPerLiterRate = null,
                 decimal? VOCGramsPerLiterRateExempt = null)
             {
-                return Update(
+                return Manager.Update(
                     UpdateQuery,
                     new object[] {
                         IngredientId,
@@ -395,7 +395,7 @@ namespace UserData
             public static int MarkAsDelete(
                 int? IngredientId)
             {
-                return Update(
+                return Manager.Update(
                     MarkAsDeleteQuery,
                     new object[] {
                         IngredientId

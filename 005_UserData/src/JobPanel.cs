@@ -587,13 +587,7 @@ WHERE
 				public System.Int32 PanelId = default(System.Int32);
 				public System.Int32 PanelOperationId = default(System.Int32);
 			}
-			public class SelectParams
-			{
-				public System.Int32? JobPanelId = null;
-				public System.Int32? JobId = null;
-				public System.Int32? PanelId = null;
-				public System.Int32? PanelOperationId = null;
-			}
+			// SelectParams: repeat of the one in JobPanel.2.cs
 			private static System.Type[] ColumnTypes = new System.Type[]{typeof(System.Int32),typeof(System.Int32),typeof(System.Int32),typeof(System.Int32),};
 			#endregion
 		}

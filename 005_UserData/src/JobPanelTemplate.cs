@@ -102,7 +102,7 @@ public partial class Manager
       int? TemplateId = sp.TemplateId;
       // Rows are first chained through Next and then copied to a list, clearing NeedsCommit so
       // fresh loads are not written back.
-      var Rows = Select(SelectQuery,ColumnTypes
+      var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{JobPanelTemplateId, JobPanelId, TemplateId});
       Manager.JobPanelTemplate First = null;
       Manager.JobPanelTemplate Last = null;
@@ -124,7 +124,7 @@ public partial class Manager
     public static Manager.JobPanelTemplate SelectFirst(int? JobPanelTemplateId = null
       , int? JobPanelId = null
       , int? TemplateId = null)
-    { var Rows = Select(SelectQuery,ColumnTypes
+    { var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{JobPanelTemplateId, JobPanelId, TemplateId});
       Manager.JobPanelTemplate First = null;
       Manager.JobPanelTemplate Last = null;
@@ -147,7 +147,7 @@ public partial class Manager
       ,int? JobPanelTemplateId = null
       , int? JobPanelId = null
       , int? TemplateId = null)
-    { var Rows = Select(query,ColumnTypes
+    { var Rows = Manager.Select(query,ColumnTypes
         ,new object[]{JobPanelTemplateId, JobPanelId, TemplateId});
       Manager.JobPanelTemplate First = null;
       Manager.JobPanelTemplate Last = null;
@@ -165,7 +165,7 @@ public partial class Manager
       return MList;
     }
     public static Manager.JobPanelTemplate SelectOne(int JobPanelTemplateId)
-    { var Rows = Select(SelectQuery,ColumnTypes
+    { var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{JobPanelTemplateId, null, null});
       Manager.JobPanelTemplate First = null;
       Manager.JobPanelTemplate Last = null;
@@ -186,14 +186,14 @@ public partial class Manager
     public static int Delete(int? JobPanelTemplateId = null
       , int? JobPanelId = null
       , int? TemplateId = null)
-    { return Delete(DeleteQuery, new object[]{JobPanelTemplateId, JobPanelId, TemplateId}); }
+    { return Manager.Delete(DeleteQuery, new object[]{JobPanelTemplateId, JobPanelId, TemplateId}); }
     public static int Insert(int? JobPanelId = null
       , int? TemplateId = null)
-    { return Insert(InsertQuery, new object[]{JobPanelId, TemplateId}); }
+    { return Manager.Insert(InsertQuery, new object[]{JobPanelId, TemplateId}); }
     public static int Update(int? JobPanelTemplateId = null
       , int? JobPanelId = null
       , int? TemplateId = null)
-    { return Update(UpdateQuery, new object[]{JobPanelTemplateId, JobPanelId, TemplateId}); }
+    { return Manager.Update(UpdateQuery, new object[]{JobPanelTemplateId, JobPanelId, TemplateId}); }
     public void Commit()
     {
       if(Committing) return;

@@ -61,7 +61,7 @@ public partial class Manager
     public static List<Manager.LabelMessage> Select(SelectParams sp)
     { int? LabelMessageId = sp.LabelMessageId;
       string Message = sp.Message;
-      var Rows = Select(SelectQuery,ColumnTypes
+      var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{LabelMessageId, Message});
       Manager.LabelMessage First = null;
       Manager.LabelMessage Last = null;
@@ -78,7 +78,7 @@ public partial class Manager
     }
     public static Manager.LabelMessage SelectFirst(int? LabelMessageId = null
       , string Message = null)
-    { var Rows = Select(SelectQuery,ColumnTypes
+    { var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{LabelMessageId, Message});
       Manager.LabelMessage First = null;
       Manager.LabelMessage Last = null;
@@ -98,7 +98,7 @@ public partial class Manager
     public static List<Manager.LabelMessage> SelectWithQuery(string query
       ,int? LabelMessageId = null
       , string Message = null)
-    { var Rows = Select(query,ColumnTypes
+    { var Rows = Manager.Select(query,ColumnTypes
         ,new object[]{LabelMessageId, Message});
       Manager.LabelMessage First = null;
       Manager.LabelMessage Last = null;
@@ -116,7 +116,7 @@ public partial class Manager
     /// Returns null when no row has this key.
     /// </summary>
     public static Manager.LabelMessage SelectOne(int LabelMessageId)
-    { var Rows = Select(SelectQuery,ColumnTypes
+    { var Rows = Manager.Select(SelectQuery,ColumnTypes
         ,new object[]{LabelMessageId, null});
       Manager.LabelMessage First = null;
       Manager.LabelMessage Last = null;
@@ -132,12 +132,12 @@ public partial class Manager
     }
     public static int Delete(int? LabelMessageId = null
       , string Message = null)
-    { return Delete(DeleteQuery, new object[]{LabelMessageId, Message}); }
+    { return Manager.Delete(DeleteQuery, new object[]{LabelMessageId, Message}); }
     public static int Insert(string Message = null)
-    { return Insert(InsertQuery, new object[]{Message}); }
+    { return Manager.Insert(InsertQuery, new object[]{Message}); }
     public static int Update(int? LabelMessageId = null
       , string Message = null)
-    { return Update(UpdateQuery, new object[]{LabelMessageId, Message}); }
+    { return Manager.Update(UpdateQuery, new object[]{LabelMessageId, Message}); }
     public void Commit()
     {
       if(Committing) return;

@@ -20,17 +20,7 @@ namespace UserData
                 public List<TemplateProduct> TemplateProducts = null;
             }
 
-            public class SelectParams
-            {
-                public int? ProductId = null;
-                public string Barcode = null;
-                public string Category = null;
-                public string Brand = null;
-                public string ProductNumber = null;
-                public string ProductDescription = null;
-                public decimal? GramCost = null;
-                public decimal? GramPrice = null;
-            }
+            // SelectParams: repeat of the one in Manager.Product.cs
         }
 
         [Serializable()]

@@ -154,7 +154,7 @@ namespace UserData
 				var TemplateId = sp.TemplateId;
 				var TemplateDescription = sp.TemplateDescription;
 
-				var l = Select(SelectQuery, ColumnTypes, TemplateId, TemplateDescription);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateId, TemplateDescription);
 				Template root = null;
 				Template cur = null;
 				foreach (var o in l)
@@ -194,7 +194,7 @@ namespace UserData
 			/// </summary>
 			public static Template SelectFirst(int? TemplateId = null, string TemplateDescription = null)
 			{
-				var l = Select(SelectQuery, ColumnTypes, TemplateId, TemplateDescription);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateId, TemplateDescription);
 				Template root = null;
 				Template cur = null;
 				foreach (var o in l)
@@ -224,7 +224,7 @@ namespace UserData
 			/// </summary>
 			public static List<Template> SelectWithQuery(string query, int? TemplateId = null, string TemplateDescription = null)
 			{
-				var l = Select(query, ColumnTypes, TemplateId, TemplateDescription);
+				var l = Manager.Select(query, ColumnTypes, TemplateId, TemplateDescription);
 				Template root = null;
 				Template cur = null;
 				foreach (var o in l)
@@ -257,7 +257,7 @@ namespace UserData
 			/// </summary>
 			public static Template SelectOne(int TemplateId)
 			{
-				var l = Select(SelectQuery, ColumnTypes, TemplateId ,null);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateId ,null);
 				Template root = null;
 				Template cur = null;
 				foreach (var o in l)
@@ -299,7 +299,7 @@ namespace UserData
 				}
 				else
 				{
-					var l = Select(IdsQuery, new Type[] { typeof(int) }, TemplateId, TemplateDescription);
+					var l = Manager.Select(IdsQuery, new Type[] { typeof(int) }, TemplateId, TemplateDescription);
 					foreach (var o in l)
 					{
 						int id = (int)o[0];
@@ -307,7 +307,7 @@ namespace UserData
 						Delete(TemplateId: id);
 					}
 				}
-				return Delete(DeleteQuery, TemplateId, TemplateDescription);
+				return Manager.Delete(DeleteQuery, TemplateId, TemplateDescription);
 			}
 
 			/// <summary>
@@ -316,12 +316,12 @@ namespace UserData
 			/// </summary>
 			public static int Insert(string TemplateDescription = null)
 			{
-				return Insert(InsertQuery, TemplateDescription);
+				return Manager.Insert(InsertQuery, TemplateDescription);
 			}
 
 			public static int Update(int? TemplateId = null, string TemplateDescription = null)
 			{
-				return Update(UpdateQuery, TemplateId, TemplateDescription);
+				return Manager.Update(UpdateQuery, TemplateId, TemplateDescription);
 			}
 			#endregion
 
@@ -768,7 +768,7 @@ WHERE
 				var ProductId = sp.ProductId;
 				var Quantity = sp.Quantity;
 
-				var l = Select(SelectQuery, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
 				TemplateProduct root = null;
 				TemplateProduct cur = null;
 				foreach (var o in l)
@@ -801,7 +801,7 @@ WHERE
 
 			public static TemplateProduct SelectFirst(int? TemplateProductId = null, int? TemplateId = null, int? ProductId = null, decimal? Quantity = null)
 			{
-				var l = Select(SelectQuery, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
 				TemplateProduct root = null;
 				TemplateProduct cur = null;
 				foreach (var o in l)
@@ -829,7 +829,7 @@ WHERE
 			}
 			public static List<TemplateProduct> SelectWithQuery(string query, int? TemplateProductId = null, int? TemplateId = null, int? ProductId = null, decimal? Quantity = null)
 			{
-				var l = Select(query, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
+				var l = Manager.Select(query, ColumnTypes, TemplateProductId, TemplateId, ProductId, Quantity);
 				TemplateProduct root = null;
 				TemplateProduct cur = null;
 				foreach (var o in l)
@@ -861,7 +861,7 @@ WHERE
 
 			public static TemplateProduct SelectOne(int TemplateProductId)
 			{
-				var l = Select(SelectQuery, ColumnTypes, TemplateProductId ,null ,null ,null);
+				var l = Manager.Select(SelectQuery, ColumnTypes, TemplateProductId ,null ,null ,null);
 				TemplateProduct root = null;
 				TemplateProduct cur = null;
 				foreach (var o in l)
@@ -893,17 +893,17 @@ WHERE
 			/// </summary>
 			public static int Delete(int? TemplateProductId = null, int? TemplateId = null, int? ProductId = null, decimal? Quantity = null)
 			{
-				return Delete(DeleteQuery, TemplateProductId, TemplateId, ProductId, Quantity);
+				return Manager.Delete(DeleteQuery, TemplateProductId, TemplateId, ProductId, Quantity);
 			}
 
 			public static int Insert(int? TemplateId = null, int? ProductId = null, decimal? Quantity = null)
 			{
-				return Insert(InsertQuery, TemplateId, ProductId, Quantity);
+				return Manager.Insert(InsertQuery, TemplateId, ProductId, Quantity);
 			}
 
 			public static int Update(int? TemplateProductId = null, int? TemplateId = null, int? ProductId = null, decimal? Quantity = null)
 			{
-				return Update(UpdateQuery, TemplateProductId, TemplateId, ProductId, Quantity);
+				return Manager.Update(UpdateQuery, TemplateProductId, TemplateId, ProductId, Quantity);
 			}
 			#endregion
 
@@ -1175,42 +1175,7 @@ WHERE
 
 		public partial class SuggestedQuantity : Model, ISuggestedQuantity
 		{
-			#region DatabaseGeneratedProperties
-
-			[Serializable]
-			private class Properties
-			{
-				[NonSerialized]
-				public List<SuggestedQuantity> Items;
-
-				[NonSerialized]
-				public BindingListView<SuggestedQuantity> BindingListItems;
-
-				public decimal QuantitySuggested;
-
-				public decimal ActualQuantity;
-
-				public int JobId;
-
-				public int? SuggestedQuantityId = null;
-
-				public string ProductType = String.Empty;
-
-				public int? MixId = null;
-			}
-
-			#endregion
-
-			#region DatabaseGeneratedRelationships
-
-			[Serializable]
-			private class Relations
-			{
-				public Job Job = null;
-				public Mix Mix = null;
-			}
-
-			#endregion
+			// Properties and Relations: repeats of those in Manager.11.cs
 
 			#region DatabaseGeneratedInstanceRetrievalMethods
 
@@ -1220,7 +1185,7 @@ WHERE
 			/// </summary>
 			public static List<SuggestedQuantity> SelectWithQuery(string query, int? SuggestedQuantityId = null, string ProductType = null, decimal? QuantitySuggested = null, decimal? ActualQuantity = null, int? JobId = null, int? MixId = null)
 			{
-				var l = Select(query, ColumnTypes, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
+				var l = Manager.Select(query, ColumnTypes, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
 				SuggestedQuantity root = null;
 				SuggestedQuantity cur = null;
 				foreach (var o in l)
@@ -1254,7 +1219,7 @@ WHERE
 
 			public static SuggestedQuantity SelectOne(int SuggestedQuantityId)
 			{
-				var l = Select(SelectQuery, ColumnTypes, SuggestedQuantityId ,null ,null ,null ,null ,null);
+				var l = Manager.Select(SelectQuery, ColumnTypes, SuggestedQuantityId ,null ,null ,null ,null ,null);
 				SuggestedQuantity root = null;
 				SuggestedQuantity cur = null;
 				foreach (var o in l)
@@ -1287,17 +1252,17 @@ WHERE
 			/// </summary>
 			public static int Delete(int? SuggestedQuantityId = null, string ProductType = null, decimal? QuantitySuggested = null, decimal? ActualQuantity = null, int? JobId = null, int? MixId = null)
 			{
-				return Delete(DeleteQuery, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
+				return Manager.Delete(DeleteQuery, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
 			}
 
 			public static int Insert(string ProductType = null, decimal? QuantitySuggested = null, decimal? ActualQuantity = null, int? JobId = null, int? MixId = null)
 			{
-				return Insert(InsertQuery, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
+				return Manager.Insert(InsertQuery, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
 			}
 
 			public static int Update(int? SuggestedQuantityId = null, string ProductType = null, decimal? QuantitySuggested = null, decimal? ActualQuantity = null, int? JobId = null, int? MixId = null)
 			{
-				return Update(UpdateQuery, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
+				return Manager.Update(UpdateQuery, SuggestedQuantityId, ProductType, QuantitySuggested, ActualQuantity, JobId, MixId);
 			}
 			#endregion
 

@@ -8,8 +8,7 @@ namespace UserData {
 
 	public partial class Manager {
 
-		public interface ISearchCustomApplicationColor : IModel {
-		}
+		// ISearchCustomApplicationColor: repeat of the one in Manager.2.3.cs
 
 		public partial class SearchCustomApplicationColor : MVC.Model, ISearchCustomApplicationColor {
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.Data.Common;
 #pragma warning disable CS0169 // The field is never used
 #pragma warning disable CS1591 // XML comments

@@ -6,36 +6,19 @@ using System.Xml.Serialization;
 namespace UserData {
 public partial class Manager
 {
-  [Serializable]
   public partial class ProductRatioStatus : MVC.Model, Manager.IProductRatioStatus
   {
     /// <summary>
     /// Column types in field order: id, product number, description, active flag.
     /// </summary>
     private static Type[] ColumnTypes = new Type[] { typeof(int), typeof(string), typeof(string), typeof(bool) };
-    // Fields that can be Serialized
-    [Serializable]
-    private class Properties {
-      /// <summary>
-      /// Not serialized, so a deserialized copy starts with no item list.
-      /// </summary>
-      [NonSerialized]
-      public List<Manager.ProductRatioStatus> Items = null;
-      [NonSerialized]
-      public BindingListView<Manager.ProductRatioStatus> BindingListItems = null;
-      public bool IsActive = false;
-      public int? ProductRatioStatusId = null;
-      public string ProductNumber = string.Empty;
-      public string ProductDescription = null;
-    }
+    // Properties: repeat of the one in ProductRatioStatus.cs
     // Relations that can be Serialized
     [Serializable]
     private class Relations {
     }
 
-    private bool IsNewRecord = true;
-    public bool NeedsCommit = false;
-    private Properties Property = new Properties();
+    // IsNewRecord, NeedsCommit, Property: repeats of those in ProductRatioStatus.cs
     public class SelectParams {
       /// <summary>
       /// Sets or returns the filter parameter for the select statement.
@@ -54,11 +37,7 @@ public partial class Manager
       /// </summary>
       public bool? IsActive = null;
     }
-    public int? ProductRatioStatusId { get; set; }
-    public string ProductNumber { get; set; }
-    public string ProductDescription { get; set; }
-    public bool IsActive { get; set; }
-    private bool Committing = false;
+    // ProductRatioStatusId, ProductNumber, ProductDescription, IsActive, Committing: repeats of those in ProductRatioStatus.cs
     /// <summary>
     /// Writes the record only when it is new or flagged with NeedsCommit. A new record is inserted
     /// once, and every later commit is an update.

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using MVC;
-using ApplicationSettings;
-using DualQueryDataUtility;
 using Equin.ApplicationFramework;
 using System.Collections.Generic;
 

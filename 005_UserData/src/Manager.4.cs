@@ -5,7 +5,6 @@ namespace UserData {
     using System.Data;
 	using System.Collections.Generic;
 	using System.Linq;
-	using System.Data.SQLite;
 	using Mvc = MVC;
 	
 	public partial class Manager {

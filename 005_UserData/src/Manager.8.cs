@@ -1,8 +1,5 @@
 using System;
-using System.Data.SQLite;
 using MVC;
-using ApplicationSettings;
-using DualQueryDataUtility;
 using Equin.ApplicationFramework;
 using System.Collections.Generic;
 

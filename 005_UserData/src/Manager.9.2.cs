@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using MVC;
-using MVC.Files;
-using static MVC.Files.AppFile;
 using Equin.ApplicationFramework;
-using System.Data.SQLite;
 using UserData;
 
 namespace UserData {
@@ -351,7 +348,7 @@ WHERE
                 // The arguments follow the same order as placeholders {0}..{40}, and the single
                 // result column is read as int. Reordering, inserting or removing an argument
                 // shifts every later filter onto the wrong column.
-                List<object[]> retReturnType = Select(GetRecordCountQuery,
+                List<object[]> retReturnType = Manager.Select(GetRecordCountQuery,
                     new Type[] { typeof(int) }
                     , MixId
                     , OwnerId
@@ -416,7 +413,7 @@ WHERE
 
                 int count = 0;
 
-                List<object[]> retReturnType = Select(query,
+                List<object[]> retReturnType = Manager.Select(query,
                     new Type[] { typeof(int) }
                     , MixId
                     , OwnerId

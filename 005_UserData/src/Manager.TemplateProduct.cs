@@ -27,8 +27,7 @@ namespace UserData
                 /// Value fields for a template product row; only the id is held here, and it stays
                 /// null until a row is loaded or inserted.
                 /// </summary>
-                [Serializable]
-                class Properties
+                partial class Properties
                 {
                     public int? TemplateProductId = null;
                 }

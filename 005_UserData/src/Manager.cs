@@ -106,41 +106,37 @@ namespace UserData
 
         }
 
-        private static System.Collections.Generic.List<object[]> Select(string query, Type[] columnTypes, object[] criteria)
+        private static System.Collections.Generic.List<object[]> Select(string query, Type[] columnTypes, params object[] criteria)
         {
             string sql = BuildQuery(query, criteria);
             return PerformQuery(sql, columnTypes);
         }
-        private static int Delete(string query, object[] criteria)
+        private static int Delete(string query, params object[] criteria)
         {
             string sql = BuildQuery(query, criteria);
             return PerformNonQuery(sql);
         }
-        private static int Insert(string query, object[] criteria)
+        private static int Insert(string query, params object[] criteria)
         {
             string sql = BuildQuery(query, criteria);
             return PerformInsertQuery(sql);
         }
-        private static int Update(string query, object[] criteria)
+        private static int Update(string query, params object[] criteria)
         {
             string sql = BuildQuery(query, criteria);
             return PerformNonQuery(sql);
         }
 
 
-        public delegate void BeginTransactionHandler();
+        // The delegate types: repeats of those in Manager.2.3.cs
         public static BeginTransactionHandler BeginTransaction = null;
 
-        public delegate void EndTransactionHandler();
         public static EndTransactionHandler EndTransaction = null;
 
-        public delegate System.Collections.Generic.List<object[]> QueryHandler(string sql, Type[] columnTypes);
         public static QueryHandler PerformQuery = null;
 
-        public delegate int NonQueryHandler(string sql);
         public static NonQueryHandler PerformNonQuery = null;
 
-        public delegate int InsertQueryHandler(string sql);
         public static InsertQueryHandler PerformInsertQuery = null;
 
         #region //_______________________________________________________ApplicationToColor

@@ -12,7 +12,6 @@ namespace UserData
   public partial class Manager
   {
     // [DEFINITION_BEGIN( Job )]
-    [Serializable]
     public partial class Job : Model,
       IJob
     {

@@ -2,16 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Data.SQLite;
 
 using MVC;
-using MVC.Util;
 
 namespace UserData
 {
     public partial class Manager
     {
-        [Serializable]
         public partial class Mix
             : Model, IMix
         {

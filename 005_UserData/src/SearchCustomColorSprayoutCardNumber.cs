@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 
 using System.Data;
-using System.Data.SQLite;
 
 namespace UserData
 {
