@@ -66,6 +66,19 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void CommitOfStoredJobUpdatesItInPlace()
+        {
+            new Job { RepairOrderNumber = "RO-1", Status = "Open" }.Commit();
+            Job stored = Job.SelectFirst(RepairOrderNumber: "RO-1");
+            stored.Status = "Closed";
+            stored.Commit();
+
+            Job reread = Assert.Single(Job.Select(new Job.SelectParams()));
+            Assert.Equal(stored.JobId, reread.JobId);
+            Assert.Equal(Job.eJobStatus.Closed, reread.JobStatus);
+        }
+
+        [Fact]
         public void WildcardSearchFindsCustomColour()
         {
             int red = SaveColour("Fire Red Pearl", "Ford", 2019);
