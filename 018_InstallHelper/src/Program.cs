@@ -63,7 +63,8 @@ namespace Install_Helper
                     sw.WriteLine(e.StackTrace);
                 }
 
-                System.Diagnostics.Process.Start(errorFile);
+                // Opening a .txt through the shell throws under Mono: the report file stays written.
+                try { System.Diagnostics.Process.Start(errorFile); } catch (System.ComponentModel.Win32Exception) { }
         }
         }
     }
