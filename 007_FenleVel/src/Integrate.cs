@@ -108,7 +108,7 @@ namespace FenleVel
 					}
 
 					InvoiceDetail.InvoiceDetailList idList = new InvoiceDetail.InvoiceDetailList();
-					int[] ids = lorretor.InvoiceDetailIds(invoiceHeaderId);
+					List<int> ids = lorretor.InvoiceDetailIds(invoiceHeaderId);
 					foreach (int idDetailId in ids)
 					{
 						InvoiceDetail id = lorretor.InvoiceDetail(idDetailId);
