@@ -32,7 +32,6 @@ using ListTransferLines = InventoryData.Manager.ListTransferLines;
 using ListUnApprovedOrders = InventoryData.Manager.ListUnApprovedOrders;
 using ListVendorProductsForBrand = InventoryData.Manager.ListVendorProductsForBrand;
 using Message = CommunicatorClient.TransactionClasses.Message;
-using Parameters = ApplicationIntegration.Parameters;
 using SearchAddress = InventoryData.Manager.SearchAddress;
 using SearchBarCodes = InventoryData.Manager.SearchBarCodes;
 using SelectPurchaseOrders = InventoryData.Manager.SelectPurchaseOrders;

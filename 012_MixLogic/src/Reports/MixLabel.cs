@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace MixLogic.Reports
 {
-    using ApplicationIntegration.Extensions;
     using MixLogic.Reports.UniversalObject;
     using ao;
     using PaintObject;
