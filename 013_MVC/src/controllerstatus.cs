@@ -15,7 +15,26 @@ namespace MVC {
             NoResults,
             NoStatus,
             CloseAllWithCallback,
-            NavigateBack
+            NavigateBack,
+
+            // Names callers use for the outcomes above.
+            Next = CompletedWorkFlow, Done = CompletedWorkFlow, Success = CompletedWorkFlow, SUCCESS = CompletedWorkFlow,
+            Successful = CompletedWorkFlow, Continue = CompletedWorkFlow, ActionComplete = CompletedWorkFlow,
+            FinishWorkFlow = CompletedWorkFlow, Close = CompletedWorkFlow, TaskOk = CompletedWorkFlow,
+            Finished = CompletedWorkFlow, Finish = CompletedWorkFlow, WorkFlowCompletionSuccess = CompletedWorkFlow,
+            Cancel = CancelledWorkFlow, Cancelled = CancelledWorkFlow, Failed = CancelledWorkFlow, Stop = CancelledWorkFlow,
+            Back = NavigateBack, BackUp = NavigateBack, Previous = NavigateBack, CancelAll = NavigateBack,
+            ContinueWithOutError = NavigateBack,
+            Exit = CloseAllWithCallback, Print = CloseAllWithCallback, eExitAppNow = CloseAllWithCallback,
+            WorkFlowProcessing = NoStatus
+        }
+
+        // Action codes that a callee leaves in ActionCode, and action ids the ratio selector handles.
+        public enum Actions {
+            ConversionRatioDefault = 2,
+            EditDefault = 3,
+            RemoveDefault = 4,
+            EditConversionRatioSelected = 13
         }
 
         public delegate void CallbackFunction();

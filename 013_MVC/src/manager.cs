@@ -1,0 +1,5 @@
+namespace MVC {
+    // Base of the data managers (UserData.Manager).
+    public class Manager {
+    }
+}
