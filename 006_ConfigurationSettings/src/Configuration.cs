@@ -11,6 +11,8 @@ namespace ConfigurationSettings
         {
             None,
             Perfection,
+            Direct, Enabled, GoSystem, IAP, MixLogic, OrderSoft, ScandiaNet, Simterm, TELDENO_Only, VMI,
+            VendorManagement, VendorWithBarcodeScannerForPurchaseOrders, Visual,
         } 
 
 
@@ -19,6 +21,11 @@ namespace ConfigurationSettings
             SupplyLogic,
             MixLogic,
             MixLogicSupplyLogic,
+            Automotive,
+            INVENTORY,
+            Sales_Rep,
+            MIXLOGIC = MixLogic,
+            SUPPLYLOGIC = SupplyLogic,
         }
 
         public enum eProgramSubConfiguration
@@ -26,6 +33,9 @@ namespace ConfigurationSettings
             Normal,
             PurchaseOrders,
             PurchaseOrderManagement,
+            BenchConsole,
+            None,
+            ServiceStandAlone,
         }
 
         public enum eBrandConfiguration
@@ -43,6 +53,13 @@ namespace ConfigurationSettings
             ObtaViaInventory,
             BravoLor,
             JalroZa,
+            AlleriaUS, BD, BM_Ireland, BaseCoatColorPro, BeltavikColor, Brand1, Brand2, Brand3, Brand4, BriviVia, CCVA,
+            CONSUMER_HORIZONTAL, CONSUMER_VERTICAL, CoatingsOnline, DRAREBEX, Daldedor, Drabevik, House_Of_Kolor, INSIGHTS,
+            Industrial, KrautManual, LorveRex, MILAVAN_Fire_Retardant, MIXLOGIC, MIXRIGHT, MixLogix_1800_LS, OmniEdge, PJAHWX,
+            PPG, PPGUS, PeldeRio, Renvitor, SPECTRA_ONE, SW_PRESTIGE, Sellenex, Spies_Hecker, StateFarm, TCP_GLOBAL, TalriMex,
+            TorveVikPRO, Toyota, TransTINTSW05, Vendor, WaltDisney, cynevia, midavan,
+            MIX_LOGIC = MIXLOGIC,
+            MixLogic = MIXLOGIC,
         }
 
         public enum eSubBrandConfiguration
@@ -58,6 +75,8 @@ namespace ConfigurationSettings
             SW_RendaNixGP,
             SW_RendaNixGP_MLSL,
             SW_Sellalor,
+            Classlink, DeBeer, FormulaExpressGP, II, Ixvetec, MatrixEDGE, Octoral, SunfirePro, SybeRio, Ultra9K,
+            Ultra9K_FreeMix, Ultra_BC8,
         }
 
         public enum eUserLoginType

@@ -7,6 +7,8 @@ namespace ConfigurationSettings
             Normal,
             ColorSearchForm_1,
             ColorSearchForm_2,
+            EVVATIX = ColorSearchForm_1,
+            LandaTor = ColorSearchForm_2,
         }
 
         /// <summary>
