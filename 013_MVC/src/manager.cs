@@ -1,5 +1,0 @@
-namespace MVC {
-    // Base of the data managers (UserData.Manager).
-    public class Manager {
-    }
-}
