@@ -60,6 +60,9 @@ namespace ConfigurationSettings
             ObtaViaInventory,
             BravoLor,
             JalroZa,
+            TCP_GLOBAL,
+            SPECTRA_ONE,
+            MILAVAN_Fire_Retardant,
         }
 
         public enum eSubBrandConfiguration
