@@ -1,5 +1,4 @@
-// Stands in for ApplicationIntegration's subscription contract: what a host may read of the licence
-// state (003 SubscriptionInformation implements it).
+// Stands in for the hub's subscription registry: the host gives the licence part's information.
 namespace ApplicationIntegration.Subscription
 {
     public interface ISubscriptionInformation
@@ -7,5 +6,15 @@ namespace ApplicationIntegration.Subscription
         string PrefixForSystemId { get; set; }
         bool IsTrialVersion { get; set; }
         bool AllowMixLogicBusinessServer { get; set; }
+    }
+
+    public static class Delegates
+    {
+        public delegate ISubscriptionInformation GetSubscriptionInformation();
+    }
+
+    public static class Requests
+    {
+        public static Delegates.GetSubscriptionInformation GetSubscriptionInformation;
     }
 }
