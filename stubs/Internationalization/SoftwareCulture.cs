@@ -1,6 +1,5 @@
-// Stands in for the maker's Internationalization.SoftwareCulture: while it lives, the thread reads and
-// writes numbers and dates in one fixed culture (files then read back the same on any machine);
-// Dispose gives the thread its own culture back.
+// Stand-in for Internationalization.SoftwareCulture (library not served): while it lives, the thread
+// works in the software's own culture (en-US); Dispose gives the thread back its previous cultures.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -9,17 +8,19 @@ namespace Internationalization
 {
     public class SoftwareCulture : IDisposable
     {
-        private readonly CultureInfo previous;
+        readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        readonly CultureInfo uiCulture = Thread.CurrentThread.CurrentUICulture;
 
         public SoftwareCulture()
         {
-            previous = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("en-US");
         }
 
         public void Dispose()
         {
-            Thread.CurrentThread.CurrentCulture = previous;
+            Thread.CurrentThread.CurrentCulture = culture;
+            Thread.CurrentThread.CurrentUICulture = uiCulture;
         }
     }
 }
