@@ -43,6 +43,8 @@ namespace ConfigurationSettings
             ObtaViaInventory,
             BravoLor,
             JalroZa,
+            Daldedor,
+            TransTINTSW05,
         }
 
         public enum eSubBrandConfiguration
