@@ -120,44 +120,6 @@ namespace MixLogicData
         }
         Committing = false;
       }
-      /// <summary>
-      /// Order must match the select columns: id, brand, product number, description, code.
-      /// </summary>
-      private static Type[] ColumnTypes = {typeof(int), typeof(string), typeof(string), typeof(string), typeof(string)};
-
-      [Serializable()]
-      private class Properties
-      {
-        [NonSerialized()]
-        public List<UfiCodes> Items;
-        [NonSerialized()]
-        public BindingListView<UfiCodes> BindingListItems;
-        /// <summary>
-        /// Id stays null until the first insert assigns one.
-        /// </summary>
-        public int? UfiCodesId = null;
-        public string Brand = string.Empty;
-        public string ProductNumber = string.Empty;
-        public string ProductDescription = string.Empty;
-        public string UfiCode = string.Empty;
-      }
-
-      [Serializable()]
-      private class Relations
-      {
-      }
-
-      /// <summary>
-      /// Filter values for a select; null matches every row for that column.
-      /// </summary>
-      public class SelectParams
-      {
-        public int? UfiCodesId = null;
-        public string Brand = null;
-        public string ProductNumber = null;
-        public string ProductDescription = null;
-        public string UfiCode = null;
-      }
     }
   }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
-using System.Data.SQLite;
 using System.Collections.Generic;
-using RuntimeConfiguration = ConfigurationSettings.RuntimeConfiguration;
 using Equin.ApplicationFramework;
 
 namespace MixLogicData

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using MVC;
-using static MVC.Util;
 
 namespace MixLogicData
 {

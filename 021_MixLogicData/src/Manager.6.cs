@@ -1,7 +1,5 @@
 using System;
-using System.Data.SQLite;
 using System.Windows.Forms;
-using MixLogicData.Properties;
 
 
 namespace MixLogicData

@@ -49,7 +49,7 @@ namespace MixLogicData
       int? VariantCount { get; set; }
       string NavigatorNumber { get; set; }
       int? AccentColorCount { get; set; }
-      string VariantType { get; set; }
+      int? VariantType { get; set; }
       string ColorFamily { get; set; }
       string ChipNumber { get; set; }
       string ColorFlop { get; set; }

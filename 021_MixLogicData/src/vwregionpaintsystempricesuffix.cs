@@ -11,7 +11,6 @@ namespace MixLogicData
 {
     public partial class Manager
     {
-        [Serializable]
         public partial class vwRegionPaintSystemPriceSuffix : Model, IvwRegionPaintSystemPriceSuffix
         {
             #region Set impl

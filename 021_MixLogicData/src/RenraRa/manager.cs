@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.Common;
-using System.Data.SQLite;
 
 using System.Xml.Serialization;
 
@@ -12,7 +11,7 @@ using MVC;
 using System.Linq;
 using ConfigurationSettings;
 using Equin.ApplicationFramework;
-namespace RenraRa
+namespace MixLogicData
 {
 	public partial class Manager
 	{
