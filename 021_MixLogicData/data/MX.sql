@@ -35,7 +35,7 @@ CREATE VIEW [vwDistinctPosition] AS SELECT DISTINCT [Position] FROM [vwSearchUsa
 CREATE VIEW [vwSearchUsageLookupNoModel] AS SELECT DISTINCT [Make], [ColorDescription], [OwnerColorCode], [OwnerColorCode_1], [OwnerColorCode_2], [OwnerColorCode_3], [OwnerColorCode_4], [OwnerColorCode_5], [YearMinimum], [YearMaximum], [MainMixLogicCode], [RelatedMixLogicCode], [Position], [VariantType], [ColorFamily] FROM [vwSearchUsageLookup];
 CREATE VIEW [vwSearchMarketingItems] AS SELECT a.[PaintSystemNumber], a.[PaintSystemDescription], a.[ProductCategoryNumber], a.[ProductCategoryDescription], a.[ProductNumber], a.[ProductDescription], a.[ProductShortDescription], a.[Density], a.[VOCDry], a.[VOCDryME], a.[VOCTotal], a.[VOCTotalME], a.[WeightPercentWater], a.[WeightPercentSolidMaterial], a.[WeightPercentSolvent], a.[ContainsAluminum], a.[WeightPercentAcetone], a.[WeightPercentPctbf], a.[WeightPercentTba], a.[WeightPercentMa], p.[RegionName], p.[MarketingItemNumber], p.[Description], p.[BarCode], p.[MSDSNumber], p.[PriceRate], p.[MonetaryCurrency], p.[SellingUnit], p.[SellingUnitOfMeasure], p.[AltPriceRate] FROM [vwSearchAllProducts] a JOIN [ProductPrices] p ON p.[ProductNumber] = a.[ProductNumber];
 
-INSERT INTO [DBVersion] VALUES (1);
+INSERT INTO [DBVersion] VALUES (20261201);
 
 INSERT INTO [PaintSystems] ([PaintSystemNumber], [PaintSystemShortDescription], [PaintSystemDescription], [IsSelectable]) VALUES
  ('10', 'WB', 'Waterborne Basecoat', 1),

@@ -6,7 +6,10 @@ namespace MixLogicData
 {
     public partial class Manager
     {
-        /// <summary>Colour search: one paint colour used on a make and model over a year range. YearMinimum in SelectParams is a single year that must fall in the row's range (an open bound matches).</summary>
+        /// <summary>
+        /// Colour search: one paint colour used on a make and model over a year range. YearMinimum in
+        /// SelectParams is a single year that must fall in the row's range (an open bound matches).
+        /// </summary>
         [Serializable]
         public partial class vwSearchUsageLookup : MVC.Model, IvwSearchUsageLookup
         {

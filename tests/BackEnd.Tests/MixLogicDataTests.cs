@@ -85,7 +85,7 @@ namespace BackEnd.Tests
         [Fact]
         public void ReadsTheDatabaseVersion()
         {
-            Assert.Equal(1L, Manager.DBVersion.SelectFirst().VersionNumber);
+            Assert.Equal(20261201L, Manager.DBVersion.SelectFirst().VersionNumber);
         }
 
         [Fact]
