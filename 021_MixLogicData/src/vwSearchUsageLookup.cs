@@ -225,7 +225,9 @@ WHERE
 
             /// <summary>
             /// Writes an edited usage row back (PJAHWX): the row is found by make, model, paint system and the
-            /// formula code it had when it was read ({23}); the other columns take the edited values.
+            /// formula code it had when it was read ({23}); the other columns take the edited values. Position
+            /// and VariantType come back as shown on screen ("Main" blank, the type as its name), so they are
+            /// not written.
             /// </summary>
             internal const string UpdateEVVATIXQuery = @"
 UPDATE [vwSearchUsageLookup] SET
