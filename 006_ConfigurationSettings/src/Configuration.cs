@@ -43,6 +43,7 @@ namespace ConfigurationSettings
             ObtaViaInventory,
             BravoLor,
             JalroZa,
+            OmniEdge,
         }
 
         public enum eSubBrandConfiguration
