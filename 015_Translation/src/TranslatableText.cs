@@ -4,10 +4,10 @@ using Translation;
 /// Holds English source text and looks up its translation each time it is converted to a string, so
 /// a language change takes effect on the next display.
 /// </summary>
-public class TranslatableText
+public class trx
 {
 	string english = "";
-	public TranslatableText(string t)
+	public trx(string t)
 	{
 		english = t;
 	}
@@ -18,12 +18,12 @@ public class TranslatableText
 		return returned;
 	}
 
-	public static implicit operator TranslatableText(string s)
+	public static implicit operator trx(string s)
 	{
-		return new TranslatableText(s);
+		return new trx(s);
 	}
 
-	public static implicit operator string(TranslatableText t)
+	public static implicit operator string(trx t)
 	{
 		return t.ToString();
 	}

@@ -15,6 +15,16 @@ namespace Translation
 		/// </summary>
 		public static Translator CurrentTranslator = new Translator();
 
+		public static string Trx(string english)
+		{
+			return CurrentTranslator.GetTrx(english);
+		}
+
+		public static string TranslatedText(string english)
+		{
+			return CurrentTranslator.GetTrx(english);
+		}
+
 		static System.Collections.Hashtable htTranslate = new System.Collections.Hashtable();
 
 		static string m_CurrentLanguage = String.Empty;
