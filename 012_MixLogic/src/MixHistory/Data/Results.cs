@@ -6,7 +6,6 @@ using MixHistory = MixLogic.MixHistory;
 using MixHistoryData = MixLogic.MixHistory.Data;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 
-using trx = DRANEBEX.Translate;
 using UserData.Manager;
 
 using utilSelectMixHistory = UserData.Manager.SearchMixHistory;

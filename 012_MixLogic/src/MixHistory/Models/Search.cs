@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Equin.ApplicationFramework;
 using MSTL;
-using trx = DRANEBEX.Translate;
 
 namespace MixLogic.MixHistory.Models
 {

@@ -7,7 +7,6 @@ using DRANEBEX;
 using MSTL;
 
 using MVC = MSTL.MVC;
-using trx = DRANEBEX.Translate;
 using MixHistory = MixLogic.MixHistory;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 
