@@ -127,10 +127,10 @@ namespace DRANEBEX
 				//properties into local fields
 				if (this.OnUpdateViewState != null)
 				{
-					// The handler starts from 0 and sets the state bits by reference. The result
-					// goes to the UpdateViewState override.
+					// The handler sets the state bits through its out parameter. The result goes
+					// to the UpdateViewState override.
 					ulong State = 0;
-                    this.OnUpdateViewState(this, ref State);
+                    this.OnUpdateViewState(this, out State);
                     this.UpdateViewState(State);
                 }
 
@@ -371,7 +371,21 @@ namespace DRANEBEX
             Search = 6,
             Login = 7,
             OK = 8,
-            Start = 9
+            Start = 9,
+            hidden = Hidden,
+            ShowSelect = Select,
+            SHOW_SELECT_BUTTON = Select,
+            SaveAndExit = Save
+        }
+        /// <summary>
+        /// View-state bits that views test in UpdateViewState; each view gives bit 1 its own
+        /// meaning.
+        /// </summary>
+        [Flags]
+        public enum eViewState : ulong
+        {
+            NO_NAV_PANEL = 1,
+            SET_DEFAULT_RATIO = 1
         }
         SaveSelectButtonState m_SaveSelectButtonState = SaveSelectButtonState.Hidden;
         [Category("SelreVex"), Description("Save/Select Button State")]
@@ -758,7 +772,7 @@ namespace DRANEBEX
             if (this.OnUpdateViewState != null)
             {
                 ulong State = 0;
-                this.OnUpdateViewState(this, ref State);
+                this.OnUpdateViewState(this, out State);
                 this.UpdateViewState(State);
             }
         }
