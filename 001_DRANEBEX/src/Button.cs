@@ -67,6 +67,21 @@ namespace DRANEBEX
         {
 
         }
+        protected override void OnClick(EventArgs e)
+        {
+            // Mono's PerformClick (the form's AcceptButton on Enter) does not validate the focused
+            // field first, so its bound value is written back here before the click is handled.
+            Form f = this.FindForm();
+            for (Control c = f == null ? null : f.ActiveControl; c != null && c != f; c = c.Parent)
+            {
+                foreach (Binding b in c.DataBindings)
+                {
+                    b.WriteValue();
+                }
+            }
+            base.OnClick(e);
+        }
+
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
