@@ -70,5 +70,31 @@ namespace BackEnd.Tests
             Assert.True(view.IsDisposed);
             Assert.Equal(ControllerStatus.eStatus.CancelledWorkFlow, controller.Status.WorkFlowStatus);
         }
+
+        public class RepairOrder
+        {
+            public string Number { get; set; }
+        }
+
+        [Fact]
+        public void TextTypedInALabelTextReachesItsBoundModelWhenTheAcceptButtonIsPressed()
+        {
+            RepairOrder model = new RepairOrder { Number = "" };
+            string numberOnClick = null;
+            using (BaseScreen view = new BaseScreen())
+            {
+                LabelText number = new LabelText();
+                number.DataBindings.Add(new System.Windows.Forms.Binding("TextValue", model, "Number", true));
+                view.Controls["WorkPanel"].Controls.Add(number);
+                view.Show();
+                view.SaveSelectButton = BaseScreen.SaveSelectButtonState.OK;
+                ((System.Windows.Forms.Button)view.AcceptButton).Click += (s, e) => numberOnClick = model.Number;
+                System.Windows.Forms.Control box = number.Controls[0];
+                box.Focus();
+                box.Text = "RO-1234";
+                view.AcceptButton.PerformClick();
+            }
+            Assert.Equal("RO-1234", numberOnClick);
+        }
     }
 }
