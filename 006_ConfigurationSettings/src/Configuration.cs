@@ -43,6 +43,9 @@ namespace ConfigurationSettings
             ObtaViaInventory,
             BravoLor,
             JalroZa,
+            Sellenex,
+            PPGUS,
+            AlleriaUS,
         }
 
         public enum eSubBrandConfiguration
