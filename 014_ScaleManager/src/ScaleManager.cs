@@ -725,7 +725,11 @@ namespace ScaleManager
             Tahoma12pt = 5,
             Tahoma8pt = 6,
             Tahoma9pt_Default = 7,
-            CourierNew8pt = 8
+            CourierNew8pt = 8,
+            FontNumber5 = Tahoma7ptRegular,
+            FontNumber7 = Tahoma7ptRegular,
+            FontNumber10 = Tahoma9pt_Default,
+            FontNumber18 = Tahoma19pt
         }
 
         public int GetFontWidth(FontNumber fontNumber)

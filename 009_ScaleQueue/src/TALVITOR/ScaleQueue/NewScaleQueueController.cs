@@ -85,7 +85,7 @@ namespace TALVITOR.ScaleQueue
             // A JobId that does not parse leaves jobID at 0, and 0 is passed on as is.
             int.TryParse(job.JobId, out jobID);
 
-            Job loadedjob = QueueManager.LoadJobNewScale(jobID, applicationname, workdirectory);
+            Queue loadedjob = QueueManager.LoadJobNewScale(jobID, applicationname, workdirectory);
 
 
             foreach (Formula formula in loadedjob.Formulas)
@@ -156,7 +156,7 @@ namespace TALVITOR.ScaleQueue
                         int jobId = 0;
                         // A JobID that does not parse becomes 0 and is passed to LoadJob.
                         int.TryParse(result.JobID, out jobId);
-                        Job job = QueueManager.LoadJob(jobId, ScaleQueueControllerInfo.ApplicationIntegrationEXE,
+                        Queue job = QueueManager.LoadJob(jobId, ScaleQueueControllerInfo.ApplicationIntegrationEXE,
                             ScaleQueueControllerInfo.WorkDirectory);
 
                         foreach (Formula formula in job.Formulas)
