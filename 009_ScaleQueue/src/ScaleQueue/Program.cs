@@ -65,7 +65,8 @@ namespace ScaleQueue
                                                    MutexRights.FullControl, AccessControlType.Allow);
                         var securitySettings = new MutexSecurity();
                         securitySettings.AddAccessRule(allowEveryoneRule);
-                        mutex.SetAccessControl(securitySettings);
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT) // no ACLs on Mono (PlatformNotSupportedException)
+                            mutex.SetAccessControl(securitySettings);
                     }
                     else                    
                         return;                    
