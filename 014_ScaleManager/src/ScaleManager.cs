@@ -168,9 +168,8 @@ namespace ScaleManager
                     }
                 }
                 // Each row is copied at Stride offsets because row padding can make Stride larger
-                // than (w+7)/8. The pointer is cast through int, so it only holds when the address
-                // fits in 32 bits.
-                System.Runtime.InteropServices.Marshal.Copy(scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                // than (w+7)/8.
+                System.Runtime.InteropServices.Marshal.Copy(scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length);
             }
             bmp.UnlockBits(data);
 
