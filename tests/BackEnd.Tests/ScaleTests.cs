@@ -40,10 +40,10 @@ namespace BackEnd.Tests
             return dir;
         }
 
-        // Started as MixLogic starts it: host, work folder, title, "http://<Params>/", Model, BrandConfiguration.
-        static Process StartScaleQueue(string dir, string url)
+        // Started as MixLogic starts it: host, work folder, title, "http://<Params>/" or "COM<Params>", Model, BrandConfiguration.
+        static Process StartScaleQueue(string dir, string port)
         {
-            var info = new ProcessStartInfo("mono", $"ScaleQueue.exe \"{dir}/host.sh\" \"{dir}\" SelreVex \"{url}\" PMA.NET SelreVex")
+            var info = new ProcessStartInfo("mono", $"ScaleQueue.exe \"{dir}/host.sh\" \"{dir}\" SelreVex \"{port}\" PMA.NET SelreVex")
             { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(info);
@@ -93,6 +93,24 @@ namespace BackEnd.Tests
                 TALVITOR.ScaleQueue.NewScaleQueueController.DeleteJob(scale.Url, "501");
                 Assert.Empty(new JobHelper(scale.Url).GetJobsList());
             }
+        }
+
+        [Fact]
+        public void ScaleQueueWalksAJobThroughTheComTerminalAndReportsThePouredGrams()
+        {
+            string dir = WriteHost();
+            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COM9");
+            // The operator: past the splash, down to job 12, Enter on it, on its formula, on "Clear scale"; a 50 g can,
+            // Enter; per ingredient Enter on the prompt, then pour and Enter; Enter on "Mix is Complete" ("key 0": the
+            // reads that only discard a key).
+            File.WriteAllText(terminal + ".in", "key 0\nkey 124\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
+                "key 119\nkey 0\npour 80.4\nkey 119\nkey 119\nkey 0\npour 20\nkey 119\nkey 119\n");
+            File.Delete(terminal + ".out");
+            Process queue = StartScaleQueue(dir, "COM9");
+            try { WaitFor(() => File.Exists(Path.Combine(dir, "mixcomplete.txt"))); }
+            finally { queue.Kill(); queue.WaitForExit(); File.Delete(terminal + ".in"); }
+
+            Assert.Equal(new[] { "501", "100\t80.4\t80.5", "200\t20.0\t20" }, File.ReadAllLines(Path.Combine(dir, "mixcomplete.txt")));
         }
     }
 }
