@@ -41,9 +41,9 @@ namespace BackEnd.Tests
         }
 
         // Started as MixLogic starts it: host, work folder, title, "http://<Params>/" or "COM<Params>", Model, BrandConfiguration.
-        static Process StartScaleQueue(string dir, string port)
+        static Process StartScaleQueue(string dir, string port, string model = "PMA.NET")
         {
-            var info = new ProcessStartInfo("mono", $"ScaleQueue.exe \"{dir}/host.sh\" \"{dir}\" SelreVex \"{port}\" PMA.NET SelreVex")
+            var info = new ProcessStartInfo("mono", $"ScaleQueue.exe \"{dir}/host.sh\" \"{dir}\" SelreVex \"{port}\" {model} SelreVex")
             { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(info);
@@ -95,22 +95,38 @@ namespace BackEnd.Tests
             }
         }
 
-        [Fact]
-        public void ScaleQueueWalksAJobThroughTheComTerminalAndReportsThePouredGrams()
+        // Runs ScaleQueue.exe on a terminal stand-in port whose operator does what the script says; returns the report.
+        static string[] Walk(string port, string model, string script)
         {
             string dir = WriteHost();
-            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COM9");
+            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, port);
+            File.WriteAllText(terminal + ".in", script);
+            File.Delete(terminal + ".out");
+            Process queue = StartScaleQueue(dir, port, model);
+            try { WaitFor(() => File.Exists(Path.Combine(dir, "mixcomplete.txt"))); }
+            finally { queue.Kill(); queue.WaitForExit(); File.Delete(terminal + ".in"); }
+            return File.ReadAllLines(Path.Combine(dir, "mixcomplete.txt"));
+        }
+
+        [Fact]
+        public void ScaleQueueWalksAJobThroughTheGraphicTerminalAndReportsThePouredGrams()
+        {
             // The operator: past the splash, down to job 12, Enter on it, on its formula, on "Clear scale"; a 50 g can,
             // Enter; per ingredient Enter on the prompt, then pour and Enter; Enter on "Mix is Complete" ("key 0": the
             // reads that only discard a key).
-            File.WriteAllText(terminal + ".in", "key 0\nkey 124\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
+            string[] report = Walk("COM9", "PMA.NET", "key 0\nkey 124\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
                 "key 119\nkey 0\npour 80.4\nkey 119\nkey 119\nkey 0\npour 20\nkey 119\nkey 119\n");
-            File.Delete(terminal + ".out");
-            Process queue = StartScaleQueue(dir, "COM9");
-            try { WaitFor(() => File.Exists(Path.Combine(dir, "mixcomplete.txt"))); }
-            finally { queue.Kill(); queue.WaitForExit(); File.Delete(terminal + ".in"); }
+            Assert.Equal(new[] { "501", "100\t80.4\t80.5", "200\t20.0\t20" }, report);
+        }
 
-            Assert.Equal(new[] { "501", "100\t80.4\t80.5", "200\t20.0\t20" }, File.ReadAllLines(Path.Combine(dir, "mixcomplete.txt")));
+        [Fact]
+        public void ScaleQueueWalksAJobThroughTheTextTerminal()
+        {
+            // "textonly" (by hand only): job 12 is preselected; Enter on it, its formula, "Clear", a 50 g can; per
+            // ingredient Enter on the prompt, pour, Enter; Enter on "Mix Done".
+            string[] report = Walk("COM8", "textonly", "key 0\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
+                "key 119\npour 80.4\nkey 119\nkey 119\npour 20\nkey 119\nkey 119\n");
+            Assert.Equal(new[] { "501", "100\t80.4\t80.5", "200\t20.0\t20" }, report);
         }
     }
 }
