@@ -120,6 +120,15 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void AnOverpourAcceptedForRecalculationScalesTheRestOfTheFormula()
+        {
+            // 96.6 g of the 80.5 g black (upper tolerance 82.1), "Yes" to recalculate: the factor 1.2 makes the white 24 g.
+            string[] report = Walk("COM7", "PMA.NET", "key 0\nkey 124\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
+                "key 119\nkey 0\npour 96.6\nkey 119\nkey 124\nkey 119\nkey 119\nkey 0\npour 24\nkey 119\nkey 119\n");
+            Assert.Equal(new[] { "501", "100\t96.6\t96.60", "200\t24.0\t24.0" }, report);
+        }
+
+        [Fact]
         public void ScaleQueueWalksAJobThroughTheTextTerminal()
         {
             // "textonly" (by hand only): job 12 is preselected; Enter on it, its formula, "Clear", a 50 g can; per
