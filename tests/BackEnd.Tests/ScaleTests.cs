@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using PMA.NET;
-using TALVITOR.BraviTra.Models;
 using TALVITOR.BraviTra.Ws;
 using Xunit;
 
