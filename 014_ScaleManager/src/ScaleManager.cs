@@ -168,9 +168,8 @@ namespace ScaleManager
                     }
                 }
                 // Each row is copied at Stride offsets because row padding can make Stride larger
-                // than (w+7)/8. The pointer is cast through int, so it only holds when the address
-                // fits in 32 bits.
-                System.Runtime.InteropServices.Marshal.Copy(scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                // than (w+7)/8.
+                System.Runtime.InteropServices.Marshal.Copy(scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length);
             }
             bmp.UnlockBits(data);
 
@@ -725,7 +724,11 @@ namespace ScaleManager
             Tahoma12pt = 5,
             Tahoma8pt = 6,
             Tahoma9pt_Default = 7,
-            CourierNew8pt = 8
+            CourierNew8pt = 8,
+            FontNumber5 = Tahoma7ptRegular,
+            FontNumber7 = Tahoma7ptRegular,
+            FontNumber10 = Tahoma9pt_Default,
+            FontNumber18 = Tahoma19pt
         }
 
         public int GetFontWidth(FontNumber fontNumber)
