@@ -1,4 +1,3 @@
-using System.Data.SQLite;
 using System.Collections.Generic;
 using MVC;
 using Equin.ApplicationFramework;

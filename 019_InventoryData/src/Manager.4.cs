@@ -54,7 +54,7 @@ namespace InventoryData
             {
                 // The value array follows the column order used by SelectQuery and ColumnTypes.
                 // Adding, removing or reordering a column means changing all three together.
-                var t = Select
+                var t = Manager.Select
                 (
                     SelectQuery                          ,
                     ColumnTypes                          ,
@@ -219,7 +219,7 @@ namespace InventoryData
             {
                 // The query must return the columns in the order of ColumnTypes, because each row
                 // is read by index below.
-                var t = Select
+                var t = Manager.Select
                 (
                     query                                ,
                     ColumnTypes                          ,
@@ -339,7 +339,7 @@ namespace InventoryData
             {
                 // Every filter except the id is null. The array still needs all 38 positions so it
                 // lines up with SelectQuery.
-                var t = Select
+                var t = Manager.Select
                 (
                     SelectQuery                          ,
                     ColumnTypes                          ,
@@ -508,7 +508,7 @@ namespace InventoryData
                 {
                     // Without an id, the ids of every matching item are fetched first, so that
                     // each item's dependent lines can be removed one item at a time.
-                    var ids = Select
+                    var ids = Manager.Select
                     (
                         IdsQuery                  ,
                         new System.Type[] { typeof(int)     },

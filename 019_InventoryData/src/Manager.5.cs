@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using System.Data;
-using System.Data.SQLite;
 using Equin.ApplicationFramework;
 using MVC;
 

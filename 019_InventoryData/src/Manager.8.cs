@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.SQLite;
 
 
 namespace InventoryData
@@ -138,11 +137,6 @@ WHERE
  AND ({32} is null OR [fMinPurchaseQtyLockedByVendor] = {32})
 ";
 
-            /// <summary>
-            /// This gives the types of the 33 result columns, in SelectQuery column order, for
-            /// Manager.Select to read each row.
-            /// </summary>
-            private static Type[] ColumnTypes;
 
             /// <summary>
             /// The list is created on first read and then kept, so repeated reads return the same

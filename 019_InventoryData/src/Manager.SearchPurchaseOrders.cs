@@ -116,7 +116,7 @@ namespace InventoryData
             // query fills with it. Reordering the array, or the method's parameters, silently
             // filters the wrong column. A null argument is passed through as null, which the
             // search treats as "no filter" for that column.
-            System.Collections.Generic.List<object[]> dm = Select(
+            System.Collections.Generic.List<object[]> dm = Manager.Select(
                     SelectQuery,
                     ColumnTypes,
                     new object[]{PurchaseOrderId,fkCompanyId,fkVendorId,fkEmployeeId,fkPurchaseOrderStatusId,fPurchaseOrderNumber,fDateCreated,fDateClosed,fPurchaseOrderStatusDescription,fVendorName,fContactFirstName,fContactLastName,fMessage,fTotalCost,fTaxRate,fTotalTaxes,fGrandTotal,fEDIMethod,fEDIParameter,fDateLastReceipt,fkBillToId,fVendorDescription,fDateSubmitted,fTotalReceived,fTotalBackOrdered,fTotalCancelled,fTotalItemCount,fTotalLineItemCount,fEDIPayloadID,fEDIOrderID,fEDIMessage,fEDIWebOrderId,fShipper,fShipperTrackingNumber}
@@ -237,7 +237,7 @@ namespace InventoryData
             // Runs the caller's SQL with the same argument layout and column types as SelectFirst.
             // The query must take the 34 arguments in this order and return its columns in the
             // order of ColumnTypes, or the casts below fail.
-            System.Collections.Generic.List<object[]> dm = Select(
+            System.Collections.Generic.List<object[]> dm = Manager.Select(
                     query,
                     ColumnTypes,
                     new object[]{PurchaseOrderId,fkCompanyId,fkVendorId,fkEmployeeId,fkPurchaseOrderStatusId,fPurchaseOrderNumber,fDateCreated,fDateClosed,fPurchaseOrderStatusDescription,fVendorName,fContactFirstName,fContactLastName,fMessage,fTotalCost,fTaxRate,fTotalTaxes,fGrandTotal,fEDIMethod,fEDIParameter,fDateLastReceipt,fkBillToId,fVendorDescription,fDateSubmitted,fTotalReceived,fTotalBackOrdered,fTotalCancelled,fTotalItemCount,fTotalLineItemCount,fEDIPayloadID,fEDIOrderID,fEDIMessage,fEDIWebOrderId,fShipper,fShipperTrackingNumber}

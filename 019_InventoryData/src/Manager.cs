@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using boot = MVC.Startup;
 using Equin.ApplicationFramework;
-using FW = MVC.Services.Validator.Framework;
 
 namespace InventoryData
 {
@@ -91,22 +89,22 @@ namespace InventoryData
             }
         }
 
-        private static List<Object[]> Select(String query, Type[] columnTypes, Object[] criteria)
+        private static List<Object[]> Select(String query, Type[] columnTypes, params Object[] criteria)
         {
             return PerformQuery(BuildQuery(query, criteria), columnTypes);
         }
 
-        private static int Delete(String query, Object[] criteria)
+        private static int Delete(String query, params Object[] criteria)
         {
             return PerformNonQuery(BuildQuery(query, criteria));
         }
 
-        private static int Insert(String query, Object[] criteria)
+        private static int Insert(String query, params Object[] criteria)
         {
             return PerformInsertQuery(BuildQuery(query, criteria));
         }
 
-        private static int Update(String query, Object[] criteria)
+        private static int Update(String query, params Object[] criteria)
         {
             return PerformNonQuery(BuildQuery(query, criteria));
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
 using System.Collections.Generic;
 using MVC;
 using Equin.ApplicationFramework;

@@ -188,46 +188,6 @@ namespace InventoryData
 
             #region Property
 
-            /// <summary>
-            /// Items and BindingListItems are excluded from serialization, so they come back null
-            /// after deserialization. The Items and BindingListItems properties recreate them when
-            /// they are first read.
-            /// </summary>
-            [Serializable()]
-            private class Properties
-            {
-                [NonSerialized]
-                public List<Manager.rptMaterialUsage> Items;
-                [NonSerialized]
-                public BindingListView<Manager.rptMaterialUsage> BindingListItems;
-                /// <summary>
-                /// These defaults apply until a row is loaded. The three date fields default to
-                /// null because their result columns can be null.
-                /// </summary>
-                public int CompanyId  = 0;
-                public int EmployeeId  = 0;
-                public int JobId  = 0;
-                public int InventoryItemId  = 0;
-                public long fDateTimeStamp  = 0L;
-                public string fJobNumber = string.Empty;
-                public string fContactLastName = string.Empty;
-                public string fContactFirstName = string.Empty;
-                public string fBrandDescription = string.Empty;
-                public string fPartNumber = string.Empty;
-                public string fProductDescription = string.Empty;
-                public decimal fMinimumSellQuantity  = 0M;
-                public string fSellUnitOfMeasure = string.Empty;
-                public decimal fMinimumPurchaseQuantity  = 0M;
-                public string fPurchaseUnitOfMeasure = string.Empty;
-                public decimal fQuantity  = 0M;
-                public decimal fCostEach  = 0M;
-                public decimal fPriceEach  = 0M;
-                public string fJobStatusDescription = string.Empty;
-                public long? DateFrom  = null;
-                public long? DateTo  = null;
-                public string fJobDescription = string.Empty;
-                public long? fDateCreated  = null;
-            }
             #endregion
 
             /// <summary>

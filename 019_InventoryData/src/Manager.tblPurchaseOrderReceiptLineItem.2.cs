@@ -44,7 +44,7 @@ AND ([CompanyId] = {1})
 			public static List<tblPurchaseOrderReceiptLineItem> GetReceivedPriceInventoryItem(int itemId, int companyId)
 			{
 				// itemId fills {0} and companyId fills {1}; no row matches unless both are equal.
-				List<Object[]> al = Select(SelectReceiptItemQuery, ItemColumnTypes, itemId, companyId);
+				List<Object[]> al = Manager.Select(SelectReceiptItemQuery, ItemColumnTypes, itemId, companyId);
 
 				tblPurchaseOrderReceiptLineItem first = null;
 				tblPurchaseOrderReceiptLineItem last = null;

@@ -398,7 +398,7 @@ WHERE
 
 				// The ten arguments must match placeholders {0} to {9} in this order; a null skips
 				// that filter.
-				List<object[]> al = Select(SelectQuery, ColumnTypes, xPurchaseOrderReceiptLineItemId, xfkPurchaseOrderReceiptId, xfkPurchaseOrderLineItemId, xfQuantityOrdered, xfQuantityReceived, xfQuantityBackOrdered, xfCostEach, xfTotalCost, xfTaxable, xfSequence);
+				List<object[]> al = Manager.Select(SelectQuery, ColumnTypes, xPurchaseOrderReceiptLineItemId, xfkPurchaseOrderReceiptId, xfkPurchaseOrderLineItemId, xfQuantityOrdered, xfQuantityReceived, xfQuantityBackOrdered, xfCostEach, xfTotalCost, xfTaxable, xfSequence);
 
 				tblPurchaseOrderReceiptLineItem first = null;
 				tblPurchaseOrderReceiptLineItem last = null;
@@ -449,7 +449,7 @@ WHERE
 			public static tblPurchaseOrderReceiptLineItem SelectFirst(int? PurchaseOrderReceiptLineItemId = null, int? fkPurchaseOrderReceiptId = null, int? fkPurchaseOrderLineItemId = null, int? fQuantityOrdered = null, int? fQuantityReceived = null, int? fQuantityBackOrdered = null, decimal? fCostEach = null, decimal? fTotalCost = null, bool? fTaxable = null, int? fSequence = null)
 			{
 
-				List<object[]> al = Select(SelectQuery, ColumnTypes, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
+				List<object[]> al = Manager.Select(SelectQuery, ColumnTypes, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 
 				tblPurchaseOrderReceiptLineItem first = null;
 				tblPurchaseOrderReceiptLineItem last = null;
@@ -493,7 +493,7 @@ WHERE
 			public static List<tblPurchaseOrderReceiptLineItem> SelectWithQuery(string query, int? PurchaseOrderReceiptLineItemId = null, int? fkPurchaseOrderReceiptId = null, int? fkPurchaseOrderLineItemId = null, int? fQuantityOrdered = null, int? fQuantityReceived = null, int? fQuantityBackOrdered = null, decimal? fCostEach = null, decimal? fTotalCost = null, bool? fTaxable = null, int? fSequence = null)
 			{						
 
-				List<object[]> al = Select(query, ColumnTypes, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
+				List<object[]> al = Manager.Select(query, ColumnTypes, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 
 				tblPurchaseOrderReceiptLineItem first = null;
 				tblPurchaseOrderReceiptLineItem last = null;
@@ -537,7 +537,7 @@ WHERE
 			public static tblPurchaseOrderReceiptLineItem SelectOne(int PurchaseOrderReceiptLineItemId)
 			{
 				// Filters by the id alone; returns null when no row has that id.
-				List<object[]> al = Select(SelectQuery, ColumnTypes, PurchaseOrderReceiptLineItemId, null, null, null, null, null, null, null, null, null);
+				List<object[]> al = Manager.Select(SelectQuery, ColumnTypes, PurchaseOrderReceiptLineItemId, null, null, null, null, null, null, null, null, null);
 
 				tblPurchaseOrderReceiptLineItem first = null;
 				tblPurchaseOrderReceiptLineItem last = null;
@@ -576,7 +576,7 @@ WHERE
 			/// </summary>
 			public static int Delete(int? PurchaseOrderReceiptLineItemId = null, int? fkPurchaseOrderReceiptId = null, int? fkPurchaseOrderLineItemId = null, int? fQuantityOrdered = null, int? fQuantityReceived = null, int? fQuantityBackOrdered = null, decimal? fCostEach = null, decimal? fTotalCost = null, bool? fTaxable = null, int? fSequence = null)
 			{
-				return Delete(DeleteQuery, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
+				return Manager.Delete(DeleteQuery, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 			}
 
 			/// <summary>
@@ -584,7 +584,7 @@ WHERE
 			/// </summary>
 			public static int Insert(int? fkPurchaseOrderReceiptId = null, int? fkPurchaseOrderLineItemId = null, int? fQuantityOrdered = null, int? fQuantityReceived = null, int? fQuantityBackOrdered = null, decimal? fCostEach = null, decimal? fTotalCost = null, bool? fTaxable = null, int? fSequence = null)
 			{
-				return Insert(InsertQuery, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
+				return Manager.Insert(InsertQuery, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 			}
 
 			/// <summary>
@@ -592,7 +592,7 @@ WHERE
 			/// </summary>
 			public static int Update(int? PurchaseOrderReceiptLineItemId = null, int? fkPurchaseOrderReceiptId = null, int? fkPurchaseOrderLineItemId = null, int? fQuantityOrdered = null, int? fQuantityReceived = null, int? fQuantityBackOrdered = null, decimal? fCostEach = null, decimal? fTotalCost = null, bool? fTaxable = null, int? fSequence = null)
 			{
-				return Update(UpdateQuery, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
+				return Manager.Update(UpdateQuery, PurchaseOrderReceiptLineItemId, fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 			}
 
 			/// <summary>

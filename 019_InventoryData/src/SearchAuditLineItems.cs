@@ -45,7 +45,7 @@ namespace InventoryData
                 // The 22 values are passed positionally and must stay in the same order as the
                 // placeholders in SelectQuery and as ColumnTypes. Swapping two of them silently
                 // filters the wrong column.
-                var items = Select(SelectQuery, ColumnTypes,
+                var items = Manager.Select(SelectQuery, ColumnTypes,
                         AuditLineItemId,
                         fkAuditId,
                         fkEmployeeId,
@@ -135,7 +135,7 @@ namespace InventoryData
 			/// </summary>
 			public static SearchAuditLineItems SelectFirst(int? AuditLineItemId = null, int? fkAuditId = null, int? fkEmployeeId = null, int? fkInventoryItemId = null, decimal? fQOH = null, decimal? fCount = null, decimal? fMyCost = null, decimal? fQOHValue = null, decimal? fCountValue = null, decimal? fVariance = null, decimal? fVarianceCost = null, long? fDateTimeStamp = null, int? fSequence = null, string fPartNumber = null, string fProductDescription = null, string fBarcode = null, string fPurchaseUnitOfMeasure = null, decimal? Expr1 = null, string fProductCategoryDescription = null, string fBrandDescription = null, bool? fManual = null, bool? fDispensingItem = null)
             {
-                var items = Select(SelectQuery, ColumnTypes, 
+                var items = Manager.Select(SelectQuery, ColumnTypes, 
 					AuditLineItemId,
 					fkAuditId,
 					fkEmployeeId,
@@ -213,7 +213,7 @@ namespace InventoryData
             {
                 // The filter values are passed positionally, exactly as in Select, so the supplied
                 // query decides which of them it uses.
-                var items = Select(query, ColumnTypes, 
+                var items = Manager.Select(query, ColumnTypes, 
 					AuditLineItemId,
 					fkAuditId,
 					fkEmployeeId,

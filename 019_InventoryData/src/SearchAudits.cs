@@ -72,7 +72,7 @@ WHERE
                 // If no row comes back, the count stays 0. The loop keeps the last row's value,
                 // and a COUNT query returns exactly one row.
                 var ret = 0;
-				var items = Select(GetRecordCountQuery, new Type[] { typeof(int) }, fAuditStatusDescription, fContactFirstName, fContactLastName, AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalVariance, fTotalCountValue, fCompletedById, fUnPostById, fDateUnPost);
+				var items = Manager.Select(GetRecordCountQuery, new Type[] { typeof(int) }, fAuditStatusDescription, fContactFirstName, fContactLastName, AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalVariance, fTotalCountValue, fCompletedById, fUnPostById, fDateUnPost);
                 foreach (var item in items)
                     ret = (int)item[0];
                 return ret;
@@ -87,7 +87,7 @@ WHERE
             public static int GetRecordCountWithQuery(string query, string fAuditStatusDescription = null, string fContactFirstName = null, string fContactLastName = null, int? AuditId = null, int? fkCompanyId = null, int? fkEmployeeId = null, int? fkAuditStatusId = null, long? fDateCreated = null, long? fDateClosed = null, decimal? fTotalOldQOH = null, decimal? fTotalVariance = null, decimal? fTotalCountValue = null, int? fCompletedById = null, int? fUnPostById = null, long? fDateUnPost = null)
             {
                 var ret = 0;
-                var items = Select(query, new Type[] { typeof(int) }, fAuditStatusDescription, fContactFirstName, fContactLastName, AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalVariance, fTotalCountValue, fCompletedById, fUnPostById, fDateUnPost);
+                var items = Manager.Select(query, new Type[] { typeof(int) }, fAuditStatusDescription, fContactFirstName, fContactLastName, AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalVariance, fTotalCountValue, fCompletedById, fUnPostById, fDateUnPost);
                 foreach (var item in items)
                     ret = (int)item[0];
                 return ret;
@@ -216,7 +216,7 @@ WHERE
                 var fDateUnPost = sp.fDateUnPost;
                 // The 15 values fill placeholders {0} to {14} in this order, which is also the
                 // column order of SelectQuery.
-                var items = Select(SelectQuery, ColumnTypes,
+                var items = Manager.Select(SelectQuery, ColumnTypes,
 						fAuditStatusDescription,
 						fContactFirstName,
 						fContactLastName,
@@ -283,7 +283,7 @@ WHERE
             /// </summary>
             public static SearchAudits SelectFirst(string fAuditStatusDescription = null, string fContactFirstName = null, string fContactLastName = null, int? AuditId = null, int? fkCompanyId = null, int? fkEmployeeId = null, int? fkAuditStatusId = null, long? fDateCreated = null, long? fDateClosed = null, decimal? fTotalOldQOH = null, decimal? fTotalVariance = null, decimal? fTotalCountValue = null, int? fCompletedById = null, int? fUnPostById = null, long? fDateUnPost = null)
             {
-                var items = Select(SelectQuery, ColumnTypes,
+                var items = Manager.Select(SelectQuery, ColumnTypes,
 					fAuditStatusDescription,
 					fContactFirstName,
 					fContactLastName,
@@ -383,61 +383,8 @@ WHERE
             /// </summary>
             static Type[] ColumnTypes = new Type[] { typeof(string), typeof(string), typeof(string), typeof(int), typeof(int), typeof(int), typeof(int), typeof(long), typeof(long), typeof(decimal), typeof(decimal), typeof(decimal), typeof(int), typeof(int), typeof(long) };
 
-            /// <summary>
-            /// As in the line-item class, only the values are serialised. The cached list and view
-            /// are rebuilt lazily.
-            /// </summary>
-            [Serializable()]
-            class Properties
-            {
-                [NonSerialized]
-                public List<SearchAudits> Items;
-                [NonSerialized]
-                public BindingListView<SearchAudits> BindingListItems;
-
-				public string fAuditStatusDescription = string.Empty;
-				public string fContactFirstName = string.Empty;
-				public string fContactLastName = string.Empty;
-				public int AuditId = 0;
-				public int fkCompanyId = 0;
-				public int fkEmployeeId = 0;
-				public int fkAuditStatusId = 0;
-				public long fDateCreated = 0;
-				/// <summary>
-				/// These two dates are nullable because an audit may not yet be closed or unposted.
-				/// </summary>
-				public long? fDateClosed = null;
-				public decimal fTotalOldQOH = 0;
-				public decimal fTotalVariance = 0;
-				public decimal fTotalCountValue = 0;
-				public int fCompletedById = 0;
-				public int fUnPostById = 0;
-				public long? fDateUnPost = null;
-            }
             #endregion Columns
             #region SelectParams
-            /// <summary>
-            /// Filter set for Select. Every field that is left null leaves its column unfiltered.
-            /// </summary>
-            public class SelectParams
-            {
-                public SelectParams() { }
-                public string fAuditStatusDescription = null;
-                public string fContactFirstName = null;
-                public string fContactLastName = null;
-                public int? AuditId = null;
-                public int? fkCompanyId = null;
-                public int? fkEmployeeId = null;
-                public int? fkAuditStatusId = null;
-                public long? fDateCreated = null;
-                public long? fDateClosed = null;
-                public decimal? fTotalOldQOH = null;
-                public decimal? fTotalVariance = null;
-                public decimal? fTotalCountValue = null;
-                public int? fCompletedById = null;
-                public int? fUnPostById = null;
-                public long? fDateUnPost = null;
-            }
             #endregion SelectParams
 
             #region SelectAuditDate

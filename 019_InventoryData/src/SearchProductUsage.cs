@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Collections.Generic;
 using MVC;
 
@@ -10,25 +9,7 @@ namespace InventoryData
   {
     public partial class SearchProductUsage : Model, ISearchProductUsage
     {
-      [Serializable]
-      private class Properties
-      {
-        [NonSerialized]
-        public List<SearchProductUsage> Items = null;
-        [NonSerialized]
-        public Equin.ApplicationFramework.BindingListView<SearchProductUsage> BindingListItems = null;
 
-        public long DateFrom = default(long);
-        public decimal Quantity = default(decimal);
-        public string PartNumber = String.Empty;
-      }
-
-      public class SelectParams
-      {
-        public long? DateFrom = null;
-        public decimal? Quantity = null;
-        public string PartNumber = null;
-      }
 
       #region static Class Methods
 
@@ -57,7 +38,7 @@ typeof(decimal)
       /// </summary>
       public static SearchProductUsage SelectFirst(long? DateFrom = null, decimal? Quantity = null, string PartNumber = null)
       {
-        var Records = Select(SelectQuery, ColumnTypes, DateFrom, Quantity, PartNumber);
+        var Records = Manager.Select(SelectQuery, ColumnTypes, DateFrom, Quantity, PartNumber);
 
         SearchProductUsage First = null;
         SearchProductUsage Obj = null;
@@ -93,7 +74,7 @@ Obj.Property.PartNumber = (string) Record[2];
       /// </summary>
       public static List<SearchProductUsage> SelectWithQuery(string query, long? DateFrom = null, decimal? Quantity = null, string PartNumber = null)
       {
-        var Records = Select(query, ColumnTypes, DateFrom, Quantity, PartNumber);
+        var Records = Manager.Select(query, ColumnTypes, DateFrom, Quantity, PartNumber);
 
         SearchProductUsage First = null;
         SearchProductUsage Obj = null;
@@ -134,7 +115,7 @@ Obj.Property.PartNumber = (string) Record[2];
       /// </summary>
       public static List<SearchProductUsage> SelectWithItemQuery(string query, long? DateFrom = null, decimal? Quantity = null)
       {
-        var Records = Select(query, ItemColumnTypes, DateFrom, Quantity);
+        var Records = Manager.Select(query, ItemColumnTypes, DateFrom, Quantity);
 
         SearchProductUsage First = null;
         SearchProductUsage Obj = null;

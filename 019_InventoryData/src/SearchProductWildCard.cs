@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.Collections.Generic;
 using MVC;
 
@@ -223,7 +222,7 @@ WHERE
         int RecordCount = 0;
         // Arguments are passed in the same order as the placeholders {0}..{18}; reordering either
         // side silently applies a filter to the wrong column.
-        var Records = Select(
+        var Records = Manager.Select(
           GetRecordCountQuery,
           new Type[] { typeof(int) },
           fkCompanyId,
@@ -282,7 +281,7 @@ WHERE
         string fInventoryItemStatusDescription = null)
       {
         int RecordCount = 0;
-        var Records = Select(
+        var Records = Manager.Select(
           query,
           new Type[] { typeof(int) },
           fkCompanyId,

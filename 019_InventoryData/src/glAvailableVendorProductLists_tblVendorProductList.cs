@@ -29,18 +29,6 @@ namespace InventoryData
 				public string fVendorProductListDescription = string.Empty;
 			}
 
-			/// <summary>
-			/// Each null field leaves its column unfiltered; a set field must match exactly.
-			/// </summary>
-			public class SelectParams
-			{
-				public int? srchfkCompanyId = null;
-				public int? srchfkVendorId = null;
-				public int? VendorProductListId = null;
-				public int? fkCreatedByAccountId = null;
-				public int? fkVendorId = null;
-				public string fVendorProductListDescription = null;
-			}
 		}
 	}
 }

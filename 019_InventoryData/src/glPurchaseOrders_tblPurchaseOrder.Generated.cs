@@ -128,46 +128,6 @@ WHERE
  AND ({30} is null OR [fShipperTrackingNumber] = {30})
 ";
 			/// <summary>
-			/// There is one entry per selected column, in SELECT order. Index n here is the type
-			/// used for r[n] in the mapping loops, so the casts there depend on this order.
-			/// Nullable columns such as fDateClosed are still listed as Int64 while being cast to
-			/// long?.
-			/// </summary>
-			private static Type[] ColumnTypes = new Type[] 
-			{
- typeof(Int32),
- typeof(Int32),
- typeof(Int32),
- typeof(Int32),
- typeof(Int32),
- typeof(String),
- typeof(Int64),
- typeof(Int64),
- typeof(String),
- typeof(Int64),
- typeof(Int64),
- typeof(Int64),
- typeof(Int64),
- typeof(String),
- typeof(Decimal),
- typeof(Decimal),
- typeof(Decimal),
- typeof(Decimal),
- typeof(String),
- typeof(String),
- typeof(Int32),
- typeof(String),
- typeof(Int64),
- typeof(Int64),
- typeof(Decimal),
- typeof(Decimal),
- typeof(Decimal),
- typeof(Int32),
- typeof(Int32),
- typeof(String),
- typeof(String),
-			};
-			/// <summary>
 			/// This is created lazily, so it is never null when read.
 			/// </summary>
 			public List<glPurchaseOrders_tblPurchaseOrder> Items

@@ -39,26 +39,22 @@ namespace InventoryData
           // Setting the column to NULL keeps the account rows and only drops the link to this
           // company.
           PerformNonQuery( string.Format( "Update [tblAccount] SET [fkPrimaryCompanyId] = NULL WHERE [fkPrimaryCompanyId] = {0}", CompanyId ) );
-          tblAudit.Delete( fkCreatedByAccountId: null, fkCompanyId: CompanyId );
-          tblBillTo.Delete( fkCreatedByAccountId: null, fkCompanyId: CompanyId, fkBillToId: null, fOption: null );
-          tblCompanyAvailableVendorContacts.Delete(fkCreatedByAccountId: null, CompanyAvailableVendorContactsId : null, fkCompanyId: CompanyId, fkVendorContactId: null );
-          tblCompanyAvailableVendorProductLists.Delete(fkCreatedByAccountId: null, CompanyAvailableVendorProductListsId : null, fkCompanyId: CompanyId, fkVendorProductListId: null );
-          tblCompanyAvailableVendors.Delete(fkCreatedByAccountId: null, CompanyAvailableVendorsId : null, fkCompanyId: CompanyId, fkVendorId: null );
-          tblCompanySelectedVendorContacts.Delete(CompanySelectedVendorContactsId : null, fkCompanyId: CompanyId, fkVendorContactId: null );
-          tblCompanySelectedVendorProductLists.Delete(CompanySelectedVendorProductListsId : null, fkCompanyId: CompanyId, fkVendorProductListId: null );
-          tblCompanySelectedVendors.Delete(fkCreatedByAccountId: null, CompanySelectedVendorsId : null, fkCompanyId: CompanyId, fkVendorId: null );
-          tblCompanySetting.Delete( CompanySettingId: null, fkCompanyId: CompanyId, fCompanySettingName: null );
-          tblCompanyVendorSetting.Delete(CompanyVendorSettingId : null, fkCompanyId: CompanyId, fkCreatedByAccountId: null, fCompanyVendorSettingName: null, fCompanyVendorSettingValue: null );
-          tblEmployee.Delete(EmployeeId : null, fkCompanyId: CompanyId, fkAccountId: null, fkContactInformationId: null, fkEmployeeTitleId: null, fDateHired: null, fStatus: null, fNotes: null );
-          // These arguments are positional, so the second one must stay fkCompanyId. If a column
-          // is added to or reordered in tblInventoryItem.Delete, this call can end up filtering on
-          // the wrong column.
-          tblInventoryItem.Delete( null, CompanyId, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null );
-          tblJob.Delete(JobId : null, fkCompanyId: CompanyId, fkJobTypeId: null, fkInventoryItemId: null, fJobNumber: null, fDescription: null, fDateEstimateStart: null, fDateEstimateShip: null, fPoFreightIn: null, fPoFreightOut: null, fPoPolyBag: null, fPoQualityControl: null, fPoToolingCost: null, fExt1: null);
-          tblOptionText.Delete(OptionTextId : null, fGroup: null, fOption: null, fkPurchaseOrderDetailId: null, fkCompanyId: CompanyId);
-          tblPurchaseOrder.Delete(PurchaseOrderId : null, fkCompanyId: CompanyId, fkGroup1AccountId: null, fkGroup2AccountId: null, fkPurchaseOrderTypeId: null, fkPoStateId: null, fMoldCode: null, fAttn: null, fShippingMethod: null, fPurchaseOrderNumber1: null, fPurchaseOrderNumber2: null, fPurchaseOrderNumber3: null, fPurchaseOrderNumber4: null, fPoFreightIn: null, fPoFreightOut: null, fPoPolyBag: null, fPoLaborCost: null, fPoMaterialCost: null, fPoShipWeight: null, fPoTotal: null, fUnitsOfMeasure: null, fCashFlowStatus: null, fDateSent: null, fDateCreated: null, fDateReceived: null, fDatePromised: null, fDateActualStart: null, fDateActualShip: null, fExt1: null);
-          // This call is positional as well, with CompanyId in the second slot.
-          tblTax.Delete( null, CompanyId, null, null, null, null, null, null, null, null, null, null );
+          tblAudit.Delete(fkCompanyId: CompanyId);
+          tblBillTo.Delete(fkCompanyId: CompanyId);
+          tblCompanyAvailableVendorContacts.Delete(fkCompanyId: CompanyId);
+          tblCompanyAvailableVendorProductLists.Delete(fkCompanyId: CompanyId);
+          tblCompanyAvailableVendors.Delete(fkCompanyId: CompanyId);
+          tblCompanySelectedVendorContacts.Delete(fkCompanyId: CompanyId);
+          tblCompanySelectedVendorProductLists.Delete(fkCompanyId: CompanyId);
+          tblCompanySelectedVendors.Delete(fkCompanyId: CompanyId);
+          tblCompanySetting.Delete(fkCompanyId: CompanyId);
+          tblCompanyVendorSetting.Delete(fkCompanyId: CompanyId);
+          tblEmployee.Delete(fkCompanyId: CompanyId);
+          tblInventoryItem.Delete(fkCompanyId: CompanyId);
+          tblJob.Delete(fkCompanyId: CompanyId);
+          tblOptionText.Delete(fkCompanyId: CompanyId);
+          tblPurchaseOrder.Delete(fkCompanyId: CompanyId);
+          tblTax.Delete(fkCompanyId: CompanyId);
         }
         else
         {

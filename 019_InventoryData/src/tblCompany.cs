@@ -4,7 +4,6 @@ using Equin.ApplicationFramework;
 using MVC;
 using System.Data;
 using System.Data.SqlClient;
-using System.Data.SQLite;
 
 namespace InventoryData
 {

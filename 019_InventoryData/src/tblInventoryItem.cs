@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using System.Data.SQLiteClient;
 using MVC;
 
 namespace InventoryData
 {
     public partial class Manager
     {
-        [Serializable]
         public partial class tblInventoryItem : Model, ItblInventoryItem
         {
             public int? InventoryItemId
