@@ -41,7 +41,9 @@ namespace InventoryData
                         MutexAccessRule mar = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
                         MutexSecurity ms = new MutexSecurity();
                         ms.AddAccessRule(mar);
-                        mutex.SetAccessControl(ms);
+                        // Mono has no mutex ACLs (its named mutexes are process-local anyway).
+                        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                            mutex.SetAccessControl(ms);
                     }
                     else
                     {
