@@ -8,25 +8,6 @@ namespace InventoryData
         [Serializable]
         public partial class tblCountry : MVC.Model, ItblCountry
         {
-            internal const string InsertQuery = @"
-INSERT INTO [tblCountry]
-([fName]
-,[fAbbreviation])
-VALUES
-(
-{0}
-,{1}
-)
-";
-
-            internal const string UpdateQuery = @"
-UPDATE [tblCountry] SET
-[fName] = {1}
-,[fAbbreviation] = {2}
-WHERE
-([CountryId] = {0})
-";
-
             internal const string SelectQuery = @"
 SELECT
 [CountryId]
@@ -82,8 +63,6 @@ WHERE
 
             private Properties Property = new Properties();
 
-            private Relations Relation = new Relations();
-
             private bool Committing = false;
 
             public tblCountry() { }
@@ -130,16 +109,6 @@ WHERE
                 return Items;
             }
 
-            public static int Insert(string fName = null, string fAbbreviation = null)
-            {
-                return Manager.Insert(InsertQuery, fName, fAbbreviation);
-            }
-
-            public static int Update(int? CountryId = null, string fName = null, string fAbbreviation = null)
-            {
-                return Manager.Update(UpdateQuery, CountryId, fName, fAbbreviation);
-            }
-
             static Type[] ColumnTypes =
             {
                 typeof(int?),
@@ -155,34 +124,11 @@ WHERE
                 public string fAbbreviation = String.Empty;
             }
 
-            [Serializable]
-            private class Relations
-            {
-            }
-
             public class SelectParams
             {
                 public int? CountryId = null;
                 public string fName = null;
                 public string fAbbreviation = null;
-            }
-
-            public void Commit()
-            {
-                if (Committing) return;
-                if (!IsNewRecord && !NeedsCommit) return;
-                NeedsCommit = false;
-                Committing = true;
-                if (fName == null) fName = String.Empty;
-                if (fAbbreviation == null) fAbbreviation = String.Empty;
-                if (!IsNewRecord)
-                    Update(CountryId, fName, fAbbreviation);
-                else
-                {
-                    Property.CountryId = (int?)Insert(fName, fAbbreviation);
-                    IsNewRecord = false;
-                }
-                Committing = false;
             }
         }
     }

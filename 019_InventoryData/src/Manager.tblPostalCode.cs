@@ -8,28 +8,6 @@ namespace InventoryData
         [Serializable]
         public partial class tblPostalCode : MVC.Model, ItblPostalCode
         {
-            internal const string InsertQuery = @"
-INSERT INTO [tblPostalCode]
-([fkProvinceId]
-,[fPostalCode]
-,[fCity])
-VALUES
-(
-{0}
-,{1}
-,{2}
-)
-";
-
-            internal const string UpdateQuery = @"
-UPDATE [tblPostalCode] SET
-[fkProvinceId] = {1}
-,[fPostalCode] = {2}
-,[fCity] = {3}
-WHERE
-([PostalCodeId] = {0})
-";
-
             internal const string SelectQuery = @"
 SELECT
 [PostalCodeId]
@@ -98,8 +76,6 @@ WHERE
 
             private Properties Property = new Properties();
 
-            private Relations Relation = new Relations();
-
             private bool Committing = false;
 
             public tblPostalCode() { }
@@ -129,16 +105,6 @@ WHERE
                 return items;
             }
 
-            public static int Insert(int? fkProvinceId = null, string fPostalCode = null, string fCity = null)
-            {
-                return Manager.Insert(InsertQuery, fkProvinceId, fPostalCode, fCity);
-            }
-
-            public static int Update(int? PostalCodeId = null, int? fkProvinceId = null, string fPostalCode = null, string fCity = null)
-            {
-                return Manager.Update(UpdateQuery, PostalCodeId, fkProvinceId, fPostalCode, fCity);
-            }
-
             static Type[] ColumnTypes =
             {
                 typeof(int?),
@@ -156,35 +122,12 @@ WHERE
                 public string fCity = String.Empty;
             }
 
-            [Serializable]
-            private class Relations
-            {
-            }
-
             public class SelectParams
             {
                 public int? PostalCodeId = null;
                 public int? fkProvinceId = null;
                 public string fPostalCode = null;
                 public string fCity = null;
-            }
-
-            public void Commit()
-            {
-                if (Committing) return;
-                if (!IsNewRecord && !NeedsCommit) return;
-                NeedsCommit = false;
-                Committing = true;
-                if (fPostalCode == null) fPostalCode = String.Empty;
-                if (fCity == null) fCity = String.Empty;
-                if (!IsNewRecord)
-                    Update(PostalCodeId, fkProvinceId, fPostalCode, fCity);
-                else
-                {
-                    Property.PostalCodeId = (int?)Insert(fkProvinceId, fPostalCode, fCity);
-                    IsNewRecord = false;
-                }
-                Committing = false;
             }
         }
     }

@@ -288,47 +288,6 @@ WHERE
                 public decimal? fQuantityRepresented = null;
                 public int? fkInventoryItemId = null;
             }
-
-            public void Commit()
-            {
-                if (Committing) return;
-                if (!NeedsCommit && Relation.fkProduct != null && Relation.fkProduct.NeedsCommit) NeedsCommit = true;
-                if (!NeedsCommit && Relation.fkInventoryItem != null && Relation.fkInventoryItem.NeedsCommit) NeedsCommit = true;
-                if (!IsNewRecord && !NeedsCommit) return;
-                NeedsCommit = false;
-                Committing = true;
-                if (fBarcode == null) fBarcode = String.Empty;
-                if (fPartNumber == null) fPartNumber = String.Empty;
-                if (fDescription == null) fDescription = String.Empty;
-                if (Relation.fkProduct != null)
-                {
-                    fkProduct.Commit();
-                    fkProductId = (int)fkProduct.ProductId;
-                }
-                else if (fkProductId == 0 && fkProduct != null)
-                {
-                    fkProduct.Commit();
-                    fkProductId = (int)fkProduct.ProductId;
-                }
-                if (Relation.fkInventoryItem != null)
-                {
-                    fkInventoryItem.Commit();
-                    fkInventoryItemId = (int)fkInventoryItem.InventoryItemId;
-                }
-                else if (fkInventoryItemId == 0 && fkInventoryItem != null)
-                {
-                    fkInventoryItem.Commit();
-                    fkInventoryItemId = (int)fkInventoryItem.InventoryItemId;
-                }
-                if (!IsNewRecord)
-                    Update(ProductAlternateBarcodeId, fkProductId, fBarcode, fPartNumber, fDescription, fQuantityRepresented, fkInventoryItemId);
-                else
-                {
-                    Property.ProductAlternateBarcodeId = (int?)Insert(fkProductId, fBarcode, fPartNumber, fDescription, fQuantityRepresented, fkInventoryItemId);
-                    IsNewRecord = false;
-                }
-                Committing = false;
-            }
         }
     }
 }

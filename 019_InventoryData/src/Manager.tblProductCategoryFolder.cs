@@ -98,8 +98,6 @@ WHERE
 
             private Properties Property = new Properties();
 
-            private Relations Relation = new Relations();
-
             private bool Committing = false;
 
             public tblProductCategoryFolder() { }
@@ -148,29 +146,6 @@ WHERE
                 public int? fkParentProductCategoryFolderId = null;
                 public string fFolderName = String.Empty;
                 public string fFolderType = String.Empty;
-            }
-
-            [Serializable]
-            private class Relations
-            {
-            }
-
-            public void Commit()
-            {
-                if (Committing) return;
-                if (!IsNewRecord && !NeedsCommit) return;
-                NeedsCommit = false;
-                Committing = true;
-                if (fFolderName == null) fFolderName = String.Empty;
-                if (fFolderType == null) fFolderType = String.Empty;
-                if (!IsNewRecord)
-                    Update(ProductCategoryFolderId, fkParentProductCategoryFolderId, fFolderName, fFolderType);
-                else
-                {
-                    Property.ProductCategoryFolderId = (int?)Insert(fkParentProductCategoryFolderId, fFolderName, fFolderType);
-                    IsNewRecord = false;
-                }
-                Committing = false;
             }
         }
     }

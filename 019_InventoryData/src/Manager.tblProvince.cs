@@ -8,28 +8,6 @@ namespace InventoryData
         [Serializable]
         public partial class tblProvince : MVC.Model, ItblProvince
         {
-            internal const string InsertQuery = @"
-INSERT INTO [tblProvince]
-([fkCountryId]
-,[fName]
-,[fAbbreviation])
-VALUES
-(
-{0}
-,{1}
-,{2}
-)
-";
-
-            internal const string UpdateQuery = @"
-UPDATE [tblProvince] SET
-[fkCountryId] = {1}
-,[fName] = {2}
-,[fAbbreviation] = {3}
-WHERE
-([ProvinceId] = {0})
-";
-
             internal const string SelectQuery = @"
 SELECT
 [ProvinceId]
@@ -98,8 +76,6 @@ WHERE
 
             private Properties Property = new Properties();
 
-            private Relations Relation = new Relations();
-
             private bool Committing = false;
 
             public tblProvince() { }
@@ -148,16 +124,6 @@ WHERE
                 return Items;
             }
 
-            public static int Insert(int? fkCountryId = null, string fName = null, string fAbbreviation = null)
-            {
-                return Manager.Insert(InsertQuery, fkCountryId, fName, fAbbreviation);
-            }
-
-            public static int Update(int? ProvinceId = null, int? fkCountryId = null, string fName = null, string fAbbreviation = null)
-            {
-                return Manager.Update(UpdateQuery, ProvinceId, fkCountryId, fName, fAbbreviation);
-            }
-
             static Type[] ColumnTypes =
             {
                 typeof(int?),
@@ -175,35 +141,12 @@ WHERE
                 public string fAbbreviation = String.Empty;
             }
 
-            [Serializable]
-            private class Relations
-            {
-            }
-
             public class SelectParams
             {
                 public int? ProvinceId = null;
                 public int? fkCountryId = null;
                 public string fName = null;
                 public string fAbbreviation = null;
-            }
-
-            public void Commit()
-            {
-                if (Committing) return;
-                if (!IsNewRecord && !NeedsCommit) return;
-                NeedsCommit = false;
-                Committing = true;
-                if (fName == null) fName = String.Empty;
-                if (fAbbreviation == null) fAbbreviation = String.Empty;
-                if (!IsNewRecord)
-                    Update(ProvinceId, fkCountryId, fName, fAbbreviation);
-                else
-                {
-                    Property.ProvinceId = (int?)Insert(fkCountryId, fName, fAbbreviation);
-                    IsNewRecord = false;
-                }
-                Committing = false;
             }
         }
     }
