@@ -21,15 +21,6 @@ VALUES
 )
 ";
 
-            internal const string UpdateQuery = @"
-UPDATE [tblProductCategoryFolder] SET
-[fkParentProductCategoryFolderId] = {1}
-,[fFolderName] = {2}
-,[fFolderType] = {3}
-WHERE
-([ProductCategoryFolderId] = {0})
-";
-
             internal const string SelectQuery = @"
 SELECT
 [ProductCategoryFolderId]
@@ -124,11 +115,6 @@ WHERE
             public static int Insert(int? fkParentProductCategoryFolderId = null, string fFolderName = null, string fFolderType = null)
             {
                 return Manager.Insert(InsertQuery, fkParentProductCategoryFolderId, fFolderName, fFolderType);
-            }
-
-            public static int Update(int? ProductCategoryFolderId = null, int? fkParentProductCategoryFolderId = null, string fFolderName = null, string fFolderType = null)
-            {
-                return Manager.Update(UpdateQuery, ProductCategoryFolderId, fkParentProductCategoryFolderId, fFolderName, fFolderType);
             }
 
             static Type[] ColumnTypes =
