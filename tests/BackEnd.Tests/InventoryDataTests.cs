@@ -88,6 +88,35 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void DeletingACompanyRemovesItsInventoryAndVendorLinks()
+        {
+            string folder = NewFolder();
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryDataTests4", Template, folder);
+            try
+            {
+                Manager.tblAccount admin = new Manager.tblAccount { fActive = true };
+                admin.Commit();
+                Manager.tblCompany company = new Manager.tblCompany { fCompanyName = "Paint Shop", fkCreatedByAccount = admin, fkContactInformationId = 1 };
+                company.Commit();
+                admin.fkPrimaryCompanyId = company.CompanyId;
+                admin.Commit();
+                Manager.tblVendor vendor = new Manager.tblVendor((int)admin.AccountId, "Local");
+                vendor.Commit();
+                new Manager.tblCompanySelectedVendors { fkCompany = company, fkVendor = vendor, fkCreatedByAccount = admin }.Commit();
+                Manager.tblInventoryItem item = new Manager.tblInventoryItem { fkCompany = company, fkProductId = 1, fkDefaultVendorId = vendor.VendorId, fkInventoryItemStatusId = 1 };
+                item.Commit();
+
+                Manager.tblCompany.Delete(company.CompanyId);
+
+                Assert.Null(Manager.tblInventoryItem.SelectOne((int)item.InventoryItemId));
+                Assert.Null(Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: company.CompanyId));
+                Assert.Null(Manager.tblAccount.Select(new Manager.tblAccount.SelectParams { AccountId = admin.AccountId }).Single().fkPrimaryCompanyId);
+                Assert.Equal("Local", Manager.tblVendor.SelectOne((int)vendor.VendorId).fVendorName);
+            }
+            finally { SQLiteServerLayer.CloseConnections(); Directory.Delete(folder, true); }
+        }
+
+        [Fact]
         public void AnSLv27DatabaseIsUpgradedToV28()
         {
             string folder = NewFolder();
