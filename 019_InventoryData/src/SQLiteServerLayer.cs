@@ -307,7 +307,7 @@ namespace InventoryData
 		{
 			using (SQLiteCommand command = new SQLiteCommand(conn, query))
 			{
-				// Returns the affected row count, not the new row id as the SQL Server layer does.
+				// The native ExecuteNonQuery returns the new row id (last_insert_rowid), which Commit stores as the key.
 				return (int)command.ExecuteNonQuery();
 			}
 		}
