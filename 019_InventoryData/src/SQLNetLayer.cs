@@ -89,9 +89,9 @@ namespace InventoryData
 									if (sb.Length > 0)
 									{
 										List<string> row = new List<string>();
-										// AppendLine adds a two-character newline, which Substring
-										// removes; "a\tb\r\n" yields cells a and b.
-										row.AddRange(sb.ToString().Substring(0, sb.Length - 2).Split(new char[] { '\t' }));
+										// AppendLine adds Environment.NewLine, which Substring
+										// removes; "a\tb" + NewLine yields cells a and b.
+										row.AddRange(sb.ToString().Substring(0, sb.Length - Environment.NewLine.Length).Split(new char[] { '\t' }));
 										lst.Add(row);
 									}
 									break;
@@ -103,7 +103,7 @@ namespace InventoryData
 									if (line == Codes.EOL)
 									{
 										List<string> row = new List<string>();
-										row.AddRange(sb.ToString().Substring(0, sb.Length - 2).Split(new char[] { '\t' }));
+										row.AddRange(sb.ToString().Substring(0, sb.Length - Environment.NewLine.Length).Split(new char[] { '\t' }));
 										lst.Add(row);
 										sb.Length = 0;
 									}
@@ -143,7 +143,7 @@ namespace InventoryData
 				string[] strrow = new string[row.Count];
 				for (int i = 0; i < row.Count; i++)
 				{
-					if (String.Compare(row[i], "NULL") == 0)
+					if (String.Compare(row[i], Codes.Null) == 0)
 					{
 						strrow[i] = null;
 					}
