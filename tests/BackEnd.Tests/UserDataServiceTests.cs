@@ -9,14 +9,15 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// UserDataService's request handler on a loopback port over its own user database, and a workstation's
-    /// UserData.SQLNetLayer talking to it. Service and workstation each run in an AppDomain of their own, as
-    /// both set UserData.Manager's static handlers.
+    /// UserDataService's request handlers on loopback ports over its own user and inventory databases, and a
+    /// workstation's UserData.SQLNetLayer and InventoryData.SQLNetLayer talking to them. Service and workstation
+    /// each run in an AppDomain of their own, as both set the Managers' static handlers.
     /// </summary>
     public class UserDataServiceTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly string database;
+        private readonly string inventory;
         private readonly AppDomain serviceDomain = AppDomain.CreateDomain("service", null, AppDomain.CurrentDomain.SetupInformation);
         private readonly AppDomain workstationDomain = AppDomain.CreateDomain("workstation", null, AppDomain.CurrentDomain.SetupInformation);
         private readonly Service service;
@@ -26,10 +27,13 @@ namespace BackEnd.Tests
         {
             Directory.CreateDirectory(folder);
             database = Path.Combine(folder, "MXUserDataV12.db");
+            inventory = Path.Combine(folder, "SLv24.db");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), database);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db"), inventory);
             service = (Service)serviceDomain.CreateInstanceAndUnwrap(typeof(Service).Assembly.FullName, typeof(Service).FullName);
             workstation = (Workstation)workstationDomain.CreateInstanceAndUnwrap(typeof(Workstation).Assembly.FullName, typeof(Workstation).FullName);
-            workstation.Connect(service.Start(database));
+            int[] ports = service.Start(database, inventory);
+            workstation.Connect(ports[0], ports[1]);
         }
 
         public void Dispose()
@@ -56,17 +60,37 @@ namespace BackEnd.Tests
             Assert.Equal(new object[] { "RO-2001", created, null }, stored);
         }
 
-        /// <summary>The service's side: its user database and its listening loop, on 127.0.0.1.</summary>
+        [Fact]
+        public void AccountSavedByInventoryWorkstationIsInServiceDatabaseAndReadsBack()
+        {
+            int accountId = workstation.SaveAccount("A-17");
+
+            using (SQLiteConnection conn = new SQLiteConnection(inventory))
+            using (SQLiteCommand cmd = new SQLiteCommand(conn, "select AccountId, fAccountNumber, fkPrimaryCompanyId, fActive from tblAccount"))
+            {
+                Assert.Equal(new[] { accountId.ToString(), "A-17", null, "1" }, Assert.Single(cmd.ExecuteQuery()));
+            }
+
+            Assert.Equal(new object[] { "A-17", null, true }, workstation.ReadAccount(accountId));
+        }
+
+        /// <summary>The service's side: its databases and its listening loops, on 127.0.0.1.</summary>
         public class Service : MarshalByRefObject
         {
-            private TcpListener listener;
+            private readonly TcpListener users = new TcpListener(IPAddress.Loopback, 0);
+            private readonly TcpListener inventory = new TcpListener(IPAddress.Loopback, 0);
 
-            public int Start(string database)
+            public int[] Start(string database, string inventoryDatabase)
             {
                 UserData.SQLiteServerLayer.SetupHandlers(database);
-                listener = new TcpListener(IPAddress.Loopback, 0);
+                InventoryData.SQLiteServerLayer.SetupHandlers(inventoryDatabase);
+                return new[] { Listen(users, "UserDataService.UserDataRequestHandler"), Listen(inventory, "UserDataService.InventoryRequestHandler") };
+            }
+
+            private static int Listen(TcpListener listener, string handlerName)
+            {
+                Type handler = typeof(UserDataService.UserDataServer).Assembly.GetType(handlerName);
                 listener.Start();
-                Type handler = typeof(UserDataService.UserDataServer).Assembly.GetType("UserDataService.UserDataRequestHandler");
                 new Thread(() =>
                 {
                     try
@@ -80,17 +104,20 @@ namespace BackEnd.Tests
 
             public void Stop()
             {
-                listener.Stop();
+                users.Stop();
+                inventory.Stop();
                 UserData.SQLiteServerLayer.CloseConnections();
+                InventoryData.SQLiteServerLayer.CloseConnections();
             }
         }
 
         /// <summary>A workstation whose user data is on the service.</summary>
         public class Workstation : MarshalByRefObject
         {
-            public void Connect(int port)
+            public void Connect(int usersPort, int inventoryPort)
             {
-                UserData.SQLNetLayer.SetupHandlers(IPAddress.Loopback, port);
+                UserData.SQLNetLayer.SetupHandlers(IPAddress.Loopback, usersPort);
+                InventoryData.SQLNetLayer.SetupHandlers(IPAddress.Loopback, inventoryPort);
             }
 
             public int SaveJob(string repairOrder, DateTime created)
@@ -104,6 +131,19 @@ namespace BackEnd.Tests
             {
                 UserData.Manager.Job job = UserData.Manager.Job.SelectOne(jobId);
                 return new object[] { job.RepairOrderNumber, job.CreateDate, job.CloseDate };
+            }
+
+            public int SaveAccount(string number)
+            {
+                InventoryData.Manager.tblAccount account = new InventoryData.Manager.tblAccount { fAccountNumber = number, fActive = true };
+                account.Commit();
+                return account.AccountId.Value;
+            }
+
+            public object[] ReadAccount(int accountId)
+            {
+                InventoryData.Manager.tblAccount account = InventoryData.Manager.tblAccount.SelectOne(accountId);
+                return new object[] { account.fAccountNumber, account.fkPrimaryCompanyId, account.fActive };
             }
         }
     }
