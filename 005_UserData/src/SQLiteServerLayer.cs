@@ -50,6 +50,12 @@ namespace UserData
           m_Conn = new SQLiteConnection(fi.FullName);
           // The service opens connections from many threads at once.
           lock (lstConnections) lstConnections.Add(m_Conn);
+          // As in InventoryData's layer: the connection of a short-lived (unnamed) thread, such as a
+          // service request's, is disposed when that thread ends.
+          System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
+          SQLiteConnection opened = m_Conn;
+          if (String.IsNullOrEmpty(owner.Name))
+            new System.Threading.Thread(() => { owner.Join(); opened.Dispose(); }) { IsBackground = true }.Start();
         }
         return m_Conn;
       }
