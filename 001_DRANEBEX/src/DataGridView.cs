@@ -165,6 +165,25 @@ namespace DRANEBEX
             this.IsEditGrid = m_IsEditGrid;
         }
 
+        // Mono maps the columns to the item properties only when the grid itself is bound, not when
+        // its BindingSource gets a list later (as screens do in OnLoad); binding again maps them.
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (this.DataSource is BindingSource bs)
+            {
+                bs.DataSourceChanged -= this.Rebind; bs.DataSourceChanged += this.Rebind;
+                bs.DataMemberChanged -= this.Rebind; bs.DataMemberChanged += this.Rebind;
+            }
+        }
+
+        private void Rebind(object sender, EventArgs e)
+        {
+            object source = this.DataSource;
+            this.DataSource = null;
+            this.DataSource = source;
+        }
+
         protected override void OnSelectionChanged(EventArgs e)
         {
             base.OnSelectionChanged(e);
