@@ -3,7 +3,8 @@
  * that the program opens as its port, answers the scale's commands there and prints what the scale shows. The
  * operator's actions come on standard input, one a line: "pour <grams>" (negative takes off) and, on the Mettler,
  * "key <n>", the key K C <n> (7 tare/next, 1 recalculate/correct, 2 continue, 6 cancel), which the scale sends in
- * place of its next answer. It stops at the end of standard input. */
+ * place of its next answer. It prints each display text, and each new weight the program reads. It stops at the end
+ * of standard input. */
 #define _XOPEN_SOURCE 600
 #define _DEFAULT_SOURCE
 #include <fcntl.h>
@@ -16,7 +17,14 @@
 #include <unistd.h>
 
 static int mettler, key;
-static double gross, tare;
+static double gross, tare, shown = 1e9;
+
+/* The weight the program reads, printed when it has changed. */
+static double weigh(double net)
+{
+    if (net != shown) printf("weight %.1f\n", shown = net);
+    return net;
+}
 
 static void reply(int fd, const char *text)
 {
@@ -35,7 +43,7 @@ static void command(int fd, const char *cmd)
         reply(fd, out);
     } else if (!mettler) {
         if (strcmp(cmd, "B") == 0)
-            snprintf(out, sizeof out, "%.1f g", net), reply(fd, out);
+            snprintf(out, sizeof out, "%.1f g", weigh(net)), reply(fd, out);
         else if (strcmp(cmd, "T") == 0)
             tare = gross, reply(fd, "T"), reply(fd, "0.0 g");
     } else if (strcmp(cmd, "@") == 0)
@@ -43,7 +51,7 @@ static void command(int fd, const char *cmd)
     else if (strcmp(cmd, "TAC") == 0)
         tare = 0, reply(fd, "TAC A");
     else if (strcmp(cmd, "SI") == 0)
-        snprintf(out, sizeof out, "S S %10.1f g", net), reply(fd, out);
+        snprintf(out, sizeof out, "S S %10.1f g", weigh(net)), reply(fd, out);
     else if (strncmp(cmd, "TA ", 3) == 0) {
         if (atof(cmd + 3) > 7500) reply(fd, "TA L");
         else tare = atof(cmd + 3), reply(fd, "TA A");

@@ -11,56 +11,65 @@ namespace BackEnd.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
-        // The formula as MixLogic's MixFormula writes it: 12 tab-separated fields per ingredient.
-        const string Formula =
-            "T100\tWhite\tT100 White\t100.0\t0.0\t98.0\t102.0\t100\t1.2\tIn Process\tFalse\t0.01\n" +
-            "T200\tBlack\tT200 Black\t50.0\t0.0\t49.0\t51.0\t50\t1.1\tIn Process\tFalse\t0.02\n";
-
-        /// <summary>
-        /// Runs ScaleMixing.exe with MixLogic's arguments on a Mettler ("Panda") stand-in at COM<paramref name="port"/>;
-        /// each step waits for a text on the scale's display, then does what the operator does. Returns the exit code
-        /// and the file as the program left it.
-        /// </summary>
-        static (int, string[]) Weigh(int port, params (string display, string action)[] steps)
+        /// <summary>The Mettler stand-in (serialscale) at COM<n>: what its display shows, and the operator's hands.</summary>
+        sealed class Mettler : IDisposable
         {
-            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            File.WriteAllText(file, Formula);
-            var shown = new List<string>();
-            var scale = new ProcessStartInfo(Path.Combine(Bin, "serialscale"), "mettler COM" + port)
-            { UseShellExecute = false, WorkingDirectory = Bin, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (Process device = Process.Start(scale))
+            readonly Process device;
+            readonly List<string> shown = new List<string>();
+            int seen;
+
+            public Mettler(int port)
             {
+                device = Process.Start(new ProcessStartInfo(Path.Combine(Bin, "serialscale"), "mettler COM" + port)
+                { UseShellExecute = false, WorkingDirectory = Bin, RedirectStandardInput = true, RedirectStandardOutput = true });
                 device.OutputDataReceived += (s, e) => { lock (shown) if (e.Data != null) shown.Add(e.Data); };
                 device.BeginOutputReadLine();
-                WaitFor(() => shown.Contains("ready COM" + port));
-
-                var info = new ProcessStartInfo("mono", $"ScaleMixing.exe \"Scale.Mettler\" \"Panda BBA\" \"Serial\" \"{port}\" \"7500\" \"English\" \"{file}\" \"NotSpecified\" \"NotSpecified\"")
-                { UseShellExecute = false, WorkingDirectory = Bin };
-                info.EnvironmentVariables["MONO_IOMAP"] = "all";
-                info.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Bin, "libptyshim.so");
-                using (Process mixing = Process.Start(info))
-                {
-                    try
-                    {
-                        int seen = 0;
-                        foreach (var step in steps)
-                        {
-                            WaitFor(() => { lock (shown) return shown.FindIndex(seen, l => l == "display \"" + step.display + "\"") >= 0; });
-                            lock (shown) seen = shown.FindIndex(seen, l => l == "display \"" + step.display + "\"") + 1;
-                            device.StandardInput.WriteLine(step.action.Replace(";", "\n"));
-                            device.StandardInput.Flush();
-                        }
-                        Assert.True(mixing.WaitForExit(30000));
-                    }
-                    finally
-                    {
-                        if (!mixing.HasExited) mixing.Kill();
-                        device.StandardInput.Close();
-                        device.WaitForExit(5000);
-                    }
-                    return (mixing.ExitCode, File.ReadAllLines(file));
-                }
+                WaitFor(() => { lock (shown) return shown.Contains("ready COM" + port); });
             }
+
+            /// <summary>Waits until the scale shows text (after what was waited for last), then does the actions.</summary>
+            public void Shows(string text, params string[] actions)
+            {
+                When("display \"" + text + "\"", actions);
+            }
+
+            /// <summary>Waits until the program has read this weight from the scale, then does the actions.</summary>
+            public void Weighs(string grams, params string[] actions)
+            {
+                When("weight " + grams, actions);
+            }
+
+            void When(string line, string[] actions)
+            {
+                WaitFor(() => { lock (shown) return shown.IndexOf(line, seen) >= 0; });
+                lock (shown) seen = shown.IndexOf(line, seen) + 1;
+                foreach (string action in actions)
+                    device.StandardInput.WriteLine(action);
+                device.StandardInput.Flush();
+            }
+
+            public void Dispose()
+            {
+                device.StandardInput.Close();
+                device.WaitForExit(5000);
+                device.Dispose();
+            }
+        }
+
+        // Started as MixLogic starts them, with the shim that lets Mono's SerialPort open the stand-in's terminal.
+        static Process Start(string program, string arguments)
+        {
+            var info = new ProcessStartInfo("mono", program + " " + arguments) { UseShellExecute = false, WorkingDirectory = Bin };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            info.EnvironmentVariables["LD_PRELOAD"] = Path.Combine(Bin, "libptyshim.so");
+            return Process.Start(info);
+        }
+
+        static int Finish(Process program)
+        {
+            try { Assert.True(program.WaitForExit(30000)); }
+            finally { if (!program.HasExited) program.Kill(); }
+            return program.ExitCode;
         }
 
         static void WaitFor(Func<bool> done)
@@ -70,31 +79,94 @@ namespace BackEnd.Tests
             Assert.True(done());
         }
 
+        static string TempFile(string text)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        // The formula as MixLogic's MixFormula writes it: 12 tab-separated fields per ingredient.
+        const string Formula =
+            "T100\tWhite\tT100 White\t100.0\t0.0\t98.0\t102.0\t100\t1.2\tIn Process\tFalse\t0.01\n" +
+            "T200\tBlack\tT200 Black\t50.0\t0.0\t49.0\t51.0\t50\t1.1\tIn Process\tFalse\t0.02\n";
+
+        static Process StartScaleMixing(int port, string file)
+        {
+            return Start("ScaleMixing.exe", $"\"Scale.Mettler\" \"Panda BBA\" \"Serial\" \"{port}\" \"7500\" \"English\" \"{file}\" \"NotSpecified\" \"NotSpecified\"");
+        }
+
         [Fact]
         public void EachTonerIsPouredOnTheScaleAndTheResultsAreWrittenBack()
         {
-            // Tare key on the can; each toner's remaining weight is set as the scale's target, poured, and Next pressed.
-            var (exit, results) = Weigh(21,
-                ("PRESS TARE", "key 7"),
-                ("T100/100.0g", "pour 100.5;key 7"),
-                ("T200/50.0g", "pour 50;key 7"));
-
-            Assert.Equal(0, exit);
-            Assert.Equal(new[] { "", "T100\t100.0\t100.5\tMixed", "T200\t50.0\t50.0\tMixed" }, results);
+            string file = TempFile(Formula);
+            using (var scale = new Mettler(21))
+            {
+                Process mixing = StartScaleMixing(21, file);
+                // Tare key on the can; each toner's remaining weight is set as the scale's target, poured, and Next pressed.
+                scale.Shows("PRESS TARE", "key 7");
+                scale.Shows("T100/100.0g", "pour 100.5");
+                scale.Weighs("0.5", "key 7");
+                scale.Shows("T200/50.0g", "pour 50");
+                scale.Weighs("0.0", "key 7");
+                Assert.Equal(0, Finish(mixing));
+            }
+            Assert.Equal(new[] { "", "T100\t100.0\t100.5\tMixed", "T200\t50.0\t50.0\tMixed" }, File.ReadAllLines(file));
         }
 
         [Fact]
         public void AnOverpourCancelledOnTheScaleCancelsTheMix()
         {
-            // 110 g of 100 (upper tolerance 102): the scale offers cancel, continue or recalculate; cancel (key 6).
+            string file = TempFile(Formula);
+            using (var scale = new Mettler(22))
+            {
+                Process mixing = StartScaleMixing(22, file);
+                // 110 g of 100 (upper tolerance 102): the scale offers cancel, continue or recalculate; cancel (key 6).
+                scale.Shows("PRESS TARE", "key 7");
+                scale.Shows("T100/100.0g", "pour 110");
+                scale.Weighs("10.0", "key 7");
+                scale.Shows("ENTER-RECALC", "key 6");
+                Assert.Equal(0, Finish(mixing));
+            }
             // The toner not reached is still "In Process", so it is written back graded as an underpour.
-            var (exit, results) = Weigh(22,
-                ("PRESS TARE", "key 7"),
-                ("T100/100.0g", "pour 110;key 7"),
-                ("ENTER-RECALC", "key 6"));
+            Assert.Equal(new[] { "Cancel Mix", "T100\t100.0\t110.0\tCancelled", "T200\t50.0\t0.0\tUnderpour" }, File.ReadAllLines(file));
+        }
 
-            Assert.Equal(0, exit);
-            Assert.Equal(new[] { "Cancel Mix", "T100\t100.0\t110.0\tCancelled", "T200\t50.0\t0.0\tUnderpour" }, results);
+        // Clicks the button that shows text (each button is its own X window), as a person would; needs xdotool.
+        static void Click(string text)
+        {
+            var info = new ProcessStartInfo("sh", $"-c 'w=$(xdotool search --sync --onlyvisible --name \"^{text}$\" | head -1) && xdotool mousemove --window $w 5 5 click 1'")
+            { UseShellExecute = false };
+            using (Process xdotool = Process.Start(info))
+            {
+                Assert.True(xdotool.WaitForExit(30000));
+                Assert.Equal(0, xdotool.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void ACustomMixIsWeighedTonerByTonerAndItsGramsAreAddedToTheFile()
+        {
+            // The paint system's toners as MixLogic's SelectPaintSystem writes them: number, description, both.
+            string file = TempFile("T100\tWhite\tT100 White\nT200\tBlack\tT200 Black\n");
+            using (var scale = new Mettler(23))
+            {
+                Process mixing = Start("CustomMixing.exe", $"\"Scale.Mettler\" \"Panda\" \"Serial\" \"23\" \"7500\" \"English\" \"{file}\"");
+                // Started once the scale is tared (its message cleared).
+                scale.Shows("Preparing...");
+                scale.Shows("");
+                // Add Toner offers the toners with the first one highlighted; Select starts its tint at once.
+                Click("Add Toner");
+                Click("Select");
+                scale.Shows("T100", "pour 12.5");
+                scale.Weighs("12.5", "key 7");
+                // End Tint clears the scale's message twice (it raises the request, then waits on it) before it returns.
+                scale.Shows(" ");
+                scale.Shows(" ");
+                Click("Save");
+                Assert.Equal(0, Finish(mixing));
+            }
+            Assert.Equal(new[] { "T100\tWhite\tT100 White", "T200\tBlack\tT200 Black", "T100\t12.5" }, File.ReadAllLines(file));
         }
     }
 }
