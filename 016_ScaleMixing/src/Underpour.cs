@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRANEBEX;
-using ScaleService;
 using System.Drawing.Drawing2D;
 using Equin.ApplicationFramework;
-using ScaleService.DataSetsTableAdapters;
 
 namespace ScaleMixing
 {
