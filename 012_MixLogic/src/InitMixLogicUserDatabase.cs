@@ -7,7 +7,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Threading;
 using UserData;
-using UserData.Manager;
+using static UserData.Manager;
 using ConfigurationSettings;
 using Translation;
 

@@ -12,7 +12,7 @@ namespace MixLogic
     using Marketting;
     using MixLogic.Settings.Views;
     using MixLogicData;
-    using MixLogicData.Manager;
+    using static MixLogicData.Manager;
     using FenleVel;
     using System;
     using System.Collections.Generic;
@@ -22,7 +22,7 @@ namespace MixLogic
     using System.Net.Sockets;
     using System.Windows.Forms;
     using UserData;
-    using UserData.Manager;
+    using static UserData.Manager;
 
     class Integration
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using System.IO;
 using Internationalization;
 using ConfigurationSettings;

@@ -1,8 +1,8 @@
 using System.IO;
 using System.Windows.Forms;
 
-using UserData.Manager;
-using MixLogicData.Manager;
+using static UserData.Manager;
+using static MixLogicData.Manager;
 using ApplicationIntegration.DataMigration;
 
 using ConfigurationSettings;

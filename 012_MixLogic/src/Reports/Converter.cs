@@ -1,5 +1,5 @@
 using System;
-using UserData.Manager;
+using static UserData.Manager;
 using ConfigurationSettings;
 using System.Windows.Forms;
 using MixLogicData;

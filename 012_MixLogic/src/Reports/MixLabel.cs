@@ -8,7 +8,7 @@ namespace MixLogic.Reports
     using ao;
     using PaintObject;
     using SettingsClasses;
-    using UserData.Manager;
+    using static UserData.Manager;
     using UserData.Manager.Information;
 
     class MixLabel

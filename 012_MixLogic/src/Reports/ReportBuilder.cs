@@ -11,7 +11,7 @@ namespace MixLogic.Reports
 	using MixLogic.Reports.ao;
 	using MixLogic.ColorSearch.Data;
 
-    using UserData.Manager;
+    using static UserData.Manager;
 	using MixLogic.Reports.PaintObject;
 	using System.Xml.Serialization;
 	using MixLogic.Reports.UniversalObject;

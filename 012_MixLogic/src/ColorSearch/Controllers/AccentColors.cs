@@ -7,7 +7,7 @@ namespace MixLogic.ColorSearch.Controllers
     using Translation;
     using System.Collections.Concurrent;
 	using UserData;
-	using UserData.Manager;
+	using static UserData.Manager;
 	using ConfigurationSettings;
     using DRANEBEX;
     using SoftwareSubscription;

@@ -9,7 +9,7 @@ namespace MixLogic.ColorSearch.Controllers
 	using ApplicationIntegration;
 	using ApplicationIntegration.UserInformation;
     using UserData;
-    using UserData.Manager;
+    using static UserData.Manager;
     using System.IO;
     using SoftwareSubscription;
 

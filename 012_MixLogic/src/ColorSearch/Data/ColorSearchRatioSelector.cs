@@ -1,6 +1,6 @@
 using ApplicationIntegration;
 using MixLogic.ColorSearch.Models;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using System;
 using System.Collections.Generic;
 using System.Linq;

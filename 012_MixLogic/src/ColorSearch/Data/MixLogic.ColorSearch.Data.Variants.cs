@@ -2,7 +2,7 @@ using ApplicationIntegration;
 using SelreVex.com.Controls;
 using ConfigurationSettings;
 using MixLogic.ColorSearch.Models;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,7 @@ using System.Linq;
 using X = ConfigurationSettings.Configuration;
 using MixLogic.ColorSearch.Models;
 using MixLogic.ColorSearch.Data;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using MixLogicData.Models.Derived;
 using MixLogicData.Models.Original;
 using UserData;

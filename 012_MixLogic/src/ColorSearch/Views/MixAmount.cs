@@ -10,7 +10,7 @@ using PanelInfo = MixLogic.PaintSearch.Models.PanelSearch.PanelInfo;
 using ApplicationIntegration.UserInformation;
 using Translation.Core;
 using MixLogicData;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using MixLogic.ColorSearch.Models;
 using PDFManager;
 using MixLogic.PaintSearch;

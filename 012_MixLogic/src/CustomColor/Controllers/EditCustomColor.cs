@@ -4,7 +4,7 @@ using MixLogic.CustomColor.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.CustomColor.Controllers
 {

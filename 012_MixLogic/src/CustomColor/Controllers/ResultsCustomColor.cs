@@ -6,7 +6,7 @@ using MVC;
 using MixLogic.ColorSearch.Controllers;
 using Equin.ApplicationFramework;
 using MixLogic.ColorSearch.Models;
-using UserData.Manager;
+using static UserData.Manager;
 using MixLogic.Reports;
 using System.Windows.Forms;
 namespace MixLogic.CustomColor.Controllers

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using MixLogic.CustomColor.Models;
 using UserData;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.CustomColor.UData
 {

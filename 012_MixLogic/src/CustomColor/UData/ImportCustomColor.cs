@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using UserData.Manager;
+using static UserData.Manager;
 using CustomColorApplication = UserData.Manager.CustomColorApplication;
 using CustomColorDescription = UserData.Manager.CustomColorDescription;
 using CustomColorIngredient = UserData.Manager.CustomColorIngredient;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ConfigurationSettings;
 using UserData;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.CustomColor.UData
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.CustomColor.UData
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using ConfigurationSettings;
 
 namespace MixLogic.CustomMix.Data

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using UserData.Manager;
+using static UserData.Manager;
 using MVC;
 using MixLogic.Job.Data;
 using System.Windows.Forms;

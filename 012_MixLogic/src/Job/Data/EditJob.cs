@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using UserData.Manager;
+using static UserData.Manager;
 using MixLogic.Job.Models;
 
 namespace MixLogic.Job.Data

@@ -4,7 +4,7 @@ using System.Linq;
 using MVC;
 using MixLogic.MixHistory.Actions;
 using MixLogic.Job.Controllers;
-using UserData.Manager;
+using static UserData.Manager;
 using DRANEBEX;
 
 namespace MixLogic.MixHistory.Controllers

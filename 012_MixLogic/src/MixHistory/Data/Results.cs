@@ -7,7 +7,7 @@ using MixHistoryData = MixLogic.MixHistory.Data;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 
 using trx = DRANEBEX.Translate;
-using UserData.Manager;
+using static UserData.Manager;
 
 using utilSelectMixHistory = UserData.Manager.SearchMixHistory;
 using UserData.QueryParameters;

@@ -11,7 +11,7 @@ using MixLogic.PaintUsageReport.Models;
 using MixLogic.Reports;
 using MixLogic.Reports.ao;
 using ApplicationIntegration.UserInformation;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.PaintUsageReport.Controllers
 {

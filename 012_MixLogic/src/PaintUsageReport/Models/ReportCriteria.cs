@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Equin.ApplicationFramework;
 using MVC;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.PaintUsageReport.Models
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UserData;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.PaintUsageReport.UData
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using MixLogic.PrimersClears.Data;
 using MixLogic.PrimersClears.Views;
 

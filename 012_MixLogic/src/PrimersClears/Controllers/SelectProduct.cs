@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using MixLogic.PrimersClears.Data;
 
 namespace MixLogic.PrimersClears.Controllers

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using MixLogicData.DataObject;
 using System.Collections.Generic;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using MixLogic.PrimersClears.Data;
 
 namespace MixLogic.PrimersClears.Controllers

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using UserData.Manager;
+using static UserData.Manager;
 using ConfigurationSettings;
 using ApplicationIntegration;
 

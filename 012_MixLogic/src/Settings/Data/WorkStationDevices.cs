@@ -1,5 +1,5 @@
 using System;
-using UserData.Manager;
+using static UserData.Manager;
 
 using UI = System.Drawing;
 
