@@ -9,7 +9,6 @@ namespace MixLogic
     using ApplicationIntegration.SettingsIntegration;
     using ConfigurationSettings;
     using Internationalization;
-    using Marketting;
     using MixLogic.Settings.Views;
     using MixLogicData;
     using static MixLogicData.Manager;

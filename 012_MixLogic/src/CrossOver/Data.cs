@@ -5,7 +5,6 @@ using System.Text;
 using static MixLogicData.Manager;
 using static UserData.Manager;
 using MixLogic.ColorSearch.Models;
-using SelreVex.com.Helpers;
 using ApplicationIntegration.ProductInventory;
 using MixLogic.ManualMix.Models;
 using System.Drawing;
@@ -17,8 +16,6 @@ using MixLogic.CustomColor.Models;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using System.IO;
-using MixLogic.Lib.Misc;
-using Settings.Manager;
 using ApplicationIntegration;
 using ApplicationIntegration.ProductPricing;
 

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Utilities;
-using static Utilities.FileDirectory;
-using static MixLogic.clsMethodsShareds;
-using static MixLogic.FormulaImportGlobal;
-using MixLogic.com.Dialogs;
 
 namespace MixLogic.Migration
 {

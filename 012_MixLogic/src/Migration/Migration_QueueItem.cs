@@ -4,19 +4,6 @@ using System.IO;
 using Equin.ApplicationFramework;
 using MVC;
 using Newtonsoft.Json.Linq;
-using TranslationEngine;
-using UserManagement.BusinessLogic;
-using UserManagement.UserDataLogic;
-using MixLogic.UserDataLogic;
-using MixLogic.UserDataLogic.Models;
-using MixLogic.MixBusinessLogic;
-using MixLogic.StyleBL;
-using UserManagement.Models;
-using MixLogic.UserDataLogic.Models.Enums;
-using MixLogic.Operations.Models;
-using MixLogic.BarcodeManagement;
-using MixLogicUpdateListener;
-using MixLogic.ImportExport.BarcodeManagement;
 namespace MixLogic.Migration
 {
     /// <summary>

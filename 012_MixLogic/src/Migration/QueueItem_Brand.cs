@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using static MixLogicData.MixLogicData;
 
 namespace MixLogic.Migration
 {

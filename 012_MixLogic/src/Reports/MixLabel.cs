@@ -8,7 +8,6 @@ namespace MixLogic.Reports
     using PaintObject;
     using SettingsClasses;
     using static UserData.Manager;
-    using UserData.Manager.Information;
 
     class MixLabel
     {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using MixLogic.ColorSearch.Models;
-using ComputerLogic;
 
 using ConfigurationSettings;
 

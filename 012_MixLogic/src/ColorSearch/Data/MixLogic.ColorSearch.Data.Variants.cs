@@ -1,5 +1,4 @@
 using ApplicationIntegration;
-using SelreVex.com.Controls;
 using ConfigurationSettings;
 using MixLogic.ColorSearch.Models;
 using static MixLogicData.Manager;

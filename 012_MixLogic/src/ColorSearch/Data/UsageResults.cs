@@ -6,8 +6,6 @@ using X = ConfigurationSettings.Configuration;
 using MixLogic.ColorSearch.Models;
 using MixLogic.ColorSearch.Data;
 using static MixLogicData.Manager;
-using MixLogicData.Models.Derived;
-using MixLogicData.Models.Original;
 using UserData;
 using System.Drawing;
 using System.IO;

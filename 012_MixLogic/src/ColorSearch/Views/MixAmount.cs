@@ -4,17 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MixLogicData.Models.Manager;
 using DRANEBEX;
-using PanelInfo = MixLogic.PaintSearch.Models.PanelSearch.PanelInfo;
 using ApplicationIntegration.UserInformation;
-using Translation.Core;
 using MixLogicData;
 using static MixLogicData.Manager;
 using MixLogic.ColorSearch.Models;
 using PDFManager;
-using MixLogic.PaintSearch;
-using MixLogic.ColorSearch.Models.MixAmount;
+using static MixLogic.ColorSearch.Models.MixAmount;
 
 
 namespace MixLogic.ColorSearch.Views

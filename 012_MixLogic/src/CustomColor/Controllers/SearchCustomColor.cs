@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DRANEBEX;
 using MVC;
-using MixLogic.Colormetrics.Preview.Controllers;
 using MixLogic.CustomColor.Models;
 using MixLogic.CustomColor.Views;
 using MixLogic.CustomMix.Controllers;

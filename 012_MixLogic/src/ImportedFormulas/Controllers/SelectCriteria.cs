@@ -1,6 +1,5 @@
 using MVC;
 using System;
-using WorkFlowPlugin;
 
 namespace MixLogic.ImportedFormulas.Controllers
 {

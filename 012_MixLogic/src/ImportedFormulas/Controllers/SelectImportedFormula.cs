@@ -1,15 +1,11 @@
-using CCDMS;
-using HelperClasses;
 using MixLogic.ColorSearch;
 using MixLogic.ColorSearch.Controllers;
 using MixLogic.ColorSearch.Data;
 using MixLogic.ColorSearch.Models;
 using MVC;
-using SharedLogic.Licensing;
 using System;
 using System.IO;
 using System.Linq;
-using WorkFlowPlugin;
 
 namespace MixLogic.ImportedFormulas.Controllers
 {

@@ -1,5 +1,4 @@
 using ApplicationIntegration;
-using SelreVex;
 using Equin.ApplicationFramework;
 using DRANEBEX;
 using MixLogic.Job.Models;

@@ -1,8 +1,6 @@
 using DRANEBEX;
 
-using Mapping.Shared.PanelRepairDatabase.Model;
 
-using MixLogic.Job.Controls;
 
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using MixHistoryModels = MixLogic.MixHistory.Models;
 using static UserData.Manager;
 
 using utilSelectMixHistory = UserData.Manager.SearchMixHistory;
-using UserData.QueryParameters;
 
 namespace MixLogic.MixHistory.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Equin.ApplicationFramework;
-using MSTL;
 
 namespace MixLogic.MixHistory.Models
 {

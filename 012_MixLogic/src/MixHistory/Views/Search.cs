@@ -4,9 +4,7 @@ using System.Windows.Forms;
 
 using ApplicationIntegration.UserInformation;
 using DRANEBEX;
-using MSTL;
 
-using MVC = MSTL.MVC;
 using MixHistory = MixLogic.MixHistory;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 

@@ -1,10 +1,7 @@
 using ApplicationIntegration.UserInformation;
-using SelreVex.SimpleTranslator;
 using ConfigurationSettings;
 using Equin.ApplicationFramework;
 using Internationalization;
-using MixLogic.PCMix.Text;
-using MixLogic.TimeStudy;
 using MVC;
 using System;
 using System.Collections.Generic;
@@ -13,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Translation;
-using static MixLogic.PCMix.Text.Scale;
 
 namespace MixLogic.PCMix.Controllers
 {

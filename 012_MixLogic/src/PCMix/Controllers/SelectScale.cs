@@ -1,16 +1,12 @@
 using ApplicationIntegration.UserInformation;
-using SelreVex.SimpleTranslator;
 using ConfigurationSettings;
 using Equin.ApplicationFramework;
 using Internationalization;
-using MixLogic.PCMix.Text;
-using MixLogic.TimeStudy;
 using MVC;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Translation;
-using static MixLogic.PCMix.Text.Scale;
 
 namespace MixLogic.PCMix.Controllers
 {

@@ -5,7 +5,6 @@ using ApplicationIntegration.Branding;
 using System.Windows.Forms;
 using DRANEBEX;
 using MixLogic.PaintUsageReport.UData;
-using DRANEBEX.Extensions.DRANEBEXControls;
 using MixLogic.PaintUsageReport.Models;
 using MixLogic.Reports;
 using MixLogic.Reports.ao;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using MixLogicData.DataObject;
 using System.Collections.Generic;
 using static MixLogicData.Manager;
 using MixLogic.PrimersClears.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Linq;
-using MixLogicData.DataObject;
 
 namespace MixLogic.PrimersClears.Data
 {

@@ -4,10 +4,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using Internationalization;
 using MixLogic;
-using MixLogic.PaintObject;
 using MixLogic.Reports.UniversalObject;
-using MixLogic.Resources.XmlResources;
-using MixLogic.Resources.XmlResources.FormulaXmlResource;
 using DataClasses = UserDataFlatModels.DataClasses;
 using Measure = MixLogic.Reports.UniversalObject.Measure;
 

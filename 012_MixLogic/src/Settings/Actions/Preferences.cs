@@ -1,7 +1,6 @@
 using System.Linq.Expressions;
 using MVC;
 using MixLogic.Settings.Models;
-using ComputerLogic.com.ExtensionMethods;
 
 namespace MixLogic.Settings.Actions
 {
