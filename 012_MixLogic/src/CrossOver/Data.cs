@@ -2719,9 +2719,9 @@ namespace MixLogic.CrossOver
         /// Prefers the first marketing item for this product that inventory knows. Otherwise it
         /// falls back to the product number itself, which can return null.
         /// </summary>
-        public static IProduct GetMarketingItem(string ProductNumber)
+        public static ApplicationIntegration.ProductPricing.IProduct GetMarketingItem(string ProductNumber)
         {
-            IProduct pr = null;
+            ApplicationIntegration.ProductPricing.IProduct pr = null;
             if (ApplicationIntegration.ProductPricing.Requests.GetProductInfo != null)
             {
                 foreach (MixLogicData.Manager.vwSearchMarketingItems vmi in MixLogicData.Manager.vwSearchMarketingItems.Select(

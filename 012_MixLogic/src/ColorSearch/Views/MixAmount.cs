@@ -9,7 +9,6 @@ using ApplicationIntegration.UserInformation;
 using MixLogicData;
 using static MixLogicData.Manager;
 using MixLogic.ColorSearch.Models;
-using PDFManager;
 using static MixLogic.ColorSearch.Models.MixAmount;
 
 

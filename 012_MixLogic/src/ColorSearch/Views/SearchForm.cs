@@ -1,6 +1,5 @@
 namespace MixLogic.ColorSearch.Views
 {
-    using ComputerLogic.com.Controls;
     using DRANEBEX;
     using MixLogic.ColorSearch.Models;
     using MVC;

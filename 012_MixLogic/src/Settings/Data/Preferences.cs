@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ComputerLogic.com.Controls;
 using DRANEBEX;
 using ApplicationIntegration;
 
