@@ -221,7 +221,7 @@ namespace MixLogic.Job.Controllers
                 return;
             foreach (UserData.Manager.Mix mix in dbJob.Mixs)
             {
-                PanelRepair.EditJob.DeleteJob(String.Format("{0}", mix.MixId ?? 0));
+                EditJob.DeleteJob(String.Format("{0}", mix.MixId ?? 0));
             }
             return;
         }

@@ -5,7 +5,6 @@ using System.Linq;
 using Internationalization;
 using MixLogic;
 using MixLogic.Reports.UniversalObject;
-using DataClasses = UserDataFlatModels.DataClasses;
 using Measure = MixLogic.Reports.UniversalObject.Measure;
 
 namespace MixLogic.Reports.PaintObject
