@@ -37,7 +37,12 @@ namespace UserData
                 InProcess = 1,                 // Mix id in process of being prepared
                 ColorComplete = 2,             // Color mixing done, but not quality tested.
                 Complete = 3,                  // Mix is complete
-                Cancelled = 4                  // Mix was started but was cancelled
+                Cancelled = 4,                 // Mix was started but was cancelled
+                // Names 012 MixLogic uses for the same states.
+                Unknown = NotMixed, Init = NotMixed, New = NotMixed,
+                Partial = InProcess, Incomplete = InProcess, IncompleteWithTarget = InProcess, UnFinished = InProcess, Sent = InProcess, UploadedToPCMix = InProcess,
+                Completed = Complete, Mixed = Complete, Finished = Complete,
+                Canceled = Cancelled
             }
             #endregion
             #endregion

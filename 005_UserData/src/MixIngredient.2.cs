@@ -768,7 +768,8 @@ namespace UserData
                 Underpour,
                 Tinted,
                 InProcess,
-                Cancelled
+                Cancelled,
+                Unstarted = NotMixed            // the name 012 MixLogic uses
             }
 
 			#region SUBCLASSES
