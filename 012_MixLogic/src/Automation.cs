@@ -60,7 +60,7 @@ namespace MixLogic
 
             DRANEBEX.Renderer.MainForm = owner;
             MVC.ControllerStatus cs = new MixLogic.ColorSearch.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch,
-                new MixLogic.ColorSearch.Models.SearchForm(), MixLogic.ConfigurationSettings.WorkFlow.SearchFormToUse);
+                new MixLogic.ColorSearch.Models.SearchForm(), global::ConfigurationSettings.WorkFlow.SearchFormToUse);
 
             if (cs.WorkFlowStatus == MVC.ControllerStatus.eStatus.Exit && cs.Callback != null)
             {

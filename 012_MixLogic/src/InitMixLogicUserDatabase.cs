@@ -341,7 +341,7 @@ Comment nvarchar(100) collate nocase
 
         UserData.SQLiteServerLayer.SetupHandlers(fiV6.FullName);
 
-        foreach (CustomColor cc in CustomColor.Select(new CustomColor.SelectParams()))
+        foreach (UserData.Manager.CustomColor cc in UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()))
         {
           // The year range is stored as 0, 0 because the old rows have no years.
           int colorCodeApplicationId = CustomColorApplication.Insert(cc.Make, cc.Model, cc.OEMCode_1, cc.ColorDescription, 0, 0,

@@ -154,7 +154,7 @@ namespace MixLogic
                     }
                     else
                     {
-                        Migration.InitMixLogicUserDatabase.UpgradeAndInit();
+                        InitMixLogicUserDatabase.UpgradeAndInit();
                     }
                 }
 
@@ -265,7 +265,7 @@ namespace MixLogic
                 }
                 else
                 {
-                    Migration.InitMixLogicUserDatabase.UpgradeAndInit();
+                    InitMixLogicUserDatabase.UpgradeAndInit();
                 }
             }
         }
@@ -283,7 +283,7 @@ namespace MixLogic
             {
                 UserData.Manager.Scale.SelectParams sp = new UserData.Manager.Scale.SelectParams();
                 sp.Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName;
-                System.Collections.Generic.List<Scale> scales = Scale.Select(sp);
+                System.Collections.Generic.List<UserData.Manager.Scale> scales = UserData.Manager.Scale.Select(sp);
                 foreach (UserData.Manager.Scale sc in scales)
                 {
                     if(sc.Model.LastIndexOf("pma.net", StringComparison.CurrentCultureIgnoreCase) >= 0)
@@ -770,7 +770,7 @@ namespace MixLogic
                 // Sync Products
                 foreach (Products pro in Products.Select(new Products.SelectParams()))
                 {
-                    UserData.Manager.Product mxProduct = UserData.Manager.Product.SelectFirst(productNumber: pro.ProductNumber);
+                    UserData.Manager.Product mxProduct = UserData.Manager.Product.SelectFirst(ProductNumber: pro.ProductNumber);
 
                     if (mxProduct == null || pro.ProductDescription.Equals(mxProduct.ProductDescription, StringComparison.CurrentCultureIgnoreCase))
                         continue;
@@ -786,7 +786,7 @@ namespace MixLogic
                     // Delete uneeded products
                     foreach (UserData.Manager.ProductRatioStatus ps in UserData.Manager.ProductRatioStatus.Select(new UserData.Manager.ProductRatioStatus.SelectParams()))
                     {
-                        var r = MixLogicData.Manager.Products.SelectFirst(productNumber: ps.ProductNumber);
+                        var r = MixLogicData.Manager.Products.SelectFirst(ProductNumber: ps.ProductNumber);
                         if (r == null) // Product doesn't exist within MX database
                             UserData.Manager.ProductRatioStatus.Delete(ps.ProductRatioStatusId);
                     }
@@ -800,7 +800,7 @@ namespace MixLogic
 
                         Added.Add(ph.ProductNumber);
 
-                        UserData.Manager.ProductRatioStatus prs = UserData.Manager.ProductRatioStatus.SelectFirst(productNumber: ph.ProductNumber);
+                        UserData.Manager.ProductRatioStatus prs = UserData.Manager.ProductRatioStatus.SelectFirst(ProductNumber: ph.ProductNumber);
                         if (prs == null)
                         {
                             UserData.Manager.ProductRatioStatus.Insert(ph.ProductNumber, ph.ProductDescription, true);
