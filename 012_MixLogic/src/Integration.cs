@@ -123,7 +123,7 @@ namespace MixLogic
                 if (Configuration.BrandConfiguration ==
                     Configuration.eBrandConfiguration.Spies_Hecker)
                 {
-                    list.Add(new PrimersClears());
+                    list.Add(new Settings.Views.PrimersClears());
                 }
             }
 
@@ -190,8 +190,8 @@ namespace MixLogic
             string brand = "Paint";
             List<ApplicationIntegration.Branding.IBrandInformation> brands = null;
 
-            if (Requests.GetBrands != null)
-                brands = Requests.GetBrands();
+            if (ApplicationIntegration.Branding.Requests.GetBrands != null)
+                brands = ApplicationIntegration.Branding.Requests.GetBrands();
 
             if (brands != null && brands.Count > 0)
             {
@@ -388,11 +388,11 @@ namespace MixLogic
                     // quotes are doubled because the values are placed straight into the SQL text.
                     if (nameChange)
                     {
-                        PerformNonQuery.Invoke(string.Format("Update Ingredient set ProductNumber = '{0}', ProductDescription = '{1}' where ProductNumber = '{2}'",
+                        UserData.Manager.PerformNonQuery.Invoke(string.Format("Update Ingredient set ProductNumber = '{0}', ProductDescription = '{1}' where ProductNumber = '{2}'",
                             productPrice.ProductNumber.Replace("'", "''"),
                             productPrice.Description.Replace("'", "''"),
                             oldProductNumber.Replace("'", "''")));
-                        PerformNonQuery.Invoke(string.Format("Update CustomColorIngredient set ProductNumber = '{0}', ProductDescription = '{1}' where ProductNumber = '{2}'",
+                        UserData.Manager.PerformNonQuery.Invoke(string.Format("Update CustomColorIngredient set ProductNumber = '{0}', ProductDescription = '{1}' where ProductNumber = '{2}'",
                             productPrice.ProductNumber.Replace("'", "''"),
                             productPrice.Description.Replace("'", "''"),
                             oldProductNumber.Replace("'", "''")));
@@ -457,7 +457,7 @@ namespace MixLogic
                     if (ip.AddressFamily == AddressFamily.InterNetwork)
                     {
 
-                        SQLNetLayer.SetupHandlers(ip, si.PortNumber);
+                        UserData.SQLNetLayer.SetupHandlers(ip, si.PortNumber);
 
                         // Re-creates the printers only when the new server has none for this
                         // workstation. This keeps a server that already has them from getting

@@ -130,7 +130,7 @@ namespace MixLogic.CrossOver
                 {
                     // Load errors are shown to the user and not rethrown. Callers always get a
                     // list, possibly empty or partial.
-                    MessageBox.Show(ex.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
                 return InterMixProductsList;
             }
@@ -197,7 +197,7 @@ namespace MixLogic.CrossOver
             }
             if (product == null)
             {
-                MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
+                System.Windows.Forms.MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
             }
             return product;
         }

@@ -1111,7 +1111,7 @@ namespace MixLogic.Job.Controllers
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message);
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -1141,7 +1141,7 @@ namespace MixLogic.Job.Controllers
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message);
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
             }

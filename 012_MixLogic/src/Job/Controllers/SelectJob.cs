@@ -122,7 +122,7 @@ namespace MixLogic.Job.Controllers
             //
             // Identify this information first, we'll need it to write to the work done log
             //
-            string CurrentUser = UserInformation.Requests.GetUserInformation != null ? UserInformation.Requests.GetUserInformation().UserName : string.Empty;
+            string CurrentUser = ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().UserName : string.Empty;
 
             switch (ActionId)
             {

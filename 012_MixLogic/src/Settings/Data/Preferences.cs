@@ -106,7 +106,7 @@ namespace MixLogic.Settings.Data
                 {
                     DefaultMixAmount = UserWorkStationSettings.DefaultMixUnits,
                     DefaultMixUOM = UserWorkStationSettings.DefaultMixMeasure,
-                    DefaultSolids_35VOC = UserWorkStationSettings.Get_DefaultSolidsString(ApplicationIntegration.MixLogix.Settings.IxveTec_Allow35VOCHighSolids ? UserWorkStationSettings.eSolidsPaintSystem.PS35VOC : UserWorkStationSettings.eSolidsPaintSystem.PSStandard),
+                    DefaultSolids_35VOC = UserWorkStationSettings.Get_DefaultSolidsString(ApplicationIntegration.MixLogix.Settings.IxveTec_Allow35VOCHighSolids ? UserWorkStationSettings.eSolidsPaintSystem.PS35VOCWithHighSolids : UserWorkStationSettings.eSolidsPaintSystem.PS35VOC),
                     DefaultSolids_Solvent = UserWorkStationSettings.Get_DefaultSolidsString(UserWorkStationSettings.eSolidsPaintSystem.PSSolvent),
                     PasswordRequirement = UserWorkStationSettings.PasswordRequirementsString,
                     UpdateInventoryAfterMixing = UserWorkStationSettings.UpdateInventoryAferMixing
@@ -118,7 +118,7 @@ namespace MixLogic.Settings.Data
             {
                 UserWorkStationSettings.DefaultMixUnits = value.DefaultMixAmount;
                 UserWorkStationSettings.DefaultMixMeasure = value.DefaultMixUOM;
-                UserWorkStationSettings.Set_DefaultSolidsString(ApplicationIntegration.MixLogix.Settings.IxveTec_Allow35VOCHighSolids ? UserWorkStationSettings.eSolidsPaintSystem.PS35VOC : UserWorkStationSettings.eSolidsPaintSystem.PSStandard, value.DefaultSolids_35VOC);
+                UserWorkStationSettings.Set_DefaultSolidsString(ApplicationIntegration.MixLogix.Settings.IxveTec_Allow35VOCHighSolids ? UserWorkStationSettings.eSolidsPaintSystem.PS35VOCWithHighSolids : UserWorkStationSettings.eSolidsPaintSystem.PS35VOC, value.DefaultSolids_35VOC);
                 UserWorkStationSettings.Set_DefaultSolidsString(UserWorkStationSettings.eSolidsPaintSystem.PSSolvent, value.DefaultSolids_Solvent);
                 UserWorkStationSettings.PasswordRequirementsString = value.PasswordRequirement;
                 UserWorkStationSettings.UpdateInventoryAferMixing = value.UpdateInventoryAfterMixing;

@@ -162,7 +162,7 @@ namespace MixLogic.Settings.Data
         {
             System.Collections.Generic.List<Models.Scale> model = new System.Collections.Generic.List<Models.Scale>();
 
-            UserData.Manager.Scale.SelectParams sp = new Scale.SelectParams();
+            UserData.Manager.Scale.SelectParams sp = new UserData.Manager.Scale.SelectParams();
             sp.Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName;
             // Scales stored for this workstation come first and are marked selected.
             foreach (UserData.Manager.Scale scale in UserData.Manager.Scale.Select(sp))

@@ -76,7 +76,7 @@ namespace MixLogic.Settings.Views
             }
             else
             {
-                MessageBox.Show( (string)(trx)"Please enter a LORRETORLogin Login, password, Export Folder location and try again.", "MixLogic" );
+                System.Windows.Forms.MessageBox.Show( (string)(trx)"Please enter a LORRETORLogin Login, password, Export Folder location and try again.", "MixLogic" );
 
                 // Focus goes to the first blank field, checked in the order login, password,
                 // folder.
