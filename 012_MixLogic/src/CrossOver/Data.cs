@@ -1307,8 +1307,8 @@ namespace MixLogic.CrossOver
                         ProductNumber = ProductNumber
                     }))
                 {
-                    IProduct ProductInfo = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, vmi.SellingUnitOfMeasure);
-                    if (ProductInfo is IProduct)
+                    ApplicationIntegration.ProductPricing.IProduct ProductInfo = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, vmi.SellingUnitOfMeasure);
+                    if (ProductInfo is ApplicationIntegration.ProductPricing.IProduct)
                     {
                         // Density is in g/L, with 1000 used when the marketing item has none.
                         decimal ProductDensity = vmi.Density.HasValue ? vmi.Density.Value * 1000m : 1000m;
@@ -1461,8 +1461,8 @@ namespace MixLogic.CrossOver
                     // This fallback asks for inventory under the product number itself. It is then
                     // priced once for each past user ingredient with that number, using that
                     // ingredient's density.
-                    IProduct implist = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(ProductNumber, string.Empty);
-                    if (implist is IProduct)
+                    ApplicationIntegration.ProductPricing.IProduct implist = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(ProductNumber, string.Empty);
+                    if (implist is ApplicationIntegration.ProductPricing.IProduct)
                     {
                         foreach (UserData.Manager.Ingredient uing in
                             UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()
@@ -2692,8 +2692,8 @@ namespace MixLogic.CrossOver
                 {
                     if (ApplicationIntegration.ProductInventory.Requests.StockDeplete != null)
                     {
-                        IProduct pr = GetMarketingItem(ProductNumber);
-                        if (pr is IProduct)
+                        ApplicationIntegration.ProductPricing.IProduct pr = GetMarketingItem(ProductNumber);
+                        if (pr is ApplicationIntegration.ProductPricing.IProduct)
                         {
                             using (SoftwareCulture sc = new SoftwareCulture())
                             {
@@ -2733,7 +2733,7 @@ namespace MixLogic.CrossOver
                     if (vmi.MarketingItemNumber != null)
                     {
                         pr = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, string.Empty);
-                        if (pr is IProduct)
+                        if (pr is ApplicationIntegration.ProductPricing.IProduct)
                         {
                             return pr;
                         }

@@ -698,7 +698,7 @@ namespace MixLogic.Migration
 
                         decimal.TryParse(qi.Formula.Ratio.ProductIngredient.COL_29_ActualGrams, out ActualGrams);
 
-                        MixIngredient ing = MixLogic.CrossOver.Data.CreateMixIngredient(qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, false);
+                        MixIngredient ing = MixLogic.CrossOver.Data.CreateMixIngredient(qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, false);
 
                         string MixStatus = string.Empty;
 
@@ -795,7 +795,7 @@ namespace MixLogic.Migration
                             
                             decimal.TryParse(cr.COL_25_ActualGrams, out ActualGrams);
 
-                            var ing = MixLogic.CrossOver.Data.CreateMixIngredient(cr.COL_70_ProductId, cr.COL_70_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, false);
+                            var ing = MixLogic.CrossOver.Data.CreateMixIngredient(cr.COL_70_ProductId, cr.COL_70_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, false);
 
                             string MixStatus = string.Empty;
 
@@ -888,7 +888,7 @@ namespace MixLogic.Migration
 
                         // Ratio ingredients pass true as the last argument, while colorants and
                         // the RTS product pass false.
-                        var ing = MixLogic.CrossOver.Data.CreateMixIngredient(ri.COL_74_ProductId, ri.COL_74_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, true);
+                        var ing = MixLogic.CrossOver.Data.CreateMixIngredient(ri.COL_74_ProductId, ri.COL_74_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, true);
 
                         string MixStatus = string.Empty;
 

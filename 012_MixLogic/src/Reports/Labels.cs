@@ -42,7 +42,7 @@ namespace MixLogic.Reports
 				else
 					m = UniversalObject.Measure.GetMeasure("Quart", UniversalObject.Measure.MeasureType.Volume);
 
-				return GetPriceSuffixFromMXDb(RegionalSettings.PriceRegion, mix.PaintSystemNumber, m, totalPrice, mix.MixIngredients);
+				return GetPriceSuffixFromMXDb(MixLogic.RegionalSettings.PriceRegion, mix.PaintSystemNumber, m, totalPrice, mix.MixIngredients);
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace MixLogic.Reports
 
 				foreach (PriceSuffixKeyValues kv in pscf.Entries)
 				{
-					if (string.Compare(kv.KeyName, RegionalSettings.PriceRegion, true) == 0)
+					if (string.Compare(kv.KeyName, MixLogic.RegionalSettings.PriceRegion, true) == 0)
 					{
 						pricesuffix = string.Empty;
 						// Only an entry whose key matches the price region is used. If several
@@ -628,11 +628,11 @@ namespace MixLogic.Reports
 							switch (RegionalSettings.VOCUom)
 							{
 								case RegionalSettings.VOCDisplayUOM.GramsPerLiter:
-									VOCinformation = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt,
+									VOCinformation = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt,
 										UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter).ToString("N0") + "  g/l";
 									break;
 								default:
-									decimal lbsGalVoc = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
+									decimal lbsGalVoc = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
 									// Converts lbs/gal to g/l as lb * 453.59237 g divided by 3.785
 									// L, folded into a single factor of 4.5359237 / 0.3785. For
 									// example, 2.1 lbs/gal gives about 251.7 g/l.
@@ -673,11 +673,11 @@ namespace MixLogic.Reports
 								switch (RegionalSettings.VOCUom)
 								{
 									case RegionalSettings.VOCDisplayUOM.GramsPerLiter:
-										VOCline = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt,
+										VOCline = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt,
 											UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter).ToString("N0") + "  g/l";
 										break;
 									default:
-										decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
+										decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
 										decimal gLiter = poundsAndGallons * 4.5359237M / 0.3785M;
 										VOCline = string.Format("{0} lbs/gal, {1} g/l", poundsAndGallons.ToString("N1"), gLiter.ToString("N0"));
 										break;
@@ -927,7 +927,7 @@ namespace MixLogic.Reports
 								data = "n/a";
 								break;
 							}
-							data = iprice.ToString("F2") + " (" + RegionalSettings.PriceRegion + ")";
+							data = iprice.ToString("F2") + " (" + MixLogic.RegionalSettings.PriceRegion + ")";
 						}
 						else
 						{
@@ -995,11 +995,11 @@ namespace MixLogic.Reports
 							switch (RegionalSettings.VOCUom)
 							{
 								case RegionalSettings.VOCDisplayUOM.GramsPerLiter:
-									data = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt,
+									data = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt,
 										UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter, VOCIsForForceToFinishMix).ToString("N0") + "  g/l";
 									break;
 								default:
-									decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, VOCIsForForceToFinishMix);
+									decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, VOCIsForForceToFinishMix);
 									decimal gLiter = poundsAndGallons * 4.5359237M / 0.3785M;
 									data = string.Format("{0} lbs/gal, {1} g/l", poundsAndGallons.ToString("N1"), gLiter.ToString("N0"));
 									break;

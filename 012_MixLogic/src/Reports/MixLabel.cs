@@ -67,7 +67,7 @@ namespace MixLogic.Reports
                 }
 
                 qi.Formula.Ratio.ProductIngredient.ActualGrams = qi.Formula.Ratio.ProductIngredient.TargetGrams;
-                foreach (Ingredient i in qi.Formula.Ratio.RTSIngredients)
+                foreach (PaintObject.Ingredient i in qi.Formula.Ratio.RTSIngredients)
                 {
                     i.ActualGrams = i.TargetGrams;
                 }
@@ -256,7 +256,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 tmp = tmp + fc.IngredientNumber + " \n";
                             }
@@ -281,7 +281,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 ww += fc.ActualGrams;
 
@@ -312,7 +312,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 weight = weight + Math.Round(fc.ActualGrams, 1);
 
@@ -334,7 +334,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 tmp = tmp + fc.IngredientNumber + " \n";
                             }
@@ -357,7 +357,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 tmp = tmp + fc.IngredientNumber + " \n";
                             }
@@ -377,7 +377,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 tmp = tmp + (fc.IngredientNumber.Length > 0 ? fc.IngredientNumber : fc.IngredientNumber) + " \n";
                             }
@@ -404,7 +404,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 weights += fc.ActualGrams;
 
@@ -433,7 +433,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 cum = cum + Math.Round(fc.ActualGrams, 1);
 
@@ -462,7 +462,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 noncumulative += fc.ActualGrams;
 
@@ -493,7 +493,7 @@ namespace MixLogic.Reports
                                 }
                             }
 
-                            foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                            foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                             {
                                 cumulative += fc.ActualGrams;
 
@@ -527,7 +527,7 @@ namespace MixLogic.Reports
                                     }
                                 }
 
-                                foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                                foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                                 {
                                     price += fc.PricePerGram * fc.ActualGrams;
                                 }
@@ -615,7 +615,7 @@ namespace MixLogic.Reports
                                     }
                                 }
 
-                                foreach (Ingredient fc in qi.Formula.Ratio.RTSIngredients)
+                                foreach (PaintObject.Ingredient fc in qi.Formula.Ratio.RTSIngredients)
                                 {
                                     price += fc.PricePerGram * fc.ActualGrams;
                                 }

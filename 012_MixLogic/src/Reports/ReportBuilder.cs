@@ -637,7 +637,7 @@ namespace MixLogic.Reports
 					startNewPage(out y);
 
 				// The total sits on the row right after the last mix line and is not ruled.
-				this.WriteCell(10, fontBold, 3, y, String.Format("{0}:", TX.t("Total")), ReportAlign.Right, 5);
+				this.WriteCell(10, fontBold, 3, y, String.Format("{0}:", Translation.Translate.Text("Total")), ReportAlign.Right, 5);
 				this.WriteCell(10, fontBold, 4, y, info.TotalPrice.ToString("C2"), ReportAlign.Right, 5);
 
 				if (j != lstInvoices.Count - 1)
@@ -666,19 +666,19 @@ namespace MixLogic.Reports
 		{
 			y = pageHeight - 60;
 			WriteCell(14, fontBold, 0, 2, y, Account.Settings.ShopName, ReportAlign.Left);
-			WriteCell(14, fontBold, 0, columns.Length - 1, y, TX.t("Invoice"), ReportAlign.Center);
+			WriteCell(14, fontBold, 0, columns.Length - 1, y, Translation.Translate.Text("Invoice"), ReportAlign.Center);
 			y += lineHeight;
 			WriteCell(10, fontRegular, 0, 2, y, Account.Settings.Address, ReportAlign.Left);
-			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1}", TX.t("Summary Date"), DateTime.Now.ToShortDateString()), ReportAlign.Center);
+			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1}", Translation.Translate.Text("Summary Date"), DateTime.Now.ToShortDateString()), ReportAlign.Center);
 			y += (3 * lineHeight / 4);
 			WriteCell(10, fontRegular, 0, 2, y, Account.Settings.City + ", " + Account.Settings.State + " " + Account.Settings.PostalCode, ReportAlign.Left);
 			y += (3 * lineHeight / 4);
 			WriteCell(10, fontRegular, 0, 1, y, Account.Settings.PhoneNumber, ReportAlign.Left);
-			AddText(10, fontBold, 300, y, string.Format("{0} #: {1}", TX.t("Order"), info.RepairOrderNumber));
+			AddText(10, fontBold, 300, y, string.Format("{0} #: {1}", Translation.Translate.Text("Order"), info.RepairOrderNumber));
 			y += lineHeight;
-			WriteCell(10, fontBold, 0, 1, y, String.Format("{0}:", TX.t("Vehicle Details")), ReportAlign.Left);
-			AddText(10, fontBold, 300, y, String.Format("{0}:", TX.t("Customer")));
-			AddText(10, fontBold, 460, y, String.Format("{0}:", TX.t("Color Information")));
+			WriteCell(10, fontBold, 0, 1, y, String.Format("{0}:", Translation.Translate.Text("Vehicle Details")), ReportAlign.Left);
+			AddText(10, fontBold, 300, y, String.Format("{0}:", Translation.Translate.Text("Customer")));
+			AddText(10, fontBold, 460, y, String.Format("{0}:", Translation.Translate.Text("Color Information")));
 			
 			y += lineHeight;
 			WriteCell(10, fontRegular, 0, 1, y, info.Vehicle, ReportAlign.Left);
@@ -705,11 +705,11 @@ namespace MixLogic.Reports
 			y -= 4;
 			pg.DrawLine(columns[0], y - 6, columns[columns.Length - 1], y - 6, Color.Black);
 			y += lineHeight;
-			WriteCell(9, fontBold, 1, y, TX.t("Mix Detail"), ReportAlign.Left, 5);
-			WriteCell(9, fontBold, 2, y, TX.t("Product"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 1, y, Translation.Translate.Text("Mix Detail"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 2, y, Translation.Translate.Text("Product"), ReportAlign.Left, 5);
 
-			WriteCell(9, fontBold, 3, y, TX.t("Amount Applied"), ReportAlign.Right, 5);
-			WriteCell(9, fontBold, 4, y, TX.t("Price"), ReportAlign.Right, 5);
+			WriteCell(9, fontBold, 3, y, Translation.Translate.Text("Amount Applied"), ReportAlign.Right, 5);
+			WriteCell(9, fontBold, 4, y, Translation.Translate.Text("Price"), ReportAlign.Right, 5);
 			SingleLineAdvance(true);
 		}
 
@@ -823,10 +823,10 @@ namespace MixLogic.Reports
 
 			y = pageHeight - 60;
 			WriteCell(14, fontBold, 0, 2, y, acct.Settings.ShopName, ReportAlign.Left);
-			WriteCell(14, fontBold, 0, columns.Length - 1, y, TX.t("Summary of Repair Orders"), ReportAlign.Center);
+			WriteCell(14, fontBold, 0, columns.Length - 1, y, Translation.Translate.Text("Summary of Repair Orders"), ReportAlign.Center);
 			y += lineHeight;
 			WriteCell(10, fontRegular, 0, 2, y, acct.Settings.Address, ReportAlign.Left);
-			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1} - {2}", TX.t("Date Range"), display, display2), ReportAlign.Center);
+			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1} - {2}", Translation.Translate.Text("Date Range"), display, display2), ReportAlign.Center);
 			y += (3 * lineHeight / 4);
 			WriteCell(10, fontRegular, 0, 2, y, acct.Settings.City + ", " + acct.Settings.State + " " + acct.Settings.PostalCode, ReportAlign.Left);
 			y += (3 * lineHeight / 4);
@@ -926,7 +926,7 @@ namespace MixLogic.Reports
 				DrawColumnSeperator(5, y, false);
 				DrawColumnSeperator(6, y, false);
 				DrawColumnSeperator(7, y, false);
-				WriteCell(8, fontBold, 5, y, TX.t("Subtotal"), ReportAlign.Center, 5);
+				WriteCell(8, fontBold, 5, y, Translation.Translate.Text("Subtotal"), ReportAlign.Center, 5);
 				WriteCell(8, fontBold, 6, y, info.TotalMixAmount.ToString("F2") + " " + info.UOM, ReportAlign.Right, 5);
 				WriteCell(8, fontBold, 7, y, info.TotalCost.ToString("C2"), ReportAlign.Right, 5);
 				pg.DrawLine(columns[0], y - 6, columns[columns.Length - 1], y - 6, Color.Black);
@@ -934,7 +934,7 @@ namespace MixLogic.Reports
 			}
 
 			// Grand total row. It does not check for page space first.
-			WriteCell(9, fontBold, 5, y, string.Format("{0}:", TX.t("Total")), ReportAlign.Center, 5);
+			WriteCell(9, fontBold, 5, y, string.Format("{0}:", Translation.Translate.Text("Total")), ReportAlign.Center, 5);
 			WriteCell(9, fontBold, 6, y, overallTotalAmount.ToString("F2") + " " + SelectedUOM.AbbreviationSingular, ReportAlign.Right, 5);
 			WriteCell(9, fontBold, 7, y, overallTotalCost.ToString("C2"), ReportAlign.Right, 5);
 
@@ -957,16 +957,16 @@ namespace MixLogic.Reports
 			pg.DrawLine(columns[0], y - 6, columns[columns.Length - 1], y - 6, Color.Black);
 			y += lineHeight;
 
-			WriteCell(9, fontBold, 1, y, TX.t("RO #"), ReportAlign.Left, 5);
-			WriteCell(9, fontBold, 2, y, TX.t("Vehicle"), ReportAlign.Left, 5);
-			WriteCell(9, fontBold, 3, y, TX.t("Customer"), ReportAlign.Left, 5);
-			WriteCell(9, fontBold, 4, y, TX.t("Date"), ReportAlign.Left, 5);
-			WriteCell(9, fontBold, 5, y, TX.t("Status"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 1, y, Translation.Translate.Text("RO #"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 2, y, Translation.Translate.Text("Vehicle"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 3, y, Translation.Translate.Text("Customer"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 4, y, Translation.Translate.Text("Date"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 5, y, Translation.Translate.Text("Status"), ReportAlign.Left, 5);
 
-			WriteCell(9, fontBold, 6, y, TX.t("Total Mix"), ReportAlign.Center, 5);
+			WriteCell(9, fontBold, 6, y, Translation.Translate.Text("Total Mix"), ReportAlign.Center, 5);
 			// "Total Mix" and "Amount" stack across two rows in the same cell.
-			WriteCell(9, fontBold, 6, y + lineHeight, TX.t("Amount"), ReportAlign.Center, 5);
-			WriteCell(9, fontBold, 7, y, TX.t("Total Cost"), ReportAlign.Center, 5);
+			WriteCell(9, fontBold, 6, y + lineHeight, Translation.Translate.Text("Amount"), ReportAlign.Center, 5);
+			WriteCell(9, fontBold, 7, y, Translation.Translate.Text("Total Cost"), ReportAlign.Center, 5);
 			
 
 			DrawColumnSeperator(0, y, true);
@@ -1136,7 +1136,7 @@ namespace MixLogic.Reports
 				if (y <= (2 * Math.Abs(lineHeight)))
 					startNewPage(out y);
 
-				this.WriteCell(9, fontBold, 3, y, String.Format("{0}:", TX.t("Total")), ReportAlign.Center, 5);
+				this.WriteCell(9, fontBold, 3, y, String.Format("{0}:", Translation.Translate.Text("Total")), ReportAlign.Center, 5);
 				WriteCell(9, fontBold, 4, y, info.TotalCost.ToString("C2"), ReportAlign.Right, 5);
 				WriteCell(9, fontBold, 5, y, info.TotalPrice.ToString("C2"), ReportAlign.Right, 5);
 
@@ -1164,19 +1164,19 @@ namespace MixLogic.Reports
 		{
 			y = pageHeight - 60;
 			WriteCell(14, fontBold, 0, 2, y, Account.Settings.ShopName, ReportAlign.Left);
-			WriteCell(14, fontBold, 0, columns.Length - 1, y, TX.t("Repair Order Summary"), ReportAlign.Center);
+			WriteCell(14, fontBold, 0, columns.Length - 1, y, Translation.Translate.Text("Repair Order Summary"), ReportAlign.Center);
 			y += lineHeight;
 			WriteCell(10, fontRegular, 0, 2, y, Account.Settings.Address, ReportAlign.Left);
-			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1}", TX.t("Summary Date"), DateTime.Now.ToShortDateString()), ReportAlign.Center);
+			WriteCell(10, fontRegular, 0, columns.Length - 1, y, string.Format("{0}: {1}", Translation.Translate.Text("Summary Date"), DateTime.Now.ToShortDateString()), ReportAlign.Center);
 			y += (3 * lineHeight / 4);
 			WriteCell(10, fontRegular, 0, 2, y, Account.Settings.City + ", " + Account.Settings.State + " " + Account.Settings.PostalCode, ReportAlign.Left);
 			y += (3 * lineHeight/4);
 			WriteCell(10, fontRegular, 0, 1, y, Account.Settings.PhoneNumber, ReportAlign.Left);
-			AddText(10, fontBold, 300, y, string.Format("{0} #: {1}", TX.t("Order"), info.RepairOrderNumber));
+			AddText(10, fontBold, 300, y, string.Format("{0} #: {1}", Translation.Translate.Text("Order"), info.RepairOrderNumber));
 			y += lineHeight;
-			WriteCell(10, fontBold, 0, 1, y, String.Format("{0}:", TX.t("Vehicle Details")), ReportAlign.Left);
-			AddText(10, fontBold, 300, y, String.Format("{0}:", TX.t("Customer")));
-			AddText(10, fontBold, 460, y, String.Format("{0}:", TX.t("Color Information")));
+			WriteCell(10, fontBold, 0, 1, y, String.Format("{0}:", Translation.Translate.Text("Vehicle Details")), ReportAlign.Left);
+			AddText(10, fontBold, 300, y, String.Format("{0}:", Translation.Translate.Text("Customer")));
+			AddText(10, fontBold, 460, y, String.Format("{0}:", Translation.Translate.Text("Color Information")));
 
 			y += lineHeight;
 			WriteCell(10, fontRegular, 0, 1, y, info.Vehicle, ReportAlign.Left);
@@ -1205,13 +1205,13 @@ namespace MixLogic.Reports
 
 
 
-			WriteCell(9, fontBold, 1, y, TX.t("Mix Detail"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 1, y, Translation.Translate.Text("Mix Detail"), ReportAlign.Left, 5);
 
-			WriteCell(9, fontBold, 2, y, TX.t("Product"), ReportAlign.Left, 5);
+			WriteCell(9, fontBold, 2, y, Translation.Translate.Text("Product"), ReportAlign.Left, 5);
 
-			WriteCell(9, fontBold, 3, y, TX.t("Amount Applied"), ReportAlign.Right, 5);
-			WriteCell(9, fontBold, 4, y, TX.t("Cost"), ReportAlign.Right, 5);
-			WriteCell(9, fontBold, 5, y, TX.t("Price"), ReportAlign.Right, 5);
+			WriteCell(9, fontBold, 3, y, Translation.Translate.Text("Amount Applied"), ReportAlign.Right, 5);
+			WriteCell(9, fontBold, 4, y, Translation.Translate.Text("Cost"), ReportAlign.Right, 5);
+			WriteCell(9, fontBold, 5, y, Translation.Translate.Text("Price"), ReportAlign.Right, 5);
 			SingleLineAdvance(true);
 		}
 
@@ -1615,8 +1615,8 @@ namespace MixLogic.Reports
 			int[] ycoord = new int[2] { 805, 785 };
 
 			pg.FillGrayRectangle(7, pageHeight - 3, 600, 40, true);
-			WriteCellLR(14, 4, xcoord[0], xcoord[1], ycoord[0], TX.t("VOC Coating & Solvent Usage Report"), ReportAlign.Left, 1, false);
-			WriteCellLR(14, 4, xcoord[1], xcoord[2], ycoord[0], TX.t("From ") + fdate + " through " + tdate, ReportAlign.Right, 1, false);
+			WriteCellLR(14, 4, xcoord[0], xcoord[1], ycoord[0], Translation.Translate.Text("VOC Coating & Solvent Usage Report"), ReportAlign.Left, 1, false);
+			WriteCellLR(14, 4, xcoord[1], xcoord[2], ycoord[0], Translation.Translate.Text("From ") + fdate + " through " + tdate, ReportAlign.Right, 1, false);
 		}
 
 		/// <summary>
@@ -1628,25 +1628,25 @@ namespace MixLogic.Reports
 			int[] xcoord = new int[5] { 14, 108, 254, 398, 600 };
 			int[] ycoord = new int[5] { 770, 755, 725, 710, 695 };
 
-			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[0], TX.t("Company Name:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[0], Translation.Translate.Text("Company Name:"), ReportAlign.Right, 1, false);
 			WriteCellLR(10, 3, xcoord[1], xcoord[2], ycoord[0], Account.Settings.ShopName, ReportAlign.Left, 1, false);
 
-			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[1], TX.t("Address:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[1], Translation.Translate.Text("Address:"), ReportAlign.Right, 1, false);
 			WriteCellLR(10, 3, xcoord[1], xcoord[2], ycoord[1], Account.Settings.Address, ReportAlign.Left, 1, false);
-			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[1], TX.t("Prepared By (Print Name):"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[1], Translation.Translate.Text("Prepared By (Print Name):"), ReportAlign.Right, 1, false);
 			pg.DrawLine(xcoord[3], ycoord[1] - 3, xcoord[4], ycoord[1] - 3, Color.Black);
 			pg.DrawLine(xcoord[3], ycoord[1] - 4, xcoord[4], ycoord[1] - 4, Color.Black);
 
-			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[2], TX.t("Phone Number:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[2], Translation.Translate.Text("Phone Number:"), ReportAlign.Right, 1, false);
 			WriteCellLR(10, 3, xcoord[1], xcoord[2], ycoord[2], Account.Settings.PhoneNumber, ReportAlign.Left, 1, false);
-			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[2], TX.t("Signature:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[2], Translation.Translate.Text("Signature:"), ReportAlign.Right, 1, false);
 			pg.DrawLine(xcoord[3], ycoord[2] - 3, xcoord[4], ycoord[2] - 3, Color.Black);
 			pg.DrawLine(xcoord[3], ycoord[2] - 4, xcoord[4], ycoord[2] - 4, Color.Black);
 
-			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[3], TX.t("Permit Number:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[0], xcoord[1], ycoord[3], Translation.Translate.Text("Permit Number:"), ReportAlign.Right, 1, false);
 			WriteCellLR(10, 3, xcoord[1], xcoord[2], ycoord[3], string.Join(",", PermitNumbers.ToArray()), ReportAlign.Left, 1, false);
 
-			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[4], TX.t("Title:"), ReportAlign.Right, 1, false);
+			WriteCellLR(10, 3, xcoord[2], xcoord[3], ycoord[4], Translation.Translate.Text("Title:"), ReportAlign.Right, 1, false);
 			pg.DrawLine(xcoord[3], ycoord[4] - 3, xcoord[4], ycoord[4] - 3, Color.Black);
 			pg.DrawLine(xcoord[3], ycoord[4] - 4, xcoord[4], ycoord[4] - 4, Color.Black);
 
@@ -1661,27 +1661,27 @@ namespace MixLogic.Reports
 			bool useFlashPoints = Account.Settings.includeRegulatoryVOCLessWaterAndExemptSolvents;
 			if(useFlashPoints)
 			{
-				WriteCell(7, 4, 5, y, TX.t("Regulatory VOC"), ReportAlign.Center, 1, false);
+				WriteCell(7, 4, 5, y, Translation.Translate.Text("Regulatory VOC"), ReportAlign.Center, 1, false);
 			}
-			WriteCell(7, 4, 6, y, TX.t("Volatie Organic"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 6, y, Translation.Translate.Text("Volatie Organic"), ReportAlign.Center, 1, false);
 			SingleLineAdvance3();
-			WriteCell(7, 4, 2, y, TX.t("Amount"), ReportAlign.Center, 1, false);
-			WriteCell(7, 4, 3, y, TX.t("Total VOC"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 2, y, Translation.Translate.Text("Amount"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 3, y, Translation.Translate.Text("Total VOC"), ReportAlign.Center, 1, false);
 			if (useFlashPoints)
 			{
-				WriteCell(7, 4, 5, y, TX.t("Less Water &"), ReportAlign.Center, 1, false);
+				WriteCell(7, 4, 5, y, Translation.Translate.Text("Less Water &"), ReportAlign.Center, 1, false);
 			}
-			WriteCell(7, 4, 6, y, TX.t("Compound"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 6, y, Translation.Translate.Text("Compound"), ReportAlign.Center, 1, false);
 			SingleLineAdvance3();
-			WriteCell(7, 4, 1, y, TX.t("Product"), ReportAlign.Left, 1, false);
-			WriteCell(7, 4, 2, y, TX.t("Sprayed"), ReportAlign.Center, 1, false);
-			WriteCell(7, 4, 3, y, TX.t("Incl. Exempts"), ReportAlign.Center, 1, false);
-			WriteCell(7, 4, 4, y, TX.t("Material VOC"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 1, y, Translation.Translate.Text("Product"), ReportAlign.Left, 1, false);
+			WriteCell(7, 4, 2, y, Translation.Translate.Text("Sprayed"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 3, y, Translation.Translate.Text("Incl. Exempts"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 4, y, Translation.Translate.Text("Material VOC"), ReportAlign.Center, 1, false);
 			if (useFlashPoints)
 			{
-				WriteCell(7, 4, 5, y, TX.t("Exempt Solvents"), ReportAlign.Center, 1, false);
+				WriteCell(7, 4, 5, y, Translation.Translate.Text("Exempt Solvents"), ReportAlign.Center, 1, false);
 			}
-			WriteCell(7, 4, 6, y, TX.t("Emissions"), ReportAlign.Center, 1, false);
+			WriteCell(7, 4, 6, y, Translation.Translate.Text("Emissions"), ReportAlign.Center, 1, false);
 			SingleLineAdvance3();
 		}
 
@@ -1761,12 +1761,12 @@ namespace MixLogic.Reports
 		{
 			pg.DrawLine(columns[0], y - 6, columns[columns.Length - 1], y - 6, Color.Black);
 			y += lineHeight;
-			WriteCell(10, fontBold, 1, y, TX.t("Product Category"), ReportAlign.Left, 5);
-			WriteCell(10, fontBold, 2, y, TX.t("Product Name"), ReportAlign.Left, 5);
-			WriteCell(10, fontBold, 3, y, TX.t(SelectedUOM.Plural), ReportAlign.Left, 5);
+			WriteCell(10, fontBold, 1, y, Translation.Translate.Text("Product Category"), ReportAlign.Left, 5);
+			WriteCell(10, fontBold, 2, y, Translation.Translate.Text("Product Name"), ReportAlign.Left, 5);
+			WriteCell(10, fontBold, 3, y, Translation.Translate.Text(SelectedUOM.Plural), ReportAlign.Left, 5);
 			if (ShowValue)
 			{
-				WriteCell(10, fontBold, 4, y, TX.t("Cost"), ReportAlign.Left, 5);
+				WriteCell(10, fontBold, 4, y, Translation.Translate.Text("Cost"), ReportAlign.Left, 5);
 			}
 
 			SingleLineAdvance(true);
@@ -1973,14 +1973,14 @@ namespace MixLogic.Reports
 					foreach (voc_long_reportItem voc in voc1.items)
 					{
 						this.WriteCell(10, 3, 1, this.y, voc.name, ReportAlign.Left, 10);
-						this.WriteCell(10, 3, 2, this.y, voc.amount_sprayed.ToString("F3") + " (" + TX.t(Formula.VOCDisplayVolume) + ")", ReportAlign.Right);
-						this.WriteCell(10, 3, 3, this.y, voc.voc_rate.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
-						this.WriteCell(10, 3, 4, this.y, voc.material_voc.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+						this.WriteCell(10, 3, 2, this.y, voc.amount_sprayed.ToString("F3") + " (" + Translation.Translate.Text(Formula.VOCDisplayVolume) + ")", ReportAlign.Right);
+						this.WriteCell(10, 3, 3, this.y, voc.voc_rate.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+						this.WriteCell(10, 3, 4, this.y, voc.material_voc.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
 						if (OnlyWaterExempt == false)
 						{
-							this.WriteCell(10, 3, 5, this.y, voc.voc_exempt_rate.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+							this.WriteCell(10, 3, 5, this.y, voc.voc_exempt_rate.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
 						}
-						this.WriteCell(10, 3, 6, this.y, voc.voc_emissions_exempt.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeight) + ")", ReportAlign.Right);
+						this.WriteCell(10, 3, 6, this.y, voc.voc_emissions_exempt.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeight) + ")", ReportAlign.Right);
 						totalSprayed += voc.amount_sprayed;
 						totalSprayedExempt += voc.amount_sprayed_exempt;
 						totalExemptEmissions += voc.voc_emissions_exempt;
@@ -2012,22 +2012,22 @@ namespace MixLogic.Reports
 					}
 
 					this.WriteCell(10, 4, 1, this.y, "Total for RTS Combination", ReportAlign.Right, 10);
-					this.WriteCell(10, 4, 2, this.y, totalSprayed.ToString("F2") + " (" + TX.t(Formula.VOCDisplayVolume) + ")", ReportAlign.Right);
+					this.WriteCell(10, 4, 2, this.y, totalSprayed.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayVolume) + ")", ReportAlign.Right);
 					
-					this.WriteCell(10, 4, 3, this.y, voc_rate.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
-					this.WriteCell(10, 4, 4, this.y, material_voc.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+					this.WriteCell(10, 4, 3, this.y, voc_rate.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+					this.WriteCell(10, 4, 4, this.y, material_voc.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
 					if (OnlyWaterExempt == false)
 					{
-						this.WriteCell(10, 4, 5, this.y, voc_exempt_rate.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
+						this.WriteCell(10, 4, 5, this.y, voc_exempt_rate.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeightPerVolume) + ")", ReportAlign.Right);
 					}
-					this.WriteCell(10, 4, 6, this.y, totalExemptEmissions.ToString("F2") + " (" + TX.t(Formula.VOCDisplayWeight) + ")", ReportAlign.Right);
+					this.WriteCell(10, 4, 6, this.y, totalExemptEmissions.ToString("F2") + " (" + Translation.Translate.Text(Formula.VOCDisplayWeight) + ")", ReportAlign.Right);
 					this.SingleLineAdvance3();
 					// The day and overall totals sum the emissions after exempts, which is the
 					// figure shown in the Emissions column.
 					sumOfCurrentSection += totalExemptEmissions;
 				}
 				this.SingleLineAdvance3();
-				string emissionTotal = string.Format("Total VOC Emissions for {0}: {1} ({2})", subSubGrp.name, sumOfCurrentSection.ToString("F2"), TX.t(Formula.VOCDisplayWeight));
+				string emissionTotal = string.Format("Total VOC Emissions for {0}: {1} ({2})", subSubGrp.name, sumOfCurrentSection.ToString("F2"), Translation.Translate.Text(Formula.VOCDisplayWeight));
 				this.WriteCell(10, 4, 0, 5, this.y, emissionTotal, ReportAlign.Right);
 				this.SingleLineAdvance3();
 				overallTotal += sumOfCurrentSection;
@@ -2035,7 +2035,7 @@ namespace MixLogic.Reports
 			this.SingleLineAdvance3();
 			this.SingleLineAdvance3();
 
-			string finalString = string.Format("Total VOC Emissions from {0} to {1}: {2} ({3})", display, display2, overallTotal.ToString("F2"), TX.t(Formula.VOCDisplayWeight));
+			string finalString = string.Format("Total VOC Emissions from {0} to {1}: {2} ({3})", display, display2, overallTotal.ToString("F2"), Translation.Translate.Text(Formula.VOCDisplayWeight));
 			this.WriteCell(10, 4, 0, 5, this.y, finalString, ReportAlign.Right);
 			this.SingleLineAdvance3();
 
@@ -2063,7 +2063,7 @@ namespace MixLogic.Reports
 			string display = new DateTime(fromDateTicks).ToShortDateString();
 			string display2 = new DateTime(toDateTicks).ToShortDateString();
 			string d2 = string.Empty;
-			d2 = string.Format("{0}: {1} - {2}", TX.t("Date Range"), display, display2);
+			d2 = string.Format("{0}: {1} - {2}", Translation.Translate.Text("Date Range"), display, display2);
 
 			this.whichColumnHeader = 1;
 			this.Document = new PDFHeader();
@@ -2093,7 +2093,7 @@ namespace MixLogic.Reports
 				statii.Add("Mixed");
 				statii.Add("Incomplete");
 				statii.Add("Cancelled");
-				d2 = TX.t(string.Format("RO Number: {0}", ronumber));
+				d2 = Translation.Translate.Text(string.Format("RO Number: {0}", ronumber));
 			}
 			else
 			{
@@ -2203,7 +2203,7 @@ namespace MixLogic.Reports
 			y = pageHeight - (60);
 			WriteCell(14, fontBold, 1, y, acct.Settings.ShopName, ReportAlign.Left, 5, false);
 
-			WriteCell(14, fontBold, 0, columns.Length - 1, y, TX.t("Paint Usage Report"), ReportAlign.Center);
+			WriteCell(14, fontBold, 0, columns.Length - 1, y, Translation.Translate.Text("Paint Usage Report"), ReportAlign.Center);
 			y += lineHeight;
 
 
@@ -2214,19 +2214,19 @@ namespace MixLogic.Reports
 
 			WriteCell(10, fontRegular, 0, columns.Length - 1, y, d2, ReportAlign.Center);
 			y += lineHeight;
-			string mixStatus = TX.t("No Mixes");
+			string mixStatus = Translation.Translate.Text("No Mixes");
 			// Describes which statuses are included. For example, only Mixed and Canceled gives
 			// "Mixed, Canceled Mixes".
 			if ((includeComplete && includeIncomplete && includeCanceled))
 			{
-				mixStatus = TX.t("All Mixes");
+				mixStatus = Translation.Translate.Text("All Mixes");
 			}
 			else if (includeComplete || includeCanceled || includeIncomplete)
 			{
 				mixStatus = GetCommaSeparatedString(
-					includeComplete ? TX.t("Mixed") : "",
-					includeIncomplete ? TX.t("Incomplete") : "",
-					includeCanceled ? TX.t("Canceled") : "") + " " + TX.t("Mixes");
+					includeComplete ? Translation.Translate.Text("Mixed") : "",
+					includeIncomplete ? Translation.Translate.Text("Incomplete") : "",
+					includeCanceled ? Translation.Translate.Text("Canceled") : "") + " " + Translation.Translate.Text("Mixes");
 
 			}
 			WriteCell(10, fontRegular, 0, columns.Length - 1, y, mixStatus, ReportAlign.Center);
@@ -2265,7 +2265,7 @@ namespace MixLogic.Reports
 					{
 						decimal cCategoryTotalQuantity = new decimal(0);
 						decimal cCategoryTotalValue = new decimal(0);
-						WriteCell(10, fontBold, 1, y, TX.t(curCategory.name), ReportAlign.Left, 10);
+						WriteCell(10, fontBold, 1, y, Translation.Translate.Text(curCategory.name), ReportAlign.Left, 10);
 						curCategory.subGroups.Sort(new Group.GroupComparer());
 						bool first = true;
 						foreach (Group curProduct in curCategory.subGroups)
@@ -2326,7 +2326,7 @@ namespace MixLogic.Reports
 						if (string.IsNullOrEmpty(curPainter.name))
 						{
 							SingleLineAdvance(false);
-							WriteCell(10, fontBold, 1, y, curBrand.name + " " + TX.t("Subtotals"), ReportAlign.Left, 5);
+							WriteCell(10, fontBold, 1, y, curBrand.name + " " + Translation.Translate.Text("Subtotals"), ReportAlign.Left, 5);
 						}
 						WriteCell(10, fontRegular, 3, y, cCategoryTotalQuantity.ToString("F2"), ReportAlign.Right, 5);
 
@@ -2384,7 +2384,7 @@ namespace MixLogic.Reports
 				// usage by painter.
 				if (painterArray.Count > 0)
 				{
-					string teststatement = TX.t("Total");
+					string teststatement = Translation.Translate.Text("Total");
 					foreach (string cat in productCategoryTotals.Keys)
 					{
 						PaintUsageProductCategoryTotalHelper ProductCategoryHelper = productCategoryTotals[cat] as PaintUsageProductCategoryTotalHelper;
@@ -2402,7 +2402,7 @@ namespace MixLogic.Reports
 			}
 
 			SingleLineAdvance(false);
-			WriteCell(10, fontBold, 1, y, TX.t("Report Totals"), ReportAlign.Left, 5);
+			WriteCell(10, fontBold, 1, y, Translation.Translate.Text("Report Totals"), ReportAlign.Left, 5);
 			WriteCell(10, fontBold, 3, y, cTotalQuantity.ToString("F2"), ReportAlign.Right, 5);
 			if (ShowPrices)
 			{

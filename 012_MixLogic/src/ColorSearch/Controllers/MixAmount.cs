@@ -6,6 +6,7 @@ using System.ComponentModel;
 using Equin.ApplicationFramework;
 using ConfigurationSettings;
 using MixLogic.ColorSearch.Models;
+using t = Translation.Translate;
 
 namespace MixLogic.ColorSearch.Controllers
 {

@@ -90,44 +90,44 @@ namespace MixLogic.ColorSearch.Controllers
 
 			switch (ActionId)
 			{
-				case Actions.ManufacturerChanged:
+				case Actions.SearchForm.ManufacturerChanged:
 					String Manufacturer = ((Models.SearchForm)Model).Manufacturer;
 					((Views.ISearchForm)View).AutoCompleteModelList = Data.SearchForm.AutoCompleteModelList(Manufacturer);
 					break;
 
-				case Actions.PaintSystemSelected:
+				case Actions.SearchForm.PaintSystemChanged:
 					Models.SearchForm ModelPS = Model as Models.SearchForm;
 					// The displayed paint system name arrives as ActionData and is turned into its
 					// number, which is what the search filters on.
 					ModelPS.PaintSystemNumber = Data.SearchForm.GetPaintSystemNumber((string)ViewSource.ActionData);
 					break;
 
-				case Actions.OwnerColorCodeChanged:
+				case Actions.SearchForm.OwnerColorCodeChanged:
 					string OwnerColorCode = (string)ViewSource.ActionData;
 					UpdateOwnerColorCodeOptions(OwnerColorCode);
 					break;
 
-				case Actions.OwnerColorCode_1Changed:
+				case Actions.SearchForm.OwnerColorCode_1Changed:
 					string OwnerColorCode_1 = (string)ViewSource.ActionData;
 					UpdateOwnerColorCode_1Options(OwnerColorCode_1);
 					break;
 
-				case Actions.ColorDescriptionChanged:
+				case Actions.SearchForm.ColorDescriptionChanged:
 					string ColorDescription = (string)ViewSource.ActionData;
 					UpdateColorDescriptionOptions(ColorDescription);
 					break;
 
-				case Actions.FormulaCodeChanged:
+				case Actions.SearchForm.FormulaCodeChanged:
 					string FormulaCode = (string)ViewSource.ActionData;
 					UpdateFormulaCodeOptions(FormulaCode);
 					break;
 
-				case Actions.LocationChanged:
+				case Actions.SearchForm.LocationChanged:
 					string Location = (string)ViewSource.ActionData;
 					UpdateLocationOptions(Location);
 					break;
 					
-				case Actions.SearchUsage:
+				case Actions.SearchForm.Search:
 					// Runs the search in a nested controller. Any workflow status the base class
 					// does not handle is treated as a fault.
 					Status = new UsageResults().Run(WorkFlow, (Models.SearchForm) Model);
@@ -140,7 +140,7 @@ namespace MixLogic.ColorSearch.Controllers
 				// Every criteria field is cleared to empty rather than null, because
 				// UsageResults.Run calls Trim on each field and would throw on null. The binding
 				// is refreshed so the cleared values show on screen.
-				case Actions.ResetForm:
+				case Actions.SearchForm.Clear:
 					Models.SearchForm Model1 = Model as Models.SearchForm;
 					Views.ISearchForm View1 = View as Views.ISearchForm;
 

@@ -316,7 +316,7 @@ namespace MixLogic.ColorSearch.Controllers
 
             switch (ActionId)
             {
-                case Actions.UsageDoubleClick:
+                case Actions.UsageResults.AccentColors:
                     Status = new AccentColors().Run(this.WorkFlow, this.SelectedUsage);
                     if (!ProcessStandardStatus())
                     {
@@ -324,7 +324,7 @@ namespace MixLogic.ColorSearch.Controllers
                     }
                     break;
 
-                case Actions.ViewVariants:
+                case Actions.UsageResults.Select:
 					bool id = false;
 					if (ConfigurationSettings.UserInterface.MixLogic.UsageResultsGridSettings.ListEmptyFormulas == true)
 					{
@@ -348,11 +348,11 @@ namespace MixLogic.ColorSearch.Controllers
                     }
                     break;
 
-                case Actions.ViewAccentColor:
+                case Actions.UsageResults.ShowHideDetails:
                     View.ViewAdjust(2);
                     break;
 
-                case Actions.Save:
+                case Actions.UsageResults.Save:
                     // Saves only when edits were recorded. The search is then rerun from the
                     // original criteria so the grid shows the stored values.
                     if (Data.UsageResults.IsDataModified && resultChanges.Count > 0  )
@@ -362,12 +362,12 @@ namespace MixLogic.ColorSearch.Controllers
                     }
                     
                     break;
-				case Actions.EditCell:
+				case Actions.UsageResults.CheckForChanges:
 					// SelectedIndex is static and is set outside this class. It must point into
 					// originalUsageResult.
 					CheckForChanges(SelectedUsage, originalUsageResult[SelectedIndex], SelectedIndex);
 					break;
-				case Actions.RegionNameChanged:
+				case Actions.UsageResults.RegionNameChanged:
 					ApplyRegionNameFilter();
 					break;
                 default:

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static UserData.Manager;
+using static Translation.Essentials;
 
 namespace MixLogic.CustomColor.Controllers
 {

@@ -9,6 +9,7 @@ using MixLogic.ColorSearch.Models;
 using static UserData.Manager;
 using MixLogic.Reports;
 using System.Windows.Forms;
+using static Translation.Essentials;
 namespace MixLogic.CustomColor.Controllers
 {
     /// <summary>

@@ -5,6 +5,7 @@ using MVC;
 using MixLogic.CustomColor.Models;
 using MixLogic.CustomColor.Views;
 using MixLogic.CustomMix.Controllers;
+using static Translation.Essentials;
 
 namespace MixLogic.CustomColor.Controllers
 {

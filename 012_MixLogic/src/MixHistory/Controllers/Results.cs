@@ -258,7 +258,7 @@ namespace MixLogic.MixHistory.Controllers
                             // become the new target grams and the order index s counts from 0.
                             if (Ing.ActualGrams > 0)
                             {
-                                var _NewClonedMixIng = CrossOver.Data.CreateMixIngredient(Ing.Product.ProductNumber, Ing.Product.ProductDescription, s++, Ing.ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, Ing.IsSprayableComponent);
+                                var _NewClonedMixIng = CrossOver.Data.CreateMixIngredient(Ing.Product.ProductNumber, Ing.Product.ProductDescription, s++, Ing.ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, Ing.IsSprayableComponent);
                                 CalculatableMixIngredients.Add(_NewClonedMixIng);
                                 // Converts grams to litres as grams / (density * 1000); for
                                 // example 500 g at density 1.25 gives 0.4 L.
