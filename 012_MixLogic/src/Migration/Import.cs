@@ -207,13 +207,13 @@ namespace MixLogic.Migration
 
                     bool Exists = false;
 
-                    Scale.SelectParams nbr = new Scale.SelectParams();
+                    UserData.Manager.Scale.SelectParams nbr = new UserData.Manager.Scale.SelectParams();
 
                     nbr.Workstation = ProgramEnvironment.WorkStationName;
 
                     // A scale is not added when this workstation already has one on the same port,
                     // ignoring case, so running the import again adds no duplicate scales.
-                    foreach(Scale scale in Scale.Select(nbr))
+                    foreach(UserData.Manager.Scale scale in UserData.Manager.Scale.Select(nbr))
                     {
                         if(string.Compare(scale.Communications, Communications, true) == 0)
                         {
@@ -267,7 +267,7 @@ namespace MixLogic.Migration
                         // is silently skipped.
                         if(ScaleOption != null)
                         {
-                            Scale scale = new Scale();
+                            UserData.Manager.Scale scale = new UserData.Manager.Scale();
                                 
                             scale.Category = ScaleOption.Category;
                             scale.Communications = ScaleOption.Communications;
@@ -343,7 +343,7 @@ namespace MixLogic.Migration
                     // An exception skips EndTransaction.
                     BeginTransaction.Invoke();
 
-                    CustomColor cc = new CustomColor();
+                    UserData.Manager.CustomColor cc = new UserData.Manager.CustomColor();
 
                     cc.ColorDescription = oc.COL_35_OwnColorDescription;
                     cc.Layer = oc.Formula.COL_04_Layer;
@@ -407,7 +407,7 @@ namespace MixLogic.Migration
                     // transaction.
                     BeginTransaction.Invoke();
 
-                    Job Job = new Job();
+                    UserData.Manager.Job Job = new UserData.Manager.Job();
 
                     DateTime CreateDate = DateTime.Now;
 

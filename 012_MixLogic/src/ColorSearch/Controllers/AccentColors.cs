@@ -19,10 +19,10 @@ namespace MixLogic.ColorSearch.Controllers
     class AccentColors : MVC.Controller
     {
         public Models.AccentColors SelectedItem { get; set; }
-        public WorkFlow WorkFlow { get; set; }
-		public UsageResults UsageResult { get; set; }
+        public MixLogic.WorkFlow WorkFlow { get; set; }
+		public Models.UsageResults UsageResult { get; set; }
 
-        public MVC.ControllerStatus Run(WorkFlow WorkFlow, UsageResults UsageResult)
+        public MVC.ControllerStatus Run(MixLogic.WorkFlow WorkFlow, Models.UsageResults UsageResult)
         {
             this.WorkFlow = WorkFlow;
 

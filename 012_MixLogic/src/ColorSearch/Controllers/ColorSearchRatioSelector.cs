@@ -20,7 +20,7 @@ namespace MixLogic.ColorSearch.Controllers
     class ColorSearchRatioSelector : MVC.Controller
     {
         public Models.ColorSearchRatioSelector CurrentRatio { get; set; }
-        public WorkFlow WorkFlow { get; set; }
+        public MixLogic.WorkFlow WorkFlow { get; set; }
         Models.Variants Variant { get; set; }
         Mix Mix { get; set; }
         /// <summary>
@@ -30,13 +30,13 @@ namespace MixLogic.ColorSearch.Controllers
         private UInt64 ViewState = UInt64.MinValue;
 		Models.ColorSearchRatioSelector DefaultRatio { get; set; }
 
-		public MVC.ControllerStatus Run(WorkFlow WorkFlow, MixLogic.ColorSearch.Models.Variants Variant, bool SkipColorRTS)
+		public MVC.ControllerStatus Run(MixLogic.WorkFlow WorkFlow, MixLogic.ColorSearch.Models.Variants Variant, bool SkipColorRTS)
 		{
             // Trial versions never see the selector and go straight to amount entry with no ratio.
             if (SubscriptionInformation.IsTrialVersion)
             {
                 string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-                return new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, null, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+                return new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, null, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
             }
             else
             {
@@ -104,7 +104,7 @@ namespace MixLogic.ColorSearch.Controllers
                     AddDefaultRatio();
                     // EditConversionRatioSelected is cleared before rendering so the request is
                     // not handled a second time.
-                    if (base.Status.ActionCode == (int)ControllerStatus.Actions.EditConversionRatioSelected)
+                    if (base.Status.ActionCode == (int)MVC.ControllerStatus.Actions.EditConversionRatioSelected)
                     {
                         base.Status.ActionCode = 0;
                         DRANEBEX.Renderer.RenderView(base.View);
@@ -124,7 +124,7 @@ namespace MixLogic.ColorSearch.Controllers
                     // Passing true sends DefaultRatio, which is always null on this branch, so the
                     // mix is created without a ratio.
                     SkipRTS(true);
-                    if (base.Status.ActionCode == (int)ControllerStatus.Actions.EditConversionRatioSelected)
+                    if (base.Status.ActionCode == (int)MVC.ControllerStatus.Actions.EditConversionRatioSelected)
                     {
                         base.Status.ActionCode = 0;
                         DRANEBEX.Renderer.RenderView(base.View);
@@ -154,7 +154,7 @@ namespace MixLogic.ColorSearch.Controllers
 		/// Overload used to change the ratio of an existing mix; Variant is not set by this
 		/// overload, so IS_Not_XHS stays false unless an earlier Run set it.
 		/// </summary>
-		public MVC.ControllerStatus Run(WorkFlow WorkFlow, Mix mix)
+		public MVC.ControllerStatus Run(MixLogic.WorkFlow WorkFlow, Mix mix)
 		{
 			Mix = mix;
 			this.WorkFlow = WorkFlow;
@@ -193,14 +193,14 @@ namespace MixLogic.ColorSearch.Controllers
         {
             switch (WorkFlow)
             {
-                case WorkFlow.ColorSearch:
-                case WorkFlow.CustomColor:
+                case MixLogic.WorkFlow.ColorSearch:
+                case MixLogic.WorkFlow.CustomColor:
                     string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-                    base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, DefaultRatio, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+                    base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, DefaultRatio, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
                     break;
-                case WorkFlow.AddColorToJob:
+                case MixLogic.WorkFlow.AddColorToJob:
                     userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-                    base.Status.Result = MixLogic.CrossOver.Data.Create_Mix(Variant, DefaultRatio, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName);
+                    base.Status.Result = MixLogic.CrossOver.Data.Create_Mix(Variant, DefaultRatio, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName);
                     base.Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Done;
                     break;
 
@@ -217,16 +217,16 @@ namespace MixLogic.ColorSearch.Controllers
         {
             switch (WorkFlow)
             {
-                case WorkFlow.AddColorToJob:
+                case MixLogic.WorkFlow.AddColorToJob:
                     base.Status.Result = MixLogic.CrossOver.Data.CalculateRatioFormula(Variant);
                     base.Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Done;
                     base.View.CloseView();
                     break;
 
-                case WorkFlow.ColorSearch:
-                case WorkFlow.CustomColor:
+                case MixLogic.WorkFlow.ColorSearch:
+                case MixLogic.WorkFlow.CustomColor:
                     string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-                    base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, ViewSkipped ? DefaultRatio : null, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+                    base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, ViewSkipped ? DefaultRatio : null, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
                     // When the view was skipped, Run does its own status processing afterwards, so
                     // it is done here only for the user action.
                     if (!ViewSkipped)
@@ -237,11 +237,11 @@ namespace MixLogic.ColorSearch.Controllers
 
                     break;
                 
-                case WorkFlow.MakeRTS:
+                case MixLogic.WorkFlow.MakeRTS:
                     base.Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Done;
                     // Passing a null ratio removes the ready-to-spray ratio from the mix, so the
                     // stored description is cleared to match before committing.
-                    MixLogic.CrossOver.Data.ChangeMixRTS(Mix, null, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt);
+                    MixLogic.CrossOver.Data.ChangeMixRTS(Mix, null, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt);
                     Mix.RatioDescription = string.Empty;
                     Mix.Commit();
                     base.Status.Result = Mix;
@@ -262,11 +262,11 @@ namespace MixLogic.ColorSearch.Controllers
 
             switch (ActionId)
             {
-                case (int)ControllerStatus.Actions.EditDefault:
+                case (int)MVC.ControllerStatus.Actions.EditDefault:
                     switch (WorkFlow)
                     {
-                        case WorkFlow.ColorSearch:
-                        case WorkFlow.CustomColor:
+                        case MixLogic.WorkFlow.ColorSearch:
+                        case MixLogic.WorkFlow.CustomColor:
 							// Default ratio file name
 							var fileName = ConfigurationSettings.FilesAndFolders.SettingsFolder + "\\" + Variant.UsageResult.PaintSystemNumber + ".v1.DefaultRatio";
 
@@ -276,7 +276,7 @@ namespace MixLogic.ColorSearch.Controllers
 								sw.WriteLine(CurrentRatio.UniqueId);
 
 							string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-							base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, CurrentRatio, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+							base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, CurrentRatio, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
 
                             if (!ProcessStandardStatus())
                                 throw new Exception(string.Format((string)(trx)"Unexpected work flow status {0}", base.Status.WorkFlowStatus.ToString()));
@@ -287,11 +287,11 @@ namespace MixLogic.ColorSearch.Controllers
                     }
                     break;
 
-				case (int)ControllerStatus.Actions.RemoveDefault:
+				case (int)MVC.ControllerStatus.Actions.RemoveDefault:
 					switch (WorkFlow)
 					{
-						case WorkFlow.ColorSearch:
-						case WorkFlow.CustomColor:
+						case MixLogic.WorkFlow.ColorSearch:
+						case MixLogic.WorkFlow.CustomColor:
 							// Default ratio file name
 							var fileName = ConfigurationSettings.FilesAndFolders.SettingsFolder + "\\" + Variant.UsageResult.PaintSystemNumber  + ".v1.DefaultRatio";
 
@@ -300,7 +300,7 @@ namespace MixLogic.ColorSearch.Controllers
 								File.Delete(fileName);
 
 							string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-							base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, null, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+							base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, null, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
 
 							if (!ProcessStandardStatus())
 								throw new Exception(string.Format((string)(trx)"Unexpected work flow status {0}", base.Status.WorkFlowStatus.ToString()));
@@ -315,25 +315,25 @@ namespace MixLogic.ColorSearch.Controllers
                 case 1:
                     switch (WorkFlow)
                     {
-                        case WorkFlow.AddColorToJob:
+                        case MixLogic.WorkFlow.AddColorToJob:
                             base.Status.Result = MixLogic.CrossOver.Data.CalculateRatioFormula(Variant, CurrentRatio);
                             base.Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Done;
                             base.View.CloseView();
                             break;
 
-                        case WorkFlow.ColorSearch:
-                        case WorkFlow.CustomColor:
+                        case MixLogic.WorkFlow.ColorSearch:
+                        case MixLogic.WorkFlow.CustomColor:
                             string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
-                            base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, CurrentRatio, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, userName));
+                            base.Status = new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, CurrentRatio, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
                             if (!ProcessStandardStatus())
                                 throw new Exception(string.Format((string)(trx)"Unexpected work flow status {0}", base.Status.WorkFlowStatus.ToString()));
                             break;
 
                         // The mix is changed, committed and returned as the result;
                         // RatioDescription is set to the chosen ratio text.
-                        case WorkFlow.MakeRTS:
+                        case MixLogic.WorkFlow.MakeRTS:
                             base.Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Done;
-                            MixLogic.CrossOver.Data.ChangeMixRTS(Mix, CurrentRatio, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt);
+                            MixLogic.CrossOver.Data.ChangeMixRTS(Mix, CurrentRatio, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt);
                             Mix.RatioDescription = CurrentRatio.Ratio;
                             Mix.Commit();
                             base.Status.Result = Mix;
@@ -346,7 +346,7 @@ namespace MixLogic.ColorSearch.Controllers
                     }
                   break;
 
-                case (int)ControllerStatus.Actions.ConversionRatioDefault:
+                case (int)MVC.ControllerStatus.Actions.ConversionRatioDefault:
                     SkipRTS(false);
                     break;
 

@@ -21,7 +21,7 @@ namespace MixLogic.ColorSearch.Controllers
     /// Builds a plain usage result from an accent color so both entry points share the same flow;
     /// accent header is emptied and multi-tone and accent flags are forced off.
     /// </summary>
-    public ControllerStatus Run(WorkFlow WorkFlow, AccentColors AccentColor)
+    public ControllerStatus Run(WorkFlow WorkFlow, Models.AccentColors AccentColor)
     {
       UsageResults result = new UsageResults();
       result.AccentHeaderInformation = string.Empty;
@@ -43,7 +43,7 @@ namespace MixLogic.ColorSearch.Controllers
     }
 
     private ulong ViewState = 0UL;
-    private UsageResults UsageResult = null;
+    private Models.UsageResults UsageResult = null;
     private Models.Variants AllVariants = null;
     private Variants_SolidsSelect SolidsSelect = null;
 
@@ -51,7 +51,7 @@ namespace MixLogic.ColorSearch.Controllers
     /// Loads the solids choices, the default solids and the variants, then either renders the list
     /// or, when exactly one variant exists, goes straight to ratio selection.
     /// </summary>
-    public ControllerStatus Run(WorkFlow WorkFlow, UsageResults UsageResult)
+    public ControllerStatus Run(WorkFlow WorkFlow, Models.UsageResults UsageResult)
     {
       this.UsageResult = UsageResult;
       this.WorkFlow = WorkFlow;

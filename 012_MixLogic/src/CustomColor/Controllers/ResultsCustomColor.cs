@@ -74,7 +74,7 @@ namespace MixLogic.CustomColor.Controllers
 
                     if (this.SelectedItem != null)
                     {
-                        Variants v = CrossOver.Data.CreateVariantFromCustomColor(SelectedItem);
+                        ColorSearch.Models.Variants v = CrossOver.Data.CreateVariantFromCustomColor(SelectedItem);
 
                         Status = new ColorSearchRatioSelector().Run(WorkFlow.CustomColor, v, UISettings.SkipColorRts);
                     }
@@ -84,11 +84,11 @@ namespace MixLogic.CustomColor.Controllers
 
                     if (this.SelectedItem != null)
                     {
-                        Variants v = CrossOver.Data.CreateVariantFromCustomColor(this.SelectedItem);
+                        ColorSearch.Models.Variants v = CrossOver.Data.CreateVariantFromCustomColor(this.SelectedItem);
 
                         Mix m = CrossOver.Data.Create_Mix(v, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, string.Empty);
 
-                        LabelPrinter.PrintMixSheet(new Job(), m, UISettings.CanViewMixPrice);
+                        LabelPrinter.PrintMixSheet(new UserData.Manager.Job(), m, UISettings.CanViewMixPrice);
                     }
                     // Returns rather than breaking, so printing skips the status handling below
                     // and the list stays open.

@@ -280,8 +280,8 @@ namespace MixLogic.CustomMix.Controllers
                                             {
                                                 UserData.Manager.MixIngredient mixIngredient =
                                                     CrossOver.Data.CreateMixIngredient(productNumber, productNumber, seqId++, grams,
-                                                                                        Settings.Data.RegionalSettings.PriceRegion,
-                                                                                        Settings.Data.RegionalSettings.OnlyWaterExempt,
+                                                                                        MixLogic.RegionalSettings.PriceRegion,
+                                                                                        MixLogic.RegionalSettings.OnlyWaterExempt,
                                                                                         false);
 
                                                 // Target, actual and reference are all set to the

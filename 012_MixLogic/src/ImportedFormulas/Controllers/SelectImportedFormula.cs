@@ -62,13 +62,13 @@ namespace MixLogic.ImportedFormulas.Controllers
                     {
                         // Maps the imported formula onto a single-layer variant with version and
                         // layer fixed at "1", then hands it to the ratio selector.
-                        Variants variant = new Variants();
+                        ColorSearch.Models.Variants variant = new ColorSearch.Models.Variants();
                         // assign ingredients
                         foreach (var ingredient in SelectedFormula.Ingredients)
                         {
                             // Density becomes grams per millilitre, so 1250 g/L gives 1.25.
                             // Reference weight and grams both start at the target grams.
-                            variant.Ingredients.Add(new Variants.Ingredient()
+                            variant.Ingredients.Add(new ColorSearch.Models.Variants.Ingredient()
                             {
                                 Density = ingredient.GramsPerLiter / 1000,
                                 Product = ingredient.ProductNumber,

@@ -103,7 +103,7 @@ namespace MixLogic.PaintUsageReport.Controllers
                         RepairOrderNumber = reportCriteria.RepairOrderNumber;
                     }
 
-                    List<UserData.Manager.Job> jobs = new List<Job>();
+                    List<UserData.Manager.Job> jobs = new List<UserData.Manager.Job>();
 
                     // A repair order number takes priority over the date range. When a number is
                     // given, the dates are ignored for the job lookup but are still passed to the
