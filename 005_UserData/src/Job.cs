@@ -274,7 +274,10 @@ namespace UserData
 				Unknown,
 				Open,
 				Closed,
-				Deleted
+				Deleted,
+				// Names 012 MixLogic uses for the same statuses.
+				Available = Open, InShop = Open, InProcess = Open,
+				Done = Closed
 			}
 			/// <summary>
 			/// Maps the Status text to an enum by a case-insensitive match against the status

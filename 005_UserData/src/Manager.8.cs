@@ -22,7 +22,9 @@ namespace UserData
             public enum VOCCalcUOM
             {
                 PoundsPerGallon,
-                GramsPerLiter
+                GramsPerLiter,
+                // Names 012 MixLogic uses for the same units.
+                lbs_Gal = PoundsPerGallon, USDecimalWeight = PoundsPerGallon, grams_Liter = GramsPerLiter
             }
             #endregion
             #region Class public static data and methods
