@@ -463,7 +463,7 @@ namespace DRANEBEX
                 }
             }
         }
-        public DialogResult ShowMessageBox(string title, string description, string message, DialogResult DefaultButton, DialogResult SecondButton, DialogResult ThirdButton)
+        public DialogResult ShowMessageBox(string title, string description, string message, DialogResult DefaultButton, DialogResult SecondButton = DialogResult.None, DialogResult ThirdButton = DialogResult.None)
         {
 
             MessageForm form = new MessageForm(title, description, message, DefaultButton, SecondButton, ThirdButton);
