@@ -341,7 +341,7 @@ namespace MixLogic.Migration
                 {
                     // Each custom colour is wrapped in its own transaction with its ingredients.
                     // An exception skips EndTransaction.
-                    BeginTransaction.Invoke();
+                    UserData.Manager.BeginTransaction.Invoke();
 
                     UserData.Manager.CustomColor cc = new UserData.Manager.CustomColor();
 
@@ -384,7 +384,7 @@ namespace MixLogic.Migration
 
                     cc.Commit();
 
-                    EndTransaction.Invoke();
+                    UserData.Manager.EndTransaction.Invoke();
                 }
             }
 
@@ -405,7 +405,7 @@ namespace MixLogic.Migration
 
                     // Each queue item's job, mix and ingredients are written inside one
                     // transaction.
-                    BeginTransaction.Invoke();
+                    UserData.Manager.BeginTransaction.Invoke();
 
                     UserData.Manager.Job Job = new UserData.Manager.Job();
 
@@ -970,7 +970,7 @@ namespace MixLogic.Migration
                         ing.Commit();
                     }
 
-                    EndTransaction.Invoke();
+                    UserData.Manager.EndTransaction.Invoke();
                 }
             }
         }

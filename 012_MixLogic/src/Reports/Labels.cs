@@ -629,10 +629,10 @@ namespace MixLogic.Reports
 							{
 								case RegionalSettings.VOCDisplayUOM.GramsPerLiter:
 									VOCinformation = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt,
-										UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter).ToString("N0") + "  g/l";
+										UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter, true).ToString("N0") + "  g/l";
 									break;
 								default:
-									decimal lbsGalVoc = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
+									decimal lbsGalVoc = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, true);
 									// Converts lbs/gal to g/l as lb * 453.59237 g divided by 3.785
 									// L, folded into a single factor of 4.5359237 / 0.3785. For
 									// example, 2.1 lbs/gal gives about 251.7 g/l.
@@ -642,7 +642,7 @@ namespace MixLogic.Reports
 							}
 
 
-							decimal matVoc = qi.VOC_GetMaterialVOCForCompleteMix();
+							decimal matVoc = qi.VOC_GetMaterialVOCForCompleteMix(true);
 							decimal gLiterMatVoc = matVoc * 4.5359237M / 0.3785M;
 							if (ApplicationIntegration.MixLogix.Settings.DisplayMaterialVOC)
 							{
@@ -674,16 +674,16 @@ namespace MixLogic.Reports
 								{
 									case RegionalSettings.VOCDisplayUOM.GramsPerLiter:
 										VOCline = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt,
-											UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter).ToString("N0") + "  g/l";
+											UserData.Manager.Mix.VOCCalcUOM.GramsPerLiter, true).ToString("N0") + "  g/l";
 										break;
 									default:
-										decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon);
+										decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, true);
 										decimal gLiter = poundsAndGallons * 4.5359237M / 0.3785M;
 										VOCline = string.Format("{0} lbs/gal, {1} g/l", poundsAndGallons.ToString("N1"), gLiter.ToString("N0"));
 										break;
 								}
 
-								decimal matVOC = qi.VOC_GetMaterialVOCForCompleteMix();
+								decimal matVOC = qi.VOC_GetMaterialVOCForCompleteMix(true);
 								decimal gLiterMatVOC = matVOC * 4.5359237M / 0.3785M;
 								if (ApplicationIntegration.MixLogix.Settings.DisplayMaterialVOC)
 								{
@@ -891,13 +891,13 @@ namespace MixLogic.Reports
 						data = data + "\n" + nc.ToString("F1") + " g \n";
 						break;
 					case "cumulative":
-						decimal c = new decimal(0, 0, 0, false, 1);
+						decimal cumulativeGrams = new decimal(0, 0, 0, false, 1);
 						foreach (UserData.Manager.MixIngredient i in qi.MixIngredients)
 						{
-							c += i.ActualGrams;
-							data = data + c.ToString("F1") + "\n";
+							cumulativeGrams += i.ActualGrams;
+							data = data + cumulativeGrams.ToString("F1") + "\n";
 						}
-						data = data + "\n" + c.ToString("F1") + " g \n";
+						data = data + "\n" + cumulativeGrams.ToString("F1") + " g \n";
 						break;
 					case "priceheader":
 						if (Account.Settings.UseOwnPricing & ShowPrices)

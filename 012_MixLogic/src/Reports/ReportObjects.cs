@@ -13,7 +13,7 @@ namespace MixLogic.Reports
     {
         public static ao.Account GetAccount()
         {
-            ao.AccountSettings accountSettings = new ao.AccountSettings(PageSize: "Letter", Name: "", Address: "", City: "", State: "", PostalCode: "", PhoneNumber: "", ShowTTU: true, ShowProduct: true, uomUnit: Measure.GetMeasure("Liter", Measure.MeasureType.Volume));
+            ao.AccountSettings accountSettings = new ao.AccountSettings(PaperSize: "Letter", ShopName: "", Address: "", City: "", State: "", PostalCode: "", PhoneNumber: "", includeRegulatoryVOCLessWaterAndExemptSolvents: true, UseOwnPricing: true, ReportUnitOfMeasure: Measure.GetMeasure("Liter", Measure.MeasureType.Volume));
 
             ao.Account account = new ao.Account(accountSettings);
 

@@ -58,7 +58,7 @@ namespace MixLogic.ColorSearch.Controllers
         /// </summary>
         private MixLogic.ColorSearch.Models.SearchForm CloneSearchForm(MixLogic.ColorSearch.Models.SearchForm sf)
         {
-            MixLogic.ColorSearch.Models.SearchForm frm = new SearchForm();
+            MixLogic.ColorSearch.Models.SearchForm frm = new Models.SearchForm();
             frm.OwnerColorCode = sf.OwnerColorCode;
             frm.OwnerColorCode_1 = sf.OwnerColorCode_1;
             frm.Description = sf.Description;
@@ -364,7 +364,7 @@ namespace MixLogic.ColorSearch.Controllers
         public MVC.ControllerStatus Run_Navigator(WorkFlow WorkFlow)
         {
             ViewState = 1;
-            this.SearchForm = new SearchForm();
+            this.SearchForm = new Models.SearchForm();
             this.WorkFlow = WorkFlow;
             MixLogic.ColorSearch.Views.CriteriaSelect view = new MixLogic.ColorSearch.Views.CriteriaSelect();
             // The title comes from configured nomenclature, so the displayed name of a color chip
@@ -425,7 +425,7 @@ namespace MixLogic.ColorSearch.Controllers
         public MVC.ControllerStatus Run_FormulaCode(WorkFlow WorkFlow)
         {
             ViewState = 1;
-            this.SearchForm = new SearchForm();
+            this.SearchForm = new Models.SearchForm();
             this.WorkFlow = WorkFlow;
             MixLogic.ColorSearch.Views.CriteriaSelect view = new MixLogic.ColorSearch.Views.CriteriaSelect();
             view.SelectionTitle = "Formula Code";

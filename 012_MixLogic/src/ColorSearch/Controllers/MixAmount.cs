@@ -368,19 +368,19 @@ namespace MixLogic.ColorSearch.Controllers
                 switch(voc)
                 {
                     case RegionalSettings.VOCDisplayUOM.GramsPerLiter:                    
-                        vocDescription = string.Format("{0} g/l", TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.grams_Liter ).ToString("N0"));
+                        vocDescription = string.Format("{0} g/l", TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.grams_Liter, false).ToString("N0"));
                         break;
 
                     case RegionalSettings.VOCDisplayUOM.PoundsPerGallon:
                     default:
-                        var materialVoc = TempMix.VOC_GetMaterialVOCForCompleteMix();
+                        var materialVoc = TempMix.VOC_GetMaterialVOCForCompleteMix(false);
 
                         // Converts lbs/gal to g/l: × 453.59237 g per lb ÷ 3.785 l per gal, which
                         // is about × 119.8. For example, 2.1 lbs/gal gives about 252 g/l.
                         var materialVocKg = materialVoc * 0.45359237m/.003785m;
 
-                        var regVocPounds = TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.lbs_Gal);
-                        var regVocGrams = TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.grams_Liter);
+                        var regVocPounds = TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.lbs_Gal, false);
+                        var regVocGrams = TempMix.VOC_TotalMixedRate(true, RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.grams_Liter, false);
 
                         vocDescription = string.Format(t._("Regulatory VOC: {0} lbs/gal, {1} g/l"), regVocPounds.ToString("N1"), regVocGrams.ToString("N0"));
 
@@ -541,7 +541,7 @@ namespace MixLogic.ColorSearch.Controllers
                 decimal poundVolume = ing.Grams / (ing.Density * 1000) * 1.05669m;
                 ing.Volume = poundVolume;
             }
-            Mix.ReCalculateCostAndPrice();
+            Mix.ReCalculateCostAndPrice(false);
         }
 
         /// <summary>

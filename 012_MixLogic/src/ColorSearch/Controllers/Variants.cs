@@ -23,7 +23,7 @@ namespace MixLogic.ColorSearch.Controllers
     /// </summary>
     public ControllerStatus Run(WorkFlow WorkFlow, Models.AccentColors AccentColor)
     {
-      UsageResults result = new UsageResults();
+      Models.UsageResults result = new Models.UsageResults();
       result.AccentHeaderInformation = string.Empty;
       result.ColorDescription = AccentColor.ColorDescription;
       result.CombinedDescription = AccentColor.CombinedDescription;

@@ -282,7 +282,7 @@ namespace MixLogic.ColorSearch.Data
 
                     // If an ingredient has no stored record, a temporary mix ingredient is created
                     // so it can still provide VOC figures.
-                    UserData.Manager.Ingredient i = UserData.Manager.Ingredient.SelectFirst(StoreId: null, ProductNumber: vrt.Ingredients[x].Product);
+                    UserData.Manager.Ingredient i = UserData.Manager.Ingredient.SelectFirst(ProductNumber: vrt.Ingredients[x].Product);
                     if (i == null)
                     {
                         i = MixLogic.CrossOver.Data.CreateMixIngredient(vrt.Ingredients[x].Product, vrt.Ingredients[x].Product, 0, vrt.Ingredients[x].Grams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, false).Ingredient;

@@ -76,7 +76,7 @@ namespace MixLogic.CustomColor.Controllers
                     {
                         ColorSearch.Models.Variants v = CrossOver.Data.CreateVariantFromCustomColor(SelectedItem);
 
-                        Status = new ColorSearchRatioSelector().Run(WorkFlow.CustomColor, v, UISettings.SkipColorRts);
+                        Status = new ColorSearch.Controllers.ColorSearchRatioSelector().Run(WorkFlow.CustomColor, v, UISettings.SkipColorRts);
                     }
                     break;
 

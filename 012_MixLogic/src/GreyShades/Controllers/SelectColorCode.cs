@@ -84,7 +84,7 @@ namespace MixLogic.GreyShades.Controllers
             // handler does not accept raises an exception.
             if (!this.ProcessStandardStatus())
             {
-                throw new Exception(string.Format(Translation.Instance["Unexpected work flow status {0}"], this.Status.WorkFlowStatus.ToString()));
+                throw new Exception(string.Format(Translation.Translate.Text("Unexpected work flow status {0}"), this.Status.WorkFlowStatus.ToString()));
             }
         }
 

@@ -107,7 +107,7 @@ namespace MixLogic.ImportedFormulas.Controllers
 
                         // ProcessStandardStatus must accept the returned status, otherwise an
                         // exception is thrown.
-                        Status = new ColorSearchRatioSelector().Run(WorkFlow.ColorSearch, variant, UISettings.SkipColorRts);
+                        Status = new ColorSearch.Controllers.ColorSearchRatioSelector().Run(WorkFlow.ColorSearch, variant, UISettings.SkipColorRts);
 
                         if (!ProcessStandardStatus())
                         {

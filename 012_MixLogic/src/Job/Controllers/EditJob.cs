@@ -179,7 +179,7 @@ namespace MixLogic.Job.Controllers
 
             // The cost is set before the save so the stored job carries the current cost.
             MixLogic.Job.Data.EditJob.SetJobCost(job);
-            UsrData.EditJob.SaveJob(job);
+            job.Commit();
             // Only closed jobs are exported, and only after they have been saved.
             if (job.JobStatus == Job.eJobStatus.Closed)
             {
@@ -809,7 +809,7 @@ namespace MixLogic.Job.Controllers
                 case EditJobView.AccentActionId:        // Accent
                     if (CurrentMix != null)
                     {
-                        Status = new AccentColors().Run(WorkFlow.AddColorToJob,
+                        Status = new ColorSearch.Controllers.AccentColors().Run(WorkFlow.AddColorToJob,
                             MixLogic.CrossOver.Data.CreateUsageResult(CurrentMix));
 
                         if (Status.WorkFlowStatus == ControllerStatus.eStatus.TaskOk)

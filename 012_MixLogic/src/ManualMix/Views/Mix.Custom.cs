@@ -27,13 +27,13 @@ namespace MixLogic.ManualMix.Views
         /// </summary>
         private void btnPerfectMix_Click(object sender, EventArgs e)
         {
-            ActionNotify(Actions.Mix.PerfectMix);
+            ActionNotify(Actions.Mix.MakePerfectMix);
         }
 
         #region Language Button Clicks
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            ActionNotify(Actions.Cancel);
+            ActionNotify(Actions.Mix.Cancel);
         }
         private void btnSave_Click(object sender, EventArgs e)
         {

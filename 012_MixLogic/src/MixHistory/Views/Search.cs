@@ -67,14 +67,14 @@ namespace MixLogic.MixHistory.Views
     #region Action Buttons Method(s)
     private void btnClear_Click(object sender, EventArgs e)
     {
-      this.ActionNotify((int)BaseScreen.Action.Cancel);
+      this.ActionNotify(Actions.Search.Clear);
     } // btnClear_Click(object, EventArgs) 
 
 
 
     private void TheSaveOrSelectButton_Click(object sender, EventArgs e)
     {
-      this.ActionNotify((int)BaseScreen.Action.Selected);
+      this.ActionNotify(Actions.Search.SearchAction);
     } // TheSaveOrSelectButton_Click(object, EventArgs) 
     #endregion
   }

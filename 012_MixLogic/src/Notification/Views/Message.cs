@@ -52,9 +52,9 @@ namespace MixLogic.Notification.Views
         {
             this.lblMessage = new System.Windows.Forms.Label();
             this.WorkPanel.SuspendLayout();
-            (this.ModelBindingSource1).BeginInit();
-            (this.ModelBindingSource2).BeginInit();
-            (this.ModelBindingSource3).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource2).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource3).BeginInit();
             this.SuspendLayout();
             // 
             // ButtonPanel
@@ -105,9 +105,9 @@ namespace MixLogic.Notification.Views
             this.SaveSelectButton = DRANEBEX.BaseScreen.SaveSelectButtonState.OK;
             this.Text = "Designs by SelreVex";
             this.WorkPanel.ResumeLayout(false);
-            (this.ModelBindingSource1).EndInit();
-            (this.ModelBindingSource2).EndInit();
-            (this.ModelBindingSource3).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource2).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.ModelBindingSource3).EndInit();
             this.ResumeLayout(false);
 
         }

@@ -50,7 +50,7 @@ namespace MixLogic.PaintUsageReport.Views
             // names matched below are the ones produced under that culture.
             using(new Internationalization.SoftwareCulture())
             {
-                foreach (SettingsClasses.Measure m in Settings.Default.Measures)
+                foreach (SettingsClasses.Measure m in MixLogic.Properties.Settings.Default.Measures)
                 {
                     if (UserWorkStationSettings.SelectedMeasures.Contains(m.Singular))
                     {
@@ -245,7 +245,7 @@ namespace MixLogic.PaintUsageReport.Views
             this.lcReport.Size = new System.Drawing.Size(205, 50);
             this.lcReport.TabIndex = 0;
             this.lcReport.TextValue = "";
-            this.lcReport.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.lcReport_PropertyChanged);
+            this.lcReport.TextValueChanged += (s, e) => this.lcReport_PropertyChanged(s, new System.ComponentModel.PropertyChangedEventArgs("TextValue"));
             // 
             // txtMarkup
             // 
