@@ -76,7 +76,7 @@ namespace MixLogic
           mSec.AddAccessRule(everyoneRule);
 
           // Assign the security setting to the mutex
-          m.SetAccessControl(mSec);
+          if (Environment.OSVersion.Platform == PlatformID.Win32NT) m.SetAccessControl(mSec); // not supported on Mono
         }
         else
         {

@@ -38,6 +38,7 @@ namespace MixLogic
         {
             // Has to run before MainForm is built, because the form depends on the request
             // delegates and database handlers registered here.
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
             InitializeMixLogic();
             Application.Run(new MainForm());
         }
@@ -522,7 +523,7 @@ namespace MixLogic
 
                     // The first failed connectivity check stops the whole pass, including applying
                     // updates that have already been downloaded locally.
-                    if (!Utility.CheckForInternetConnection("8.8.8.8", 10000))
+                    if (!Utility.CheckForInternetConnection(Properties.Settings.Default.InternetCheckAddress, 10000))
                     {
                         cfun("No Internet connection found...");
                         checkSucessful = false;
