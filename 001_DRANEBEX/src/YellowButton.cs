@@ -14,10 +14,19 @@ namespace DRANEBEX
             Font = Styles.StandardFont;
         }
 
+        string buttonText;
+
+        /// <summary>The caption shown; once set, a later Text (the designer's default name) does not replace it.</summary>
         public string ButtonText
         {
-            get { return Text; }
-            set { Text = value; }
+            get { return buttonText; }
+            set { buttonText = value; base.Text = value; }
+        }
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = buttonText ?? value; }
         }
     }
 }
