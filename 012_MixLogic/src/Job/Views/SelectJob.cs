@@ -26,7 +26,6 @@ namespace MixLogic.Job.Views
         public SelectJob()
         {
             Text = "Select Job";
-            TitleLookupCode = "SelectJob";
 
             lcStatus.DataBindings.Add("TextValue", ModelBindingSource1, "Status", true, DataSourceUpdateMode.OnPropertyChanged);
             ltJobNumber.DataBindings.Add("TextValue", ModelBindingSource1, "JobNumber", true);
@@ -55,9 +54,11 @@ namespace MixLogic.Job.Views
             WorkPanel.Controls.Add(dgvJobs);
             WorkPanel.Controls.Add(criteria);
 
-            ButtonPanel.Controls.Add(ActionButton("New", Actions.SelectJob.NewJob));
-            ButtonPanel.Controls.Add(ActionButton("Delete", Actions.SelectJob.DeleteJob));
-            ButtonPanel.Controls.Add(ActionButton("Close Job", Actions.SelectJob.CloseJob));
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            buttons.Controls.Add(ActionButton("New", Actions.SelectJob.NewJob));
+            buttons.Controls.Add(ActionButton("Delete", Actions.SelectJob.DeleteJob));
+            buttons.Controls.Add(ActionButton("Close Job", Actions.SelectJob.CloseJob));
+            ButtonPanel.Controls.Add(buttons);
 
             SaveSelectButton = SaveSelectButtonState.Open;
             TheSaveOrSelectButton.Click += (s, e) => ActionNotify(Actions.SelectJob.JobSelected);
