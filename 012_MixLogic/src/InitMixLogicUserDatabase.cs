@@ -7,7 +7,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Threading;
 using UserData;
-using UserData.Manager;
+using static UserData.Manager;
 using ConfigurationSettings;
 using Translation;
 
@@ -76,7 +76,7 @@ namespace MixLogic
           mSec.AddAccessRule(everyoneRule);
 
           // Assign the security setting to the mutex
-          m.SetAccessControl(mSec);
+          if (Environment.OSVersion.Platform == PlatformID.Win32NT) m.SetAccessControl(mSec); // not supported on Mono
         }
         else
         {
@@ -341,7 +341,7 @@ Comment nvarchar(100) collate nocase
 
         UserData.SQLiteServerLayer.SetupHandlers(fiV6.FullName);
 
-        foreach (CustomColor cc in CustomColor.Select(new CustomColor.SelectParams()))
+        foreach (UserData.Manager.CustomColor cc in UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()))
         {
           // The year range is stored as 0, 0 because the old rows have no years.
           int colorCodeApplicationId = CustomColorApplication.Insert(cc.Make, cc.Model, cc.OEMCode_1, cc.ColorDescription, 0, 0,

@@ -12,12 +12,10 @@ using ApplicationIntegration.Reporting;
 using ApplicationIntegration.Reporting.Delegates;
 using ApplicationIntegration.ServerConfigure;
 using ApplicationIntegration.ServerConfigure.Delegates;
-using MixLogic.ColorQuerys;
 using System.IO;
-using MixLogic.AdvanceFindTools;
-using UserData.Manager;
+using static UserData.Manager;
 using MixLogic.Migration;
-using MixLogicData.Manager;
+using static MixLogicData.Manager;
 using FenleVel;
 using SoftwareSubscription;
 using UserData;
@@ -40,6 +38,7 @@ namespace MixLogic
         {
             // Has to run before MainForm is built, because the form depends on the request
             // delegates and database handlers registered here.
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
             InitializeMixLogic();
             Application.Run(new MainForm());
         }
@@ -156,7 +155,7 @@ namespace MixLogic
                     }
                     else
                     {
-                        Migration.InitMixLogicUserDatabase.UpgradeAndInit();
+                        InitMixLogicUserDatabase.UpgradeAndInit();
                     }
                 }
 
@@ -267,7 +266,7 @@ namespace MixLogic
                 }
                 else
                 {
-                    Migration.InitMixLogicUserDatabase.UpgradeAndInit();
+                    InitMixLogicUserDatabase.UpgradeAndInit();
                 }
             }
         }
@@ -285,7 +284,7 @@ namespace MixLogic
             {
                 UserData.Manager.Scale.SelectParams sp = new UserData.Manager.Scale.SelectParams();
                 sp.Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName;
-                System.Collections.Generic.List<Scale> scales = Scale.Select(sp);
+                System.Collections.Generic.List<UserData.Manager.Scale> scales = UserData.Manager.Scale.Select(sp);
                 foreach (UserData.Manager.Scale sc in scales)
                 {
                     if(sc.Model.LastIndexOf("pma.net", StringComparison.CurrentCultureIgnoreCase) >= 0)
@@ -524,7 +523,7 @@ namespace MixLogic
 
                     // The first failed connectivity check stops the whole pass, including applying
                     // updates that have already been downloaded locally.
-                    if (!Utility.CheckForInternetConnection("8.8.8.8", 10000))
+                    if (!Utility.CheckForInternetConnection(Properties.Settings.Default.InternetCheckAddress, 10000))
                     {
                         cfun("No Internet connection found...");
                         checkSucessful = false;
@@ -772,7 +771,7 @@ namespace MixLogic
                 // Sync Products
                 foreach (Products pro in Products.Select(new Products.SelectParams()))
                 {
-                    UserData.Manager.Product mxProduct = UserData.Manager.Product.SelectFirst(productNumber: pro.ProductNumber);
+                    UserData.Manager.Product mxProduct = UserData.Manager.Product.SelectFirst(ProductNumber: pro.ProductNumber);
 
                     if (mxProduct == null || pro.ProductDescription.Equals(mxProduct.ProductDescription, StringComparison.CurrentCultureIgnoreCase))
                         continue;
@@ -788,7 +787,7 @@ namespace MixLogic
                     // Delete uneeded products
                     foreach (UserData.Manager.ProductRatioStatus ps in UserData.Manager.ProductRatioStatus.Select(new UserData.Manager.ProductRatioStatus.SelectParams()))
                     {
-                        var r = MixLogicData.Manager.Products.SelectFirst(productNumber: ps.ProductNumber);
+                        var r = MixLogicData.Manager.Products.SelectFirst(ProductNumber: ps.ProductNumber);
                         if (r == null) // Product doesn't exist within MX database
                             UserData.Manager.ProductRatioStatus.Delete(ps.ProductRatioStatusId);
                     }
@@ -802,7 +801,7 @@ namespace MixLogic
 
                         Added.Add(ph.ProductNumber);
 
-                        UserData.Manager.ProductRatioStatus prs = UserData.Manager.ProductRatioStatus.SelectFirst(productNumber: ph.ProductNumber);
+                        UserData.Manager.ProductRatioStatus prs = UserData.Manager.ProductRatioStatus.SelectFirst(ProductNumber: ph.ProductNumber);
                         if (prs == null)
                         {
                             UserData.Manager.ProductRatioStatus.Insert(ph.ProductNumber, ph.ProductDescription, true);

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MixLogicData.Manager;
-using UserData.Manager;
+using static MixLogicData.Manager;
+using static UserData.Manager;
 using MixLogic.ColorSearch.Models;
-using SelreVex.com.Helpers;
 using ApplicationIntegration.ProductInventory;
 using MixLogic.ManualMix.Models;
 using System.Drawing;
@@ -17,8 +16,6 @@ using MixLogic.CustomColor.Models;
 using System.Windows.Forms;
 using OfficeOpenXml;
 using System.IO;
-using MixLogic.Lib.Misc;
-using Settings.Manager;
 using ApplicationIntegration;
 using ApplicationIntegration.ProductPricing;
 
@@ -133,7 +130,7 @@ namespace MixLogic.CrossOver
                 {
                     // Load errors are shown to the user and not rethrown. Callers always get a
                     // list, possibly empty or partial.
-                    MessageBox.Show(ex.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
                 return InterMixProductsList;
             }
@@ -200,7 +197,7 @@ namespace MixLogic.CrossOver
             }
             if (product == null)
             {
-                MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
+                System.Windows.Forms.MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
             }
             return product;
         }
@@ -1310,8 +1307,8 @@ namespace MixLogic.CrossOver
                         ProductNumber = ProductNumber
                     }))
                 {
-                    IProduct ProductInfo = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, vmi.SellingUnitOfMeasure);
-                    if (ProductInfo is IProduct)
+                    ApplicationIntegration.ProductPricing.IProduct ProductInfo = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, vmi.SellingUnitOfMeasure);
+                    if (ProductInfo is ApplicationIntegration.ProductPricing.IProduct)
                     {
                         // Density is in g/L, with 1000 used when the marketing item has none.
                         decimal ProductDensity = vmi.Density.HasValue ? vmi.Density.Value * 1000m : 1000m;
@@ -1464,8 +1461,8 @@ namespace MixLogic.CrossOver
                     // This fallback asks for inventory under the product number itself. It is then
                     // priced once for each past user ingredient with that number, using that
                     // ingredient's density.
-                    IProduct implist = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(ProductNumber, string.Empty);
-                    if (implist is IProduct)
+                    ApplicationIntegration.ProductPricing.IProduct implist = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(ProductNumber, string.Empty);
+                    if (implist is ApplicationIntegration.ProductPricing.IProduct)
                     {
                         foreach (UserData.Manager.Ingredient uing in
                             UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()
@@ -2695,8 +2692,8 @@ namespace MixLogic.CrossOver
                 {
                     if (ApplicationIntegration.ProductInventory.Requests.StockDeplete != null)
                     {
-                        IProduct pr = GetMarketingItem(ProductNumber);
-                        if (pr is IProduct)
+                        ApplicationIntegration.ProductPricing.IProduct pr = GetMarketingItem(ProductNumber);
+                        if (pr is ApplicationIntegration.ProductPricing.IProduct)
                         {
                             using (SoftwareCulture sc = new SoftwareCulture())
                             {
@@ -2722,9 +2719,9 @@ namespace MixLogic.CrossOver
         /// Prefers the first marketing item for this product that inventory knows. Otherwise it
         /// falls back to the product number itself, which can return null.
         /// </summary>
-        public static IProduct GetMarketingItem(string ProductNumber)
+        public static ApplicationIntegration.ProductPricing.IProduct GetMarketingItem(string ProductNumber)
         {
-            IProduct pr = null;
+            ApplicationIntegration.ProductPricing.IProduct pr = null;
             if (ApplicationIntegration.ProductPricing.Requests.GetProductInfo != null)
             {
                 foreach (MixLogicData.Manager.vwSearchMarketingItems vmi in MixLogicData.Manager.vwSearchMarketingItems.Select(
@@ -2736,7 +2733,7 @@ namespace MixLogic.CrossOver
                     if (vmi.MarketingItemNumber != null)
                     {
                         pr = ApplicationIntegration.ProductPricing.Requests.GetProductInfo(vmi.MarketingItemNumber, string.Empty);
-                        if (pr is IProduct)
+                        if (pr is ApplicationIntegration.ProductPricing.IProduct)
                         {
                             return pr;
                         }

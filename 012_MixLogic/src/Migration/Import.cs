@@ -1,8 +1,8 @@
 using System.IO;
 using System.Windows.Forms;
 
-using UserData.Manager;
-using MixLogicData.Manager;
+using static UserData.Manager;
+using static MixLogicData.Manager;
 using ApplicationIntegration.DataMigration;
 
 using ConfigurationSettings;
@@ -207,13 +207,13 @@ namespace MixLogic.Migration
 
                     bool Exists = false;
 
-                    Scale.SelectParams nbr = new Scale.SelectParams();
+                    UserData.Manager.Scale.SelectParams nbr = new UserData.Manager.Scale.SelectParams();
 
                     nbr.Workstation = ProgramEnvironment.WorkStationName;
 
                     // A scale is not added when this workstation already has one on the same port,
                     // ignoring case, so running the import again adds no duplicate scales.
-                    foreach(Scale scale in Scale.Select(nbr))
+                    foreach(UserData.Manager.Scale scale in UserData.Manager.Scale.Select(nbr))
                     {
                         if(string.Compare(scale.Communications, Communications, true) == 0)
                         {
@@ -267,7 +267,7 @@ namespace MixLogic.Migration
                         // is silently skipped.
                         if(ScaleOption != null)
                         {
-                            Scale scale = new Scale();
+                            UserData.Manager.Scale scale = new UserData.Manager.Scale();
                                 
                             scale.Category = ScaleOption.Category;
                             scale.Communications = ScaleOption.Communications;
@@ -341,9 +341,9 @@ namespace MixLogic.Migration
                 {
                     // Each custom colour is wrapped in its own transaction with its ingredients.
                     // An exception skips EndTransaction.
-                    BeginTransaction.Invoke();
+                    UserData.Manager.BeginTransaction.Invoke();
 
-                    CustomColor cc = new CustomColor();
+                    UserData.Manager.CustomColor cc = new UserData.Manager.CustomColor();
 
                     cc.ColorDescription = oc.COL_35_OwnColorDescription;
                     cc.Layer = oc.Formula.COL_04_Layer;
@@ -384,7 +384,7 @@ namespace MixLogic.Migration
 
                     cc.Commit();
 
-                    EndTransaction.Invoke();
+                    UserData.Manager.EndTransaction.Invoke();
                 }
             }
 
@@ -405,9 +405,9 @@ namespace MixLogic.Migration
 
                     // Each queue item's job, mix and ingredients are written inside one
                     // transaction.
-                    BeginTransaction.Invoke();
+                    UserData.Manager.BeginTransaction.Invoke();
 
-                    Job Job = new Job();
+                    UserData.Manager.Job Job = new UserData.Manager.Job();
 
                     DateTime CreateDate = DateTime.Now;
 
@@ -698,7 +698,7 @@ namespace MixLogic.Migration
 
                         decimal.TryParse(qi.Formula.Ratio.ProductIngredient.COL_29_ActualGrams, out ActualGrams);
 
-                        MixIngredient ing = MixLogic.CrossOver.Data.CreateMixIngredient(qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, false);
+                        MixIngredient ing = MixLogic.CrossOver.Data.CreateMixIngredient(qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, qi.Formula.Ratio.ProductIngredient.COL_74_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, false);
 
                         string MixStatus = string.Empty;
 
@@ -795,7 +795,7 @@ namespace MixLogic.Migration
                             
                             decimal.TryParse(cr.COL_25_ActualGrams, out ActualGrams);
 
-                            var ing = MixLogic.CrossOver.Data.CreateMixIngredient(cr.COL_70_ProductId, cr.COL_70_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, false);
+                            var ing = MixLogic.CrossOver.Data.CreateMixIngredient(cr.COL_70_ProductId, cr.COL_70_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, false);
 
                             string MixStatus = string.Empty;
 
@@ -888,7 +888,7 @@ namespace MixLogic.Migration
 
                         // Ratio ingredients pass true as the last argument, while colorants and
                         // the RTS product pass false.
-                        var ing = MixLogic.CrossOver.Data.CreateMixIngredient(ri.COL_74_ProductId, ri.COL_74_ProductId, Sequence, ActualGrams, RegionalSettings.PriceRegion, RegionalSettings.OnlyWaterExempt, true);
+                        var ing = MixLogic.CrossOver.Data.CreateMixIngredient(ri.COL_74_ProductId, ri.COL_74_ProductId, Sequence, ActualGrams, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, true);
 
                         string MixStatus = string.Empty;
 
@@ -970,7 +970,7 @@ namespace MixLogic.Migration
                         ing.Commit();
                     }
 
-                    EndTransaction.Invoke();
+                    UserData.Manager.EndTransaction.Invoke();
                 }
             }
         }

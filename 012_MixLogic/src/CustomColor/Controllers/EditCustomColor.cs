@@ -4,7 +4,8 @@ using MixLogic.CustomColor.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UserData.Manager;
+using static UserData.Manager;
+using static Translation.Essentials;
 
 namespace MixLogic.CustomColor.Controllers
 {

@@ -1,15 +1,11 @@
-using CCDMS;
-using HelperClasses;
 using MixLogic.ColorSearch;
 using MixLogic.ColorSearch.Controllers;
 using MixLogic.ColorSearch.Data;
 using MixLogic.ColorSearch.Models;
 using MVC;
-using SharedLogic.Licensing;
 using System;
 using System.IO;
 using System.Linq;
-using WorkFlowPlugin;
 
 namespace MixLogic.ImportedFormulas.Controllers
 {
@@ -66,13 +62,13 @@ namespace MixLogic.ImportedFormulas.Controllers
                     {
                         // Maps the imported formula onto a single-layer variant with version and
                         // layer fixed at "1", then hands it to the ratio selector.
-                        Variants variant = new Variants();
+                        ColorSearch.Models.Variants variant = new ColorSearch.Models.Variants();
                         // assign ingredients
                         foreach (var ingredient in SelectedFormula.Ingredients)
                         {
                             // Density becomes grams per millilitre, so 1250 g/L gives 1.25.
                             // Reference weight and grams both start at the target grams.
-                            variant.Ingredients.Add(new Variants.Ingredient()
+                            variant.Ingredients.Add(new ColorSearch.Models.Variants.Ingredient()
                             {
                                 Density = ingredient.GramsPerLiter / 1000,
                                 Product = ingredient.ProductNumber,
@@ -111,7 +107,7 @@ namespace MixLogic.ImportedFormulas.Controllers
 
                         // ProcessStandardStatus must accept the returned status, otherwise an
                         // exception is thrown.
-                        Status = new ColorSearchRatioSelector().Run(WorkFlow.ColorSearch, variant, UISettings.SkipColorRts);
+                        Status = new ColorSearch.Controllers.ColorSearchRatioSelector().Run(WorkFlow.ColorSearch, variant, UISettings.SkipColorRts);
 
                         if (!ProcessStandardStatus())
                         {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using UserData.Manager;
+using static UserData.Manager;
 using MVC;
 using MixLogic.Job.Data;
 using System.Windows.Forms;
@@ -179,7 +179,7 @@ namespace MixLogic.Job.Controllers
 
             // The cost is set before the save so the stored job carries the current cost.
             MixLogic.Job.Data.EditJob.SetJobCost(job);
-            UsrData.EditJob.SaveJob(job);
+            job.Commit();
             // Only closed jobs are exported, and only after they have been saved.
             if (job.JobStatus == Job.eJobStatus.Closed)
             {
@@ -809,7 +809,7 @@ namespace MixLogic.Job.Controllers
                 case EditJobView.AccentActionId:        // Accent
                     if (CurrentMix != null)
                     {
-                        Status = new AccentColors().Run(WorkFlow.AddColorToJob,
+                        Status = new ColorSearch.Controllers.AccentColors().Run(WorkFlow.AddColorToJob,
                             MixLogic.CrossOver.Data.CreateUsageResult(CurrentMix));
 
                         if (Status.WorkFlowStatus == ControllerStatus.eStatus.TaskOk)
@@ -1111,7 +1111,7 @@ namespace MixLogic.Job.Controllers
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message);
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
             }
@@ -1141,7 +1141,7 @@ namespace MixLogic.Job.Controllers
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message);
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
                     }
                 }
             }

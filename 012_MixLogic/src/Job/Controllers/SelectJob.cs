@@ -1,5 +1,4 @@
 using ApplicationIntegration;
-using SelreVex;
 using Equin.ApplicationFramework;
 using DRANEBEX;
 using MixLogic.Job.Models;
@@ -123,7 +122,7 @@ namespace MixLogic.Job.Controllers
             //
             // Identify this information first, we'll need it to write to the work done log
             //
-            string CurrentUser = UserInformation.Requests.GetUserInformation != null ? UserInformation.Requests.GetUserInformation().UserName : string.Empty;
+            string CurrentUser = ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().UserName : string.Empty;
 
             switch (ActionId)
             {
@@ -222,7 +221,7 @@ namespace MixLogic.Job.Controllers
                 return;
             foreach (UserData.Manager.Mix mix in dbJob.Mixs)
             {
-                PanelRepair.EditJob.DeleteJob(String.Format("{0}", mix.MixId ?? 0));
+                EditJob.DeleteJob(String.Format("{0}", mix.MixId ?? 0));
             }
             return;
         }

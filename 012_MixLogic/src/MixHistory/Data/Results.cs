@@ -6,10 +6,9 @@ using MixHistory = MixLogic.MixHistory;
 using MixHistoryData = MixLogic.MixHistory.Data;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 
-using UserData.Manager;
+using static UserData.Manager;
 
 using utilSelectMixHistory = UserData.Manager.SearchMixHistory;
-using UserData.QueryParameters;
 
 namespace MixLogic.MixHistory.Data
 {

@@ -6,12 +6,11 @@ using ApplicationIntegration.Branding;
 using System.Windows.Forms;
 using DRANEBEX;
 using MixLogic.PaintUsageReport.UData;
-using DRANEBEX.Extensions.DRANEBEXControls;
 using MixLogic.PaintUsageReport.Models;
 using MixLogic.Reports;
 using MixLogic.Reports.ao;
 using ApplicationIntegration.UserInformation;
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace MixLogic.PaintUsageReport.Controllers
 {
@@ -104,7 +103,7 @@ namespace MixLogic.PaintUsageReport.Controllers
                         RepairOrderNumber = reportCriteria.RepairOrderNumber;
                     }
 
-                    List<UserData.Manager.Job> jobs = new List<Job>();
+                    List<UserData.Manager.Job> jobs = new List<UserData.Manager.Job>();
 
                     // A repair order number takes priority over the date range. When a number is
                     // given, the dates are ignored for the job lookup but are still passed to the
