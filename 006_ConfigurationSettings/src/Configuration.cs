@@ -11,6 +11,8 @@ namespace ConfigurationSettings
         {
             None,
             Perfection,
+            Direct, Enabled, GoSystem, IAP, MixLogic, OrderSoft, ScandiaNet, Simterm, TELDENO_Only, VMI,
+            VendorManagement, VendorWithBarcodeScannerForPurchaseOrders, Visual,
         } 
 
 
@@ -19,6 +21,11 @@ namespace ConfigurationSettings
             SupplyLogic,
             MixLogic,
             MixLogicSupplyLogic,
+            Automotive,
+            INVENTORY,
+            Sales_Rep,
+            MIXLOGIC = MixLogic,
+            SUPPLYLOGIC = SupplyLogic,
         }
 
         public enum eProgramSubConfiguration
@@ -26,6 +33,9 @@ namespace ConfigurationSettings
             Normal,
             PurchaseOrders,
             PurchaseOrderManagement,
+            BenchConsole,
+            None,
+            ServiceStandAlone,
         }
 
         public enum eBrandConfiguration
@@ -38,6 +48,13 @@ namespace ConfigurationSettings
             IxveTec,
             SybeRio,
             SelreVex,
+            AlleriaUS, BD, BM_Ireland, BaseCoatColorPro, BeltavikColor, Brand1, Brand2, Brand3, Brand4, BriviVia, CCVA,
+            CONSUMER_HORIZONTAL, CONSUMER_VERTICAL, CoatingsOnline, DRAREBEX, Daldedor, Drabevik, House_Of_Kolor, INSIGHTS,
+            Industrial, KrautManual, LorveRex, MIXLOGIC, MIXRIGHT, MixLogix_1800_LS, OmniEdge, PJAHWX,
+            PPG, PPGUS, PeldeRio, Renvitor, SW_PRESTIGE, Sellenex, Spies_Hecker, StateFarm, TalriMex,
+            TorveVikPRO, Toyota, TransTINTSW05, Vendor, WaltDisney, cynevia, midavan,
+            MIX_LOGIC = MIXLOGIC,
+            MixLogic = MIXLOGIC,
             ColorWheel,
             EVVATIX,
             ObtaViaInventory,
@@ -61,6 +78,8 @@ namespace ConfigurationSettings
             SW_RendaNixGP,
             SW_RendaNixGP_MLSL,
             SW_Sellalor,
+            Classlink, DeBeer, FormulaExpressGP, II, Ixvetec, MatrixEDGE, Octoral, SunfirePro, SybeRio, Ultra9K,
+            Ultra9K_FreeMix, Ultra_BC8,
         }
 
         public enum eUserLoginType
