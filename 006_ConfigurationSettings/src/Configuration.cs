@@ -63,6 +63,7 @@ namespace ConfigurationSettings
             TCP_GLOBAL,
             SPECTRA_ONE,
             MILAVAN_Fire_Retardant,
+            OmniEdge,
         }
 
         public enum eSubBrandConfiguration
