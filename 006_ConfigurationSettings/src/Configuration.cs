@@ -63,7 +63,6 @@ namespace ConfigurationSettings
             TCP_GLOBAL,
             SPECTRA_ONE,
             MILAVAN_Fire_Retardant,
-            OmniEdge,
         }
 
         public enum eSubBrandConfiguration
