@@ -6,7 +6,7 @@ using MixHistory = MixLogic.MixHistory;
 using MixHistoryData = MixLogic.MixHistory.Data;
 using MixHistoryModels = MixLogic.MixHistory.Models;
 
-using UserData.Manager;
+using static UserData.Manager;
 
 using utilSelectMixHistory = UserData.Manager.SearchMixHistory;
 using UserData.QueryParameters;
