@@ -63,8 +63,6 @@ namespace ConfigurationSettings
             TCP_GLOBAL,
             SPECTRA_ONE,
             MILAVAN_Fire_Retardant,
-            Daldedor,
-            TransTINTSW05,
         }
 
         public enum eSubBrandConfiguration
