@@ -4,6 +4,7 @@ namespace InventoryManagement
     using System.Windows.Forms;
 
     using DRANEBEX;
+    using Button = System.Windows.Forms.Button;
 
     /// <summary>
     /// A button that fixes its colours to the clear style. Only the style colour or Silver is

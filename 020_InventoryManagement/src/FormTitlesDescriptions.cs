@@ -23,7 +23,7 @@ namespace InventoryManagement {
                 } catch (Exception ex) {
                     // A failed lookup shows a modal dialog and then falls through to return the
                     // name, so callers still get usable text.
-                    frmMessage fm = new frmMessage("Resource Error", "A resource error has occurred.  Reinstalling the software may correct the problem.", ex.Message, System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.None);
+                    DRANEBEX.MessageForm fm = new DRANEBEX.MessageForm("Resource Error", "A resource error has occurred.  Reinstalling the software may correct the problem.", ex.Message, System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.None, System.Windows.Forms.DialogResult.None);
                     fm.ShowDialog();
                 }
             }

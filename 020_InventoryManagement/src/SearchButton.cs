@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DRANEBEX;
+using Button = System.Windows.Forms.Button;
 
 namespace InventoryManagement
 {
