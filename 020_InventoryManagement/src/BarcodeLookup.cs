@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement
 {

@@ -7,7 +7,7 @@ namespace InventoryManagement
 
     using ApplicationIntegration;
 
-    using InventoryData.Manager;
+    using static InventoryData.Manager;
     using Manager = InventoryData.Manager;
 
     using MixLogic;

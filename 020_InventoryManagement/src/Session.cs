@@ -3,7 +3,7 @@ namespace InventoryManagement
     using System;
     using System.Collections.Generic;
 
-    using InventoryData.Manager;
+    using static InventoryData.Manager;
     using Manager = InventoryData.Manager;
 
     using InventoryManagement.Data;

@@ -7,23 +7,10 @@ using System.Windows.Forms;
 
 using System.Threading;
 
-using ComputerLogic.com.BarcodeLib;
-
 using Internationalization;
 using ConfigurationSettings;
 
-using InventoryData.Manager;
-
-using TC = Translation.TranslationControl;
-
-using AA = ComputerLogic.Main.frmApplicationAccess;
-using Login = ComputerLogic.Main.Login;
-
-using TELDENO = ComputerLogic.com.Controls;
-using MBR = ComputerLogic.MessageBoxR.frmMessageBoxG;
-using DRANEBEX = MixLogic.com.Controls;
-
-using SSx = ComputerLogic.SoftwareSubscription;
+using static InventoryData.Manager;
 
 namespace InventoryManagement
 {
@@ -1130,15 +1117,15 @@ namespace InventoryManagement
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle9 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.btnSave = new ComputerLogic.com.Controls.StandardButton();
+            this.btnSave = new StandardButton();
             this.tpProduct = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiProduct_Brand = new ComputerLogic.com.Controls.ucDdl();
-            this.uiProduct_ProductCategory = new ComputerLogic.com.Controls.ucDdl();
-            this.uiProduct_PartNumber = new MixLogic.com.Controls.LabelText();
-            this.uiProduct_Description = new ComputerLogic.com.Controls.ucLbl();
-            this.uiProduct_DefaultVendor = new ComputerLogic.com.Controls.ucDdl();
-            this.uiAllowVendorToUpdateProduct = new ComputerLogic.com.Controls.ucDdl();
+            this.uiProduct_Brand = new TELDENO.ucDdl();
+            this.uiProduct_ProductCategory = new TELDENO.ucDdl();
+            this.uiProduct_PartNumber = new DRANEBEX.LabelText();
+            this.uiProduct_Description = new TELDENO.ucLbl();
+            this.uiProduct_DefaultVendor = new TELDENO.ucDdl();
+            this.uiAllowVendorToUpdateProduct = new TELDENO.ucDdl();
             this.label1 = new System.Windows.Forms.Label();
             this.dgvBarcodes = new System.Windows.Forms.DataGridView();
             this.colBarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1148,52 +1135,52 @@ namespace InventoryManagement
             this.tc = new System.Windows.Forms.TabControl();
             this.tpInventory = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiInventory_PurchaseUOM = new ComputerLogic.com.Controls.ucDdl();
-            this.uiInventory_QuantityOnHand = new ComputerLogic.com.Controls.ucLbl();
-            this.uiInventory_MinQtyOnHand = new ComputerLogic.com.Controls.ucLbl();
-            this.uiInventory_MaxQtyOnHand = new ComputerLogic.com.Controls.ucLbl();
-            this.uiInventory_Barcode = new ComputerLogic.com.Controls.ucLbl();
-            this.uiDateAudited = new ComputerLogic.com.Controls.ucLbl();
-            this.uiDateModified = new ComputerLogic.com.Controls.ucLbl();
-            this.uiModifiedBy = new ComputerLogic.com.Controls.ucLbl();
+            this.uiInventory_PurchaseUOM = new TELDENO.ucDdl();
+            this.uiInventory_QuantityOnHand = new TELDENO.ucLbl();
+            this.uiInventory_MinQtyOnHand = new TELDENO.ucLbl();
+            this.uiInventory_MaxQtyOnHand = new TELDENO.ucLbl();
+            this.uiInventory_Barcode = new TELDENO.ucLbl();
+            this.uiDateAudited = new TELDENO.ucLbl();
+            this.uiDateModified = new TELDENO.ucLbl();
+            this.uiModifiedBy = new TELDENO.ucLbl();
             this.tpPurchasing = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel3 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiPur_MinPurchaseQty = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPur_PurchaseUOM = new ComputerLogic.com.Controls.ucDdl();
-            this.uiPur_ReferencePrice = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPur_ReferenceCost = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPur_MyCost = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPur_QtyPerPack = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPur_TaxStatus = new ComputerLogic.com.Controls.ucDdl();
-            this.uiPur_AllowPurchase = new ComputerLogic.com.Controls.ucDdl();
+            this.uiPur_MinPurchaseQty = new TELDENO.ucLbl();
+            this.uiPur_PurchaseUOM = new TELDENO.ucDdl();
+            this.uiPur_ReferencePrice = new TELDENO.ucLbl();
+            this.uiPur_ReferenceCost = new TELDENO.ucLbl();
+            this.uiPur_MyCost = new TELDENO.ucLbl();
+            this.uiPur_QtyPerPack = new TELDENO.ucLbl();
+            this.uiPur_TaxStatus = new TELDENO.ucDdl();
+            this.uiPur_AllowPurchase = new TELDENO.ucDdl();
             this.tpSelling = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel4 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiSell_DefaultSellQuantity = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_SellingUOM = new ComputerLogic.com.Controls.ucDdl();
-            this.uiSell_ReferencePricePerSellUnit = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_MyPricePerSellUnit = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_MyCostPerSellUnit = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_GrossProfitMargin = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_TaxStatusOnSell = new ComputerLogic.com.Controls.ucDdl();
-            this.uiSell_DispensingQty = new ComputerLogic.com.Controls.ucLbl();
-            this.uiSell_DispensingUOM = new ComputerLogic.com.Controls.ucDdl();
+            this.uiSell_DefaultSellQuantity = new TELDENO.ucLbl();
+            this.uiSell_SellingUOM = new TELDENO.ucDdl();
+            this.uiSell_ReferencePricePerSellUnit = new TELDENO.ucLbl();
+            this.uiSell_MyPricePerSellUnit = new TELDENO.ucLbl();
+            this.uiSell_MyCostPerSellUnit = new TELDENO.ucLbl();
+            this.uiSell_GrossProfitMargin = new TELDENO.ucLbl();
+            this.uiSell_TaxStatusOnSell = new TELDENO.ucDdl();
+            this.uiSell_DispensingQty = new TELDENO.ucLbl();
+            this.uiSell_DispensingUOM = new TELDENO.ucDdl();
             this.tpPriceCostCalculation = new System.Windows.Forms.TabPage();
             this.flowLayoutPanel7 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiPC_MySellPrice = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_ReferenceSellPrice = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_MyPurchasePrice = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_ReferencePurchasePrice = new ComputerLogic.com.Controls.ucLbl();
+            this.uiPC_MySellPrice = new TELDENO.ucLbl();
+            this.uiPC_ReferenceSellPrice = new TELDENO.ucLbl();
+            this.uiPC_MyPurchasePrice = new TELDENO.ucLbl();
+            this.uiPC_ReferencePurchasePrice = new TELDENO.ucLbl();
             this.flowLayoutPanel6 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiPC_ReferencePurchaseCost = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_MyPurchaseCost = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_ReferenceSellCost = new ComputerLogic.com.Controls.ucLbl();
-            this.uiPC_MySellCost = new ComputerLogic.com.Controls.ucLbl();
+            this.uiPC_ReferencePurchaseCost = new TELDENO.ucLbl();
+            this.uiPC_MyPurchaseCost = new TELDENO.ucLbl();
+            this.uiPC_ReferenceSellCost = new TELDENO.ucLbl();
+            this.uiPC_MySellCost = new TELDENO.ucLbl();
             this.flowLayoutPanel5 = new System.Windows.Forms.FlowLayoutPanel();
-            this.uiPC_CostCalcMethod = new ComputerLogic.com.Controls.ucDdl();
-            this.uiPC_CostFactor = new ComputerLogic.com.Controls.ucLbl();
+            this.uiPC_CostCalcMethod = new TELDENO.ucDdl();
+            this.uiPC_CostFactor = new TELDENO.ucLbl();
             this.uiPC_PctCost = new System.Windows.Forms.Label();
-            this.uiPC_PriceCalcMethod = new ComputerLogic.com.Controls.ucDdl();
-            this.uiPC_PriceFactor = new ComputerLogic.com.Controls.ucLbl();
+            this.uiPC_PriceCalcMethod = new TELDENO.ucDdl();
+            this.uiPC_PriceFactor = new TELDENO.ucLbl();
             this.uiPC_PctPrice = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -2832,7 +2819,7 @@ namespace InventoryManagement
         #endregion
 
         private System.Windows.Forms.Panel panel2;
-        private TELDENO.StandardButton btnSave;
+        private StandardButton btnSave;
         private System.Windows.Forms.TabControl tc;
         private System.Windows.Forms.TabPage tpProduct;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;

@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 using System.IO;
 using MixLogic;
 using InventoryManagement.Reports;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryManagement.InventoryReports;
 using Microsoft.Reporting.WinForms;
 
@@ -963,7 +963,7 @@ namespace InventoryManagement
                     0, 
                     this.Employee.fkCompanyId, 
                     this.Employee.EmployeeId.Value, 
-                    InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value,
+                    AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value,
                     DateTime.Now.Ticks, 
                     null,
                     0, 0, 0, 0, 0, null);
@@ -1667,7 +1667,7 @@ namespace InventoryManagement
             }
             else
             {
-                this.SelectedAudit.fkAuditStatusId = InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Submitted).AuditStatusId.Value;
+                this.SelectedAudit.fkAuditStatusId = AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Submitted).AuditStatusId.Value;
                 this.SelectedAudit.fAuditStatusDescription = GlobalStrings.AuditStatus_Submitted;
                 this.Save();
                 this.Close();
@@ -1682,7 +1682,7 @@ namespace InventoryManagement
             }
             else
             {
-                this.SelectedAudit.fkAuditStatusId = InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Posted).AuditStatusId.Value;
+                this.SelectedAudit.fkAuditStatusId = AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Posted).AuditStatusId.Value;
                 this.SelectedAudit.fAuditStatusDescription = GlobalStrings.AuditStatus_Posted;
                 this.Save();
                 this.Close();
@@ -1707,7 +1707,7 @@ namespace InventoryManagement
         {
             if (ShowMessageBox((string)(trx)"Cancel Audit", (string)(trx)"You Have Selected to Cancel the Audit.", (string)(trx)"Are you sure you want to cancel the audit?", System.Windows.Forms.DialogResult.OK, System.Windows.Forms.DialogResult.No) == System.Windows.Forms.DialogResult.OK)
             {
-                this.SelectedAudit.fkAuditStatusId = InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Cancelled).AuditStatusId.Value;
+                this.SelectedAudit.fkAuditStatusId = AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Cancelled).AuditStatusId.Value;
                 this.SelectedAudit.fAuditStatusDescription = GlobalStrings.AuditStatus_Cancelled;
                 this.Save();
                 this.Close();
@@ -1724,7 +1724,7 @@ namespace InventoryManagement
                 var audit = tblAudit.SelectOne(this.SelectedAudit.AuditId);
                 audit.fUnPostById = (int)this.Employee.EmployeeId;
                 audit.fDateUnPost = DateTime.Now.Ticks;
-                audit.fkAuditStatusId = InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value;
+                audit.fkAuditStatusId = AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value;
                 audit.Commit();                
             }
             UpdateInventory( true );
@@ -2044,7 +2044,7 @@ namespace InventoryManagement
                     // Moving back to Draft saves and closes straight away. The other statuses go
                     // through the toolbar handlers so that their checks and prompts run.
                     case GlobalStrings.eAuditStatus.Draft:
-                        SelectedAudit.fkAuditStatusId = InventoryData.Manager.AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value;
+                        SelectedAudit.fkAuditStatusId = AccountData.CreateOrGetAuditStatus(GlobalStrings.AuditStatus_Draft).AuditStatusId.Value;
                         SelectedAudit.fAuditStatusDescription = GlobalStrings.AuditStatus_Draft;
                         this.Save();
                         this.Close();

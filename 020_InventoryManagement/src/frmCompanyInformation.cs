@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 
 namespace InventoryManagement

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using Manager = InventoryData.Manager;
 using GlobalStrings = InventoryManagement.GlobalStrings;
 using InventoryManagement.Data;

@@ -7,13 +7,10 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using System.Web.Services.Protocols;
 using InventoryData;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryManagement.Data;
 using InventoryManagement.PurchaseOrderReports;
 using UserData;
-using SelreVex;
-using SelreVex.com.Controls;
-using InventoryManagement.Perfection;
 using System.Linq.Expressions;
 
 namespace InventoryManagement

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TELDENO;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryManagement.PurchaseOrderReports;
 using InventoryManagement.PurchaseOrderReports.dsPurchaseOrdersTableAdapters;
 
@@ -12,7 +12,7 @@ using UserData.Manager;
 
 namespace InventoryManagement
 {
-	public partial class frmEditPurchaseOrder : POE2010.InventoryManagement.frmBase, IAcceptsProduct
+	public partial class frmEditPurchaseOrder : frmBase, IAcceptsProduct
 	{
         void Print()
         {

@@ -7,20 +7,15 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using ApplicationIntegration;
-using ComputerLogic.com.Controls;
 using TELDENO;
 using CommunicatorClient;
 using InventoryManagement.PurchaseOrderReports;
 using RemoteFileDialog;
-using InventoryData.Manager;
-using MixLogicDatabase;
+using static InventoryData.Manager;
 using ConfigurationSettings;
 using static InventoryManagement.dsPurchaseOrders;
 using InventoryManagement.UIProvider;
-using inv = InventoryManagement;
 using data = InventoryManagement.Data;
-using UI = InventoryManagement.UIProvider;
-using TranslationTools;
 
 namespace InventoryManagement
 {

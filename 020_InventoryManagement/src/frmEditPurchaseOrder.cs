@@ -8,12 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using InventoryManagement.UIProvider;
 using InventoryManagement.Data;
-using TELDENO = ComputerLogic.com.Controls;
 using SoftwareSubscription;
-using DRANEBEX = MixLogic.com.MixLogicControls;
-using ST = Internationalization.ClientServerStrings.ServerShared;
-using ConfigurationSettings = MixLogic.com.BaseConfigurationSettings.Settings;
-using Translation = Internationalization.ClientServerStrings.ServerShared;
 
 
 namespace InventoryManagement

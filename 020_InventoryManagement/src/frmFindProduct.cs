@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using TELDENO;
 using UserData;
 using ConfigurationSettings;

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
-using TELDENO = SelreVex.Controls;
 using INVDATA = InventoryData.Manager;
-using DRANEBEX = SelreVex.Controls;
 
 namespace InventoryManagement {
     public class frmJob : frmBase, IAcceptsProduct {
@@ -526,7 +524,7 @@ namespace InventoryManagement {
             if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.Direct) {
                 uiBarcodeText.Visible = true;
                 uiBarcodeText.Focus();
-                uiBarcodeText.HandleKeyDown += new SelreVex.Controls.ucLbl.OnKeyDownDelegate(HandleSearchBox_KeyDown);
+                uiBarcodeText.HandleKeyDown += new TELDENO.ucLbl.OnKeyDownDelegate(HandleSearchBox_KeyDown);
                 btnBarcode.Visible = true;
             }
 

@@ -1,5 +1,4 @@
 using System;
-using System.CLClasses;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
@@ -8,13 +7,10 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using TELDENO;
-using TELDENO.SoftwareSubscriptions;
 using InventoryData;
-using InventoryData.Manager;
-using InventoryData.ViewModels;
+using static InventoryData.Manager;
 using InventoryManagement.Data;
 using InventoryManagement.UIProvider;
-using LocalizedText;
 
 namespace InventoryManagement
 {

@@ -5,9 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using InventoryData.DataSets;
-using SelreVex.CommTrx;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryManagement.Reports;
 
 namespace InventoryManagement
@@ -452,8 +450,8 @@ namespace InventoryManagement
                 {
                     // Clicking quantity on hand only warns when an audit is running; the warning
                     // does not stop the edit.
-                    if (MixLogic.Utility.IsAuditInProgress())
-                        frmMain.IsActiveAudit(MixLogic.Utility.IsAuditInProgress(), false);
+                    if (Utility.IsAuditInProgress())
+                        frmMain.IsActiveAudit(Utility.IsAuditInProgress(), false);
                 }
             }
         }
@@ -488,8 +486,8 @@ namespace InventoryManagement
             {
                 if (e.RowIndex >= 0)
                 {
-                    if (MixLogic.Utility.IsAuditInProgress())
-                        frmMain.IsActiveAudit(MixLogic.Utility.IsAuditInProgress(), false);
+                    if (Utility.IsAuditInProgress())
+                        frmMain.IsActiveAudit(Utility.IsAuditInProgress(), false);
                 }
             }
         }

@@ -5,13 +5,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using Global;
 using ConfigurationSettings;
 
-using InventoryManagement.CompanyDataSetTableAdapters;
-
 using InventoryManagement.Data;
-using InventoryManagement.Utilities;
 using ApplicationIntegration;
 using MixLogic;
 using System.Collections;
@@ -20,7 +16,7 @@ using CommunicatorClient;
 
 namespace InventoryManagement
 {
-	internal partial class frmProductMaintenance : InventoryManagement.frmBase, IAcceptsProduct
+	internal partial class frmProductMaintenance : frmBase, IAcceptsProduct
 	{
 		#region Data Errors
 

@@ -2,32 +2,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BarcodeLib;
-using ComputerLogic.com.Controls;
-using TELDENO.Classes.Reporting;
-using TELDENO.Forms.Reporting;
 using ConfigurationSettings;
 using TELDENO;
-using TELDENO.DataComboBox;
-using TELDENO.Forms;
-using TELDENO.Functions.ConfigurationFunctions;
-using TELDENO.Functions.DebugFunctions;
-using TELDENO.Functions.SQLFunctions;
-using TELDENO.Functions.StringFunctions;
-using TELDENO.Functions.TranslationFunctions;
-using TELDENO.MixLogicData;
-using TELDENO.PerfectionInterface;
-using TELDENO.UserMaintenance;
-using TELDENO.Variables;
 using InventoryData;
-using IO = System.IO;
-using Windows = System.Windows;
 using MixLogic;
-
-using TELDENO.Functions.DataFunctions;
 namespace InventoryManagement
 {
-    internal partial class frmProductMaintenance : TELDENO.Forms.frmBase, IAcceptsProduct
+    internal partial class frmProductMaintenance : frmBase, IAcceptsProduct
     {
         ucProductCategoryFolderFilter ucProductCategoryFolderFilter1;
         frmProgress frmProgress;

@@ -6,7 +6,7 @@
 
 namespace InventoryManagement
 {
-    public partial class frmQOHTracking : SelreVex.com.Controls.frmBase
+    public partial class frmQOHTracking : frmBase
     {
         /// <summary>
         /// Clean up any resources being used.
@@ -31,15 +31,15 @@ namespace InventoryManagement
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlBottom = new System.Windows.Forms.Panel();
-            this.btnClose = new SelreVex.com.Controls.StandardButton();
-            this.btnViewQOH = new SelreVex.com.Controls.StandardButton();
+            this.btnClose = new StandardButton();
+            this.btnViewQOH = new StandardButton();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.ddSearchVendor = new TELDENO.ucJustDropDown();
             this.ddSearchBrand = new TELDENO.ucJustDropDown();
             this.lblProductCount = new System.Windows.Forms.Label();
-            this.btnPrintBarcodes = new SelreVex.com.Controls.StandardButton();
-            this.btnClear = new SelreVex.com.Controls.StandardButton();
-            this.btnSearch = new SelreVex.com.Controls.StandardButton();
+            this.btnPrintBarcodes = new StandardButton();
+            this.btnClear = new StandardButton();
+            this.btnSearch = new StandardButton();
             this.uiSearchText = new TELDENO.ucLbl();
             this.dgvSearchProducts = new System.Windows.Forms.DataGridView();
             this.colChecked = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -468,13 +468,13 @@ namespace InventoryManagement
         private System.Windows.Forms.Panel pnlTop;
         private TELDENO.ucLbl uiSearchText;
         private System.Windows.Forms.DataGridView dgvSearchProducts;
-        private SelreVex.com.Controls.StandardButton btnSearch;
-        private SelreVex.com.Controls.StandardButton btnViewQOH;
-        private SelreVex.com.Controls.StandardButton btnClose;
-        private SelreVex.com.Controls.StandardButton btnClear;
+        private StandardButton btnSearch;
+        private StandardButton btnViewQOH;
+        private StandardButton btnClose;
+        private StandardButton btnClear;
         private System.Windows.Forms.Splitter splitter1;
         private ucProductCategoryFolderFilter ucProductCategoryFolderFilter1;
-        private SelreVex.com.Controls.StandardButton btnPrintBarcodes;
+        private StandardButton btnPrintBarcodes;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.DataGridView dgvOrderHistory;
         private System.Windows.Forms.Label lblOrderHistory;

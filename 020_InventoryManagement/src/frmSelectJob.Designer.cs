@@ -1,4 +1,3 @@
-using TELDENO = ComputerLogicControlClasses;
 
 namespace InventoryManagement
 {

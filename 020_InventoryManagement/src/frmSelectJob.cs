@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using DRANEBEX = MixControlData.General;
 using UserData;
 using InventoryData;
-using TELDENO = ComputerLogicControlClasses;
 using ConfigurationSettings;
 using InventoryManagement.Reports;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using System.Net.Sockets;
 using ApplicationIntegration.PurchaseOrders;
 using CommunicatorClient;

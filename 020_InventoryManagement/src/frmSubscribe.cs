@@ -1,4 +1,4 @@
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using SoftwareSubscription;
 using System;
 using System.Drawing;
@@ -73,7 +73,7 @@ namespace InventoryManagement
             // must use the same source.
             if (ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation != null)
             {
-                txtSystemId.Text = string.Format("{0}{1}", InventoryData.Manager.ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation().PrefixForSystemId, si.SystemId.ToString());
+                txtSystemId.Text = string.Format("{0}{1}", ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation().PrefixForSystemId, si.SystemId.ToString());
             }
             else
             {
@@ -314,7 +314,7 @@ namespace InventoryManagement
                 string systemIdInput = txtSystemId.Text.Trim();
                 if (ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation != null)
                 {
-                    string prefix = InventoryData.Manager.ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation().PrefixForSystemId;
+                    string prefix = ApplicationIntegration.Subscription.Requests.GetSubscriptionInformation().PrefixForSystemId;
                     // A system ID shorter than the prefix makes Substring throw, and the catch
                     // reports it as an invalid code.
                     systemIdInput = systemIdInput.Substring(prefix.Length);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement
 {

@@ -1,13 +1,11 @@
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;
 
-using SelreVex.com.Controls;
-
 using UserData;
 
 using ApplicationIntegration;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using System.Data.SqlClient;
 
 namespace InventoryManagement.Data

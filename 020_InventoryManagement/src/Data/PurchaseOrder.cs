@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Linq;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement.Data
 {

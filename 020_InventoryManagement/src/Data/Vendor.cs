@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement.Data
 {

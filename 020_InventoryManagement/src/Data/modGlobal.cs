@@ -7,11 +7,9 @@ using UserData;
 
 using ApplicationIntegration;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 using Microsoft.Win32;
-
-using Internationalization.Translator;
 
 namespace InventoryManagement.Data
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using Microsoft.Reporting.WinForms;
 
 namespace InventoryManagement.InventoryReports

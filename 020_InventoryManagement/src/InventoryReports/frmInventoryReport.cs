@@ -7,7 +7,6 @@ using DRANEBEX;
 using Microsoft.Reporting.WinForms;
 
 using InventoryManagement.com.selrevex.data;
-using InventoryManagement.InventoryData.DataSets;
 
 namespace InventoryManagement.InventoryReports
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ApplicationIntegration;
 using InventoryManagement.InventoryReports;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using MixLogic;
 
 namespace InventoryManagement.Reports

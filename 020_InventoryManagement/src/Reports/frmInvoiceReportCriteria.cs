@@ -11,7 +11,7 @@ using DRANEBEX;
 
 using Microsoft.Reporting.WinForms;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement.Reports
 {

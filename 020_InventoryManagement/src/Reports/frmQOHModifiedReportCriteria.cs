@@ -4,14 +4,13 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryData;
 using InventoryManagement.InventoryReports;
 using System.Collections.Generic;
 using System.Threading;
 
 using ConfigurationSettings;
-using InventoryData.DAL;
 using System.Data.SqlTypes;
 using System.Linq;
 

@@ -2,14 +2,11 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using InventoryManagement.Data;
-using SelreVex.Support;
 using Translation;
 using Internationalization;
-using SelreVex.Support.SqlDomManager;
 using System.Drawing.Design;
 using System.Net.Mail;
 using InventoryManagement.PerfectionInterface;
-using EcatProject;
 using InventoryManagement.UIProvider;
 
 namespace InventoryManagement.SetupWizard
