@@ -6,7 +6,10 @@ namespace MixLogicData
 {
     public partial class Manager
     {
-        /// <summary>Colour search: one paint colour used on a make and model over a year range. YearMinimum in SelectParams is a single year that must fall in the row's range (an open bound matches).</summary>
+        /// <summary>
+        /// Colour search: one paint colour used on a make and model over a year range. YearMinimum in
+        /// SelectParams is a single year that must fall in the row's range (an open bound matches).
+        /// </summary>
         [Serializable]
         public partial class vwSearchUsageLookup : MVC.Model, IvwSearchUsageLookup
         {
@@ -222,7 +225,9 @@ WHERE
 
             /// <summary>
             /// Writes an edited usage row back (PJAHWX): the row is found by make, model, paint system and the
-            /// formula code it had when it was read ({23}); the other columns take the edited values.
+            /// formula code it had when it was read ({23}); the other columns take the edited values. Position
+            /// and VariantType come back as shown on screen ("Main" blank, the type as its name), so they are
+            /// not written.
             /// </summary>
             internal const string UpdateEVVATIXQuery = @"
 UPDATE [vwSearchUsageLookup] SET
