@@ -130,7 +130,7 @@ namespace MixLogic.CrossOver
                 {
                     // Load errors are shown to the user and not rethrown. Callers always get a
                     // list, possibly empty or partial.
-                    MessageBox.Show(ex.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
                 return InterMixProductsList;
             }
@@ -197,7 +197,7 @@ namespace MixLogic.CrossOver
             }
             if (product == null)
             {
-                MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
+                System.Windows.Forms.MessageBox.Show(string.Format((string)(trx)@"Cannot find product {0}", ProductNumber));
             }
             return product;
         }
@@ -2719,9 +2719,9 @@ namespace MixLogic.CrossOver
         /// Prefers the first marketing item for this product that inventory knows. Otherwise it
         /// falls back to the product number itself, which can return null.
         /// </summary>
-        public static IProduct GetMarketingItem(string ProductNumber)
+        public static ApplicationIntegration.ProductPricing.IProduct GetMarketingItem(string ProductNumber)
         {
-            IProduct pr = null;
+            ApplicationIntegration.ProductPricing.IProduct pr = null;
             if (ApplicationIntegration.ProductPricing.Requests.GetProductInfo != null)
             {
                 foreach (MixLogicData.Manager.vwSearchMarketingItems vmi in MixLogicData.Manager.vwSearchMarketingItems.Select(
