@@ -126,7 +126,7 @@ namespace InventoryManagement
                             foreach (var altBarcode in tblProductAlternateBarcode.Select(p2))
                             {
                                 //look up the inventory item the alternate barcode belongs to
-                                var ii = tblInventoryItem.SelectFirst(fkInventoryItemId: altBarcode.fkInventoryItemId);
+                                var ii = tblInventoryItem.SelectFirst(InventoryItemId: altBarcode.fkInventoryItemId);
                                 if ((ii != null) && !inventoryItemCounts.Keys.Contains(ii.InventoryItemId.Value))
                                 {
                                     // Scales by how many units the alternate barcode stands for.

@@ -236,7 +236,7 @@ namespace InventoryManagement
         /// Posts the company contact details to the web API. The marker file is written only after
         /// Send returns, so a failed send is retried on the next unforced call.
         /// </summary>
-        public static void SendContactInformation(bool isForced)
+        public static void SendContactInformation(bool isForced = false)
         {
             try
             {

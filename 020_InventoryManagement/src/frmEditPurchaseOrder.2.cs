@@ -278,7 +278,7 @@ namespace InventoryManagement
         {
             frmEnterInvoiceNumber fei = new frmEnterInvoiceNumber();
             CompanyVendorSettings Settings = null;
-            tblCompanySelectedVendors companySelectedVendor = tblCompanySelectedVendors.SelectFirst(CompanyId: Session.LoginCompany.CompanyId, VendorId: Vendor.VendorId);
+            tblCompanySelectedVendors companySelectedVendor = tblCompanySelectedVendors.SelectFirst(fkCompanyId: Session.LoginCompany.CompanyId, fkVendorId: Vendor.VendorId);
             if (companySelectedVendor != null)
             {
                 Settings = new CompanyVendorSettings(companySelectedVendor);

@@ -82,7 +82,7 @@ namespace InventoryManagement
 
       CompanySettings CompanySettings = new CompanySettings(Session.LoginCompany); 
       CompanyVendorSettings CompanyVendorSettings = null;
-      var CompanyVendor = InventoryData.Manager.tblCompanySelectedVendors.SelectFirst(fkBranchId: null, fkCompanyDivisionId: null, fkCompanyId: Session.LoginCompany.CompanyId,  fkVendorId: Vendor.VendorId);
+      var CompanyVendor = InventoryData.Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: Session.LoginCompany.CompanyId,  fkVendorId: Vendor.VendorId);
       if (CompanyVendor != null)
         CompanyVendorSettings = new CompanyVendorSettings(CompanyVendor);
 
@@ -329,7 +329,7 @@ namespace InventoryManagement
       PO.fTotalCancelled = TotalCancelledAmount + TaxableCancelledAmount * CompanyData.EffectiveTaxRate;
       PO.fTotalReceived = TotalReceivedAmount + TaxableReceivedAmount * CompanyData.EffectiveTaxRate;
 
-      var BillTo = InventoryData.Manager.tblBillTo.SelectFirst(fkCompanyDivisionId: null, fkCompanyId: PO.fkCompanyId, fkContactInformationId: null,  fBillToName: null);
+      var BillTo = InventoryData.Manager.tblBillTo.SelectFirst(fkCompanyId: PO.fkCompanyId, fkContactInformationId: null,  fBillToName: null);
       PO.fkBillToId = BillTo.BillToId.Value;
 
       PO.fEDIPayloadID = ucEDIPayLoadID.TextValue;
@@ -504,11 +504,11 @@ namespace InventoryManagement
         ShipToInfo.AppendLine(String.Format("{0}", ContactInformation.fBusinessPhoneNumber));
       } // End if
 
-      var BillTo = InventoryData.Manager.tblBillTo.SelectFirst(fkCompanyDivisionId: null, fkCompanyId: Session.LoginCompany.CompanyId, fkContactInformationId: null, fBillToName: null);
+      var BillTo = InventoryData.Manager.tblBillTo.SelectFirst(fkCompanyId: Session.LoginCompany.CompanyId, fkContactInformationId: null, fBillToName: null);
       if (BillTo != null)
       {
         BillToInfo.AppendLine(BillTo.fBillToName);
-        var BillToContactInformation = InventoryData.Manager.tblContactInformation.SelectFirst(fkContactInformationId: BillTo.fkContactInformationId);
+        var BillToContactInformation = InventoryData.Manager.tblContactInformation.SelectFirst(ContactInformationId: BillTo.fkContactInformationId);
         if (BillToContactInformation != null)
         {
           BillToInfo.AppendLine(BillToContactInformation.fAddress1);

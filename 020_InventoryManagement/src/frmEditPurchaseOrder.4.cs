@@ -6,9 +6,8 @@ using TELDENO;
 
 using static InventoryData.Manager;
 using InventoryManagement.PurchaseOrderReports;
-using InventoryManagement.PurchaseOrderReports.dsPurchaseOrdersTableAdapters;
 
-using UserData.Manager;
+using static UserData.Manager;
 
 namespace InventoryManagement
 {
@@ -307,7 +306,7 @@ namespace InventoryManagement
                 {
                     ucEDIOrderId.TextValue = OrderIDNode.InnerText.Trim();
                 }
-                ShowMessageBox(Trx("Purchase Order Submitted"), Trx("Below is the response to your purchase order."), StatusNode.InnerText.Trim(), DialogResult.OK, DialogResult.None, DialogResult.None);
+                ShowMessageBox(Translation.Translator.Trx("Purchase Order Submitted"), Translation.Translator.Trx("Below is the response to your purchase order."), StatusNode.InnerText.Trim(), DialogResult.OK, DialogResult.None, DialogResult.None);
 
                 // At most three individual error messages are shown; beyond three, one extra box
                 // gives the total count instead.
@@ -315,12 +314,12 @@ namespace InventoryManagement
                 {
                     if (ErrorMessages.Count > i)
                     {
-                        ShowMessageBox(Trx("Purchase Order Error"), Trx("The error message is below."), ErrorMessages[i], DialogResult.OK, DialogResult.None, DialogResult.None);
+                        ShowMessageBox(Translation.Translator.Trx("Purchase Order Error"), Translation.Translator.Trx("The error message is below."), ErrorMessages[i], DialogResult.OK, DialogResult.None, DialogResult.None);
                     }
                 }
                 if (ErrorMessages.Count > 3)
                 {
-                    ShowMessageBox(Trx("Purchase Order Error"), Trx("There are too many errors to list."), string.Format(Trx("There were {0} errors in this submisstion"), ErrorMessages.Count), DialogResult.OK, DialogResult.None, DialogResult.None);
+                    ShowMessageBox(Translation.Translator.Trx("Purchase Order Error"), Translation.Translator.Trx("There are too many errors to list."), string.Format(Translation.Translator.Trx("There were {0} errors in this submisstion"), ErrorMessages.Count), DialogResult.OK, DialogResult.None, DialogResult.None);
                 }
                 return true;
             }
@@ -348,7 +347,7 @@ namespace InventoryManagement
 
             //check quantity in line items
             List<string> ProblemItems = new List<string>();
-            string QuantityMessage = Trx("Please Correct Quantity Ordered For The Following:\r\n");
+            string QuantityMessage = Translation.Translator.Trx("Please Correct Quantity Ordered For The Following:\r\n");
 
             // Deleted rows are skipped because reading their columns throws.
             foreach (dsPurchaseOrders.PurchaseOrderLineItemsRow row in dt.Where((r) => { return r.RowState != System.Data.DataRowState.Deleted; }))
@@ -364,7 +363,7 @@ namespace InventoryManagement
                 {
                     QuantityMessage += part + "\r\n";
                 }
-                this.ShowMessage_OK_Warning(Trx("Incorrect Quantity Ordered"), QuantityMessage);
+                this.ShowMessage_OK_Warning(Translation.Translator.Trx("Incorrect Quantity Ordered"), QuantityMessage);
                 DataGridDataIsBad = true;
             }
             if (DataGridDataIsBad)
@@ -580,7 +579,7 @@ namespace InventoryManagement
         {
             txtMessage.Focus();
 
-            if (this.ShowMessageBox(Trx("Cancel Purchase Order"), Trx("Click Yes to cancel this purchase order."), Trx("Are you sure you want to cancel this purchase order?"), DialogResult.Yes, DialogResult.No, DialogResult.None) == DialogResult.Yes)
+            if (this.ShowMessageBox(Translation.Translator.Trx("Cancel Purchase Order"), Translation.Translator.Trx("Click Yes to cancel this purchase order."), Translation.Translator.Trx("Are you sure you want to cancel this purchase order?"), DialogResult.Yes, DialogResult.No, DialogResult.None) == DialogResult.Yes)
             {
                 if (EditItem.PurchaseOrderId != 0)
                 {
@@ -630,7 +629,7 @@ namespace InventoryManagement
                 // below.
                 if (string.IsNullOrEmpty(settings.EmailOrFax) || settings.EmailOrFax.IndexOf("@") < 0)
                 {
-                    this.ShowMessageBox(Trx("Email Failed"), Trx("The proper email information for this vendor is not complete in Settings & Preferences."), Trx("Purchase Email Address is not setup." + "  Edit your Vendor to setup the email address."));
+                    this.ShowMessageBox(Translation.Translator.Trx("Email Failed"), Translation.Translator.Trx("The proper email information for this vendor is not complete in Settings & Preferences."), Translation.Translator.Trx("Purchase Email Address is not setup." + "  Edit your Vendor to setup the email address."));
                     return false;
                 }
 
@@ -665,12 +664,12 @@ namespace InventoryManagement
                             // attachment instead of the local purchase order number.
                             if (this.ucEDIOrderId.TextValue.Trim().Length > 0)
                             {
-                                msg.Subject = Trx("Account # {0} - Purchase Order {1} - {2}", settings.AccountNumber, this.ucEDIOrderId.TextValue.Trim(), Session.LoginCompany.fCompanyName);
+                                msg.Subject = string.Format(Translation.Translator.Trx("Account # {0} - Purchase Order {1} - {2}"), settings.AccountNumber, this.ucEDIOrderId.TextValue.Trim(), Session.LoginCompany.fCompanyName);
                                 msg.Attachments.Add(new System.Net.Mail.Attachment(memString, string.Format("Purchase Order {0}.pdf", this.ucEDIOrderId.TextValue.Trim())));
                             }
                             else
                             {
-                                msg.Subject = Trx("Account # {0} - Purchase Order {1} - {2}", settings.AccountNumber, this.uiPurchaseOrderNumber.TextValue, Session.LoginCompany.fCompanyName);
+                                msg.Subject = string.Format(Translation.Translator.Trx("Account # {0} - Purchase Order {1} - {2}"), settings.AccountNumber, this.uiPurchaseOrderNumber.TextValue, Session.LoginCompany.fCompanyName);
                                 msg.Attachments.Add(new System.Net.Mail.Attachment(memString, string.Format("Purchase Order {0}.pdf", this.uiPurchaseOrderNumber.TextValue)));
                             }
 
@@ -688,7 +687,7 @@ namespace InventoryManagement
             }
             catch (Exception ex)
             {
-                this.ShowMessageBox(Trx("Email Failed"), Trx("An unexpected error has occurred while trying to send email."), ex.Message);
+                this.ShowMessageBox(Translation.Translator.Trx("Email Failed"), Translation.Translator.Trx("An unexpected error has occurred while trying to send email."), ex.Message);
                 return false;
             }
             finally

@@ -578,10 +578,10 @@ namespace InventoryManagement
             
             this.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
-            frmReportViewer rptForm = new frmReportViewer();
+            frmPOReportViewer rptForm = new frmPOReportViewer();
             rptForm.InvoiceNumber = uiInvoiceNumber.TextValue;
             rptForm.ExportFileBaseName = string.Format("{0} Invoice", Session.LoginCompany.fCompanyName);
-            Microsoft.Reporting.WinForms.ReportViewer rv = rptForm.rptViewer;
+            Microsoft.Reporting.WinForms.ReportViewer rv = rptForm.reportViewer;
             // This is the same builder as the receipt, with IsInvoice set to true. Lines are
             // priced at the item price, and the cost-permission layout switch does not apply.
             BuildPurchaseOrderReceiptReport(receipt, CompanyData.EffectiveTaxRate, rv.LocalReport, true);

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using static InventoryData.Manager;
 using InventoryManagement.UIProvider;
 using MixLogicData;
-using Translate = InventoryManagement.Translation.InventoryTranslation;
+using Translate = InventoryManagement.InventoryTranslation;
 
 namespace InventoryManagement {
 	public partial class frmEditPurchaseOrder : frmBase, IAcceptsProduct {

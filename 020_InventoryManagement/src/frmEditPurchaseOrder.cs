@@ -46,7 +46,6 @@ namespace InventoryManagement
 
         string InvoiceNumber = string.Empty;
 
-        private IContainer components;
         private ContextMenuStrip cmsGrid;
         private ToolStripMenuItem tsmDelete;
         private Label lblOrderHistory;

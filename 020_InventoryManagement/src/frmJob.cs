@@ -63,7 +63,7 @@ namespace InventoryManagement {
 
         private TELDENO.ucLbl uiEmployee;
         private TELDENO.ucLbl uiJobNumber;
-        private ucDate uiDate;
+        private TELDENO.ucDate uiDate;
         private TELDENO.ucLbl uiDescription;
         private TELDENO.ucDdl uiJobStatus;
         private System.Windows.Forms.Panel pnlButtons;
@@ -97,7 +97,7 @@ namespace InventoryManagement {
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.uiEmployee = new TELDENO.ucLbl();
             this.uiJobNumber = new TELDENO.ucLbl();
-            this.uiDate = new ucDate();
+            this.uiDate = new TELDENO.ucDate();
             this.uiDescription = new TELDENO.ucLbl();
             this.uiJobStatus = new TELDENO.ucDdl();
             this.pnlButtons = new System.Windows.Forms.Panel();
@@ -658,14 +658,14 @@ namespace InventoryManagement {
                     // Without a logged-in employee, the name falls back to the first employee of
                     // company 1. The grid shows the last name, or the first name when the last
                     // name is empty.
-                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(companyId: (int?)1);
+                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1);
 
                     INVDATA.tblEmployee EmployeeForEmployeeNameField = ThisEmployee;
                     string emp = !String.IsNullOrEmpty(EmployeeForEmployeeNameField.fkContactInformation.fContactLastName) ? EmployeeForEmployeeNameField.fkContactInformation.fContactLastName : EmployeeForEmployeeNameField.fkContactInformation.fContactFirstName;
 
                     // Only the first search result is used, because the loop always breaks after
                     // one row is added. An id with no result adds nothing.
-                    foreach (INVDATA.SearchInventoryItems searchItem in CompanyData.SearchInventoryItems(InventoryItemId: InventoryItemId, checkForSellUnit: true)) {
+                    foreach (INVDATA.SearchInventoryItems searchItem in CompanyData.SearchInventoryItems(InventoryItemId: InventoryItemId)) {
 
 
                         // Items with a dispensing unit are swapped for the entry with the same
@@ -903,7 +903,7 @@ namespace InventoryManagement {
                             if (StartingQuantities.ContainsKey(jobLineItemId)) {
                                 NewQOH += (StartingQuantities[jobLineItemId] / InventoryItem.fNumberOfSellUnitsPerPurchaseUnit);
                             }
-                            INVDATA.tblJobLineItem.Delete(jobLineItemId: jobLineItemId);
+                            INVDATA.tblJobLineItem.Delete(JobLineItemId: jobLineItemId);
                         }
                     }
 

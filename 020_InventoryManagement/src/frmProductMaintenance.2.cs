@@ -52,7 +52,7 @@ namespace InventoryManagement
 			else
 			{
 				lblValuesHighlightedInYellow.Visible = false;
-				string tForE = (InventoryItems.DefaultView.Count == 1) ? tr.i["Product"] : tr.i["Products"];
+				string tForE = (InventoryItems.DefaultView.Count == 1) ? Translation.Essentials.trx("Product") : Translation.Essentials.trx("Products");
 				lblItemCount.Text = InventoryItems.DefaultView.Count.ToString() + " " + tForE;
 
 				dgvProductPurchasing.RowHeadersVisible = true;
@@ -115,7 +115,7 @@ namespace InventoryManagement
 
 		private void DefaultView_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
 		{
-			string tForE = (InventoryItems.DefaultView.Count == 1) ? tr.i["Product"] : tr.i["Products"];
+			string tForE = (InventoryItems.DefaultView.Count == 1) ? Translation.Essentials.trx("Product") : Translation.Essentials.trx("Products");
 			lblItemCount.Text = InventoryItems.DefaultView.Count.ToString() + " " + tForE;
 		}
 
@@ -311,7 +311,7 @@ namespace InventoryManagement
 				htAlternateBarcodes.Add(pab.fBarcode.ToLower(), pab.fPartNumber);
 			}
 
-			ddSearchVendor.Items.Insert(0, tr.i["All Vendors"]);
+			ddSearchVendor.Items.Insert(0, Translation.Essentials.trx("All Vendors"));
 			ddSearchVendor.SelectedIndex = 0;
 
 			foreach (tblVendor v in CompanyData.ListOfSelectedVendors())
@@ -337,7 +337,7 @@ namespace InventoryManagement
 					row.Cells["colLocked"].ReadOnly = true;
 				}
 			}
-			tvBrands.Nodes.Add(new TreeNode(tr.i["All Brands"]));
+			tvBrands.Nodes.Add(new TreeNode(Translation.Essentials.trx("All Brands")));
 
 			List<string> lBrands = new List<string>();
 
@@ -364,7 +364,7 @@ namespace InventoryManagement
 			// Sort into alphabetical order
 			lBrands.Sort();
 
-			ddSearchBrand.Items.Insert(0, tr.i["All Brands"]);
+			ddSearchBrand.Items.Insert(0, Translation.Essentials.trx("All Brands"));
 			ddSearchBrand.SelectedIndex = 0;
 			foreach (string Brand in lBrands)
 			{
@@ -375,10 +375,10 @@ namespace InventoryManagement
 			tvBrands.SelectedNode = tvBrands.Nodes[0];
 			tvBrands.ExpandAll();
 
-			ddQOH.Items.Add(tr.i["All QOH"]);
-			ddQOH.Items.Add(tr.i["Positive"]);
-			ddQOH.Items.Add(tr.i["Negative"]);
-			ddQOH.Items.Add(tr.i["0 Quantities"]);
+			ddQOH.Items.Add(Translation.Essentials.trx("All QOH"));
+			ddQOH.Items.Add(Translation.Essentials.trx("Positive"));
+			ddQOH.Items.Add(Translation.Essentials.trx("Negative"));
+			ddQOH.Items.Add(Translation.Essentials.trx("0 Quantities"));
 			ddQOH.SelectedIndex = 0;
 		}
 

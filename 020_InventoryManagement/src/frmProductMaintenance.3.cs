@@ -9,7 +9,6 @@ using System.Security.Cryptography;
 using System.Linq;
 using InventoryManagement.UIProvider;
 using InventoryManagement.Properties;
-using MixLogic.DataApi;
 using System.Xml.Linq;
 using Internationalization;
 using ApplicationIntegration;
@@ -102,7 +101,7 @@ namespace InventoryManagement
 
 				// The reload passes the current row filter so the user's search survives the save.
 				ReloadData(this.InventoryItems.DefaultView.RowFilter);
-				this.ShowMessageSaveComplete("You have successfully saved your products.".trx());
+				this.ShowMessageSaveComplete(Translation.Essentials.trx("You have successfully saved your products."));
 			}
 		}
 
@@ -176,7 +175,7 @@ namespace InventoryManagement
 		{
 			if (!frmMain.IsActiveAudit(Utility.IsAuditInProgress(), true))
 			{
-				this.ShowInventoryReport(isSpecial: false);
+				this.ShowInventoryReport(isCountSheet: false);
 			}
 		}
 
@@ -558,12 +557,12 @@ namespace InventoryManagement
 					{
 						if (e.ColumnIndex == colPurRefCost.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 						if (e.ColumnIndex == colPurMyCost.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 					}
@@ -586,12 +585,12 @@ namespace InventoryManagement
 					{
 						if (e.ColumnIndex == colSellReferencePrice.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 						if (e.ColumnIndex == colSellMyPrice.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 					}
@@ -615,7 +614,7 @@ namespace InventoryManagement
 						{
 							if (e.ColumnIndex == fOrderFromThisVendor.Index)
 							{
-								ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+								ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 								e.Cancel = true;
 							}
 						}
@@ -626,7 +625,7 @@ namespace InventoryManagement
 
 		private void tsbCountSheet_Click(object sender, EventArgs e)
 		{
-			ShowInventoryReport(isSpecial: true);
+			ShowInventoryReport(isCountSheet: true);
 		}
 
 		private void dgvAny_RowEnter(object sender, DataGridViewCellEventArgs e)

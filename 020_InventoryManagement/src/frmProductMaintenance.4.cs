@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using InventoryData;
 using static InventoryData.Manager;
 using InventoryManagement.Reports;
 

@@ -1,3 +1,4 @@
+using TELDENO;
 namespace InventoryManagement
 {
     partial class frmProductMaintenance

@@ -29,18 +29,18 @@ namespace InventoryManagement
 		private void dgvProductPricing_DataError( object sender, DataGridViewDataErrorEventArgs e )
 		{
 			if ( e.ColumnIndex == 5 )
-				ShowMessage_OK_Warning( Text, trx( "My Cost must be a numeric value." ) );
+				ShowMessage_OK_Warning( Text, Translation.Essentials.trx( "My Cost must be a numeric value." ) );
 			else if ( e.ColumnIndex == 6 )
-				ShowMessage_OK_Warning( Text, trx( "My Price must be a numeric value." ) );
+				ShowMessage_OK_Warning( Text, Translation.Essentials.trx( "My Price must be a numeric value." ) );
 			e.Cancel = true;
 		}
 
 		private void dgvProductPurchasing_DataError( object sender, DataGridViewDataErrorEventArgs e )
 		{
 			if ( e.ColumnIndex == 3 )
-				ShowMessage_OK_Warning( Text, trx( "Purchase quantity must be an integer value." ) );
+				ShowMessage_OK_Warning( Text, Translation.Essentials.trx( "Purchase quantity must be an integer value." ) );
 			else if ( e.ColumnIndex == 7 )
-				ShowMessage_OK_Warning( Text, trx( "Sell quantity must be an integer value." ) );
+				ShowMessage_OK_Warning( Text, Translation.Essentials.trx( "Sell quantity must be an integer value." ) );
 			e.Cancel = true;
 		}
 
@@ -344,7 +344,7 @@ namespace InventoryManagement
 					accountInventoryItem.fDispensingUnitOfMeasure = InventoryItem.fDispensingUnitOfMeasure;
 					accountInventoryItem.fDispensingItem = InventoryItem.fDispensingItem;
 					// Update Product Price - import & export
-					if (ProductPricing.Requests.UpdatePrice != null)
+					if (ApplicationIntegration.ProductPricing.Requests.UpdatePrice != null)
 					{
 						decimal packageUnits = 1;
 						string packageUnitOfMeasure = accountInventoryItem.fPurchaseUnitOfMeasure;
@@ -358,7 +358,7 @@ namespace InventoryManagement
 							decimal.TryParse(parts[0].Trim(), out packageUnits);
 							packageUnitOfMeasure = parts[1].Trim();
 						}
-						ProductPricing.ProductInformation pi = new ProductPricing.ProductInformation() 
+						ApplicationIntegration.ProductPricing.ProductInformation pi = new ApplicationIntegration.ProductPricing.ProductInformation() 
 						{
 							Barcode = accountInventoryItem.fBarcode,
 							Brand = accountProduct.fkBrand.fBrandDescription,
@@ -370,7 +370,7 @@ namespace InventoryManagement
 							PartNumber = accountProduct.fPartNumber,
 							ProductDescription = accountProduct.fProductDescription
 						};
-						ProductPricing.Requests.UpdatePrice.Invoke(pi);
+						ApplicationIntegration.ProductPricing.Requests.UpdatePrice.Invoke(pi);
 					}
 					// Commit happens before the tracking block because the tracking row reads
 					// InventoryItemId.Value, which a newly added item only has once it has been
@@ -701,7 +701,7 @@ namespace InventoryManagement
 
 		private void tsbDeactivateProduct_Click( object sender, EventArgs e )
 		{
-			if ( ShowMessageConfirmDeactivation( trx( "Are you sure you want to deactivate all the selected products?" ) ) == DialogResult.Yes )
+			if ( ShowMessageConfirmDeactivation( Translation.Essentials.trx( "Are you sure you want to deactivate all the selected products?" ) ) == DialogResult.Yes )
 			{
 				foreach ( dsProduct.SearchInventoryItemsRow row in GetSelectedRows() )
 				{
@@ -715,11 +715,11 @@ namespace InventoryManagement
 			DialogResult DialogResult = DialogResult.None;
 			if ( ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.OrderSoft )
 			{
-				DialogResult = ShowMessageConfirmArchive( trx( "Are you sure you want to ARCHIVE all the selected products?" ) );
+				DialogResult = ShowMessageConfirmArchive( Translation.Essentials.trx( "Are you sure you want to ARCHIVE all the selected products?" ) );
 			}
 			else
 			{
-				DialogResult = ShowMessageConfirmDelete( trx( "Are you sure you want to DELETE all the selected products?" ) );
+				DialogResult = ShowMessageConfirmDelete( Translation.Essentials.trx( "Are you sure you want to DELETE all the selected products?" ) );
 			}
 
 			if ( DialogResult == DialogResult.Yes )
@@ -745,11 +745,11 @@ namespace InventoryManagement
 
 						if ( ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.OrderSoft )
 						{
-							ShowMessage_OK_Warning( trx( "Cannot Archive Product" ), string.Format( trx( "The {0} has a value greater than 0" ), err ) );
+							ShowMessage_OK_Warning( Translation.Essentials.trx( "Cannot Archive Product" ), string.Format( Translation.Essentials.trx( "The {0} has a value greater than 0" ), err ) );
 						}
 						else
 						{
-							ShowMessage_OK_Warning( trx( "Cannot Delete Product" ), string.Format( trx( "The {0} has a value greater than 0" ), err ) );
+							ShowMessage_OK_Warning( Translation.Essentials.trx( "Cannot Delete Product" ), string.Format( Translation.Essentials.trx( "The {0} has a value greater than 0" ), err ) );
 						}
 
 					}

@@ -1,6 +1,4 @@
 using ApplicationIntegration;
-using CommunicatorClient.TransactionClasses;
-using CommunicatorClient.TransactionClasses.EnumsAndOtherStuff;
 using ConfigurationSettings;
 using TELDENO;
 using InventoryData;

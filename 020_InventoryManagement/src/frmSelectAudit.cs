@@ -9,6 +9,8 @@ using InventoryManagement.Properties;
 using SoftwareSubscription;
 using static InventoryData.Manager;
 using DRANEBEX;
+using Button = System.Windows.Forms.Button;
+using DataGridView = System.Windows.Forms.DataGridView;
 using InventoryData;
 using UserData;
 

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using UserData;
 using InventoryData;
+using Manager = InventoryData.Manager;
 using ConfigurationSettings;
 using InventoryManagement.Reports;
 
@@ -49,17 +50,17 @@ namespace InventoryManagement
             String vehicle = String.Empty;
             String owner = String.Empty;
 
-            // "In Progress" maps to the InProgress status. Every other selection is looked up as
-            // Invoiced.
-            String sstatus = uiJobStatus.SelectedItem == "In Progress" ? UserData.Manager.Job.eJobStatus.InProgress.ToString() : UserData.Manager.Job.eJobStatus.Invoiced.ToString();
+            // "In Progress" maps to the user database's Open status. Every other selection is
+            // looked up as Closed.
+            String sstatus = uiJobStatus.SelectedItem == "In Progress" ? UserData.Manager.Job.eJobStatus.Open.ToString() : UserData.Manager.Job.eJobStatus.Closed.ToString();
 
-            foreach (Manager.tblJob item in CompanyData.ListOfJobs(jobStatus: uiJobStatus.SelectedItem))
+            foreach (Manager.tblJob item in CompanyData.ListOfJobs(JobStatus: uiJobStatus.SelectedItem))
             {
                 // These are reset for each row so that a job that is not found does not inherit
                 // the previous row's vehicle and owner.
                 vehicle = String.Empty;
                 owner = String.Empty;
-                UserData.Manager.Job job = UserData.Manager.Job.SelectFirst(jobNumber: item.fJobNumber, status: sstatus);
+                UserData.Manager.Job job = UserData.Manager.Job.SelectFirst(RepairOrderNumber: item.fJobNumber, Status: sstatus);
                 if (job != null)
                 {
                     vehicle = String.Format("{0} {1} {2}", job.Vehicle.Year, job.Vehicle.Make, job.Vehicle.Model);
@@ -169,7 +170,7 @@ namespace InventoryManagement
                         String rpVehState = "GA";
                         String rpVehVIN = "1ABCD23E45F678901";
 
-                        UserData.Manager.Job job = UserData.Manager.Job.SelectFirst(jobNumber: jId);
+                        UserData.Manager.Job job = UserData.Manager.Job.SelectFirst(RepairOrderNumber: jId);
                         if (job != null)
                         {
                             rpBillToCoName = job.BillTo.CompanyName;

@@ -40,7 +40,7 @@ namespace InventoryManagement
             InitializeComponent();
             if (ConfigurationSettings.Configuration.BrandConfiguration == ConfigurationSettings.Configuration.eBrandConfiguration.MixLogic)
             {
-                lblMsg.Text = trx.trx("You will be asked to provide your System ID, which is shown below. Enter the subscription key provided and click Save.");
+                lblMsg.Text = Translation.Essentials.trx("You will be asked to provide your System ID, which is shown below. Enter the subscription key provided and click Save.");
             }
         }
 
@@ -64,7 +64,7 @@ namespace InventoryManagement
             // to load the subscription.
             if (s1.Length > 0)
             {
-                System.Windows.Forms.MessageBox.Show(trx.trx("Your license file has been corrupted.  This can occur when the computer is not properly shut down.  It can also occur if there is a hardware problem with your harddrive"), trx.trx("Corrupt License File"), MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show(Translation.Essentials.trx("Your license file has been corrupted.  This can occur when the computer is not properly shut down.  It can also occur if there is a hardware problem with your harddrive"), Translation.Essentials.trx("Corrupt License File"), MessageBoxButtons.OK);
             }
 
             si = Subscription.LoadSubscriptionInfo();
@@ -85,11 +85,11 @@ namespace InventoryManagement
             // Otherwise only the full-version number is shown.
             if (!string.IsNullOrEmpty(SoftwareSubscription.SubscriptionInformation.LiteVersionCustomerSolutionNumber))
             {
-                this.lblCallCustomerSolutionsPhone.Text = string.Format("{0} ({1})\r\n{2} ({3})", SoftwareSubscription.SubscriptionInformation.LiteVersionCustomerSolutionNumber, trx.trx("Free Version"), trx.trx(SoftwareSubscription.SubscriptionInformation.FullVersionCustomerSolutionsNumber), trx.trx("Full Version"));
+                this.lblCallCustomerSolutionsPhone.Text = string.Format("{0} ({1})\r\n{2} ({3})", SoftwareSubscription.SubscriptionInformation.LiteVersionCustomerSolutionNumber, Translation.Essentials.trx("Free Version"), Translation.Essentials.trx(SoftwareSubscription.SubscriptionInformation.FullVersionCustomerSolutionsNumber), Translation.Essentials.trx("Full Version"));
             }
             else
             {
-                this.lblCallCustomerSolutionsPhone.Text = this.lblCallCustomerSolutionsPhone.Text = trx.trx(SoftwareSubscription.SubscriptionInformation.FullVersionCustomerSolutionsNumber);
+                this.lblCallCustomerSolutionsPhone.Text = this.lblCallCustomerSolutionsPhone.Text = Translation.Essentials.trx(SoftwareSubscription.SubscriptionInformation.FullVersionCustomerSolutionsNumber);
             }
             
 
@@ -327,9 +327,7 @@ namespace InventoryManagement
                     SoftwareSubscription.eSubscriptionType subscriptionType = SoftwareSubscription.eSubscriptionType.MixLogic;
                     // Dashes are only for readability. The key is decoded and stored without them.
                     string cleanSubscriptionKey = txtSubscriptionKey.Text.Replace("-", "").Trim();
-                    // The ref values are only starting points. The decoder overwrites them when it
-                    // succeeds.
-                    if (SoftwareSubscription.Subscription.DecodeSubscriptionKey(cleanSubscriptionKey, systemIdVal, ref expirationDate, ref numberOfSeats, ref subscriptionType))
+                    if (SoftwareSubscription.Subscription.DecodeSubscriptionKey(cleanSubscriptionKey, systemIdVal, out expirationDate, out numberOfSeats, out subscriptionType))
                     {
                         // Saving a fresh record clears RemindLater and stamps the access time.
                         Subscription.SaveSubscriptionInfo(new SoftwareSubscription.Subscription.SubscriptionInfo()
@@ -345,15 +343,15 @@ namespace InventoryManagement
                     else
                     {
                         // Thrown only to reach the catch below. Its own text is never shown.
-                        throw new Exception(trx.trx("Invalid subscription Key"));
+                        throw new Exception(Translation.Essentials.trx("Invalid subscription Key"));
                     }
                 }
             }
             catch (Exception)
             {
-                ShowMessageBox(trx.trx("Invalid Subscription Code"),
-                     trx.trx("The subscription code is a long and complicated sequence of characters.  Check to be sure the code is correct.  Also, make sure the date/time on your computer is accurate."),
-                     trx.trx("The system is not accepting the code you have entered.  Please verify the code and try again."), DialogResult.OK, DialogResult.None, DialogResult.None);
+                ShowMessageBox(Translation.Essentials.trx("Invalid Subscription Code"),
+                     Translation.Essentials.trx("The subscription code is a long and complicated sequence of characters.  Check to be sure the code is correct.  Also, make sure the date/time on your computer is accurate."),
+                     Translation.Essentials.trx("The system is not accepting the code you have entered.  Please verify the code and try again."), DialogResult.OK, DialogResult.None, DialogResult.None);
 
 
                 // Resetting DialogResult keeps the dialog open so the user can correct the key.

@@ -97,7 +97,7 @@ namespace InventoryManagement
             if (e.ColumnIndex == colChangeBy.Index)
             {
                 var employee = SearchEmployees.SelectFirst(
-                    fkEmployeeId: SearchTracking.fkEmployeeId);
+                    EmployeeId: SearchTracking.fkEmployeeId);
                 // Trim drops the separating space when either name part is empty, so "" and "Lee"
                 // give "Lee".
                 string name = String.Format("{0} {1}",

@@ -84,7 +84,7 @@ namespace InventoryManagement.Data
                     GetOnOrderAndBackOrderQuantities(sidx.fkInventoryItemId, htOnOrder, out QuantityOnOrder, out QuantityOnBackOrder);
                     // Assumes the inventory item exists; a null result throws on fMyCost.
                     SearchInventoryItems sii = SearchInventoryItems.SelectFirst(
-                        fInventoryItemId: sidx.fkInventoryItemId);
+                        InventoryItemId: sidx.fkInventoryItemId);
                     decimal Cost = sidx.fQuantityOrdered * sii.fMyCost;
 
                     // Default cost is ordered × cost; back-order statuses use the back-ordered

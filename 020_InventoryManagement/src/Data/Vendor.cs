@@ -42,8 +42,8 @@ namespace InventoryManagement.Data
         public InventoryData.Manager.tblVendorProductList CreateDefaultProductList()
         {
             int VendorIdValue = VendorId;
-            InventoryData.Manager.tblVendorProductList pl = new InventoryData.Manager.tblVendorProductList(Session.LoginAccount.AccountId.Value, VendorIdValue,
-                                                              "Default Product List");
+            InventoryData.Manager.tblVendorProductList pl = new InventoryData.Manager.tblVendorProductList { fkCreatedByAccountId = Session.LoginAccount.AccountId.Value, fkVendorId = VendorIdValue,
+                                                              fVendorProductListDescription = "Default Product List" };
             pl.Commit();
             return pl;
         }
@@ -106,7 +106,7 @@ namespace InventoryManagement.Data
                     decimal QuantityOnOrder = 0.0m;
                     decimal QuantityOnBackOrder = 0.0m;
                     PurchaseOrder.GetOnOrderAndBackOrderQuantities(sr.InventoryItemId, htOnOrder, out QuantityOnOrder, out QuantityOnBackOrder);
-                    SearchInventoryItems sii = SearchInventoryItems.SelectFirst(fInventoryItemId: sr.InventoryItemId);
+                    SearchInventoryItems sii = SearchInventoryItems.SelectFirst(InventoryItemId: sr.InventoryItemId);
                     // Quantities already on order and on back order are subtracted, so 8 needed
                     // with 3 on order and 2 back-ordered leaves 3.
                     RQ -= QuantityOnOrder;
@@ -120,14 +120,14 @@ namespace InventoryManagement.Data
                         (sii.fSellUnitOfMeasure != sii.fPurchaseUnitOfMeasure))
                     {
                         SearchInventoryItems siiTest = SearchInventoryItems.SelectFirst(
-                            fkProductId: sii.ProductId,
-                        UnitOfMeasurement: sii.fSellUnitOfMeasure,
+                            ProductId: sii.ProductId,
+                        fPurchaseUnitOfMeasure: sii.fSellUnitOfMeasure,
                             fDeleted: true);
                         if (siiTest == null)
                         {
                             siiTest = SearchInventoryItems.SelectFirst(
-                            fkProductId: sii.ProductId,
-                            UnitOfMeasurement: sii.fDispensingUnitOfMeasure,
+                            ProductId: sii.ProductId,
+                            fPurchaseUnitOfMeasure: sii.fDispensingUnitOfMeasure,
                             fDeleted: true);
                         }
                         // The other-unit item must be above its reorder point to cancel the order;

@@ -163,7 +163,7 @@ namespace InventoryManagement.InventoryReports
                     // silently.
                     if (Int32.TryParse(row["fkInventoryItemId"].ToString(), out int inventoryItemId))
                     {
-                        var item = SearchInventoryItems.SelectFirst(inventoryItemId: inventoryItemId);
+                        var item = SearchInventoryItems.SelectFirst(InventoryItemId: inventoryItemId);
                         items.Add(item);
                     }
                 }

@@ -80,7 +80,7 @@ namespace InventoryManagement.Reports
 		private void btnSubmit_Click(object sender, System.EventArgs e)
 		{
             List<string> criteria = new List<string>();
-            InventoryReports.ReportManager.ReportType type = isCountSheet ? InventoryReports.ReportManager.ReportType.CountSheet : InventoryReports.ReportManager.ReportType.ValueReport;
+            InventoryReports.ReportManager.ReportType type = isCountSheet ? InventoryReports.ReportManager.ReportType.CountSheet : InventoryReports.ReportManager.ReportType.InventoryReport;
             if (this.cbPositiveQOH.Checked)
                 criteria.Add("pos");
 

@@ -7,7 +7,6 @@ using Microsoft.Reporting.WinForms;
 using System.IO;
 using InventoryManagement.com.selrevex.data;
 using DRANEBEX;
-using static InventoryManagement.com.selrevex.data.MasterControl;
 
 namespace InventoryManagement.Reports
 {

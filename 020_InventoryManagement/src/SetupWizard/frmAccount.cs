@@ -121,7 +121,7 @@ internal class frmAccount : frmSetupBase
 
 	private void btnSave_Click(object sender, EventArgs e)
 	{
-		if (!IsDataValid(panel1, showMessage: true))
+		if (!IsDataValid(panel1, true))
 		{
 			return;
 		}

@@ -6,7 +6,6 @@ using Translation;
 using Internationalization;
 using System.Drawing.Design;
 using System.Net.Mail;
-using InventoryManagement.PerfectionInterface;
 using InventoryManagement.UIProvider;
 
 namespace InventoryManagement.SetupWizard

@@ -63,6 +63,8 @@ namespace TELDENO
         }
 
         public new bool Focus() { return txtInput.Focus(); }
+
+        public static explicit operator decimal(ucLbl control) { return control.DecimalValue; }
     }
 
     /// <summary>

@@ -11,7 +11,6 @@ using InventoryManagement;
 using InventoryManagement.Data;
 using Internationalization;
 using Translation;
-using InventoryManagement.PerfectionInterface;
 using System.Net.Mail;
 using static InventoryData.Manager;
 using Microsoft.Reporting.WinForms;
