@@ -422,7 +422,7 @@ namespace InventoryManagement
             // Fields the control reports as unchanged are ignored, so tabbing through does not
             // recalculate. A sender that is not an ITextControl, such as a dropdown passed in from
             // SelectedIndexChanged, is always processed.
-            TELDENO.ITextControl c = sender as TELDENO.ITextControl;
+            DRANEBEX.ITextControl c = sender as DRANEBEX.ITextControl;
             if (c != null && c.HasChanged == false)
             { return; }
 

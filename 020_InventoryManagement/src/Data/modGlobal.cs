@@ -526,23 +526,3 @@ namespace InventoryManagement.Data
         }
     }
 }
-
-namespace TELDENO
-{
-    /// <summary>
-    /// Common contract for input controls. Validation reads Required and MustBeNumeric together
-    /// with TextValue, and Caption names the field in messages.
-    /// </summary>
-    public interface ITextControl
-    {
-        string TextValue { get; set; }
-        string Caption { get; set; }
-        Boolean Required { get; set; }
-        Boolean MustBeNumeric { get; set; }
-        Boolean IsReadOnly { get; set; }
-        /// <summary>
-        /// Read-only for callers. Each control works out for itself whether its value has changed.
-        /// </summary>
-        Boolean HasChanged { get; }
-    }
-}
