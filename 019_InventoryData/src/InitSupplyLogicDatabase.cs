@@ -263,6 +263,9 @@ namespace InventoryData
                         }
                         SQLiteServerLayer.SetupHandlers(fiSLDatabase.FullName);
                     }
+                    // Released before closing: Mono keeps an unreleased named mutex, and the
+                    // program's start calls this twice.
+                    mutex.ReleaseMutex();
                 }
             }
         }
