@@ -467,3 +467,5 @@ CREATE TABLE tblVendorProductListProducts (
     fSellUnitOfMeasure NVARCHAR (50) COLLATE nocase DEFAULT (''),
     fNumberOfSellUnitsPerPurchaseUnit NUMERIC DEFAULT (0)
 );
+INSERT INTO tblCountry (fName, fAbbreviation) VALUES ('United States', 'US');
+INSERT INTO tblCountry (fName, fAbbreviation) VALUES ('Canada', 'CA');
