@@ -20,6 +20,9 @@ namespace InventoryManagement
         {
             try
             {
+                // Every folder and file path below is set here; no update server is configured.
+                FilesAndFolders.ConfigureSettings("SupplyLogic", null, null, null);
+
                 // Change default file saving location to the client's My Documents when executing on the application server.
                 String[] commandLineArguments = Environment.GetCommandLineArgs();
                 // Flags are read as flag/value pairs, where the value is the next element of the

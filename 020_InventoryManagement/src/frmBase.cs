@@ -23,6 +23,20 @@ namespace InventoryManagement
 
         public new bool IsMessageBox { get { return isMessageBox; } set { isMessageBox = value; } }
 
+        /// <summary>
+        /// The screen's title and description come from this program's FormTitles and
+        /// FormDescriptions, by the form's class name.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            if (!DesignMode && string.IsNullOrEmpty(TopTitle))
+            {
+                TopTitle = FormTitlesDescriptions.GetTitle(GetType().Name);
+                TopDescription = FormTitlesDescriptions.GetDescription(GetType().Name);
+            }
+            base.OnLoad(e);
+        }
+
         internal Account AccountData { get { return Session.AccountData; } }
         internal Company CompanyData { get { return Session.CompanyData; } }
 

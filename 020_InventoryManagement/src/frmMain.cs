@@ -20,9 +20,6 @@ namespace InventoryManagement
 
         public frmMain()
         {
-            Text = FormTitlesDescriptions.WindowTitleBarText;
-            TopTitle = FormTitlesDescriptions.GetTitle("frmMain");
-            TopDescription = FormTitlesDescriptions.GetDescription("frmMain");
             ClientSize = new Size(620, 560);
             SaveSelectButton = SaveSelectButtonState.Hidden;
             panel1.Controls.Add(pnlJobs);
