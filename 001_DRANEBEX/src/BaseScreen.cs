@@ -140,7 +140,7 @@ namespace DRANEBEX
                 {
                     if (this.AcceptButton != null)
                     {
-                        Button btn = this.AcceptButton as Button;
+                        System.Windows.Forms.Button btn = this.AcceptButton as System.Windows.Forms.Button;
                         btn.Focus();
                     }
                 }
