@@ -17,7 +17,7 @@ namespace InventoryManagement
         protected abstract void Write(string name, string value);
 
         protected string S([CallerMemberName] string name = null) { return Read(name) ?? string.Empty; }
-        protected void S(string value, [CallerMemberName] string name = null) { Write(name, value); }
+        protected void SetS(string value, [CallerMemberName] string name = null) { Write(name, value); }
         protected bool B([CallerMemberName] string name = null) { return string.Compare(Read(name), bool.TrueString, true) == 0; }
         protected void B(bool value, [CallerMemberName] string name = null) { Write(name, value.ToString()); }
     }
@@ -73,11 +73,11 @@ namespace InventoryManagement
         public bool CanViewMixPrice { get { return B(); } set { B(value); } }
         public bool PasswordRequired { get { return B(); } set { B(value); } }
         public bool SkipColorRTS { get { return B(); } set { B(value); } }
-        public string Language { get { return S(); } set { S(value); } }
-        public string PerfectionCOL_CODE { get { return S(); } set { S(value); } }
-        public string PerfectionCOL_PASSWORD { get { return S(); } set { S(value); } }
-        public string PerfectionCustomerType { get { return S(); } set { S(value); } }
-        public string PerfectionPhone { get { return S(); } set { S(value); } }
+        public string Language { get { return S(); } set { SetS(value); } }
+        public string PerfectionCOL_CODE { get { return S(); } set { SetS(value); } }
+        public string PerfectionCOL_PASSWORD { get { return S(); } set { SetS(value); } }
+        public string PerfectionCustomerType { get { return S(); } set { SetS(value); } }
+        public string PerfectionPhone { get { return S(); } set { SetS(value); } }
     }
 
     /// <summary>
@@ -112,10 +112,10 @@ namespace InventoryManagement
         public bool RequireJobNumber { get { return B(); } set { B(value); } }
         public bool RequirePONumber { get { return B(); } set { B(value); } }
         public bool UseSingleClickInFindProduct { get { return B(); } set { B(value); } }
-        public string BarcodeScannerPrefix { get { return S(); } set { S(value); } }
-        public string BarcodeScannerSuffix { get { return S(); } set { S(value); } }
-        public string NextJobNumber { get { return S(); } set { S(value); } }
-        public string PurchaseOrderReportText { get { return S(); } set { S(value); } }
+        public string BarcodeScannerPrefix { get { return S(); } set { SetS(value); } }
+        public string BarcodeScannerSuffix { get { return S(); } set { SetS(value); } }
+        public string NextJobNumber { get { return S(); } set { SetS(value); } }
+        public string PurchaseOrderReportText { get { return S(); } set { SetS(value); } }
 
         /// <summary>
         /// The tax rates in percent, saved as one text separated by ';'.
@@ -184,14 +184,14 @@ namespace InventoryManagement
             s.Commit();
         }
 
-        public string AccountNumber { get { return S(); } set { S(value); } }
-        public string BackOrderMethod { get { return S(); } set { S(value); } }
-        public string EmailOnEPOSubmit { get { return S(); } set { S(value); } }
-        public string EmailOrFax { get { return S(); } set { S(value); } }
-        public string InventoryDaysOfStock { get { return S(); } set { S(value); } }
-        public string NextInvoiceNumber { get { return S(); } set { S(value); } }
-        public string PurchaseOrderMaxValueBeginDateForCalculation { get { return S(); } set { S(value); } }
-        public string PurchaseOrderMaxValueEndDateForCalculation { get { return S(); } set { S(value); } }
-        public string PurchaseOrderMethod { get { return S(); } set { S(value); } }
+        public string AccountNumber { get { return S(); } set { SetS(value); } }
+        public string BackOrderMethod { get { return S(); } set { SetS(value); } }
+        public string EmailOnEPOSubmit { get { return S(); } set { SetS(value); } }
+        public string EmailOrFax { get { return S(); } set { SetS(value); } }
+        public string InventoryDaysOfStock { get { return S(); } set { SetS(value); } }
+        public string NextInvoiceNumber { get { return S(); } set { SetS(value); } }
+        public string PurchaseOrderMaxValueBeginDateForCalculation { get { return S(); } set { SetS(value); } }
+        public string PurchaseOrderMaxValueEndDateForCalculation { get { return S(); } set { SetS(value); } }
+        public string PurchaseOrderMethod { get { return S(); } set { SetS(value); } }
     }
 }
