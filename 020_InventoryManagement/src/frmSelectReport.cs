@@ -45,7 +45,7 @@ namespace InventoryManagement {
                     DynamicReports = true;
                     lbReports.Items.Clear();
                     foreach(var report in OtherReports) {
-                        lbReports.Items.Add((trx)report.ReportName);
+                        lbReports.Items.Add((string)(trx)report.ReportName);
                     }
                 }
             }
