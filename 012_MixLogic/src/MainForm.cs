@@ -71,7 +71,7 @@ namespace MixLogic
         private void ybInventory_Click(object sender, EventArgs e)
         {
             // ..\SupplyLogic\InventoryManagement.exe
-            String inventoryManagementExe = Environment.CurrentDirectory + @"\..\SupplyLogic\InventoryManagement.exe";
+            String inventoryManagementExe = System.IO.Path.Combine(Environment.CurrentDirectory, "..", "SupplyLogic", "InventoryManagement.exe");
             // The path follows the current working directory; nothing happens when the file is
             // absent.
             if (System.IO.File.Exists(inventoryManagementExe) == true)
