@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 namespace InventoryManagement
 {
@@ -126,7 +126,7 @@ namespace InventoryManagement
                             foreach (var altBarcode in tblProductAlternateBarcode.Select(p2))
                             {
                                 //look up the inventory item the alternate barcode belongs to
-                                var ii = tblInventoryItem.SelectFirst(fkInventoryItemId: altBarcode.fkInventoryItemId);
+                                var ii = tblInventoryItem.SelectFirst(InventoryItemId: altBarcode.fkInventoryItemId);
                                 if ((ii != null) && !inventoryItemCounts.Keys.Contains(ii.InventoryItemId.Value))
                                 {
                                     // Scales by how many units the alternate barcode stands for.

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using Manager = InventoryData.Manager;
 using GlobalStrings = InventoryManagement.GlobalStrings;
 using InventoryManagement.Data;
@@ -278,7 +278,7 @@ namespace InventoryManagement
         {
             frmEnterInvoiceNumber fei = new frmEnterInvoiceNumber();
             CompanyVendorSettings Settings = null;
-            tblCompanySelectedVendors companySelectedVendor = tblCompanySelectedVendors.SelectFirst(CompanyId: Session.LoginCompany.CompanyId, VendorId: Vendor.VendorId);
+            tblCompanySelectedVendors companySelectedVendor = tblCompanySelectedVendors.SelectFirst(fkCompanyId: Session.LoginCompany.CompanyId, fkVendorId: Vendor.VendorId);
             if (companySelectedVendor != null)
             {
                 Settings = new CompanyVendorSettings(companySelectedVendor);

@@ -7,20 +7,15 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
 using ApplicationIntegration;
-using ComputerLogic.com.Controls;
 using TELDENO;
 using CommunicatorClient;
 using InventoryManagement.PurchaseOrderReports;
 using RemoteFileDialog;
-using InventoryData.Manager;
-using MixLogicDatabase;
+using static InventoryData.Manager;
 using ConfigurationSettings;
 using static InventoryManagement.dsPurchaseOrders;
 using InventoryManagement.UIProvider;
-using inv = InventoryManagement;
 using data = InventoryManagement.Data;
-using UI = InventoryManagement.UIProvider;
-using TranslationTools;
 
 namespace InventoryManagement
 {
@@ -583,10 +578,10 @@ namespace InventoryManagement
             
             this.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
-            frmReportViewer rptForm = new frmReportViewer();
+            frmPOReportViewer rptForm = new frmPOReportViewer();
             rptForm.InvoiceNumber = uiInvoiceNumber.TextValue;
             rptForm.ExportFileBaseName = string.Format("{0} Invoice", Session.LoginCompany.fCompanyName);
-            Microsoft.Reporting.WinForms.ReportViewer rv = rptForm.rptViewer;
+            Microsoft.Reporting.WinForms.ReportViewer rv = rptForm.reportViewer;
             // This is the same builder as the receipt, with IsInvoice set to true. Lines are
             // priced at the item price, and the cost-permission layout switch does not apply.
             BuildPurchaseOrderReceiptReport(receipt, CompanyData.EffectiveTaxRate, rv.LocalReport, true);

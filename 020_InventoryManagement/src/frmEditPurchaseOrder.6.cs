@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using SelreVex.TELDENO;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using InventoryManagement.UIProvider;
 using MixLogicData;
-using Translate = InventoryManagement.Translation.InventoryTranslation;
+using Translate = InventoryManagement.InventoryTranslation;
 
 namespace InventoryManagement {
 	public partial class frmEditPurchaseOrder : frmBase, IAcceptsProduct {

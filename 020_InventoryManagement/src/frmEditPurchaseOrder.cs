@@ -8,12 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using InventoryManagement.UIProvider;
 using InventoryManagement.Data;
-using TELDENO = ComputerLogic.com.Controls;
 using SoftwareSubscription;
-using DRANEBEX = MixLogic.com.MixLogicControls;
-using ST = Internationalization.ClientServerStrings.ServerShared;
-using ConfigurationSettings = MixLogic.com.BaseConfigurationSettings.Settings;
-using Translation = Internationalization.ClientServerStrings.ServerShared;
 
 
 namespace InventoryManagement
@@ -51,7 +46,6 @@ namespace InventoryManagement
 
         string InvoiceNumber = string.Empty;
 
-        private IContainer components;
         private ContextMenuStrip cmsGrid;
         private ToolStripMenuItem tsmDelete;
         private Label lblOrderHistory;

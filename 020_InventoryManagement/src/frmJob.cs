@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
-using TELDENO = SelreVex.Controls;
 using INVDATA = InventoryData.Manager;
-using DRANEBEX = SelreVex.Controls;
 
 namespace InventoryManagement {
     public class frmJob : frmBase, IAcceptsProduct {
@@ -65,7 +63,7 @@ namespace InventoryManagement {
 
         private TELDENO.ucLbl uiEmployee;
         private TELDENO.ucLbl uiJobNumber;
-        private ucDate uiDate;
+        private TELDENO.ucDate uiDate;
         private TELDENO.ucLbl uiDescription;
         private TELDENO.ucDdl uiJobStatus;
         private System.Windows.Forms.Panel pnlButtons;
@@ -99,7 +97,7 @@ namespace InventoryManagement {
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.uiEmployee = new TELDENO.ucLbl();
             this.uiJobNumber = new TELDENO.ucLbl();
-            this.uiDate = new ucDate();
+            this.uiDate = new TELDENO.ucDate();
             this.uiDescription = new TELDENO.ucLbl();
             this.uiJobStatus = new TELDENO.ucDdl();
             this.pnlButtons = new System.Windows.Forms.Panel();
@@ -526,7 +524,7 @@ namespace InventoryManagement {
             if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.Direct) {
                 uiBarcodeText.Visible = true;
                 uiBarcodeText.Focus();
-                uiBarcodeText.HandleKeyDown += new SelreVex.Controls.ucLbl.OnKeyDownDelegate(HandleSearchBox_KeyDown);
+                uiBarcodeText.HandleKeyDown += new TELDENO.ucLbl.OnKeyDownDelegate(HandleSearchBox_KeyDown);
                 btnBarcode.Visible = true;
             }
 
@@ -660,14 +658,14 @@ namespace InventoryManagement {
                     // Without a logged-in employee, the name falls back to the first employee of
                     // company 1. The grid shows the last name, or the first name when the last
                     // name is empty.
-                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(companyId: (int?)1);
+                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1);
 
                     INVDATA.tblEmployee EmployeeForEmployeeNameField = ThisEmployee;
                     string emp = !String.IsNullOrEmpty(EmployeeForEmployeeNameField.fkContactInformation.fContactLastName) ? EmployeeForEmployeeNameField.fkContactInformation.fContactLastName : EmployeeForEmployeeNameField.fkContactInformation.fContactFirstName;
 
                     // Only the first search result is used, because the loop always breaks after
                     // one row is added. An id with no result adds nothing.
-                    foreach (INVDATA.SearchInventoryItems searchItem in CompanyData.SearchInventoryItems(InventoryItemId: InventoryItemId, checkForSellUnit: true)) {
+                    foreach (INVDATA.SearchInventoryItems searchItem in CompanyData.SearchInventoryItems(InventoryItemId: InventoryItemId)) {
 
 
                         // Items with a dispensing unit are swapped for the entry with the same
@@ -905,7 +903,7 @@ namespace InventoryManagement {
                             if (StartingQuantities.ContainsKey(jobLineItemId)) {
                                 NewQOH += (StartingQuantities[jobLineItemId] / InventoryItem.fNumberOfSellUnitsPerPurchaseUnit);
                             }
-                            INVDATA.tblJobLineItem.Delete(jobLineItemId: jobLineItemId);
+                            INVDATA.tblJobLineItem.Delete(JobLineItemId: jobLineItemId);
                         }
                     }
 

@@ -4,22 +4,13 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using UtilityLibrary;
 using System.Data.SqlClient;
-using SelreVex.com.Controls;
 using System.Security.Cryptography;
 using System.Linq;
-using InventoryManagement.Imports;
 using InventoryManagement.UIProvider;
 using InventoryManagement.Properties;
-using PerformanceMetrics.Common;
-using VendorManagement.DataAccess;
-using VendorManagement.Sync;
-using MixLogic.DataApi;
 using System.Xml.Linq;
-using BarcodeLib;
 using Internationalization;
-using InventoryManagement.Interfaces;
 using ApplicationIntegration;
 using MixLogicData;
 
@@ -110,7 +101,7 @@ namespace InventoryManagement
 
 				// The reload passes the current row filter so the user's search survives the save.
 				ReloadData(this.InventoryItems.DefaultView.RowFilter);
-				this.ShowMessageSaveComplete("You have successfully saved your products.".trx());
+				this.ShowMessageSaveComplete(Translation.Essentials.trx("You have successfully saved your products."));
 			}
 		}
 
@@ -184,7 +175,7 @@ namespace InventoryManagement
 		{
 			if (!frmMain.IsActiveAudit(Utility.IsAuditInProgress(), true))
 			{
-				this.ShowInventoryReport(isSpecial: false);
+				this.ShowInventoryReport(isCountSheet: false);
 			}
 		}
 
@@ -566,12 +557,12 @@ namespace InventoryManagement
 					{
 						if (e.ColumnIndex == colPurRefCost.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 						if (e.ColumnIndex == colPurMyCost.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 					}
@@ -594,12 +585,12 @@ namespace InventoryManagement
 					{
 						if (e.ColumnIndex == colSellReferencePrice.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 						if (e.ColumnIndex == colSellMyPrice.Index)
 						{
-							ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+							ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 							e.Cancel = true;
 						}
 					}
@@ -623,7 +614,7 @@ namespace InventoryManagement
 						{
 							if (e.ColumnIndex == fOrderFromThisVendor.Index)
 							{
-								ShowMessage_OK_Warning(this.Text, "This part number is a vendor managed part number and therefore not editable".trx());
+								ShowMessage_OK_Warning(this.Text, Translation.Essentials.trx("This part number is a vendor managed part number and therefore not editable"));
 								e.Cancel = true;
 							}
 						}
@@ -634,7 +625,7 @@ namespace InventoryManagement
 
 		private void tsbCountSheet_Click(object sender, EventArgs e)
 		{
-			ShowInventoryReport(isSpecial: true);
+			ShowInventoryReport(isCountSheet: true);
 		}
 
 		private void dgvAny_RowEnter(object sender, DataGridViewCellEventArgs e)

@@ -6,11 +6,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using ConfigurationSettings;
 using InventoryManagement.Properties;
-using OfficeOpenXml;
-using OfficeIntegration;
 using SoftwareSubscription;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using DRANEBEX;
+using Button = System.Windows.Forms.Button;
+using DataGridView = System.Windows.Forms.DataGridView;
 using InventoryData;
 using UserData;
 

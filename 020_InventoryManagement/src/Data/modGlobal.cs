@@ -7,11 +7,9 @@ using UserData;
 
 using ApplicationIntegration;
 
-using InventoryData.Manager;
+using static InventoryData.Manager;
 
 using Microsoft.Win32;
-
-using Internationalization.Translator;
 
 namespace InventoryManagement.Data
 {
@@ -526,25 +524,5 @@ namespace InventoryManagement.Data
         {
             return new tblCompanySelectedVendors() { fkCreatedByAccountId = this.AccountId };
         }
-    }
-}
-
-namespace TELDENO
-{
-    /// <summary>
-    /// Common contract for input controls. Validation reads Required and MustBeNumeric together
-    /// with TextValue, and Caption names the field in messages.
-    /// </summary>
-    public interface ITextControl
-    {
-        string TextValue { get; set; }
-        string Caption { get; set; }
-        Boolean Required { get; set; }
-        Boolean MustBeNumeric { get; set; }
-        Boolean IsReadOnly { get; set; }
-        /// <summary>
-        /// Read-only for callers. Each control works out for itself whether its value has changed.
-        /// </summary>
-        Boolean HasChanged { get; }
     }
 }

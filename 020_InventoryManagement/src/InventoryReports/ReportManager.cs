@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using InventoryData.Manager;
+using static InventoryData.Manager;
 using Microsoft.Reporting.WinForms;
 
 namespace InventoryManagement.InventoryReports
@@ -163,7 +163,7 @@ namespace InventoryManagement.InventoryReports
                     // silently.
                     if (Int32.TryParse(row["fkInventoryItemId"].ToString(), out int inventoryItemId))
                     {
-                        var item = SearchInventoryItems.SelectFirst(inventoryItemId: inventoryItemId);
+                        var item = SearchInventoryItems.SelectFirst(InventoryItemId: inventoryItemId);
                         items.Add(item);
                     }
                 }
