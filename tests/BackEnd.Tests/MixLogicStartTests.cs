@@ -50,5 +50,45 @@ namespace BackEnd.Tests
                 Environment.CurrentDirectory = oldDirectory;
             }
         }
+        /// <summary>
+        /// A user database left by the previous version (V11, without CustomColor.RevisionDate) is
+        /// upgraded by MixLogic.exe's start, in its own process as a workstation runs it.
+        /// </summary>
+        [Fact]
+        public void MixLogic_start_upgrades_a_V11_user_database_to_V12_and_keeps_its_colours()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string program = Path.Combine(root.FullName, "bin", "MixLogic");
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string userData = Path.Combine(home, "MX", "MixLogic", "UserData");
+            Directory.CreateDirectory(userData);
+            string v11 = Path.Combine(userData, "MXUserDataV11.db");
+            File.Copy(Path.Combine(program, "MXUserData.db"), v11);
+            using (SQLite.SQLiteConnection db = new SQLite.SQLiteConnection(v11))
+            {
+                new SQLite.SQLiteCommand(db, "ALTER TABLE CustomColor DROP COLUMN RevisionDate").ExecuteNonQuery();
+                new SQLite.SQLiteCommand(db, "INSERT INTO CustomColor (ColorDescription) VALUES ('Shop Red')").ExecuteNonQuery();
+            }
+
+            System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo("mono", "MixLogic.exe")
+            { WorkingDirectory = program, UseShellExecute = false };
+            start.EnvironmentVariables["HOME"] = home;
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            string v12 = Path.Combine(userData, "MXUserDataV12.db");
+            using (System.Diagnostics.Process mixLogic = System.Diagnostics.Process.Start(start))
+            {
+                for (int i = 0; i < 120 && !File.Exists(v12); i++) System.Threading.Thread.Sleep(500);
+                System.Threading.Thread.Sleep(2000);
+                mixLogic.Kill();
+            }
+
+            Assert.False(File.Exists(v11));
+            using (SQLite.SQLiteConnection db = new SQLite.SQLiteConnection(v12))
+            {
+                var rows = new SQLite.SQLiteCommand(db, "SELECT ColorDescription, RevisionDate FROM CustomColor").ExecuteQuery();
+                Assert.Equal("Shop Red", Assert.Single(rows)[0]);
+            }
+        }
     }
 }
