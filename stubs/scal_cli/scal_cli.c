@@ -1,7 +1,7 @@
 /* Stand-in for the Sartorius PMA terminal client scal_cli.dll (ScaleManager.ScaleController, Scale.PMA7500): one
  * terminal per process, opened by port name. The terminal is there when "<port>.in" exists in the working folder;
- * its lines are what the operator does while the terminal waits for a key (DT;KG): "pour <grams>" (negative takes
- * off) and then "key <code>", the key that read answers ("key 0": none pressed). Every command and its reply
+ * its lines are what the operator does: "pour <grams>" (negative takes off), applied while the terminal waits for a
+ * key (DT;KG) or when the weight is read (W), and "key <code>", the key that read answers ("key 0": none pressed). Every command and its reply
  * is appended to "<port>.out". Weights: T;S tares the gross, TP;W;<x> presets the tare, W answers gross - tare. */
 #include <stdio.h>
 #include <stdlib.h>
@@ -42,7 +42,7 @@ static void answer(const char *cmd, char *reply, size_t max)
     if (strncmp(cmd, "DT;KG;", 6) == 0)
         snprintf(reply, max, "KG;%d", read_key(atoi(cmd + 6)));
     else if (strcmp(cmd, "W") == 0 || strncmp(cmd, "W;", 2) == 0)
-        snprintf(reply, max, "W;S;%.1f;g", gross - tare);
+        pours(), snprintf(reply, max, "W;S;%.1f;g", gross - tare);
     else if (strcmp(cmd, "T;S") == 0)
         tare = gross, snprintf(reply, max, "T;A");
     else if (strncmp(cmd, "TP;W;", 5) == 0)
