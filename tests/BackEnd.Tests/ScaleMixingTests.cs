@@ -12,7 +12,7 @@ namespace BackEnd.Tests
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>The Mettler stand-in (serialscale) at COM<n>: what its display shows, and the operator's hands.</summary>
-        sealed class Mettler : IDisposable
+        internal sealed class Mettler : IDisposable
         {
             readonly Process device;
             readonly List<string> shown = new List<string>();

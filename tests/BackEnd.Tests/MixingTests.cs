@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Mixing in MixLogic: the mix amount's "Mix now", the scale list, ScaleMixing.exe on a stand-in scale, the
+    /// manual mix, and a new custom colour mixed through CustomMixing.exe. MixLogic runs in the test process on a
+    /// fresh home; its screens are worked by clicking their buttons as they show.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class MixingTests
+    {
+        static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
+
+        public MixingTests()
+        {
+            DirectoryInfo root = new DirectoryInfo(Bin);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+
+            Environment.CurrentDirectory = work;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            MixLogic.Program.InitializeMixLogic(false);
+            // The scale programs are started from the working folder, as from MixLogic's own folder.
+            Environment.CurrentDirectory = Bin;
+            Environment.SetEnvironmentVariable("LD_PRELOAD", Path.Combine(Bin, "libptyshim.so"));
+            // What the host (InventoryManagement) decides from its subscription before it starts MixLogic.
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion =
+                new SoftwareSubscription.Subscription().SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
+        }
+
+        static void AddScale(string model, int port)
+        {
+            new UserData.Manager.Scale()
+            {
+                Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName,
+                ScaleDescription = "Counter scale",
+                InterfaceClass = "Scale.Mettler",
+                Model = model,
+                Communications = "Serial",
+                Params = port.ToString(),
+                MaximumGramWeight = 7500
+            }.Commit();
+        }
+
+        // A mix of two toners of the sample paint data, as a colour search hands it to the mix amount.
+        static UserData.Manager.Mix NewMix()
+        {
+            var mix = new UserData.Manager.Mix() { ColorDescription = "Test White", PaintSystemNumber = "10", PaintSystemDescription = "Waterborne Basecoat", Status = "Not Mixed", UnitOfMeasure = "Liter", MixAmount = 1 };
+            mix.MixIngredients.Add(MixLogic.CrossOver.Data.CreateMixIngredient("T100", "T100", 0, 100m, "US", false, false));
+            mix.MixIngredients.Add(MixLogic.CrossOver.Data.CreateMixIngredient("T200", "T200", 1, 50m, "US", false, false));
+            return mix;
+        }
+
+        /// <summary>The person at the screen: each step waits until a shown screen has a control with that text.</summary>
+        sealed class Person : IDisposable
+        {
+            readonly Queue<KeyValuePair<string, Action<Control>>> steps = new Queue<KeyValuePair<string, Action<Control>>>();
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
+            public readonly List<string> Screens = new List<string>();
+
+            public Person()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                        if (!Screens.Contains(form.GetType().FullName)) Screens.Add(form.GetType().FullName);
+                    if (steps.Count == 0) return;
+                    Control found = Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                        .Select(f => Find(f, steps.Peek().Key)).FirstOrDefault(c => c != null);
+                    // Posted, so that the screens it opens (each in its own loop) still get the next steps.
+                    if (found != null) { var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
+                };
+                timer.Start();
+            }
+
+            static Control Find(Control parent, string text)
+            {
+                foreach (Control c in parent.Controls)
+                {
+                    if (c.Visible && c.Enabled && c.Text == text) return c;
+                    Control inner = Find(c, text);
+                    if (inner != null) return inner;
+                }
+                return null;
+            }
+
+            public Person Clicks(string text) { steps.Enqueue(new KeyValuePair<string, Action<Control>>(text, c => ((IButtonControl)c).PerformClick())); return this; }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void MixNowWeighsEachTonerOnTheScaleAndSavesThePouredGrams()
+        {
+            AddScale("Panda BBA", 31);
+            UserData.Manager.Mix mix = NewMix();
+            decimal white = 0, black = 0;
+            using (var scale = new ScaleMixingTests.Mettler(31))
+            using (var person = new Person().Clicks("Mix Now").Clicks("Start Weighing"))
+            {
+                // The mix amount sizes the mix first; the scale shows each toner's target, 0.5 g too much of the first is poured.
+                var pouring = new Thread(() =>
+                {
+                    scale.Shows("PRESS TARE", "key 7");
+                    white = mix.MixIngredients[0].TargetGrams; black = mix.MixIngredients[1].TargetGrams;
+                    scale.Shows("T100/" + white.ToString("F1") + "g", "pour " + (white + 0.5m).ToString("F1"));
+                    scale.Weighs("0.5", "key 7");
+                    scale.Shows("T200/" + black.ToString("F1") + "g", "pour " + black.ToString("F1"));
+                    scale.Weighs("0.0", "key 7");
+                });
+                pouring.Start();
+                new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix);
+                pouring.Join();
+            }
+            UserData.Manager.Mix saved = UserData.Manager.Mix.SelectOne(mix.MixId.Value);
+            // Every colourant poured and no ready-to-spray part: colour complete.
+            Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, saved.MixStatus);
+            Assert.Equal(new[] { Math.Round(white, 1) + 0.5m, Math.Round(black, 1) }, saved.MixIngredients.OrderBy(i => i.Sequence).Select(i => i.ActualGrams).ToArray());
+        }
+    }
+}
