@@ -130,5 +130,33 @@ namespace BackEnd.Tests
             Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, saved.MixStatus);
             Assert.Equal(new[] { Math.Round(white, 1) + 0.5m, Math.Round(black, 1) }, saved.MixIngredients.OrderBy(i => i.Sequence).Select(i => i.ActualGrams).ToArray());
         }
+        [Fact]
+        public void AManualMixIsSavedWithTheGramsOfTheManualMixScreen()
+        {
+            AddScale("Panda BBA", 32);
+            UserData.Manager.Mix mix = NewMix();
+            // The manual mix screen starts with every toner at its target (a perfect mix); Save keeps it.
+            using (var person = new Person().Clicks("Mix Now").Clicks("Manual Mix").Clicks("Save"))
+                new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix);
+            UserData.Manager.Mix saved = UserData.Manager.Mix.SelectOne(mix.MixId.Value);
+            Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, saved.MixStatus);
+            Assert.All(saved.MixIngredients, i => Assert.Equal(Math.Round(i.TargetGrams, 1), Math.Round(i.ActualGrams, 1)));
+        }
+
+        [Fact]
+        public void InATrialNoScaleIsOfferedAndMixNowMixesByHand()
+        {
+            AddScale("Panda BBA", 33);
+            // The host runs MixLogic as a trial ("Lite" mode).
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            UserData.Manager.Mix mix = NewMix();
+            using (var person = new Person().Clicks("Mix Now").Clicks("Save"))
+            {
+                new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix);
+                Assert.Contains("MixLogic.ManualMix.Views.Mix", person.Screens);
+                Assert.DoesNotContain("MixLogic.PCMix.Views.SelectScale", person.Screens);
+            }
+            Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, UserData.Manager.Mix.SelectOne(mix.MixId.Value).MixStatus);
+        }
     }
 }
