@@ -78,7 +78,8 @@ namespace BackEnd.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                         if (!Screens.Contains(form.GetType().FullName)) Screens.Add(form.GetType().FullName);
                     if (steps.Count == 0) return;
-                    Control found = Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                    // The newest screen first: the one on top.
+                    Control found = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse()
                         .Select(f => Find(f, steps.Peek().Key)).FirstOrDefault(c => c != null);
                     // Posted, so that the screens it opens (each in its own loop) still get the next steps.
                     if (found != null) { var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
@@ -157,6 +158,44 @@ namespace BackEnd.Tests
                 Assert.DoesNotContain("MixLogic.PCMix.Views.SelectScale", person.Screens);
             }
             Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, UserData.Manager.Mix.SelectOne(mix.MixId.Value).MixStatus);
+        }
+        // Clicks the newest button showing text in another program's windows (as a person would); needs xdotool.
+        static void ClickIn(string text)
+        {
+            var info = new System.Diagnostics.ProcessStartInfo("sh", $"-c 'w=$(xdotool search --sync --onlyvisible --name \"^{text}$\" | tail -1) && xdotool mousemove --window $w 5 5 click 1'")
+            { UseShellExecute = false };
+            using (var xdotool = System.Diagnostics.Process.Start(info))
+                Assert.True(xdotool.WaitForExit(30000));
+        }
+
+        [Fact]
+        public void ANewCustomColourMixedByWeightIsSavedAsACustomColour()
+        {
+            AddScale("Panda", 34);
+            using (var scale = new ScaleMixingTests.Mettler(34))
+            using (var person = new Person().Clicks("Select").Clicks("Select").Clicks("Save"))
+            {
+                // In CustomMixing.exe: add the first toner of the paint system, pour 12.5 g of it, end its tint, save.
+                var pouring = new Thread(() =>
+                {
+                    scale.Shows("Preparing...");
+                    scale.Shows("");
+                    ClickIn("Add Toner");
+                    ClickIn("Select");
+                    scale.Shows("T100", "pour 12.5");
+                    scale.Weighs("12.5", "key 7");
+                    scale.Shows(" ");
+                    scale.Shows(" ");
+                    ClickIn("Save");
+                });
+                pouring.Start();
+                new MixLogic.CustomMix.Controllers.SelectPaintSystem().Run(MixLogic.WorkFlow.MixNewCustomColor);
+                pouring.Join();
+            }
+            UserData.Manager.CustomColor saved = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()).Single();
+            UserData.Manager.Mix mix = UserData.Manager.Mix.SelectFirst(ColorDescription: saved.ColorDescription);
+            Assert.Equal("T100", mix.MixIngredients.Single().Product.ProductNumber);
+            Assert.Equal(12.5m, mix.MixIngredients.Single().ActualGrams);
         }
     }
 }
