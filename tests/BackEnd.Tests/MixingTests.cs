@@ -18,27 +18,35 @@ namespace BackEnd.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
+        static bool started;
+
         public MixingTests()
         {
-            DirectoryInfo root = new DirectoryInfo(Bin);
-            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
-            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string work = Path.Combine(home, "work");
-            Directory.CreateDirectory(work);
-            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
-            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
-            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
-            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+            if (!started)
+            {
+                DirectoryInfo root = new DirectoryInfo(Bin);
+                while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+                string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                string work = Path.Combine(home, "work");
+                Directory.CreateDirectory(work);
+                File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+                File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+                string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+                if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
 
-            Environment.CurrentDirectory = work;
-            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
-            MixLogic.Program.InitializeMixLogic(false);
+                Environment.CurrentDirectory = work;
+                ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+                MixLogic.Program.InitializeMixLogic(false);
+                started = true;
+            }
             // The scale programs are started from the working folder, as from MixLogic's own folder.
             Environment.CurrentDirectory = Bin;
             Environment.SetEnvironmentVariable("LD_PRELOAD", Path.Combine(Bin, "libptyshim.so"));
             // What the host (InventoryManagement) decides from its subscription before it starts MixLogic.
             SoftwareSubscription.SubscriptionInformation.IsTrialVersion =
                 new SoftwareSubscription.Subscription().SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
+            // Each test sets up its own scale.
+            UserData.Manager.Scale.Delete();
         }
 
         static void AddScale(string model, int port)
