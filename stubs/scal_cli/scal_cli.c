@@ -1,8 +1,9 @@
 /* Stand-in for the Sartorius PMA terminal client scal_cli.dll (ScaleManager.ScaleController, Scale.PMA7500): one
  * terminal per process, opened by port name. The terminal is there when "<port>.in" exists in the working folder;
  * its lines are what the operator does: "pour <grams>" (negative takes off), applied while the terminal waits for a
- * key (DT;KG) or when the weight is read (W), and "key <code>", the key that read answers ("key 0": none pressed). Every command and its reply
- * is appended to "<port>.out". Weights: T;S tares the gross, TP;W;<x> presets the tare, W answers gross - tare. */
+ * key (DT;KG), or, for the PMA7500 driver (Scale_open), which never waits for one, when the weight is read (W); and
+ * "key <code>", the key that read answers ("key 0": none pressed). Every command and its reply is appended to
+ * "<port>.out". Weights: T;S tares the gross, TP;W;<x> presets the tare, W answers gross - tare. */
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -12,6 +13,7 @@ static char port[64];
 static FILE *in;
 static char line[256];          /* next operator line, read but not yet used */
 static double gross, tare;
+static int keyless;             /* opened by the PMA7500 driver */
 static char last[256];          /* reply to the last scale_write, for scale_read */
 
 static int next_line(void)
@@ -41,8 +43,10 @@ static void answer(const char *cmd, char *reply, size_t max)
 {
     if (strncmp(cmd, "DT;KG;", 6) == 0)
         snprintf(reply, max, "KG;%d", read_key(atoi(cmd + 6)));
-    else if (strcmp(cmd, "W") == 0 || strncmp(cmd, "W;", 2) == 0)
-        pours(), snprintf(reply, max, "W;S;%.1f;g", gross - tare);
+    else if (strcmp(cmd, "W") == 0 || strncmp(cmd, "W;", 2) == 0) {
+        if (keyless) pours();
+        snprintf(reply, max, "W;S;%.1f;g", gross - tare);
+    }
     else if (strcmp(cmd, "T;S") == 0)
         tare = gross, snprintf(reply, max, "T;A");
     else if (strncmp(cmd, "TP;W;", 5) == 0)
@@ -98,7 +102,12 @@ int scale_read(int handle, char *indata, unsigned maxdata)
 
 int scale_force_exit(const char *comport) { return scale_close(1); }
 
-int Scale_open(const char *comport, const char *modus) { return scale_open(comport, modus); }
+int Scale_open(const char *comport, const char *modus)
+{
+    int handle = scale_open(comport, modus);
+    keyless = handle > 0;
+    return handle;
+}
 int Scale_close(int handle) { return scale_close(handle); }
 int Scale_command(int handle, const char *outdata, int outcount, char *indata, int maxdata, int *incount)
 {

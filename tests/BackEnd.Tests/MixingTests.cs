@@ -76,23 +76,30 @@ namespace BackEnd.Tests
         sealed class Person : IDisposable
         {
             readonly Queue<KeyValuePair<string, Action<Control>>> steps = new Queue<KeyValuePair<string, Action<Control>>>();
-            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 200 };
+            readonly Control here = new Control();
+            readonly Thread looking;
+            volatile bool gone;
             public readonly List<string> Screens = new List<string>();
 
             public Person()
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                        if (!Screens.Contains(form.GetType().FullName)) Screens.Add(form.GetType().FullName);
-                    if (steps.Count == 0) return;
-                    // The newest screen first: the one on top.
-                    Control found = Application.OpenForms.Cast<Form>().Where(f => f.Visible).Reverse()
-                        .Select(f => Find(f, steps.Peek().Key)).FirstOrDefault(c => c != null);
-                    // Posted, so that the screens it opens (each in its own loop) still get the next steps.
-                    if (found != null) { var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
-                };
-                timer.Start();
+                IntPtr handle = here.Handle;
+                // Every 200 ms the person looks at this test's screens (posted to the test's own thread, whose screens
+                // run their loops there; other tests show theirs on their own threads).
+                looking = new Thread(() => { while (!gone) { Thread.Sleep(200); if (!gone) here.BeginInvoke(new Action(Look)); } });
+                looking.Start();
+            }
+
+            void Look()
+            {
+                List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToList();
+                foreach (Form form in shown)
+                    if (!Screens.Contains(form.GetType().FullName)) Screens.Add(form.GetType().FullName);
+                if (steps.Count == 0) return;
+                // The newest screen first: the one on top.
+                Control found = Enumerable.Reverse(shown).Select(f => Find(f, steps.Peek().Key)).FirstOrDefault(c => c != null);
+                // Posted, so that the screens it opens (each in its own loop) still get the next steps.
+                if (found != null) { var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
             }
 
             static Control Find(Control parent, string text)
@@ -108,7 +115,7 @@ namespace BackEnd.Tests
 
             public Person Clicks(string text) { steps.Enqueue(new KeyValuePair<string, Action<Control>>(text, c => ((IButtonControl)c).PerformClick())); return this; }
 
-            public void Dispose() { timer.Dispose(); }
+            public void Dispose() { gone = true; looking.Join(); here.Dispose(); }
         }
 
         [Fact]
@@ -167,6 +174,31 @@ namespace BackEnd.Tests
             }
             Assert.Equal(UserData.Manager.Mix.eMixStatus.ColorComplete, UserData.Manager.Mix.SelectOne(mix.MixId.Value).MixStatus);
         }
+        [Fact]
+        public void AUserWithAPasswordMixesNothingWithoutIt()
+        {
+            var signedIn = ApplicationIntegration.UserInformation.Requests.GetUserInformation;
+            // The host's signed-in user has a password that is always asked for.
+            ApplicationIntegration.UserInformation.Requests.GetUserInformation =
+                () => new ApplicationIntegration.UserInformation.UserInformation { UserName = "ann", UserPassword = "secret", AlwaysRequirePassword = true };
+            try
+            {
+                UserData.Manager.Mix mix = NewMix();
+                // No scale here: Mix now asks for the password first; going back from it leaves the mix unmixed.
+                using (var person = new Person().Clicks("Mix Now").Clicks("Back").Clicks("Back"))
+                {
+                    new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix);
+                    Assert.Contains("MixLogic.EnterPassword.Views.Password", person.Screens);
+                    Assert.DoesNotContain("MixLogic.ManualMix.Views.Mix", person.Screens);
+                }
+                Assert.NotEqual(UserData.Manager.Mix.eMixStatus.ColorComplete, mix.MixStatus);
+            }
+            finally
+            {
+                ApplicationIntegration.UserInformation.Requests.GetUserInformation = signedIn;
+            }
+        }
+
         // Clicks the newest button showing text in another program's windows (as a person would); needs xdotool.
         static void ClickIn(string text)
         {
