@@ -850,6 +850,22 @@ namespace DRANEBEX
 
         #endregion Mcl Interface
 
+        /// <summary>
+        /// The designers centre Back, Save and Home in the 40 px bottom row; Mono moves these
+        /// anchorless buttons when a screen's size differs from the base's, so they are put back.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (!IsMessageBox)
+                foreach (Control navigation in new Control[] { TheBackButton, TheSaveOrSelectButton, TheHomeButton })
+                {
+                    // Anchored to the bottom, Mono keeps them where they are put.
+                    navigation.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+                    navigation.Top = this.ClientSize.Height - this.Padding.Bottom + (this.Padding.Bottom - navigation.Height) / 2;
+                }
+        }
+
         protected override void OnActivated(EventArgs e)
         {
             base.OnActivated(e);
