@@ -40,7 +40,12 @@ namespace MixLogic
             // delegates and database handlers registered here.
             ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
             InitializeMixLogic();
-            Application.Run(new MainForm());
+            // ScaleQueue.exe, started with this program's path, calls back "<exe> cmd mixlogic <verb> ...":
+            // those run the registered handler and end, without the window.
+            if (ApplicationIntegration.Automation.Configuration.IsCommandMode)
+                ApplicationIntegration.Automation.Helper.ExecuteHandlers();
+            else
+                Application.Run(new MainForm());
         }
 
         /// <summary>
@@ -89,6 +94,11 @@ namespace MixLogic
                 // Settings saves call StartPMANetScale again, so every save can launch more
                 // ScaleQueue.exe processes for the same scales.
                 ApplicationIntegration.ServerConfigure.Requests.CloseDatabaseConnection = new CloseDatabaseConnections(Integration.CloseDatabaseConnection);
+
+                // The brand plug-in (023) beside the program registers the brands, as the host shell
+                // loads it; StartPMANetScale and the reports name them.
+                Type brandPlugIn = Type.GetType("TALVITOR.IxvaDor.PlugIn, TALVITOR.IxvaDor");
+                if (brandPlugIn != null) brandPlugIn.GetMethod("Initialize").Invoke(null, null);
 
                 // Setup for command line automation
                 ApplicationIntegration.Automation.Requests.AddHandler("mixlogic", Automation.HandleCommandLineAutomation);

@@ -280,7 +280,8 @@ namespace InventoryManagement
                 #region Request Handler Initialization
                 // Making sure to Initalize the static RequestHandler
                 if (Configuration.ProgramConfiguration == Configuration.eProgramConfiguration.SUPPLYLOGIC
-                    || Configuration.ProgramConfiguration == Configuration.eProgramConfiguration.MIXLOGIC)
+                    || Configuration.ProgramConfiguration == Configuration.eProgramConfiguration.MIXLOGIC
+                    || Configuration.ProgramConfiguration == Configuration.eProgramConfiguration.MixLogicSupplyLogic)
                 {
                     RequestHandler.Initialize();
                 }
