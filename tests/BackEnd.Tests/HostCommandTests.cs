@@ -4,7 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using InventoryData;
 using Xunit;
 
 namespace BackEnd.Tests
@@ -130,6 +133,104 @@ namespace BackEnd.Tests
                 }
                 finally { queue.Kill(); queue.WaitForExit(); }
             }
+        }
+        static readonly string InventoryExe = Path.Combine(Root, "bin", "SupplyLogic", "InventoryManagement.exe");
+
+        // InventoryManagement's database in the home, seeded by Program's own first run (the company
+        // prompt answered as a user would), with toner T100 in stock.
+        static void InventoryWithToner(string home, decimal quantityOnHand, decimal minimum)
+        {
+            InitSupplyLogicDatabase.UpgradeAndInit("HostCommandTests", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db"),
+                Path.Combine(home, "MX", "SupplyLogic", "UserData"));
+            var user = new System.Windows.Forms.Timer { Interval = 200 };
+            try
+            {
+                bool saved = false;
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is DRANEBEX.MessageForm)
+                            f.DialogResult = DialogResult.Yes;
+                        else if (f.GetType().Name == "frmCompanyInformation" && !saved && f.Visible)
+                        {
+                            saved = true;
+                            foreach (var field in new[] { "uiCompanyName", "uiContactFirstName", "uiContactLastName", "uiAddressLine1", "uiPostalCode", "uiState", "uiCity" })
+                                ((TELDENO.ucLbl)f.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).TextValue = "A1";
+                            ((TELDENO.ucLbl)f.GetType().GetField("uiEmailAddress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).TextValue = "a@b.example";
+                            ((TELDENO.ucDdl)f.GetType().GetField("uiCountry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedIndex = 0;
+                            Button save = (Button)f.GetType().GetField("btnSave", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            f.BeginInvoke(new Action(save.PerformClick));
+                        }
+                    }
+                };
+                user.Start();
+                Assert.True(InventoryManagement.Program.InitializeDatabase());
+
+                Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+                Manager.tblCompany company = Manager.tblCompany.SelectOne(admin.fkPrimaryCompanyId.Value);
+                Manager.tblCompanySelectedVendors selected = Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: company.CompanyId);
+                Manager.tblBrand brand = new Manager.tblBrand((int)admin.AccountId, "Acme");
+                brand.Commit();
+                Manager.tblProductCategory category = new Manager.tblProductCategory((int)admin.AccountId, "Toner");
+                category.Commit();
+                Manager.tblProduct product = new Manager.tblProduct((int)admin.AccountId, (int)brand.BrandId, (int)category.ProductCategoryId, "T100", "0123456789", "Black toner");
+                product.Commit();
+                new Manager.tblInventoryItem
+                {
+                    fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
+                    fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
+                    fQuantityOnHand = quantityOnHand, fMinimumQuantityReorderPoint = minimum, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
+                }.Commit();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+            }
+        }
+
+        static decimal QuantityOnHand(string home)
+        {
+            SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "SLv28.db"));
+            try { return Manager.tblInventoryItem.Select(new Manager.tblInventoryItem.SelectParams()).Single().fQuantityOnHand; }
+            finally { SQLiteServerLayer.CloseConnections(); }
+        }
+
+        [Fact]
+        public void InventoryManagement_adjustinventory_moves_the_jobs_products_and_archives_the_file()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            string drop = Path.Combine(home, "drop");
+            Directory.CreateDirectory(Path.Combine(drop, "Archive"));
+            Directory.CreateDirectory(Path.Combine(drop, "ErrorLog"));
+            string file = Path.Combine(drop, "job.txt");
+            File.WriteAllText(file, "42\tRO-42\tWork in Progress\tRO 42\r\nAcme\tT100\t3\r\n");
+
+            Run(work, InventoryExe, "cmd supplylogic adjustinventory \"" + file + "\"");
+
+            Assert.Equal(7m, QuantityOnHand(home));
+            Assert.False(File.Exists(file));
+            Assert.True(File.Exists(Path.Combine(drop, "Archive", "RO-42-42-job.txt")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(drop, "ErrorLog")));
+        }
+        [Fact]
+        public void InventoryManagement_adjustinventory_writes_a_malformed_file_to_ErrorLog()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            string drop = Path.Combine(home, "drop");
+            Directory.CreateDirectory(Path.Combine(drop, "ErrorLog"));
+            string file = Path.Combine(drop, "bad.txt");
+            File.WriteAllText(file, "RO-42 only\r\n");
+
+            Run(work, InventoryExe, "cmd supplylogic adjustinventory \"" + file + "\"");
+
+            Assert.Equal(10m, QuantityOnHand(home));
+            Assert.StartsWith("Invalid line one.", File.ReadAllText(Path.Combine(drop, "ErrorLog", "NA-bad.txt")));
         }
     }
 }
