@@ -18,9 +18,15 @@ namespace BackEnd.Tests
     /// a fresh home, so Program's own dispatch reads the arguments.
     /// </summary>
     [Collection("MixLogic start")]
-    public class HostCommandTests
+    public class HostCommandTests : IDisposable
     {
         static readonly string Root = FindRoot();
+        string home;
+
+        public void Dispose()
+        {
+            if (home != null) Directory.Delete(home, true);
+        }
 
         static string FindRoot()
         {
@@ -30,9 +36,9 @@ namespace BackEnd.Tests
         }
 
         // A work folder with the paint database and a ConfigurationFolder.ini naming a fresh home.
-        static string NewWork(out string home)
+        string NewWork(out string home)
         {
-            home = Path.Combine(Path.GetTempPath(), "host-" + Path.GetRandomFileName());
+            home = this.home = Path.Combine(Path.GetTempPath(), "host-" + Path.GetRandomFileName());
             string work = Path.Combine(home, "work");
             Directory.CreateDirectory(work);
             File.Copy(Path.Combine(Root, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
@@ -55,10 +61,10 @@ namespace BackEnd.Tests
 
         static readonly string MixLogicExe = Path.Combine(Root, "bin", "MixLogic", "MixLogic.exe");
 
-        // MixLogic's user database in the home, with an open job and its unmixed formula.
-        static int OpenJobWithUnmixedFormula(string home, out int mixId)
+        // The user database of the program that hosts MixLogic, with an open job and its unmixed formula.
+        static int OpenJobWithUnmixedFormula(string home, out int mixId, string program = "MixLogic")
         {
-            string folder = Path.Combine(home, "MX", "MixLogic", "UserData");
+            string folder = Path.Combine(home, "MX", program, "UserData");
             Directory.CreateDirectory(folder);
             string database = Path.Combine(folder, "MXUserDataV12.db");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), database);
@@ -138,7 +144,7 @@ namespace BackEnd.Tests
 
         // InventoryManagement's database in the home, seeded by Program's own first run (the company
         // prompt answered as a user would), with toner T100 in stock.
-        static void InventoryWithToner(string home, decimal quantityOnHand, decimal minimum)
+        static void InventoryWithToner(string home, decimal quantityOnHand, decimal minimum, decimal maximum = 0m)
         {
             InitSupplyLogicDatabase.UpgradeAndInit("HostCommandTests", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db"),
                 Path.Combine(home, "MX", "SupplyLogic", "UserData"));
@@ -180,7 +186,7 @@ namespace BackEnd.Tests
                 {
                     fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
                     fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
-                    fQuantityOnHand = quantityOnHand, fMinimumQuantityReorderPoint = minimum, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
+                    fQuantityOnHand = quantityOnHand, fMinimumQuantityReorderPoint = minimum, fMaximumQuantityOnHandAllowed = maximum, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
                 }.Commit();
             }
             finally
@@ -231,6 +237,43 @@ namespace BackEnd.Tests
 
             Assert.Equal(10m, QuantityOnHand(home));
             Assert.StartsWith("Invalid line one.", File.ReadAllText(Path.Combine(drop, "ErrorLog", "NA-bad.txt")));
+        }
+        [Fact]
+        public void InventoryManagement_scheduledpurchaseorder_orders_a_product_below_its_minimum()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 1m, 5m, 12m);
+
+            Run(work, InventoryExe, "cmd supplylogic scheduledpurchaseorder");
+
+            SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "SLv28.db"));
+            try
+            {
+                Manager.tblPurchaseOrder order = Manager.tblPurchaseOrder.Select(new Manager.tblPurchaseOrder.SelectParams()).Single();
+                Manager.tblPurchaseOrderLineItem line = Manager.tblPurchaseOrderLineItem.Select(new Manager.tblPurchaseOrderLineItem.SelectParams()).Single();
+                Assert.Equal(order.PurchaseOrderId, line.fkPurchaseOrderId);
+                Assert.Equal(11m, line.fQuantityOrdered);
+            }
+            finally { SQLiteServerLayer.CloseConnections(); }
+        }
+        [Fact]
+        public void A_mix_completed_in_MixLogic_inside_InventoryManagement_lowers_the_toners_QOH()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            int mixId;
+            OpenJobWithUnmixedFormula(home, out mixId, "SupplyLogic");
+            Directory.CreateDirectory(Path.Combine(home, "MX", "SupplyLogic", "Settings"));
+            File.WriteAllText(Path.Combine(home, "MX", "SupplyLogic", "Settings", "UpdateInventoryAfterMixing.ini"), "yes");
+            string result = Path.Combine(home, "poured.txt");
+            File.WriteAllText(result, mixId + "\nT100\t120\t80.5\n");
+
+            // 120 g at density 1.2 is 0.1 l of the 1 liter can.
+            Run(work, InventoryExe, "cmd mixlogic mixcomplete \"" + result + "\"");
+
+            Assert.Equal(9.9m, QuantityOnHand(home));
         }
     }
 }
