@@ -62,7 +62,7 @@ namespace BackEnd.Tests
         static readonly string MixLogicExe = Path.Combine(Root, "bin", "MixLogic", "MixLogic.exe");
 
         // The user database of the program that hosts MixLogic, with an open job and its unmixed formula.
-        static int OpenJobWithUnmixedFormula(string home, out int mixId, string program = "MixLogic")
+        static int OpenJobWithUnmixedFormula(string home, out int mixId, string program = "MixLogic", UserData.Manager.Scale scale = null)
         {
             string folder = Path.Combine(home, "MX", program, "UserData");
             Directory.CreateDirectory(folder);
@@ -82,6 +82,7 @@ namespace BackEnd.Tests
                 });
                 job.Mixs.Add(mix);
                 job.Commit();
+                if (scale != null) scale.Commit();
                 mixId = mix.MixId.Value;
                 return job.JobId.Value;
             }
@@ -274,6 +275,47 @@ namespace BackEnd.Tests
             Run(work, InventoryExe, "cmd mixlogic mixcomplete \"" + result + "\"");
 
             Assert.Equal(9.9m, QuantityOnHand(home));
+        }
+        [Fact]
+        public void MixLogic_start_registers_the_brand_plug_in_and_starts_ScaleQueue_for_its_PMA_NET_scale()
+        {
+            string home;
+            string work = NewWork(out home);
+            // MixLogic starts ScaleQueue.exe from its working folder: the program folder, as installed.
+            foreach (string file in Directory.GetFiles(Path.Combine(Root, "bin", "MixLogic")))
+                if (!File.Exists(Path.Combine(work, Path.GetFileName(file)))) File.Copy(file, Path.Combine(work, Path.GetFileName(file)));
+            using (var scale = new PMA.NET.PmaNetServer(FreePort()))
+            {
+                int mixId;
+                OpenJobWithUnmixedFormula(home, out mixId, "MixLogic", new UserData.Manager.Scale
+                {
+                    Workstation = Environment.MachineName, Model = "PMA.NET", Communications = "Network", Params = scale.Url.Substring(7).TrimEnd('/'),
+                });
+                Process mixLogic = Process.Start(Mono(work, Path.Combine(work, "MixLogic.exe"), ""));
+                try
+                {
+                    var jobs = new TALVITOR.BraviTra.Ws.JobHelper(scale.Url);
+                    for (int i = 0; i < 600 && !mixLogic.HasExited && !jobs.GetJobsList().Any(); i++)
+                        Thread.Sleep(100);
+                    Assert.Equal(mixId.ToString(), jobs.GetJobsList().Single().Id);
+                    // ScaleQueue.exe's window is titled with the first registered brand: 023's product line.
+                    Assert.Contains(Children(mixLogic.Id), id => File.ReadAllText("/proc/" + id + "/cmdline").Contains("FormulaExpress GP"));
+                }
+                finally
+                {
+                    foreach (int id in Children(mixLogic.Id)) Process.GetProcessById(id).Kill();
+                    if (!mixLogic.HasExited) mixLogic.Kill();
+                    mixLogic.WaitForExit();
+                }
+            }
+        }
+
+        // The processes a program started (their parent id, from /proc).
+        static int[] Children(int parent)
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
+                .Where(d => { try { return File.ReadAllText("/proc/" + d + "/stat").Split(')')[1].Split(' ')[2] == parent.ToString(); } catch (IOException) { return false; } })
+                .Select(int.Parse).ToArray();
         }
     }
 }
