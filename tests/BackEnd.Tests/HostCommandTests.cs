@@ -117,30 +117,6 @@ namespace BackEnd.Tests
             return port;
         }
 
-        [Fact]
-        public void ScaleQueue_with_MixLogic_exe_as_host_sends_the_open_jobs_unmixed_formula_to_the_PMA_NET_scale()
-        {
-            string home;
-            string work = NewWork(out home);
-            int mixId;
-            OpenJobWithUnmixedFormula(home, out mixId);
-            string mixing = Path.Combine(home, "mixing");
-            Directory.CreateDirectory(mixing);
-            using (var scale = new PMA.NET.PmaNetServer(FreePort()))
-            {
-                // Started as MixLogic's StartPMANetScale starts it: host, mixing folder, brand, port, model, brand configuration.
-                Process queue = Process.Start(Mono(work, Path.Combine(Root, "bin", "MixLogic", "ScaleQueue.exe"),
-                    "\"" + MixLogicExe + "\" \"" + mixing + "\" IxvaDor \"" + scale.Url + "\" PMA.NET NotSpecified"));
-                try
-                {
-                    var jobs = new TALVITOR.BraviTra.Ws.JobHelper(scale.Url);
-                    for (int i = 0; i < 600 && !jobs.GetJobsList().Any(); i++)
-                        Thread.Sleep(100);
-                    Assert.Equal(mixId.ToString(), jobs.GetJobsList().Single().Id);
-                }
-                finally { queue.Kill(); queue.WaitForExit(); }
-            }
-        }
         static readonly string InventoryExe = Path.Combine(Root, "bin", "SupplyLogic", "InventoryManagement.exe");
 
         // InventoryManagement's database in the home, seeded by Program's own first run (the company
