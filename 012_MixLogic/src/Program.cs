@@ -95,8 +95,8 @@ namespace MixLogic
                 // ScaleQueue.exe processes for the same scales.
                 ApplicationIntegration.ServerConfigure.Requests.CloseDatabaseConnection = new CloseDatabaseConnections(Integration.CloseDatabaseConnection);
 
-                // The brand plug-in (023) beside the program registers the brands, as the host shell
-                // loads it; StartPMANetScale and the reports name them.
+                // Loads the brand plug-in (023) beside the program, as the host shell does; it registers
+                // the brands that StartPMANetScale and the reports name.
                 Type brandPlugIn = Type.GetType("TALVITOR.IxvaDor.PlugIn, TALVITOR.IxvaDor");
                 if (brandPlugIn != null) brandPlugIn.GetMethod("Initialize").Invoke(null, null);
 

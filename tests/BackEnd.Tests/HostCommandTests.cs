@@ -68,6 +68,8 @@ namespace BackEnd.Tests
             Directory.CreateDirectory(folder);
             string database = Path.Combine(folder, "MXUserDataV12.db");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), database);
+            // A start run earlier in this process may have left its thread's connection open.
+            UserData.SQLiteServerLayer.CloseConnections();
             UserData.SQLiteServerLayer.SetupHandlers(database);
             try
             {
@@ -108,6 +110,7 @@ namespace BackEnd.Tests
             Assert.Equal("formula\t" + mixId + "\tCrystal Black\tNH731P\tBC", mixes[0]);
             Assert.Equal(new[] { "ingredient", "T100", "80.5", "0" }, mixes[1].Split('\t').Where((c, i) => i != 2).Take(4));
         }
+
         static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -123,6 +126,7 @@ namespace BackEnd.Tests
         // prompt answered as a user would), with toner T100 in stock.
         static void InventoryWithToner(string home, decimal quantityOnHand, decimal minimum, decimal maximum = 0m)
         {
+            SQLiteServerLayer.CloseConnections();
             InitSupplyLogicDatabase.UpgradeAndInit("HostCommandTests", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db"),
                 Path.Combine(home, "MX", "SupplyLogic", "UserData"));
             var user = new System.Windows.Forms.Timer { Interval = 200 };
