@@ -120,6 +120,42 @@ namespace BackEnd.Tests
             return port;
         }
 
+        [Fact]
+        public void A_pour_completed_on_the_PMA_NET_scale_reaches_the_mix_through_MixLogic_exe_as_ScaleQueues_host()
+        {
+            string home;
+            string work = NewWork(out home);
+            int mixId;
+            OpenJobWithUnmixedFormula(home, out mixId);
+            using (var scale = new PMA.NET.PmaNetServer(FreePort()))
+            {
+                // Started as MixLogic's StartPMANetScale starts it: host, mixing folder, brand, port, model, brand configuration.
+                Func<Func<bool>, bool> queueUntil = done =>
+                {
+                    Process queue = Process.Start(Mono(work, Path.Combine(Root, "bin", "MixLogic", "ScaleQueue.exe"),
+                        "\"" + MixLogicExe + "\" \"" + work + "\" IxvaDor \"" + scale.Url + "\" PMA.NET NotSpecified"));
+                    try
+                    {
+                        for (int i = 0; i < 600 && !done(); i++)
+                            Thread.Sleep(100);
+                        return done();
+                    }
+                    finally { queue.Kill(); queue.WaitForExit(); }
+                };
+                Assert.True(queueUntil(() => new TALVITOR.BraviTra.Ws.JobHelper(scale.Url).GetJobsList().Any(j => j.Id == mixId.ToString())));
+
+                // Poured two days ago: the next start reports it to the host, then deletes it from the scale.
+                string pour = "{\"Id\":\"" + mixId + "\",\"Comp\":[{\"C\":\"T100\",\"W\":81.2}],\"Stop\":\"" + DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd HH:mm:ss") + "\"}";
+                using (var web = new WebClient())
+                    Assert.Contains("OK", web.UploadString(scale.Url + "Complete", pour));
+                Assert.True(queueUntil(() => new TALVITOR.BraviTra.Ws.ResultHelper(scale.Url).GetResultsList().Count == 0));
+            }
+
+            UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "MixLogic", "UserData", "MXUserDataV12.db"));
+            try { Assert.Equal(81.2m, UserData.Manager.Mix.SelectOne(mixId).MixIngredients.Single().ActualGrams); }
+            finally { UserData.SQLiteServerLayer.CloseConnections(); }
+        }
+
         static readonly string InventoryExe = Path.Combine(Root, "bin", "SupplyLogic", "InventoryManagement.exe");
 
         // InventoryManagement's database in the home, seeded by Program's own first run (the company
