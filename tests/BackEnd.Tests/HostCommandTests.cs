@@ -140,7 +140,15 @@ namespace BackEnd.Tests
                             Thread.Sleep(100);
                         return done();
                     }
-                    finally { queue.Kill(); queue.WaitForExit(); }
+                    finally
+                    {
+                        // A host call still running ends with the queue (it would write into the home after the test).
+                        int[] hosts = Children(queue.Id);
+                        queue.Kill();
+                        queue.WaitForExit();
+                        foreach (int id in hosts)
+                            try { Process.GetProcessById(id).Kill(); } catch (ArgumentException) { }
+                    }
                 };
                 Assert.True(queueUntil(() => new TALVITOR.BraviTra.Ws.JobHelper(scale.Url).GetJobsList().Any(j => j.Id == mixId.ToString())));
 
