@@ -29,7 +29,9 @@ namespace MixLogic.Job
 
     /// <summary>
     /// The names Controllers.EditJob sets the editor's view state under, as the JobUpdateState bits
-    /// the views read (the bits that no view reads keep their own values).
+    /// the views read (the bits that no view reads keep their own values). The edit mode shows the
+    /// button panel with the colour search, which a new job with no mix needs; browse, tools and
+    /// maintenance (always set, flipped by the trial) are read by no view.
     /// </summary>
     [System.Flags]
     enum eViewState : ulong
@@ -42,10 +44,10 @@ namespace MixLogic.Job
         DisableAccent = JobUpdateState.CanAddAccentColor,
         DisableMixableColorAccess = JobUpdateState.CanAddClear,
         DisableEditColor = JobUpdateState.CanMakeRTS,
-        DisableBrowse = JobUpdateState.CanUpdatePaintButtons,
+        DisableBrowse = 1UL << 22,
         DisableJobEdit = JobUpdateState.IsMixScreen,
         DisableAddColor = JobUpdateState.IsPrintMode,
-        DisableNewJob = JobUpdateState.IsEditMode,
+        DisableNewJob = JobUpdateState.IsEditMode | JobUpdateState.CanUpdatePaintButtons | JobUpdateState.CanAddColorApplication,
         DisablePriceEdit = JobUpdateState.IsSelectMode,
         DisableRepairOrderNumberEdit = JobUpdateState.RepairOrderNotEditable,
         RequireRepairOrderNumberEntry = JobUpdateState.RepairOrderRequired,
