@@ -30,8 +30,9 @@ namespace MixLogic.Job
     /// <summary>
     /// The names Controllers.EditJob sets the editor's view state under, as the JobUpdateState bits
     /// the views read (the bits that no view reads keep their own values). The edit mode shows the
-    /// button panel with the colour search, which a new job with no mix needs; browse, tools and
-    /// maintenance (always set, flipped by the trial) are read by no view.
+    /// button panel with the colour search and primers/clears, which a new job with no mix needs;
+    /// browse, tools, maintenance and mixable colour access (flipped by the trial) are read by no
+    /// view.
     /// </summary>
     [System.Flags]
     enum eViewState : ulong
@@ -42,12 +43,12 @@ namespace MixLogic.Job
         DisablePrint = JobUpdateState.CanPrintLabel | JobUpdateState.CanPrintMixSheet,
         DisableSearch = JobUpdateState.CanAddColorApplication,
         DisableAccent = JobUpdateState.CanAddAccentColor,
-        DisableMixableColorAccess = JobUpdateState.CanAddClear,
+        DisableMixableColorAccess = 1UL << 23,
         DisableEditColor = JobUpdateState.CanMakeRTS,
         DisableBrowse = 1UL << 22,
         DisableJobEdit = JobUpdateState.IsMixScreen,
         DisableAddColor = JobUpdateState.IsPrintMode,
-        DisableNewJob = JobUpdateState.IsEditMode | JobUpdateState.CanUpdatePaintButtons | JobUpdateState.CanAddColorApplication,
+        DisableNewJob = JobUpdateState.IsEditMode | JobUpdateState.CanUpdatePaintButtons | JobUpdateState.CanAddColorApplication | JobUpdateState.CanAddClear,
         DisablePriceEdit = JobUpdateState.IsSelectMode,
         DisableRepairOrderNumberEdit = JobUpdateState.RepairOrderNotEditable,
         RequireRepairOrderNumberEntry = JobUpdateState.RepairOrderRequired,
