@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Serialization;
+using Xunit;
+using static UserData.Manager;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// MixLogic's jobs (MainForm "Jobs") against a fresh user database: the job editor's save, the
+    /// job list's search, open, close and delete, through the program's own controllers and data
+    /// classes.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class JobTests
+    {
+        static readonly object started = new object();
+        static bool initialized;
+
+        /// <summary>Starts MixLogic once on a fresh home folder, as MixLogicStartTests does.</summary>
+        static void StartMixLogic()
+        {
+            lock (started)
+            {
+                if (initialized) return;
+                DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+                string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                string work = Path.Combine(home, "work");
+                Directory.CreateDirectory(work);
+                File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+                File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+                string template = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "MXUserData.db");
+                if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+                string oldDirectory = Environment.CurrentDirectory;
+                try
+                {
+                    Environment.CurrentDirectory = work;
+                    ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+                    MixLogic.Program.InitializeMixLogic(false);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = oldDirectory;
+                }
+                initialized = true;
+            }
+        }
+
+        /// <summary>A job as the editor leaves it: number, owner and vehicle typed in, a colour and a clear added.</summary>
+        static Job NewJob(string repairOrderNumber)
+        {
+            Job job = new Job { JobStatus = Job.eJobStatus.Open, RepairOrderNumber = repairOrderNumber, CreateDate = DateTime.Now, JobDescription = "Front bumper" };
+            UserDataFlatModels.Job screen = new UserDataFlatModels.Job(job);
+            screen.mdl_Owner_ContactFirstName = "John";
+            screen.mdl_Owner_ContactLastName = "Smith";
+            screen.mdl_Vehicle_VIN = "1HGCM82633A004352";
+            screen.mdl_Vehicle_Make = "HONDA";
+            job.Mixs.Add(new Mix { ColorDescription = "CRYSTAL BLACK PEARL", Make = "HONDA", Model = "CIVIC", OEMCode = "NH731P", Years = "2012-2020", MixAmount = 0.1m, UnitOfMeasure = "Liter" });
+            job.Mixs.Add(new Mix { ColorDescription = "High Solids Clear", IsPrimerClear = true, MixAmount = 0.1m, UnitOfMeasure = "Liter" });
+            return job;
+        }
+
+        [Fact]
+        public void A_saved_job_is_found_by_its_number_and_reopens_with_its_mixes()
+        {
+            StartMixLogic();
+
+            MixLogic.Job.Controllers.EditJob.SaveJob(NewJob("T-100"));
+
+            MixLogic.Job.Models.SelectJob row = Assert.Single(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-100", ""));
+            Assert.Equal("John Smith", row.OwnerDescription);
+            Job reopened = MixLogic.Job.Data.SelectJob.LoadJobForEdit(row);
+            Assert.Equal(new[] { "CRYSTAL BLACK PEARL", "High Solids Clear" }, reopened.Mixs.Select(m => m.ColorDescription).OrderBy(d => d));
+            // Blank vehicle fields come from the colour mix; the typed make stays.
+            Assert.Equal("CIVIC", reopened.Vehicle.Model);
+            Assert.Equal("NH731P", reopened.Vehicle.ColorCode);
+            Assert.Equal("HONDA", reopened.Vehicle.Make);
+        }
+
+        [Fact]
+        public void Closing_a_job_writes_its_export_to_the_configured_folder()
+        {
+            StartMixLogic();
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            MixLogic.Settings.Data.LORRETORLogic.Save(string.Empty, string.Empty, folder, string.Empty, string.Empty);
+            try
+            {
+                MixLogic.Job.Controllers.EditJob.SaveJob(NewJob("T-200"));
+                MixLogic.Job.Models.SelectJob row = Assert.Single(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-200", ""));
+
+                Assert.Equal("Closed", MixLogic.Job.Data.SelectJob.CloseJob(row, "tester"));
+
+                Assert.NotNull(MixLogic.Job.Data.SelectJob.LoadJobForEdit(row).CloseDate);
+                Assert.Empty(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-200", ""));
+                MixLogic.LORRETORLogic.ROInformation ro;
+                using (StreamReader sr = new StreamReader(Path.Combine(folder, "ROT-200.xml")))
+                    ro = (MixLogic.LORRETORLogic.ROInformation)new XmlSerializer(typeof(MixLogic.LORRETORLogic.ROInformation)).Deserialize(sr);
+                Assert.Equal("T-200", ro.RepairOrderNumber);
+                Assert.Equal("1HGCM82633A004352", ro.VehicleIdentificationNumber);
+                Assert.Equal(2, ro.LineItems.Length);
+            }
+            finally
+            {
+                MixLogic.Settings.Data.LORRETORLogic.Save(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+            }
+        }
+
+        [Fact]
+        public void A_deleted_job_is_kept_as_deleted_and_leaves_the_open_list()
+        {
+            StartMixLogic();
+            MixLogic.Job.Controllers.EditJob.SaveJob(NewJob("T-300"));
+            MixLogic.Job.Models.SelectJob row = Assert.Single(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-300", ""));
+
+            Assert.Equal("Deleted", MixLogic.Job.Data.SelectJob.DeleteJob(row, "tester"));
+
+            Assert.Empty(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-300", ""));
+            Assert.Single(MixLogic.Job.Data.SelectJob.SearchJobs("Deleted", "T-300", ""));
+        }
+    }
+}
