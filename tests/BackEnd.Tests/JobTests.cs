@@ -119,5 +119,61 @@ namespace BackEnd.Tests
             Assert.Empty(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-300", ""));
             Assert.Single(MixLogic.Job.Data.SelectJob.SearchJobs("Deleted", "T-300", ""));
         }
+            [Fact]
+        public void Saving_a_job_with_a_required_but_empty_repair_order_number_brings_the_prompt()
+        {
+            StartMixLogic();
+            var hostSettings = ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings;
+            // The host's company settings ask for a repair order number.
+            ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings = () => new ApplicationIntegration.RepairOrders.RepairOrderSettings { RequireRepairOrderNumber = true, AllowUserToOverwriteRepairOrder = true };
+            string prompt = null;
+            int step = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                System.Windows.Forms.Form[] forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
+                MixLogic.Job.Views.SimpleEditJob editor = forms.OfType<MixLogic.Job.Views.SimpleEditJob>().FirstOrDefault(f => f.Visible);
+                DRANEBEX.MessageForm message = forms.OfType<DRANEBEX.MessageForm>().FirstOrDefault(f => f.Visible);
+                if (message != null)
+                {
+                    prompt = string.Join("|", AllTexts(message));
+                    message.Close();
+                }
+                else if (editor != null && step == 0)
+                {
+                    step = 1;
+                    // The user presses Save with the number left empty.
+                    System.Windows.Forms.Button save = (System.Windows.Forms.Button)typeof(DRANEBEX.BaseScreen).GetField("TheSaveOrSelectButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(editor);
+                    editor.BeginInvoke(new Action(save.PerformClick));
+                }
+                else if (editor != null && prompt != null)
+                {
+                    timer.Stop();
+                    editor.BeginInvoke(new Action(() => typeof(MixLogic.Job.Views.SimpleEditJob).GetMethod("btnCancel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty })));
+                }
+            };
+            try
+            {
+                timer.Start();
+                Job job = NewJob(string.Empty);
+                new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job);
+
+                Assert.Contains("The Repair Order Number is required.", prompt);
+                Assert.Null(job.JobId);
+            }
+            finally
+            {
+                timer.Dispose();
+                ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings = hostSettings;
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<string> AllTexts(System.Windows.Forms.Control control)
+        {
+            yield return control.Text;
+            foreach (System.Windows.Forms.Control child in control.Controls)
+                foreach (string text in AllTexts(child))
+                    yield return text;
+        }
     }
 }
