@@ -54,11 +54,12 @@ namespace MixLogic.Job.Views
             WorkPanel.Controls.Add(dgvJobs);
             WorkPanel.Controls.Add(criteria);
 
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            // Under the list: the bottom panel holds the Back/Open/Home row.
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40 };
             buttons.Controls.Add(ActionButton("New", Actions.SelectJob.NewJob));
             buttons.Controls.Add(ActionButton("Delete", Actions.SelectJob.DeleteJob));
             buttons.Controls.Add(ActionButton("Close Job", Actions.SelectJob.CloseJob));
-            ButtonPanel.Controls.Add(buttons);
+            WorkPanel.Controls.Add(buttons);
 
             SaveSelectButton = SaveSelectButtonState.Open;
             TheSaveOrSelectButton.Click += (s, e) => ActionNotify(Actions.SelectJob.JobSelected);
