@@ -168,6 +168,49 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void The_password_prompt_refuses_a_wrong_password_and_passes_the_signed_in_users_own()
+        {
+            StartMixLogic();
+            var host = ApplicationIntegration.UserInformation.Requests.GetUserInformation;
+            ApplicationIntegration.UserInformation.Requests.GetUserInformation = () => new ApplicationIntegration.UserInformation.UserInformation { UserName = "mixer", UserPassword = "secret" };
+            string warning = null;
+            int step = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (sender, e) =>
+            {
+                System.Windows.Forms.Form[] forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
+                MixLogic.EnterPassword.Views.Password view = forms.OfType<MixLogic.EnterPassword.Views.Password>().FirstOrDefault(f => f.Visible);
+                DRANEBEX.MessageForm message = forms.OfType<DRANEBEX.MessageForm>().FirstOrDefault(f => f.Visible);
+                if (message != null)
+                {
+                    warning = string.Join("|", AllTexts(message));
+                    message.Close();
+                }
+                else if (view != null && (step == 0 || (step == 1 && warning != null)))
+                {
+                    // The user types a password and presses Login: first a wrong one, then the right one.
+                    ((MixLogic.EnterPassword.Models.Password)view.BindingSource1.DataSource).PasswordText = step == 0 ? "guess" : "secret";
+                    step++;
+                    view.BeginInvoke(new Action(() => typeof(MixLogic.EnterPassword.Views.Password).GetMethod("TheSaveOrSelectButton_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty })));
+                }
+            };
+            try
+            {
+                timer.Start();
+                MVC.ControllerStatus status = new MixLogic.EnterPassword.Controllers.Password().Run(MixLogic.WorkFlow.MixNowFromEditJob);
+
+                Assert.Contains("The password you have entered is incorrect", warning);
+                Assert.Equal(2, step);
+                Assert.Equal(MVC.ControllerStatus.eStatus.CompletedWorkFlow, status.WorkFlowStatus);
+            }
+            finally
+            {
+                timer.Dispose();
+                ApplicationIntegration.UserInformation.Requests.GetUserInformation = host;
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<string> AllTexts(System.Windows.Forms.Control control)
         {
             yield return control.Text;
