@@ -128,8 +128,8 @@ namespace BackEnd.Tests
             ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings = () => new ApplicationIntegration.RepairOrders.RepairOrderSettings { RequireRepairOrderNumber = true, AllowUserToOverwriteRepairOrder = true };
             string prompt = null;
             int step = 0;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            System.Threading.Timer timer = null;
+            Action tick = () =>
             {
                 System.Windows.Forms.Form[] forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
                 MixLogic.Job.Views.SimpleEditJob editor = forms.OfType<MixLogic.Job.Views.SimpleEditJob>().FirstOrDefault(f => f.Visible);
@@ -148,13 +148,13 @@ namespace BackEnd.Tests
                 }
                 else if (editor != null && prompt != null)
                 {
-                    timer.Stop();
+                    timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
                     editor.BeginInvoke(new Action(() => typeof(MixLogic.Job.Views.SimpleEditJob).GetMethod("btnCancel_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty })));
                 }
             };
             try
             {
-                timer.Start();
+                timer = OnScreen(tick);
                 Job job = NewJob(string.Empty);
                 new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job);
 
@@ -176,8 +176,8 @@ namespace BackEnd.Tests
             ApplicationIntegration.UserInformation.Requests.GetUserInformation = () => new ApplicationIntegration.UserInformation.UserInformation { UserName = "mixer", UserPassword = "secret" };
             string warning = null;
             int step = 0;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
-            timer.Tick += (sender, e) =>
+            System.Threading.Timer timer = null;
+            Action tick = () =>
             {
                 System.Windows.Forms.Form[] forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
                 MixLogic.EnterPassword.Views.Password view = forms.OfType<MixLogic.EnterPassword.Views.Password>().FirstOrDefault(f => f.Visible);
@@ -197,7 +197,7 @@ namespace BackEnd.Tests
             };
             try
             {
-                timer.Start();
+                timer = OnScreen(tick);
                 MVC.ControllerStatus status = new MixLogic.EnterPassword.Controllers.Password().Run(MixLogic.WorkFlow.MixNowFromEditJob);
 
                 Assert.Contains("The password you have entered is incorrect", warning);
@@ -209,6 +209,29 @@ namespace BackEnd.Tests
                 timer.Dispose();
                 ApplicationIntegration.UserInformation.Requests.GetUserInformation = host;
             }
+        }
+
+        /// <summary>
+        /// Every 300 ms runs the step on the thread of the open screens, as a person at the screen
+        /// would act while the controller waits for its view.
+        /// </summary>
+        static System.Threading.Timer OnScreen(Action step)
+        {
+            int busy = 0;
+            return new System.Threading.Timer(state =>
+            {
+                try
+                {
+                    System.Windows.Forms.Form form = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && f.IsHandleCreated);
+                    if (form == null || System.Threading.Interlocked.Exchange(ref busy, 1) == 1) return;
+                    form.BeginInvoke(new Action(() => { try { step(); } finally { busy = 0; } }));
+                }
+                catch (InvalidOperationException)
+                {
+                    // The screens changed while they were listed; the next tick looks again.
+                    busy = 0;
+                }
+            }, null, 300, 300);
         }
 
         static System.Collections.Generic.IEnumerable<string> AllTexts(System.Windows.Forms.Control control)

@@ -7,8 +7,9 @@ using static UserData.Manager;
 namespace MixLogic.LORRETORLogic
 {
     /// <summary>
-    /// Job exchange with the LORRETOR job system: closed jobs are written as ROInformation XML to the
-    /// export folders set on the LORRETOR settings page.
+    /// Stand-in for the job exchange with the LORRETOR job system, which is outside this program and
+    /// not available: closed jobs are written as ROInformation XML to the export folders set on the
+    /// LORRETOR settings page.
     /// </summary>
     public static class xChange
     {
