@@ -62,6 +62,11 @@ namespace MixLogic.ColorSearch.Views
             colCumulativeGrams.DefaultCellStyle = cs;
 
             base.OnLoad(e);
+            // Mono's BindingSource raises no CurrentItemChanged when a binding writes into an item
+            // without change events (.NET's does, through the properties' ValueChanged).
+            if (Type.GetType("Mono.Runtime") != null && ModelBindingSource1.Current != null)
+                foreach (PropertyDescriptor pd in TypeDescriptor.GetProperties(ModelBindingSource1.Current))
+                    pd.AddValueChanged(ModelBindingSource1.Current, ModelBindingSource1_CurrentItemChanged);
 
             if (ConfigurationSettings.UserInterface.MixLogic.UsageResultsGridSettings.ShowColorFamilyColumn &&
                 ConfigurationSettings.UserInterface.MixLogic.UsageResultsGridSettings.UseColorFamilyAsHexValue)
