@@ -1035,7 +1035,7 @@ namespace MixLogic.CrossOver
                 }
                 else
                 {
-                    ActualQuantity = rtsingredient.RatioAmount * a_component / act_final * ogw;
+                    ActualQuantity = (rtsingredient.Percentage ? rtsingredient.RatioAmount : rtsingredient.RatioAmount / Ratio_01) * a_component / act_final * ogw;
                 }
                 rtsingredient.BaseGrams = ActualQuantity * (specificgravity * 1000.0m);
             }
