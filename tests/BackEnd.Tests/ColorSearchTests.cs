@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRANEBEX;
+using Xunit;
+using CS = MixLogic.ColorSearch;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// MixLogic's colour search on the sample MX.db, through its controllers and their real
+    /// screens: each step waits until its screen is on top, then sends the action its buttons send.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class ColorSearchTests : IDisposable
+    {
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public ColorSearchTests()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+            Environment.CurrentDirectory = work;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            MixLogic.Program.InitializeMixLogic(false);
+        }
+
+        public void Dispose()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            Environment.CurrentDirectory = oldDirectory;
+        }
+
+        static void Act(BaseScreen screen, int actionId)
+        {
+            typeof(BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
+                .Invoke(screen, new object[] { actionId });
+        }
+
+        /// <summary>
+        /// Runs start() while a timer works through the steps. A step's action may open the next
+        /// screen inside it, and Mono's timer does not tick again inside its own Tick, so the action
+        /// runs after the Tick returns. Screens still open after 60 s are closed, so a stuck flow
+        /// fails instead of hanging.
+        /// </summary>
+        static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
+        {
+            var seen = new List<Type>();
+            var failures = new List<Exception>();
+            var queue = new Queue<Tuple<Type, Action<BaseScreen>>>(steps);
+            DateTime begun = DateTime.Now;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                BaseScreen top = Application.OpenForms.Cast<Form>().OfType<BaseScreen>().LastOrDefault(f => f.Visible && !f.IsDisposed);
+                if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
+                {
+                    timer.Stop();
+                    foreach (BaseScreen f in Application.OpenForms.Cast<Form>().OfType<BaseScreen>().ToList()) f.Close();
+                    return;
+                }
+                if (top == null || queue.Count == 0 || !queue.Peek().Item1.IsInstanceOfType(top)) return;
+                seen.Add(top.GetType());
+                var step = queue.Dequeue();
+                top.BeginInvoke(new Action(() => { try { step.Item2(top); } catch (Exception x) { failures.Add(x); } }));
+            };
+            timer.Start();
+            try { start(); }
+            finally { timer.Stop(); }
+            Assert.Empty(failures);
+            Assert.Empty(queue);
+            return seen;
+        }
+
+        static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
+        static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
+
+        static void Search(string make, string code, params Tuple<Type, Action<BaseScreen>>[] steps)
+        {
+            var criteria = new CS.Models.SearchForm { Manufacturer = make, OwnerColorCode = code };
+            Drive(() => new CS.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch, criteria, ConfigurationSettings.WorkFlow.SearchFormToUse),
+                new[] { On<CS.Views.SearchForm>(CS.Actions.SearchForm.Search) }.Concat(steps).ToArray());
+        }
+
+        static List<CS.Models.MixAmount.Ingredient> Rows(BaseScreen mixAmount)
+        {
+            return ((CS.Models.MixAmount.Ingredient)mixAmount.BindingSource2.DataSource).Items;
+        }
+
+        // Sample formula H2001: T200 58 %, T400 2 %, T900 40 % by weight. Its first RTS ratio: 10
+        // parts colour to 1 part R700 reducer by volume, and A710 additive at 5 % of colour and reducer.
+        static readonly Dictionary<string, decimal> H2001 = new Dictionary<string, decimal> { { "T200", 58m }, { "T400", 2m }, { "T900", 40m } };
+
+        [Fact]
+        public void Make_and_code_lead_through_variants_and_a_ratio_to_grams_of_the_chosen_amount()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Dictionary<string, decimal> grams = null, density = null;
+            int variants = 0;
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(s => { variants = ((CS.Models.Variants)s.BindingSource1.DataSource).Items.Count; Act(s, CS.Actions.Variants.Select); }),
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    var amount = (CS.Models.MixAmount.Amount)s.BindingSource1.DataSource;
+                    amount.UnitOfMeasure = "Liter";
+                    amount.Units = 0.5m;
+                    Act(s, CS.Actions.MixAmount.UOMChanged);
+                    grams = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Grams);
+                    density = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Density);
+                    Act(s, -1);
+                }));
+
+            Assert.Equal(2, variants);
+            decimal colour = H2001.Keys.Sum(p => grams[p]);
+            foreach (var pct in H2001)
+                Assert.Equal(pct.Value / 100m, Math.Round(grams[pct.Key] / colour, 4));
+            Func<string, decimal> litres = p => grams[p] / (density[p] * 1000);
+            decimal colourLitres = H2001.Keys.Sum(litres);
+            Assert.Equal(0.5m, Math.Round(grams.Keys.Sum(litres), 4));
+            Assert.Equal(0.1m, Math.Round(litres("R700") / colourLitres, 4));
+            Assert.Equal(0.05m, Math.Round(litres("A710") / (colourLitres + litres("R700")), 4));
+        }
+
+        [Fact]
+        public void Create_job_saves_a_job_holding_the_mix_in_the_user_database()
+        {
+            decimal grams = 0;
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(CS.Actions.Variants.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    var amount = (CS.Models.MixAmount.Amount)s.BindingSource1.DataSource;
+                    amount.Units = 0.25m;
+                    Act(s, CS.Actions.MixAmount.UOMChanged);
+                    grams = Rows(s).Sum(r => r.Grams);
+                    Act(s, CS.Actions.MixAmount.CreateJob);
+                }),
+                On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.Save),
+                // Saved, the job screen stays open for editing (Jobs' part); closing its window ends the flow.
+                On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
+
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single();
+            var mix = job.Mixs.Single();
+            Assert.Equal("H2001", mix.FormulaCode);
+            Assert.Equal(0.25m, mix.MixAmount);
+            Assert.Equal(Math.Round(grams, 2), Math.Round(mix.MixIngredients.Sum(i => i.TargetGrams), 2));
+        }
+
+        [Fact]
+        public void An_unknown_code_shows_the_no_results_screen()
+        {
+            Search("", "ZZ999", On<CS.Views.NoResults>(-1));
+        }
+
+        [Fact]
+        public void The_dual_tone_colour_shows_its_accent_colours()
+        {
+            List<CS.Models.AccentColors> accents = null;
+            Search("HONDA", "NH797M",
+                On<CS.Views.AccentColors>(s => { accents = ((CS.Models.AccentColors)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            Assert.Equal("H2001", accents.Single().FormulaCode);
+        }
+    }
+}
