@@ -172,5 +172,33 @@ namespace BackEnd.Tests
 
             Assert.Equal("H2001", accents.Single().FormulaCode);
         }
+        [Fact]
+        public void Grey_shades_launcher_leads_from_the_shade_list_to_its_mix()
+        {
+            Dictionary<string, decimal> grams = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.GreyShades(owner); },
+                On<MixLogic.GreyShades.Views.SelectColorCode>(MixLogic.GreyShades.Actions.SelectColorCode.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    grams = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Grams);
+                    Act(s, -1);
+                }));
+
+            // GS901, the first shade: T200 60 %, T900 40 %.
+            Assert.Equal(0.6m, Math.Round(grams["T200"] / grams.Values.Sum(), 4));
+            Assert.Equal(0.4m, Math.Round(grams["T900"] / grams.Values.Sum(), 4));
+        }
+
+        [Fact]
+        public void Navigator_launcher_searches_by_the_chosen_colour_chip()
+        {
+            List<CS.Models.Variants> variants = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.ColorSearch_Navigator(owner); },
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Select),
+                On<CS.Views.Variants>(s => { variants = ((CS.Models.Variants)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            // N-101, the first chip, is the Ford Oxford White with its two variants.
+            Assert.Equal(new[] { "F1001", "F1001-V1", "F1001-V2" }, variants.Select(v => v.FormulaCode).OrderBy(c => c));
+        }
     }
 }
