@@ -200,5 +200,55 @@ namespace BackEnd.Tests
             // N-101, the first chip, is the Ford Oxford White with its two variants.
             Assert.Equal(new[] { "F1001", "F1001-V1", "F1001-V2" }, variants.Select(v => v.FormulaCode).OrderBy(c => c));
         }
+        [Fact]
+        public void Add_to_existing_job_puts_the_mix_into_the_chosen_job()
+        {
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(CS.Actions.Variants.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.CreateJob),
+                On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.Save),
+                On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.AddToJob),
+                On<MixLogic.Job.Views.SelectJob>(MixLogic.Job.Actions.SelectJob.JobSelected));
+
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single();
+            Assert.Equal(new[] { "F1002", "H2001" }, job.Mixs.Select(m => m.FormulaCode).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void Change_RTS_goes_back_to_the_ratios_and_remixes_with_the_new_one()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            var additive = new List<decimal>();
+            Action<BaseScreen> share = s =>
+            {
+                var rows = Rows(s);
+                additive.Add(Math.Round(rows.Single(r => r.OriginalIngredient.Ingredient.ProductNumber == "A710").Grams / rows.Sum(r => r.Grams), 2));
+            };
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(s => { share(s); Act(s, CS.Actions.MixAmount.ChangeRTS); }),
+                On<CS.Views.ColorSearchRatioSelector>(s =>
+                {
+                    var grid = FindGrids(s).First();
+                    grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Act(s, CS.Actions.ColorSearchRatioSelector.Select);
+                }),
+                On<CS.Views.MixAmount>(s => { share(s); Act(s, -1); }));
+
+            // The sample ratio's additive comes at 5 % and at 10 %, in that order.
+            Assert.Equal(2, additive.Count);
+            Assert.True(additive[1] > additive[0]);
+        }
+
+        static IEnumerable<System.Windows.Forms.DataGridView> FindGrids(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => x is System.Windows.Forms.DataGridView ? new[] { (System.Windows.Forms.DataGridView)x } : FindGrids(x));
+        }
+
     }
 }
