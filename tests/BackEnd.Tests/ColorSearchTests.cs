@@ -150,7 +150,7 @@ namespace BackEnd.Tests
                 // Saved, the job screen stays open for editing (Jobs' part); closing its window ends the flow.
                 On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
 
-            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single();
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).OrderBy(j => j.JobId).Last();
             var mix = job.Mixs.Single();
             Assert.Equal("H2001", mix.FormulaCode);
             Assert.Equal(0.25m, mix.MixAmount);
@@ -209,13 +209,20 @@ namespace BackEnd.Tests
                 On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.Save),
                 On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
             SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            int jobId = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Max(j => j.JobId.Value);
 
             Search("FORD", "PQ",
                 On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
                 On<CS.Views.MixAmount>(CS.Actions.MixAmount.AddToJob),
-                On<MixLogic.Job.Views.SelectJob>(MixLogic.Job.Actions.SelectJob.JobSelected));
+                On<MixLogic.Job.Views.SelectJob>(s =>
+                {
+                    var grid = FindGrids(s).First();
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((Equin.ApplicationFramework.ObjectView<MixLogic.Job.Models.SelectJob>)r.DataBoundItem).Object.DatabaseId == jobId);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Act(s, MixLogic.Job.Actions.SelectJob.JobSelected);
+                }));
 
-            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single();
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single(j => j.JobId == jobId);
             Assert.Equal(new[] { "F1002", "H2001" }, job.Mixs.Select(m => m.FormulaCode).OrderBy(c => c));
         }
 
