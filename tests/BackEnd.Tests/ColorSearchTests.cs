@@ -252,6 +252,18 @@ namespace BackEnd.Tests
             Assert.True(additive[1] > additive[0]);
         }
 
+        [Fact]
+        public void Save_as_custom_colour_stores_the_mix_formula()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.CreateCustom),
+                On<MixLogic.CustomColor.Views.EditCustomColor>(MixLogic.CustomColor.Actions.EditCustomColor.Save));
+
+            Assert.Contains(UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()), c => c.FormulaNumber == "F1002");
+        }
+
         static IEnumerable<System.Windows.Forms.DataGridView> FindGrids(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => x is System.Windows.Forms.DataGridView ? new[] { (System.Windows.Forms.DataGridView)x } : FindGrids(x));
