@@ -264,6 +264,19 @@ namespace BackEnd.Tests
             Assert.Contains(UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()), c => c.FormulaNumber == "F1002");
         }
 
+        [Theory]
+        [InlineData(ConfigurationSettings.WorkFlow.SearchForm.EVVATIX, typeof(CS.Views.EVVATIXSearchForm))]
+        [InlineData(ConfigurationSettings.WorkFlow.SearchForm.LandaTor, typeof(CS.Views.LandaTorSearchForm))]
+        public void The_configured_search_form_searches_too(ConfigurationSettings.WorkFlow.SearchForm which, Type view)
+        {
+            var criteria = new CS.Models.SearchForm { Manufacturer = "HONDA", OwnerColorCode = "NH731P" };
+            var seen = Drive(() => new CS.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch, criteria, which),
+                Tuple.Create<Type, Action<BaseScreen>>(view, s => Act(s, CS.Actions.SearchForm.Search)),
+                On<CS.Views.Variants>(-1));
+
+            Assert.Equal(new[] { view, typeof(CS.Views.Variants) }, seen);
+        }
+
         static IEnumerable<System.Windows.Forms.DataGridView> FindGrids(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => x is System.Windows.Forms.DataGridView ? new[] { (System.Windows.Forms.DataGridView)x } : FindGrids(x));
