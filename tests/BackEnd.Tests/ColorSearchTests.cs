@@ -277,6 +277,22 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { view, typeof(CS.Views.Variants) }, seen);
         }
 
+        [Fact]
+        public void Manufacturer_launcher_steps_through_year_make_code_and_description()
+        {
+            List<CS.Models.UsageResults> usages = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.ColorSearch_Manufacturer(owner); },
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Select),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.UsageResultsNormal>(s => { usages = ((CS.Models.UsageResults)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            string make = CS.Data.CriteriaSelect.Makes()[0].InternalValue;
+            Assert.NotEmpty(usages);
+            Assert.All(usages, u => Assert.Equal(make, u.Make));
+        }
+
         static IEnumerable<System.Windows.Forms.DataGridView> FindGrids(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => x is System.Windows.Forms.DataGridView ? new[] { (System.Windows.Forms.DataGridView)x } : FindGrids(x));
