@@ -48,35 +48,41 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
-        /// Runs start() while a timer works through the steps. A step's action may open the next
-        /// screen inside it, and Mono's timer does not tick again inside its own Tick, so the action
-        /// runs after the Tick returns. Screens still open after 60 s are closed, so a stuck flow
-        /// fails instead of hanging.
+        /// Runs start() while a watcher thread works through the steps: each step waits until its
+        /// screen is the top visible one, and its action is posted to that screen's thread (the
+        /// controllers' modal loops run it; a step may open the next screen inside it). Screens
+        /// still open after 60 s are closed, so a stuck flow fails instead of hanging.
         /// </summary>
         static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
         {
             var seen = new List<Type>();
             var failures = new List<Exception>();
             var queue = new Queue<Tuple<Type, Action<BaseScreen>>>(steps);
-            DateTime begun = DateTime.Now;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            bool done = false;
+            var watcher = new System.Threading.Thread(() =>
             {
-                BaseScreen top = Application.OpenForms.Cast<Form>().OfType<BaseScreen>().LastOrDefault(f => f.Visible && !f.IsDisposed);
-                if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
+                DateTime begun = DateTime.Now;
+                while (!done)
                 {
-                    timer.Stop();
-                    foreach (BaseScreen f in Application.OpenForms.Cast<Form>().OfType<BaseScreen>().ToList()) f.Close();
-                    return;
+                    System.Threading.Thread.Sleep(100);
+                    List<BaseScreen> open;
+                    try { open = Application.OpenForms.Cast<Form>().OfType<BaseScreen>().Where(f => !f.IsDisposed).ToList(); }
+                    catch (InvalidOperationException) { continue; }
+                    if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
+                    {
+                        foreach (BaseScreen f in open) f.BeginInvoke(new Action(f.Close));
+                        return;
+                    }
+                    BaseScreen top = open.LastOrDefault(f => f.Visible);
+                    if (top == null || queue.Count == 0 || !queue.Peek().Item1.IsInstanceOfType(top)) continue;
+                    seen.Add(top.GetType());
+                    var step = queue.Dequeue();
+                    top.BeginInvoke(new Action(() => { try { step.Item2(top); } catch (Exception x) { failures.Add(x); } }));
                 }
-                if (top == null || queue.Count == 0 || !queue.Peek().Item1.IsInstanceOfType(top)) return;
-                seen.Add(top.GetType());
-                var step = queue.Dequeue();
-                top.BeginInvoke(new Action(() => { try { step.Item2(top); } catch (Exception x) { failures.Add(x); } }));
-            };
-            timer.Start();
+            }) { IsBackground = true };
+            watcher.Start();
             try { start(); }
-            finally { timer.Stop(); }
+            finally { done = true; watcher.Join(); }
             Assert.Empty(failures);
             Assert.Empty(queue);
             return seen;
