@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRANEBEX;
+using Xunit;
+using CS = MixLogic.ColorSearch;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// MixLogic's colour search on the sample MX.db, through its controllers and their real
+    /// screens: each step waits until its screen is on top, then sends the action its buttons send.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class ColorSearchTests : IDisposable
+    {
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public ColorSearchTests()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+            Environment.CurrentDirectory = work;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            MixLogic.Program.InitializeMixLogic(false);
+        }
+
+        public void Dispose()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            Environment.CurrentDirectory = oldDirectory;
+        }
+
+        static void Act(BaseScreen screen, int actionId)
+        {
+            typeof(BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
+                .Invoke(screen, new object[] { actionId });
+        }
+
+        /// <summary>
+        /// Runs start() while a watcher thread works through the steps: each step waits until its
+        /// screen is the top visible one, and its action is posted to that screen's thread (the
+        /// controllers' modal loops run it; a step may open the next screen inside it). Screens
+        /// still open after 60 s are closed, so a stuck flow fails instead of hanging.
+        /// </summary>
+        static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
+        {
+            var seen = new List<Type>();
+            var failures = new List<Exception>();
+            var queue = new Queue<Tuple<Type, Action<BaseScreen>>>(steps);
+            bool done = false;
+            var watcher = new System.Threading.Thread(() =>
+            {
+                DateTime begun = DateTime.Now;
+                while (!done)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    List<BaseScreen> open;
+                    try { open = Application.OpenForms.Cast<Form>().OfType<BaseScreen>().Where(f => !f.IsDisposed).ToList(); }
+                    catch (InvalidOperationException) { continue; }
+                    if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
+                    {
+                        foreach (BaseScreen f in open) f.BeginInvoke(new Action(f.Close));
+                        return;
+                    }
+                    BaseScreen top = open.LastOrDefault(f => f.Visible);
+                    if (top == null || queue.Count == 0 || !queue.Peek().Item1.IsInstanceOfType(top)) continue;
+                    seen.Add(top.GetType());
+                    var step = queue.Dequeue();
+                    top.BeginInvoke(new Action(() => { try { step.Item2(top); } catch (Exception x) { failures.Add(x); } }));
+                }
+            }) { IsBackground = true };
+            watcher.Start();
+            try { start(); }
+            finally { done = true; watcher.Join(); }
+            Assert.Empty(failures);
+            Assert.Empty(queue);
+            return seen;
+        }
+
+        static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
+        static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
+
+        static void Search(string make, string code, params Tuple<Type, Action<BaseScreen>>[] steps)
+        {
+            var criteria = new CS.Models.SearchForm { Manufacturer = make, OwnerColorCode = code };
+            Drive(() => new CS.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch, criteria, ConfigurationSettings.WorkFlow.SearchFormToUse),
+                new[] { On<CS.Views.SearchForm>(CS.Actions.SearchForm.Search) }.Concat(steps).ToArray());
+        }
+
+        static List<CS.Models.MixAmount.Ingredient> Rows(BaseScreen mixAmount)
+        {
+            return ((CS.Models.MixAmount.Ingredient)mixAmount.BindingSource2.DataSource).Items;
+        }
+
+        // Sample formula H2001: T200 58 %, T400 2 %, T900 40 % by weight. Its first RTS ratio: 10
+        // parts colour to 1 part R700 reducer by volume, and A710 additive at 5 % of colour and reducer.
+        static readonly Dictionary<string, decimal> H2001 = new Dictionary<string, decimal> { { "T200", 58m }, { "T400", 2m }, { "T900", 40m } };
+
+        [Fact]
+        public void Make_and_code_lead_through_variants_and_a_ratio_to_grams_of_the_chosen_amount()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Dictionary<string, decimal> grams = null, density = null;
+            int variants = 0;
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(s => { variants = ((CS.Models.Variants)s.BindingSource1.DataSource).Items.Count; Act(s, CS.Actions.Variants.Select); }),
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    var amount = (CS.Models.MixAmount.Amount)s.BindingSource1.DataSource;
+                    amount.UnitOfMeasure = "Liter";
+                    amount.Units = 0.5m;
+                    Act(s, CS.Actions.MixAmount.UOMChanged);
+                    grams = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Grams);
+                    density = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Density);
+                    Act(s, -1);
+                }));
+
+            Assert.Equal(2, variants);
+            decimal colour = H2001.Keys.Sum(p => grams[p]);
+            foreach (var pct in H2001)
+                Assert.Equal(pct.Value / 100m, Math.Round(grams[pct.Key] / colour, 4));
+            Func<string, decimal> litres = p => grams[p] / (density[p] * 1000);
+            decimal colourLitres = H2001.Keys.Sum(litres);
+            Assert.Equal(0.5m, Math.Round(grams.Keys.Sum(litres), 4));
+            Assert.Equal(0.1m, Math.Round(litres("R700") / colourLitres, 4));
+            Assert.Equal(0.05m, Math.Round(litres("A710") / (colourLitres + litres("R700")), 4));
+        }
+
+        [Fact]
+        public void Create_job_saves_a_job_holding_the_mix_in_the_user_database()
+        {
+            decimal grams = 0;
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(CS.Actions.Variants.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    var amount = (CS.Models.MixAmount.Amount)s.BindingSource1.DataSource;
+                    amount.Units = 0.25m;
+                    Act(s, CS.Actions.MixAmount.UOMChanged);
+                    grams = Rows(s).Sum(r => r.Grams);
+                    Act(s, CS.Actions.MixAmount.CreateJob);
+                }),
+                On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.Save),
+                // Saved, the job screen stays open for editing (Jobs' part); closing its window ends the flow.
+                On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
+
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).OrderBy(j => j.JobId).Last();
+            var mix = job.Mixs.Single();
+            Assert.Equal("H2001", mix.FormulaCode);
+            Assert.Equal(0.25m, mix.MixAmount);
+            Assert.Equal(Math.Round(grams, 2), Math.Round(mix.MixIngredients.Sum(i => i.TargetGrams), 2));
+        }
+
+        [Fact]
+        public void An_unknown_code_shows_the_no_results_screen()
+        {
+            Search("", "ZZ999", On<CS.Views.NoResults>(-1));
+        }
+
+        [Fact]
+        public void The_dual_tone_colour_shows_its_accent_colours()
+        {
+            List<CS.Models.AccentColors> accents = null;
+            Search("HONDA", "NH797M",
+                On<CS.Views.AccentColors>(s => { accents = ((CS.Models.AccentColors)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            Assert.Equal("H2001", accents.Single().FormulaCode);
+        }
+        [Fact]
+        public void Grey_shades_launcher_leads_from_the_shade_list_to_its_mix()
+        {
+            Dictionary<string, decimal> grams = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.GreyShades(owner); },
+                On<MixLogic.GreyShades.Views.SelectColorCode>(MixLogic.GreyShades.Actions.SelectColorCode.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    grams = Rows(s).ToDictionary(r => r.OriginalIngredient.Ingredient.ProductNumber, r => r.Grams);
+                    Act(s, -1);
+                }));
+
+            // GS901, the first shade: T200 60 %, T900 40 %.
+            Assert.Equal(0.6m, Math.Round(grams["T200"] / grams.Values.Sum(), 4));
+            Assert.Equal(0.4m, Math.Round(grams["T900"] / grams.Values.Sum(), 4));
+        }
+
+        [Fact]
+        public void Navigator_launcher_searches_by_the_chosen_colour_chip()
+        {
+            List<CS.Models.Variants> variants = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.ColorSearch_Navigator(owner); },
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Select),
+                On<CS.Views.Variants>(s => { variants = ((CS.Models.Variants)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            // N-101, the first chip, is the Ford Oxford White with its two variants.
+            Assert.Equal(new[] { "F1001", "F1001-V1", "F1001-V2" }, variants.Select(v => v.FormulaCode).OrderBy(c => c));
+        }
+        [Fact]
+        public void Add_to_existing_job_puts_the_mix_into_the_chosen_job()
+        {
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(CS.Actions.Variants.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.CreateJob),
+                On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.Save),
+                On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            int jobId = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Max(j => j.JobId.Value);
+
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.AddToJob),
+                On<MixLogic.Job.Views.SelectJob>(s =>
+                {
+                    var grid = FindGrids(s).First();
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((Equin.ApplicationFramework.ObjectView<MixLogic.Job.Models.SelectJob>)r.DataBoundItem).Object.DatabaseId == jobId);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Act(s, MixLogic.Job.Actions.SelectJob.JobSelected);
+                }));
+
+            var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single(j => j.JobId == jobId);
+            Assert.Equal(new[] { "F1002", "H2001" }, job.Mixs.Select(m => m.FormulaCode).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void Change_RTS_goes_back_to_the_ratios_and_remixes_with_the_new_one()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            var additive = new List<decimal>();
+            Action<BaseScreen> share = s =>
+            {
+                var rows = Rows(s);
+                additive.Add(Math.Round(rows.Single(r => r.OriginalIngredient.Ingredient.ProductNumber == "A710").Grams / rows.Sum(r => r.Grams), 2));
+            };
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(s => { share(s); Act(s, CS.Actions.MixAmount.ChangeRTS); }),
+                On<CS.Views.ColorSearchRatioSelector>(s =>
+                {
+                    var grid = FindGrids(s).First();
+                    grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Act(s, CS.Actions.ColorSearchRatioSelector.Select);
+                }),
+                On<CS.Views.MixAmount>(s => { share(s); Act(s, -1); }));
+
+            // The sample ratio's additive comes at 5 % and at 10 %, in that order.
+            Assert.Equal(2, additive.Count);
+            Assert.True(additive[1] > additive[0]);
+        }
+
+        [Fact]
+        public void Save_as_custom_colour_stores_the_mix_formula()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(CS.Actions.MixAmount.CreateCustom),
+                On<MixLogic.CustomColor.Views.EditCustomColor>(MixLogic.CustomColor.Actions.EditCustomColor.Save));
+
+            Assert.Contains(UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()), c => c.FormulaNumber == "F1002");
+        }
+
+        [Theory]
+        [InlineData(ConfigurationSettings.WorkFlow.SearchForm.EVVATIX, typeof(CS.Views.EVVATIXSearchForm))]
+        [InlineData(ConfigurationSettings.WorkFlow.SearchForm.LandaTor, typeof(CS.Views.LandaTorSearchForm))]
+        public void The_configured_search_form_searches_too(ConfigurationSettings.WorkFlow.SearchForm which, Type view)
+        {
+            var criteria = new CS.Models.SearchForm { Manufacturer = "HONDA", OwnerColorCode = "NH731P" };
+            var seen = Drive(() => new CS.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch, criteria, which),
+                Tuple.Create<Type, Action<BaseScreen>>(view, s => Act(s, CS.Actions.SearchForm.Search)),
+                On<CS.Views.Variants>(-1));
+
+            Assert.Equal(new[] { view, typeof(CS.Views.Variants) }, seen);
+        }
+
+        [Fact]
+        public void Manufacturer_launcher_steps_through_year_make_code_and_description()
+        {
+            List<CS.Models.UsageResults> usages = null;
+            Drive(() => { using (var owner = new Form()) MixLogic.Automation.ColorSearch_Manufacturer(owner); },
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Select),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.CriteriaSelect>(CS.Actions.CriteriaSelect.Skip),
+                On<CS.Views.UsageResultsNormal>(s => { usages = ((CS.Models.UsageResults)s.BindingSource1.DataSource).Items; Act(s, -1); }));
+
+            string make = CS.Data.CriteriaSelect.Makes()[0].InternalValue;
+            Assert.NotEmpty(usages);
+            Assert.All(usages, u => Assert.Equal(make, u.Make));
+        }
+
+        static IEnumerable<System.Windows.Forms.DataGridView> FindGrids(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => x is System.Windows.Forms.DataGridView ? new[] { (System.Windows.Forms.DataGridView)x } : FindGrids(x));
+        }
+
+    }
+}
