@@ -469,3 +469,8 @@ CREATE TABLE tblVendorProductListProducts (
 );
 INSERT INTO tblCountry (fName, fAbbreviation) VALUES ('United States', 'US');
 INSERT INTO tblCountry (fName, fAbbreviation) VALUES ('Canada', 'CA');
+INSERT INTO tblUOM (fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder) VALUES ('ea', 'Each', 'Each', 1, 'Count', 1);
+INSERT INTO tblUOM (fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder) VALUES ('pt', 'Pint', 'Pints', 0.473176, 'Volume', 2);
+INSERT INTO tblUOM (fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder) VALUES ('qt', 'Quart', 'Quarts', 0.946353, 'Volume', 3);
+INSERT INTO tblUOM (fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder) VALUES ('gal', 'Gallon', 'Gallons', 3.78541, 'Volume', 4);
+INSERT INTO tblUOM (fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder) VALUES ('l', 'Liter', 'Liters', 1, 'Volume', 5);
