@@ -631,9 +631,24 @@ namespace InventoryManagement
         private void uiPC_PriceCalcMethod_SelectedIndexChanged(object sender, EventArgs e)
         { PriceField_Leave(this.uiPC_PriceCalcMethod, e); }
 
+        /// <summary>
+        /// Set while IsDataValid runs: Mono raises the closing events as soon as it sets OK,
+        /// before the checks below it have passed.
+        /// </summary>
+        private bool checkingData;
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel |= this.checkingData;
+            base.OnFormClosing(e);
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (!this.IsDataValid(this.panel1, true))
+            this.checkingData = true;
+            bool dataValid = this.IsDataValid(this.panel1, true);
+            this.checkingData = false;
+            if (!dataValid)
             { return; }
 
             bool isvalid = true;
@@ -937,6 +952,8 @@ namespace InventoryManagement
                 this.DialogResult = DialogResult.None;
                 validationMsg = string.Empty;
             }
+            else if (isvalid)
+            { this.DialogResult = DialogResult.OK; }
         }
 
         /// <summary>

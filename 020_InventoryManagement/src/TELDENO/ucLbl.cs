@@ -59,7 +59,7 @@ namespace TELDENO
         public decimal PercentageValue
         {
             get { decimal d; return decimal.TryParse(TextValue.Replace("%", ""), NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d / 100M : 0M; }
-            set { TextValue = (value * 100M).ToString("F" + DecimalPlaces, CultureInfo.CurrentCulture) + "%"; }
+            set { TextValue = (value * 100M).ToString("F" + DecimalPlaces, CultureInfo.CurrentCulture); }
         }
 
         public new bool Focus() { return txtInput.Focus(); }

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using InventoryData;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// The product list, driven through frmProductMaintenance's own toolbar handlers on a seeded
+    /// inventory database; the dialogs they open are answered as a user would.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class ProductTests
+    {
+        static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db");
+        static readonly Assembly App = typeof(InventoryManagement.Program).Assembly;
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        // The next answer for each dialog type, and the texts of the messages shown.
+        readonly Dictionary<string, Action<Form>> answers = new Dictionary<string, Action<Form>>();
+        readonly List<string> messages = new List<string>();
+
+        [Fact]
+        public void Product_is_added_found_stocked_repriced_and_deactivated_and_its_barcode_is_refused_for_another()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "products-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("ProductTests", Template, folder);
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += Answer;
+            try
+            {
+                user.Start();
+                Seed();
+
+                Form products = (Form)Activator.CreateInstance(App.GetType("InventoryManagement.frmProductMaintenance"), true);
+                products.Show();
+                Application.DoEvents();
+
+                // Add: part, brand, vendor, barcode, cost and price; then Save (through frmProgress).
+                answers["frmAddEditProduct"] = f => FillProduct(f, "PX-100");
+                Click(products, "tsbAddNewProduct");
+                Save(products);
+                Manager.SearchInventoryItems saved = Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { fBarcode = "0123456789" }).Single();
+                Assert.Equal("PX-100", saved.fPartNumber);
+                Assert.Equal(12.5m, saved.fMyCost);
+                Assert.Equal(20m, saved.fMyPrice);
+
+                // Found by barcode and by wildcard in frmFindProduct.
+                Assert.Equal(new[] { "PX-100" }, Find("0123456789"));
+                Assert.Equal(new[] { "PX-100" }, Find("PX*"));
+
+                // QOH, min and max on the selected row.
+                Select(products, saved.InventoryItemId);
+                answers["frmEnterQuantity"] = f => { Prop(f, "Quantity", 7m); f.DialogResult = DialogResult.OK; };
+                Click(products, "tsbSetQuantityOnHand");
+                answers["frmEnterQuantity"] = f => { Prop(f, "Quantity", 2m); f.DialogResult = DialogResult.OK; };
+                Click(products, "tsbSetMinimumQuantity");
+                answers["frmEnterQuantity"] = f => { Prop(f, "Quantity", 10m); f.DialogResult = DialogResult.OK; };
+                Click(products, "tsbSetMaximumQuantity");
+                // Price recalculated: a 50% markup on the item's own cost.
+                answers["frmEditCostPriceCalculation"] = f => { Prop(f, "fPriceCalculationMethod", "MUC0.5"); f.DialogResult = DialogResult.OK; };
+                Click(products, "tsbChangePriceCalc");
+                Save(products);
+                Manager.tblInventoryItem item = Manager.tblInventoryItem.SelectOne(saved.InventoryItemId);
+                Assert.Equal(new[] { 7m, 2m, 10m, 18.75m }, new[] { item.fQuantityOnHand, item.fMinimumQuantityReorderPoint, item.fMaximumQuantityOnHandAllowed, item.fMyPrice });
+
+                // Deactivated.
+                Select(products, saved.InventoryItemId);
+                Click(products, "tsbDeactivateProduct");
+                Save(products);
+                Assert.Equal("In Active", Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { InventoryItemId = saved.InventoryItemId }).Single().fInventoryItemStatusDescription);
+
+                // A second product with the same barcode is refused and the dialog cancelled.
+                messages.Clear();
+                answers["frmAddEditProduct"] = f => { FillProduct(f, "PX-200"); answers["frmAddEditProduct"] = g => g.DialogResult = DialogResult.Cancel; };
+                Click(products, "tsbAddNewProduct");
+                Assert.Contains(messages, m => m.Contains("This barcode is already used for part number: PX-100"));
+                Assert.False(answers.ContainsKey("frmAddEditProduct"));
+                Assert.DoesNotContain(((System.Data.DataTable)Field(products, "InventoryItems")).Rows.Cast<System.Data.DataRow>(), r => (string)r["fPartNumber"] == "PX-200");
+                Assert.Single(Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { fBarcode = "0123456789" }));
+                products.Close();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        // The first run's company prompt, then the login Program makes.
+        void Seed()
+        {
+            answers["frmCompanyInformation"] = f =>
+            {
+                Lbl(f, "uiCompanyName").TextValue = "Acme Paint";
+                Lbl(f, "uiContactFirstName").TextValue = "Jane";
+                Lbl(f, "uiContactLastName").TextValue = "Doe";
+                Lbl(f, "uiAddressLine1").TextValue = "1 Main St";
+                Lbl(f, "uiPostalCode").TextValue = "12345";
+                Lbl(f, "uiState").TextValue = "OH";
+                Lbl(f, "uiCity").TextValue = "Springfield";
+                Lbl(f, "uiEmailAddress").TextValue = "jane@acme.example";
+                ((TELDENO.ucDdl)Lbl(f, "uiCountry")).SelectedIndex = 0;
+                f.BeginInvoke(new Action(((Button)Field(f, "btnSave")).PerformClick));
+            };
+            Type session = App.GetType("InventoryManagement.Session");
+            session.GetMethod("ClearCache").Invoke(null, null);
+            Assert.True(InventoryManagement.Program.InitializeDatabase());
+            Manager.tblAccount account = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+            session.GetProperty("LoginAccount").SetValue(null, account);
+            session.GetProperty("LoginCompany").SetValue(null, Manager.tblCompany.SelectOne(account.fkPrimaryCompanyId.Value));
+            session.GetProperty("LoginEmployee").SetValue(null, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Single());
+        }
+
+        void FillProduct(Form f, string partNumber)
+        {
+            ((DRANEBEX.LabelText)Field(f, "uiProduct_PartNumber")).TextValue = partNumber;
+            Lbl(f, "uiProduct_Brand").TextValue = "Acme";
+            Lbl(f, "uiProduct_Description").TextValue = "Primer";
+            ((TELDENO.ucDdl)Lbl(f, "uiProduct_DefaultVendor")).SelectedItem = "Local";
+            Lbl(f, "uiInventory_PurchaseUOM").TextValue = "Quart";
+            Lbl(f, "uiPur_PurchaseUOM").TextValue = "Quart";
+            Lbl(f, "uiSell_SellingUOM").TextValue = "Quart";
+            Lbl(f, "uiInventory_Barcode").TextValue = "0123456789";
+            Lbl(f, "uiPC_MyPurchaseCost").DecimalValue = 12.5m;
+            Lbl(f, "uiPC_MyPurchasePrice").DecimalValue = 20m;
+            f.BeginInvoke(new Action(((Button)Field(f, "btnSave")).PerformClick));
+        }
+
+        // Save with Yes to the question; frmProgress runs DoSave; OK to the result.
+        void Save(Form products)
+        {
+            Click(products, "TheSaveOrSelectButton");
+        }
+
+        string[] Find(string text)
+        {
+            Form find = (Form)Activator.CreateInstance(App.GetType("InventoryManagement.frmFindProduct"), true);
+            find.Show();
+            Application.DoEvents();
+            Lbl(find, "uiSearchText").TextValue = text;
+            find.GetType().GetMethod("Search", Any).Invoke(find, null);
+            IEnumerable<Manager.SearchProductWildCard> found = (IEnumerable<Manager.SearchProductWildCard>)((DataGridView)Field(find, "dgvSearchProducts")).DataSource;
+            string[] parts = found.Select(p => p.fPartNumber).ToArray();
+            find.Close();
+            return parts;
+        }
+
+        static void Select(Form products, int? inventoryItemId)
+        {
+            DataGridView grid = (DataGridView)Field(products, "dgvInventory");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((System.Data.DataRowView)r.DataBoundItem)["InventoryItemId"] == inventoryItemId);
+            grid.ClearSelection();
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+        }
+
+        void Answer(object sender, EventArgs e)
+        {
+            List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            // Messages first; a dialog is answered only once no message stands over it.
+            List<Form> shown = open.Where(f => f is DRANEBEX.MessageForm).ToList();
+            foreach (Form f in shown)
+            {
+                messages.Add(string.Join(" ", All(f).Select(c => c.Text)));
+                f.DialogResult = DialogResult.Yes;
+            }
+            if (shown.Count > 0)
+                return;
+            foreach (Form f in open.Where(f => f.Modal))
+            {
+                Action<Form> answer;
+                if (answers.TryGetValue(f.GetType().Name, out answer))
+                {
+                    answers.Remove(f.GetType().Name);
+                    answer(f);
+                }
+            }
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
+        }
+
+        static void Click(Form form, string name)
+        {
+            form.GetType().GetMethod(name + "_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        static void Prop(object o, string name, object value)
+        {
+            o.GetType().GetProperty(name, Any)?.SetValue(o, value);
+            o.GetType().GetField(name, Any)?.SetValue(o, value);
+        }
+
+        static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static TELDENO.ucLbl Lbl(Form form, string name)
+        {
+            return (TELDENO.ucLbl)Field(form, name);
+        }
+    }
+}
