@@ -20,6 +20,11 @@ namespace InventoryManagement
         protected void SetS(string value, [CallerMemberName] string name = null) { Write(name, value); }
         protected bool B([CallerMemberName] string name = null) { return string.Compare(Read(name), bool.TrueString, true) == 0; }
         protected void B(bool value, [CallerMemberName] string name = null) { Write(name, value.ToString()); }
+        /// <summary>
+        /// A right nothing grants (the first employee's "every permission" leaves it out): held
+        /// until it is set to false.
+        /// </summary>
+        protected bool BUnlessDenied([CallerMemberName] string name = null) { return string.Compare(Read(name), bool.FalseString, true) != 0; }
     }
 
     /// <summary>
@@ -55,10 +60,10 @@ namespace InventoryManagement
         public bool CanDeleteOrders { get { return B(); } set { B(value); } }
         public bool CanDeleteUsers { get { return B(); } set { B(value); } }
         public bool CanEditJobs { get { return B(); } set { B(value); } }
-        public bool CanEditMinMax { get { return B(); } set { B(value); } }
-        public bool CanEditMinMaxLock { get { return B(); } set { B(value); } }
+        public bool CanEditMinMax { get { return BUnlessDenied(); } set { B(value); } }
+        public bool CanEditMinMaxLock { get { return BUnlessDenied(); } set { B(value); } }
         public bool CanEditOrders { get { return B(); } set { B(value); } }
-        public bool CanEditQuantityOnHand { get { return B(); } set { B(value); } }
+        public bool CanEditQuantityOnHand { get { return BUnlessDenied(); } set { B(value); } }
         public bool CanEditUsageResults { get { return B(); } set { B(value); } }
         public bool CanEditUsers { get { return B(); } set { B(value); } }
         public bool CanManageInventory { get { return B(); } set { B(value); } }

@@ -62,6 +62,7 @@ namespace BackEnd.Tests
                 answers["frmEnterQuantity"] = f => { Prop(f, "Quantity", 10m); f.DialogResult = DialogResult.OK; };
                 Click(products, "tsbSetMaximumQuantity");
                 // Price recalculated: a 50% markup on the item's own cost.
+                Select(products, saved.InventoryItemId, "tpPricingInformation", "dgvProductPricing");
                 answers["frmEditCostPriceCalculation"] = f => { Prop(f, "fPriceCalculationMethod", "MUC0.5"); f.DialogResult = DialogResult.OK; };
                 Click(products, "tsbChangePriceCalc");
                 Save(products);
@@ -151,9 +152,11 @@ namespace BackEnd.Tests
             return parts;
         }
 
-        static void Select(Form products, int? inventoryItemId)
+        static void Select(Form products, int? inventoryItemId, string tab = "tpInventory", string gridName = "dgvInventory")
         {
-            DataGridView grid = (DataGridView)Field(products, "dgvInventory");
+            ((TabControl)Field(products, "tc")).SelectedTab = (TabPage)Field(products, tab);
+            Application.DoEvents();
+            DataGridView grid = (DataGridView)Field(products, gridName);
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)((System.Data.DataRowView)r.DataBoundItem)["InventoryItemId"] == inventoryItemId);
             grid.ClearSelection();
             grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -190,6 +193,8 @@ namespace BackEnd.Tests
 
         static void Click(Form form, string name)
         {
+            ToolStripItem button = form.GetType().GetField(name, Any).GetValue(form) as ToolStripItem;
+            Assert.True(button == null || button.Visible, name + " is not shown");
             form.GetType().GetMethod(name + "_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
             Application.DoEvents();
         }
