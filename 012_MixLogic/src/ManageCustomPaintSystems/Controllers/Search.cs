@@ -7,7 +7,7 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
     /// <summary>
     /// Custom paint systems: the search screen (Search 2 lists the user's custom paint systems whose
     /// number or description contains the typed text, Add 3 stores a new one), then the result list
-    /// (Delete 2 removes the selected one).
+    /// (Edit 1 lists the selected one's products, Delete 2 removes it).
     /// </summary>
     class Search : Controller
     {
@@ -60,6 +60,12 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
 
         void Results_OnAction(IView ViewSource, int ActionId)
         {
+            if (ActionId == 1)
+            {
+                if (selected != null)
+                    new Products().Run(WorkFlow.ManageCustomPaintSystems, selected);
+                return;
+            }
             if (ActionId == 2 && selected != null)
             {
                 UserData.Manager.CustomPaintSystem.Delete(selected.DatabaseId);
