@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using CC = MixLogic.CustomColor;
+using CPS = MixLogic.ManageCustomPaintSystems;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Custom colours and custom paint systems, driven through MixLogic's own controllers and views
+    /// on a fresh home folder. Each step waits until a screen of its type is shown, then acts on it
+    /// as the user would (fields, then the action its button sends).
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class CustomColorTests
+    {
+        static readonly MethodInfo actionNotify = typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null);
+
+        static void Send(Form view, int action)
+        {
+            actionNotify.Invoke(view, new object[] { action });
+        }
+
+        /// <summary>
+        /// Runs the controller while the steps act in order, each on the newest open screen of its
+        /// type; a step not reached within 30 s closes the screens and fails.
+        /// </summary>
+        static void Drive(Action run, params KeyValuePair<Type, Action<Form>>[] steps)
+        {
+            Queue<KeyValuePair<Type, Action<Form>>> queue = new Queue<KeyValuePair<Type, Action<Form>>>(steps);
+            DateTime last = DateTime.Now;
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (queue.Count == 0) return;
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType() == queue.Peek().Key);
+                    if (form == null)
+                    {
+                        if ((DateTime.Now - last).TotalSeconds > 30)
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
+                        return;
+                    }
+                    // Posted, so a step that opens the next screen does not hold up this timer.
+                    Action<Form> step = queue.Dequeue().Value;
+                    last = DateTime.Now;
+                    form.BeginInvoke((Action)(() => step(form)));
+                };
+                timer.Start();
+                run();
+            }
+            Assert.Empty(queue.Select(q => q.Key.Name));
+        }
+
+        /// <summary>Types into the screen's fields named by caption, then presses its Save/Select button.</summary>
+        static void Fill(Form view, params string[] captionsAndTexts)
+        {
+            for (int i = 0; i < captionsAndTexts.Length; i += 2)
+                Controls(view).OfType<DRANEBEX.LabelText>().Single(c => c.Caption == captionsAndTexts[i]).TextValue = captionsAndTexts[i + 1];
+            view.ValidateChildren();
+            ((Button)typeof(DRANEBEX.BaseScreen).GetField("TheSaveOrSelectButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).PerformClick();
+        }
+
+        static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in Controls(c)) yield return child;
+            }
+        }
+
+        static void Yes(DRANEBEX.MessageForm message)
+        {
+            message.DialogResult = DialogResult.Yes;
+        }
+
+        static KeyValuePair<Type, Action<Form>> On<T>(Action<T> act) where T : Form
+        {
+            return new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f));
+        }
+
+        static string root;
+
+        /// <summary>
+        /// A fresh home folder with new copies of the shipped user database and MX.db opened, as
+        /// InitializeMixLogic leaves them (which may run only once in a process: its instance check
+        /// ends a second one).
+        /// </summary>
+        static void FreshHome()
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "BackEnd.sln"))) dir = dir.Parent;
+            root = dir.FullName;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(home);
+            File.WriteAllText(Path.Combine(home, "ConfigurationFolder.ini"), home);
+            Environment.CurrentDirectory = home;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            File.Copy(Path.Combine(root, "bin", "MixLogic", "MX.db"), Path.Combine(home, "MX.db"));
+            MixLogicData.SQLiteServerLayer.CloseConnections();
+            MixLogicData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX.db"));
+            OpenFreshUserDatabase();
+        }
+
+        static void OpenFreshUserDatabase()
+        {
+            string fresh = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            File.Copy(Path.Combine(root, "bin", "MixLogic", "MXUserData.db"), fresh);
+            UserData.SQLiteServerLayer.CloseConnections();
+            UserData.SQLiteServerLayer.SetupHandlers(fresh);
+        }
+
+        static CPS.Models.Product Toner(string number, decimal density)
+        {
+            return new CPS.Models.Product { ProductNumber = number, ProductDescription = "Toner " + number, Density = density, Include = true };
+        }
+
+        [Fact]
+        public void Custom_colour_with_three_toners_is_created_found_edited_exported_imported_and_deleted()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                UserData.Manager.CustomPaintSystem.Insert("CPS1", "Custom One", "Custom One");
+                foreach (string t in new[] { "T1", "T2", "T3" })
+                    CPS.Data.Products.Save("CPS1", Toner(t, 1.1m));
+
+                List<CC.Models.ResultsCustomColor> found = null;
+                CC.Models.EditCustomColor edited = null;
+                string commentShown = null;
+                Action search = () => new CC.Controllers.SearchCustomColor().Run(MixLogic.WorkFlow.CustomColor);
+                Action<CC.Views.SearchCustomColor> findCandyRed = v =>
+                {
+                    ((CC.Models.SearchCustomColor)v.BindingSource1.DataSource).ColorDescription = "candy*red";
+                    Send(v, CC.Actions.SearchCustomColor.Search);
+                };
+                Drive(search,
+                    On<CC.Views.SearchCustomColor>(v => Send(v, CC.Actions.SearchCustomColor.CreateNew)),
+                    On<CC.Views.EditCustomColor>(v =>
+                    {
+                        ComboBox[] toners = (ComboBox[])typeof(CC.Views.EditCustomColor).GetField("toners", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(v);
+                        CC.Models.EditCustomColor_Formula formula = (CC.Models.EditCustomColor_Formula)v.BindingSource2.DataSource;
+                        for (int i = 0; i < 3; i++)
+                        {
+                            toners[i].SelectedIndex = i + 1;
+                            formula.SetWeight(i, 10m * (i + 1));
+                        }
+                        ((CC.Models.EditCustomColor)v.BindingSource1.DataSource).FormulaNumber = "F-100";
+                        ((CC.Models.EditCustomColor_Application)v.BindingSourceApplication.DataSource).Items.Add(new CC.Models.EditCustomColor_Application { ColorDescription = "Candy Apple Red", Customer = "Smith" });
+                        ((CC.Models.EditCustomColor_Comment)v.BindingSourceComments.DataSource).Items.Add(new CC.Models.EditCustomColor_Comment { Comment = "Three coats" });
+                        Send(v, CC.Actions.EditCustomColor.Save);
+                    }));
+                Drive(search,
+                    On<CC.Views.SearchCustomColor>(findCandyRed),
+                    On<CC.Views.ResultsCustomColor>(v =>
+                    {
+                        found = ((CC.Models.ResultsCustomColor)v.BindingSource1.DataSource).Items.ToList();
+                        Send(v, CC.Actions.ResultsCustomColor.ViewComments);
+                    }),
+                    On<CC.Views.ViewCustomColorComments>(v =>
+                    {
+                        commentShown = ((CC.Models.EditCustomColor_Comment)v.BindingSourceComments.DataSource).Items.Single().Comment;
+                        Send(v, MVC.Actions.Standard.CancelledWorkFlow);
+                    }),
+                    On<CC.Views.ResultsCustomColor>(v => Send(v, CC.Actions.ResultsCustomColor.Edit)),
+                    On<CC.Views.EditCustomColor>(v =>
+                    {
+                        edited = (CC.Models.EditCustomColor)v.BindingSource1.DataSource;
+                        ((CC.Models.EditCustomColor_Formula)v.BindingSource2.DataSource).SetWeight(2, 45m);
+                        Send(v, CC.Actions.EditCustomColor.Save);
+                    }));
+
+                Assert.Equal("Candy Apple Red", found.Single().ColorDescription);
+                Assert.Equal(new[] { "T1", "T2", "T3" }, edited.Ingredients.Select(i => i.ProductNumber).ToArray());
+                Assert.Equal("Three coats", commentShown);
+                int id = found.Single().DatabaseId;
+                Assert.Equal(new[] { 10m, 20m, 45m }, UserData.Manager.CustomColorIngredient.Select(new UserData.Manager.CustomColorIngredient.SelectParams { CustomColorId = id })
+                    .OrderBy(i => i.Sequence).Select(i => i.GramWeight).ToArray());
+
+                string workbook = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+                Assert.True(CC.UData.ExportCustomColor.ExportExcelCustomColors(workbook));
+
+                OpenFreshUserDatabase();
+                Assert.Empty(CC.UData.ResultsCustomColor.SearchCustomColor(new CC.Models.SearchCustomColor { ColorDescription = "candy*red" }));
+                Assert.True(CC.UData.ImportCustomColor.ImportExcelCustomColors(workbook));
+
+                CC.Models.ResultsCustomColor imported = CC.UData.ResultsCustomColor.SearchCustomColor(new CC.Models.SearchCustomColor { ColorDescription = "candy*red" }).Single();
+                Assert.Equal("F-100", imported.FormulaNumber);
+                Assert.Equal(new[] { 10m, 20m, 45m }, UserData.Manager.CustomColorIngredient.Select(new UserData.Manager.CustomColorIngredient.SelectParams { CustomColorId = imported.DatabaseId })
+                    .OrderBy(i => i.Sequence).Select(i => i.GramWeight).ToArray());
+                Assert.Equal("Three coats", UserData.Manager.CustomColorComment.Select(new UserData.Manager.CustomColorComment.SelectParams { CustomColorId = imported.DatabaseId }).Single().Comment);
+
+                Drive(search,
+                    On<CC.Views.SearchCustomColor>(findCandyRed),
+                    On<CC.Views.ResultsCustomColor>(v => Send(v, CC.Actions.ResultsCustomColor.Delete)),
+                    On<DRANEBEX.MessageForm>(Yes),
+                    On<CC.Views.ResultsCustomColor>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+                Assert.Empty(CC.UData.ResultsCustomColor.SearchCustomColor(new CC.Models.SearchCustomColor { ColorDescription = "candy*red" }));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
+        public void Custom_paint_system_product_is_added_and_edited()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                CPS.Models.Product shown = null;
+                Drive(() => new CPS.Controllers.Search().Run(MixLogic.WorkFlow.ManageCustomPaintSystems),
+                    On<CPS.Views.Search>(v =>
+                    {
+                        CPS.Models.PaintSystem criteria = (CPS.Models.PaintSystem)v.BindingSource1.DataSource;
+                        criteria.PaintSystemNumber = "CPS2";
+                        criteria.PaintSystemDescription = "Custom Two";
+                        Send(v, 3);
+                        Send(v, 2);
+                    }),
+                    On<CPS.Views.Results>(v => Send(v, 1)),
+                    On<CPS.Views.Products>(v => Send(v, 2)),
+                    On<CPS.Views.AddEditProduct>(v => Fill(v, "Product Number", "W1", "Product Description", "White", "Density / Specific Gravity", "1.2", "VOC lbs/gal", "3.5")),
+                    On<DRANEBEX.MessageForm>(Yes),
+                    On<CPS.Views.Products>(v => Send(v, 1)),
+                    On<CPS.Views.AddEditProduct>(v => Fill(v, "Product Description", "Bright White")),
+                    On<DRANEBEX.MessageForm>(Yes),
+                    On<CPS.Views.Products>(v =>
+                    {
+                        shown = ((CPS.Models.Product)v.BindingSource1.DataSource).Items.Single();
+                        Send(v, 3);
+                    }),
+                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)),
+                    On<CPS.Views.Search>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+
+                Assert.Equal("Bright White", shown.ProductDescription);
+                UserData.Manager.Ingredient stored = UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()).Single();
+                Assert.Equal("Bright White", stored.ProductDescription);
+                Assert.Equal(419.4m, Math.Round(stored.VOCGramsPerLiterRate, 1));
+                Assert.Equal("W1", CC.UData.EditCustomColor.GetToners("CPS2").Single().ProductNumber);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+    }
+}
