@@ -196,12 +196,19 @@ namespace BackEnd.Tests
                     .OrderBy(i => i.Sequence).Select(i => i.GramWeight).ToArray());
                 Assert.Equal("Three coats", UserData.Manager.CustomColorComment.Select(new UserData.Manager.CustomColorComment.SelectParams { CustomColorId = imported.DatabaseId }).Single().Comment);
 
+                bool? leftInGrid = null;
                 Drive(search,
                     On<CC.Views.SearchCustomColor>(findCandyRed),
                     On<CC.Views.ResultsCustomColor>(v => Send(v, CC.Actions.ResultsCustomColor.Delete)),
                     On<DRANEBEX.MessageForm>(Yes),
-                    On<CC.Views.ResultsCustomColor>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
-                Assert.Empty(CC.UData.ResultsCustomColor.SearchCustomColor(new CC.Models.SearchCustomColor { ColorDescription = "candy*red" }));
+                    On<CC.Views.ResultsCustomColor>(v =>
+                    {
+                        leftInGrid = !v.isGridViewEmpty;
+                        Send(v, MVC.Actions.Standard.CancelledWorkFlow);
+                    }));
+                Assert.False(leftInGrid);
+                // A soft delete: the row stays, marked (only the TCP_GLOBAL brand's search leaves marked rows out).
+                Assert.True(UserData.Manager.CustomColor.SelectOne(imported.DatabaseId).IsDeleted);
             }
             finally
             {

@@ -23,7 +23,7 @@ namespace MixLogic.CustomColor.UData
                 {
                     ExcelWorksheet colors = Sheet(package, "CustomColor", "CustomColorId", "ColorDescription", "Layer", "LayerDescription", "Customer", "SprayoutCardNumber", "Notes",
                         "PaintSystemNumber", "PaintSystemDescription", "Make", "Model", "OEMCode_1", "OEMCode_2", "FormulaNumber", "FormulaPrefix", "FormulaSuffix",
-                        "ApplicationLocation", "IsActive", "RevisionDate");
+                        "ApplicationLocation", "IsDeleted", "RevisionDate");
                     ExcelWorksheet applications = Sheet(package, "CustomColorApplication", "CustomColorId", "Make", "Model", "OEMCode", "ColorDescription", "StartYear", "EndYear",
                         "Usage", "ColorFamily", "VehicleInfo", "Customer", "AlternateOEMCode", "ApplicationLocation");
                     ExcelWorksheet comments = Sheet(package, "CustomColorComment", "CustomColorId", "Sequence", "Comment");
@@ -37,7 +37,7 @@ namespace MixLogic.CustomColor.UData
                         int id = cc.CustomColorId.Value;
                         Row(colors, row++, id, cc.ColorDescription, cc.Layer, cc.LayerDescription, cc.Customer, cc.SprayoutCardNumber, cc.Notes, cc.PaintSystemNumber,
                             cc.PaintSystemDescription, cc.Make, cc.Model, cc.OEMCode_1, cc.OEMCode_2, cc.FormulaNumber, cc.FormulaPrefix, cc.FormulaSuffix,
-                            cc.ApplicationLocation, (!cc.IsDeleted).ToString(), cc.RevisionDate.HasValue ? cc.RevisionDate.Value.ToString("o") : null);
+                            cc.ApplicationLocation, cc.IsDeleted.ToString(), cc.RevisionDate.HasValue ? cc.RevisionDate.Value.ToString("o") : null);
 
                         foreach (CustomColorComment c in CustomColorComment.Select(new CustomColorComment.SelectParams { CustomColorId = id }))
                             Row(comments, commentRow++, id, c.Sequence, c.Comment);
