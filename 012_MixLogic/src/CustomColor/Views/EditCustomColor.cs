@@ -46,9 +46,9 @@ namespace MixLogic.CustomColor.Views
 
             TabControl tabs = new TabControl { Dock = DockStyle.Fill };
             tabs.TabPages.Add(Page("Formula", formula));
-            tabs.TabPages.Add(Page("Applications", Grid(bsApplication, "Make", "Model", "OEMCode", "ColorDescription", "Usage", "Customer", "Delete")));
-            tabs.TabPages.Add(Page("Comments", Grid(bsComments, "Comment", "Delete")));
-            tabs.TabPages.Add(Page("Color Descriptions", Grid(bsColorDescription, "ColorDescription", "Delete")));
+            tabs.TabPages.Add(Page("Applications", Grid<EditCustomColor_Application>(bsApplication, "Make", "Model", "OEMCode", "ColorDescription", "Usage", "Customer", "Delete")));
+            tabs.TabPages.Add(Page("Comments", Grid<EditCustomColor_Comment>(bsComments, "Comment", "Delete")));
+            tabs.TabPages.Add(Page("Color Descriptions", Grid<EditCustomColor_Description>(bsColorDescription, "ColorDescription", "Delete")));
             WorkPanel.Controls.Add(tabs);
             WorkPanel.Controls.Add(fields);
 
@@ -67,7 +67,8 @@ namespace MixLogic.CustomColor.Views
             return page;
         }
 
-        static System.Windows.Forms.DataGridView Grid(BindingSource source, params string[] columns)
+        /// <summary>An editable grid of the rows, with an Add button that appends an empty row.</summary>
+        static Control Grid<T>(BindingSource source, params string[] columns) where T : new()
         {
             System.Windows.Forms.DataGridView grid = new System.Windows.Forms.DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false };
             foreach (string c in columns)
@@ -79,7 +80,17 @@ namespace MixLogic.CustomColor.Views
                 grid.Columns.Add(col);
             }
             grid.DataSource = source;
-            return grid;
+            DRANEBEX.Button add = new DRANEBEX.Button { Text = (string)(trx)"Add", Dock = DockStyle.Bottom, Height = 30 };
+            add.Click += (s, e) =>
+            {
+                Equin.ApplicationFramework.AggregateBindingListView<T> rows = (Equin.ApplicationFramework.AggregateBindingListView<T>)source.List;
+                rows.DataSource.Add(new T());
+                rows.Refresh();
+            };
+            Panel panel = new Panel { Dock = DockStyle.Fill };
+            panel.Controls.Add(grid);
+            panel.Controls.Add(add);
+            return panel;
         }
 
         public MVC.IBindingSource BindingSourceApplication { get { return new MyBindingSource(bsApplication); } }
