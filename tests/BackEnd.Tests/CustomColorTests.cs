@@ -26,31 +26,40 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
-        /// Runs the controller while the steps act in order, each on the newest open screen of its
-        /// type; a step not reached within 30 s closes the screens and fails.
+        /// Runs the controller while the steps act in order, each once a screen of its type is the
+        /// newest one shown; a step not reached within 30 s closes the screens and fails. The steps
+        /// are posted to the screens from a pool thread (a WinForms timer does not tick once another
+        /// test thread has used WinForms under Mono).
         /// </summary>
         static void Drive(Action run, params KeyValuePair<Type, Action<Form>>[] steps)
         {
             Queue<KeyValuePair<Type, Action<Form>>> queue = new Queue<KeyValuePair<Type, Action<Form>>>(steps);
             DateTime last = DateTime.Now;
-            using (Timer timer = new Timer { Interval = 200 })
+            bool posted = false;
+            using (new System.Threading.Timer(_ =>
             {
-                timer.Tick += (s, e) =>
+                lock (queue)
                 {
-                    if (queue.Count == 0) return;
-                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType() == queue.Peek().Key);
-                    if (form == null)
+                    if (posted || queue.Count == 0) return;
+                    Form[] shown = Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible).ToArray();
+                    Form form = shown.LastOrDefault();
+                    if (form == null || form.GetType() != queue.Peek().Key)
                     {
                         if ((DateTime.Now - last).TotalSeconds > 30)
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
+                            foreach (Form f in shown) f.BeginInvoke((Action)f.Dispose);
                         return;
                     }
-                    // Posted, so a step that opens the next screen does not hold up this timer.
                     Action<Form> step = queue.Dequeue().Value;
                     last = DateTime.Now;
-                    form.BeginInvoke((Action)(() => step(form)));
-                };
-                timer.Start();
+                    posted = true;
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        lock (queue) posted = false;
+                        step(form);
+                    }));
+                }
+            }, null, 300, 300))
+            {
                 run();
             }
             Assert.Empty(queue.Select(q => q.Key.Name));
