@@ -19,13 +19,15 @@ namespace BackEnd.Tests
         static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db");
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
-        [Fact]
-        public void An_audit_counts_by_scan_and_barcode_file_then_posts_and_unposts_the_quantities()
+        /// <summary>
+        /// A fresh database seeded by Program.InitializeDatabase (the company prompt answered as a
+        /// user would), logged in as its manager, with two products on hand (5 and 3 at cost 2).
+        /// A timer answers every message box Yes/OK while the test runs.
+        /// </summary>
+        static void RunOnSeededDatabase(Action<Manager.tblInventoryItem, Manager.tblInventoryItem> test)
         {
             string folder = Path.Combine(Path.GetTempPath(), "audit-" + Path.GetRandomFileName());
             InitSupplyLogicDatabase.UpgradeAndInit("AuditTests", Template, folder);
-            string scans = Path.Combine(Path.GetTempPath(), "scans-" + Path.GetRandomFileName());
-            string oldFolder = ConfigurationSettings.BarcodeScanner.BarcodeImportFileFolder;
             System.Threading.Timer user = OnScreen(() =>
             {
                 // Any message box (company confirmation, "inventory updated") is answered Yes/OK.
@@ -52,11 +54,29 @@ namespace BackEnd.Tests
                 Manager.tblAccount account = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
                 Manager.tblEmployee employee = Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Single();
                 Type session = typeof(InventoryManagement.frmBase).Assembly.GetType("InventoryManagement.Session");
+                session.GetMethod("ClearCache").Invoke(null, null);
                 session.GetProperty("LoginAccount").SetValue(null, account);
                 session.GetProperty("LoginEmployee").SetValue(null, employee);
 
-                Manager.tblInventoryItem first = NewItem(account, employee.fkCompanyId, "P-1", "111", 5);
-                Manager.tblInventoryItem second = NewItem(account, employee.fkCompanyId, "P-2", "222", 3);
+                test(NewItem(account, employee.fkCompanyId, "P-1", "111", 5), NewItem(account, employee.fkCompanyId, "P-2", "222", 3));
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void An_audit_counts_by_scan_and_barcode_file_then_posts_and_unposts_the_quantities()
+        {
+            string scans = Path.Combine(Path.GetTempPath(), "scans-" + Path.GetRandomFileName());
+            string oldFolder = ConfigurationSettings.BarcodeScanner.BarcodeImportFileFolder;
+            RunOnSeededDatabase((first, second) =>
+            {
+              try
+              {
                 // The barcode file holds the second product's barcode twice.
                 ConfigurationSettings.BarcodeScanner.BarcodeImportFileFolder = scans.TrimStart('/');
                 Directory.CreateDirectory(scans);
@@ -90,14 +110,31 @@ namespace BackEnd.Tests
                 Assert.Equal(5m, Manager.tblInventoryItem.SelectOne(first.InventoryItemId.Value).fQuantityOnHand);
                 Assert.Equal(3m, Manager.tblInventoryItem.SelectOne(second.InventoryItemId.Value).fQuantityOnHand);
                 Assert.Equal(2, Tracking().Count(t => t == "Audit: " + saved.AuditId + "-UP"));
-            }
-            finally
-            {
-                user.Dispose();
+              }
+              finally
+              {
                 ConfigurationSettings.BarcodeScanner.BarcodeImportFileFolder = oldFolder;
-                SQLiteServerLayer.CloseConnections();
-                Directory.Delete(folder, true);
-            }
+              }
+            });
+        }
+
+        [Fact]
+        public void An_audit_with_uncounted_lines_is_not_submitted()
+        {
+            RunOnSeededDatabase((first, second) =>
+            {
+                // A brand audit lists both products uncounted; only the first gets a count.
+                InventoryManagement.frmAudit audit = new InventoryManagement.frmAudit(null, new System.Collections.Generic.List<string> { "Acme" }, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string> { "pos", "neg", "0" });
+                audit.Show();
+                Application.DoEvents();
+                audit.ScanDataReceived("111");
+
+                Click(audit, "tsbSubmit_Click");
+
+                Assert.Empty(Manager.SearchAudits.Select(new Manager.SearchAudits.SelectParams()));
+                Assert.False(audit.IsDisposed);
+                audit.Dispose();
+            });
         }
 
         static Manager.tblInventoryItem NewItem(Manager.tblAccount account, int companyId, string part, string barcode, decimal qoh)
