@@ -78,7 +78,7 @@ namespace BackEnd.Tests
               try
               {
                 // The barcode file holds the second product's barcode twice. The program looks for
-                // "<drive><folder>\\BARCODES.TXT"; with MONO_IOMAP the backslash is a folder separator.
+                // "<drive><folder>\BARCODES.TXT"; with MONO_IOMAP the backslash is a folder separator.
                 ConfigurationSettings.BarcodeScanner.BarcodeImportFileFolder = scans.TrimStart('/');
                 Directory.CreateDirectory(scans);
                 File.WriteAllText(Path.Combine(scans, ConfigurationSettings.BarcodeScanner.BarcodeImportFileName), "222\n222\n");
