@@ -1,6 +1,7 @@
 // Stands in for the report viewer control and its local report renderer. The report layouts
-// (.rdlc) are not in the project, so a report is drawn plainly: its parameters, then each data
-// source's table, shown in a grid and rendered as a text-only PDF.
+// (.rdlc) are not in the project, so a report is laid out plainly as pages: its parameters, then
+// each data source's table in columns; the viewer shows the pages and Render("PDF") draws them
+// into a PDF (PDFsharp) for export and e-mail.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -11,6 +12,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 
 namespace Microsoft.Reporting.WinForms
 {
@@ -70,67 +74,116 @@ namespace Microsoft.Reporting.WinForms
         internal IEnumerable<ReportParameter> Parameters { get { return parameters; } }
         internal abstract IEnumerable<DataTable> Tables { get; }
         internal abstract string Title { get; }
+        internal bool Landscape { get; set; }
 
         /// <summary>
-        /// The report as lines of text: title, parameters, then each table with a header row.
+        /// The report laid out as pages of text lines: the title and parameters open the first
+        /// page; each table follows with its columns padded to their widest value, and its header
+        /// row repeated at the top of every page it runs onto.
+        /// </summary>
+        internal List<List<string>> Pages()
+        {
+            int perPage = Landscape ? 48 : 68;
+            List<List<string>> pages = new List<List<string>> { new List<string> { Title } };
+            pages[0].AddRange(parameters.Select(p => p.Name + ": " + p.Value));
+            foreach (DataTable t in Tables)
+            {
+                List<DataColumn> columns = t.Columns.Cast<DataColumn>().ToList();
+                List<string[]> rows = t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
+                    .Select(r => columns.Select(c => Convert.ToString(r[c], CultureInfo.CurrentCulture)).ToArray()).ToList();
+                int[] widths = columns.Select((c, i) => Math.Max(c.ColumnName.Length, rows.Select(r => r[i].Length).DefaultIfEmpty(0).Max())).ToArray();
+                Func<string[], string> line = cells => string.Join("  ", cells.Select((v, i) => v.PadRight(widths[i]))).TrimEnd();
+                string header = line(columns.Select(c => c.ColumnName).ToArray());
+                pages.Last().AddRange(new[] { string.Empty, header });
+                foreach (string[] r in rows)
+                {
+                    if (pages.Last().Count >= perPage)
+                        pages.Add(new List<string> { header });
+                    pages.Last().Add(line(r));
+                }
+            }
+            return pages;
+        }
+
+        /// <summary>
+        /// The pages as lines, each page closed by its "Page n of m" line.
         /// </summary>
         internal List<string> Lines()
         {
-            List<string> lines = new List<string> { Title };
-            lines.AddRange(parameters.Select(p => p.Name + ": " + p.Value));
-            foreach (DataTable t in Tables)
-            {
-                lines.Add(string.Empty);
-                lines.Add(string.Join(" | ", t.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                foreach (DataRow r in t.Rows)
-                    if (r.RowState != DataRowState.Deleted)
-                        lines.Add(string.Join(" | ", r.ItemArray.Select(v => Convert.ToString(v, CultureInfo.CurrentCulture))));
-            }
-            return lines;
+            List<List<string>> pages = Pages();
+            return pages.SelectMany((p, i) => p.Concat(new[] { string.Empty, "Page " + (i + 1) + " of " + pages.Count, string.Empty })).ToList();
         }
 
         /// <summary>
-        /// "PDF" gives a PDF of the report's lines; any other format gives the lines as text.
+        /// "PDF" gives the pages as a PDF document; any other format gives the lines as text.
         /// </summary>
         public byte[] Render(string format)
         {
-            List<string> lines = Lines();
             if (string.Compare(format, "PDF", true) != 0)
-                return Encoding.UTF8.GetBytes(string.Join(Environment.NewLine, lines));
-            return Pdf(lines);
+                return Encoding.UTF8.GetBytes(string.Join(Environment.NewLine, Lines()));
+            MonoFont.Register();
+            List<List<string>> pages = Pages();
+            using (PdfDocument document = new PdfDocument())
+            {
+                for (int n = 0; n < pages.Count; n++)
+                {
+                    PdfPage page = document.AddPage();
+                    page.Orientation = Landscape ? PdfSharp.PageOrientation.Landscape : PdfSharp.PageOrientation.Portrait;
+                    List<string> lines = pages[n].Concat(new[] { string.Empty, "Page " + (n + 1) + " of " + pages.Count }).ToList();
+                    using (XGraphics g = XGraphics.FromPdfPage(page))
+                    {
+                        // The font shrinks until the widest line fits the page.
+                        double size = 9;
+                        XFont font = new XFont(MonoFont.Family, size);
+                        double widest = lines.Max(l => g.MeasureString(l.Length == 0 ? " " : l, font).Width);
+                        double room = page.Width.Point - 60;
+                        if (widest > room)
+                            font = new XFont(MonoFont.Family, Math.Max(3, size * room / widest));
+                        double height = font.GetHeight() * 1.1;
+                        for (int i = 0; i < lines.Count; i++)
+                            g.DrawString(lines[i], font, XBrushes.Black, 30, 40 + i * height);
+                    }
+                }
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    document.Save(stream, false);
+                    return stream.ToArray();
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// The one font the PDFs use, read from the system's font files (DejaVu Sans Mono or another
+    /// monospaced TrueType font), so no platform font lookup is needed.
+    /// </summary>
+    internal class MonoFont : IFontResolver
+    {
+        internal const string Family = "Report Mono";
+        static bool registered;
+
+        internal static void Register()
+        {
+            if (registered) return;
+            registered = true;
+            if (GlobalFontSettings.FontResolver == null)
+                GlobalFontSettings.FontResolver = new MonoFont();
         }
 
-        private static byte[] Pdf(List<string> lines)
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            const int perPage = 60;
-            List<string> objects = new List<string>();
-            int pages = Math.Max(1, (lines.Count + perPage - 1) / perPage);
-            // 1 catalog, 2 pages, 3 font, then a page and its content for each page.
-            objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
-            objects.Add("<< /Type /Pages /Kids [" + string.Join(" ", Enumerable.Range(0, pages).Select(i => (4 + 2 * i) + " 0 R")) + "] /Count " + pages + " >>");
-            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>");
-            for (int p = 0; p < pages; p++)
-            {
-                StringBuilder content = new StringBuilder("BT /F1 8 Tf 30 810 Td 11 TL\n");
-                foreach (string line in lines.Skip(p * perPage).Take(perPage))
-                    content.Append("(" + line.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") '\n");
-                content.Append("ET");
-                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (5 + 2 * p) + " 0 R >>");
-                objects.Add("<< /Length " + Encoding.ASCII.GetByteCount(content.ToString()) + " >>\nstream\n" + content + "\nendstream");
-            }
-            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
-            List<int> offsets = new List<int>();
-            for (int i = 0; i < objects.Count; i++)
-            {
-                offsets.Add(Encoding.ASCII.GetByteCount(pdf.ToString()));
-                pdf.Append((i + 1) + " 0 obj\n" + objects[i] + "\nendobj\n");
-            }
-            int xref = Encoding.ASCII.GetByteCount(pdf.ToString());
-            pdf.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
-            foreach (int o in offsets)
-                pdf.Append(o.ToString("D10") + " 00000 n \n");
-            pdf.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
+            return new FontResolverInfo(Family);
+        }
+
+        public byte[] GetFont(string faceName)
+        {
+            string[] folders = { "/usr/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) };
+            string file = folders.Where(Directory.Exists).SelectMany(f => Directory.GetFiles(f, "*.ttf", SearchOption.AllDirectories))
+                .OrderBy(f => Path.GetFileName(f).Equals("DejaVuSansMono.ttf", StringComparison.OrdinalIgnoreCase) ? 0
+                            : Path.GetFileName(f).Equals("cour.ttf", StringComparison.OrdinalIgnoreCase) ? 1
+                            : Path.GetFileName(f).IndexOf("Mono", StringComparison.OrdinalIgnoreCase) >= 0 ? 2 : 3)
+                .First();
+            return File.ReadAllBytes(file);
         }
     }
 
@@ -158,7 +211,7 @@ namespace Microsoft.Reporting.WinForms
     }
 
     /// <summary>
-    /// Shows the local report's lines in a read-only text box; its export button raises
+    /// Shows the local report's pages in a read-only text box; its export button raises
     /// ReportExport for PDF.
     /// </summary>
     public class ReportViewer : UserControl
@@ -190,6 +243,7 @@ namespace Microsoft.Reporting.WinForms
 
         public void RefreshReport()
         {
+            LocalReport.Landscape = pageSettings.Landscape;
             view.Lines = LocalReport.Lines().ToArray();
         }
 
