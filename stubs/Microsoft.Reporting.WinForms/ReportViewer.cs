@@ -91,6 +91,10 @@ namespace Microsoft.Reporting.WinForms
                 List<DataColumn> columns = t.Columns.Cast<DataColumn>().ToList();
                 List<string[]> rows = t.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
                     .Select(r => columns.Select(c => Convert.ToString(r[c], CultureInfo.CurrentCulture)).ToArray()).ToList();
+                // A column named "...Total" is summed into a closing Total row, as a report's footer does.
+                if (columns.Any(IsTotal))
+                    rows.Add(columns.Select((c, i) => IsTotal(c) ? Convert.ToString(t.Compute("Sum([" + c.ColumnName + "])", string.Empty), CultureInfo.CurrentCulture)
+                                                    : i == 0 ? "Total" : string.Empty).ToArray());
                 int[] widths = columns.Select((c, i) => Math.Max(c.ColumnName.Length, rows.Select(r => r[i].Length).DefaultIfEmpty(0).Max())).ToArray();
                 Func<string[], string> line = cells => string.Join("  ", cells.Select((v, i) => v.PadRight(widths[i]))).TrimEnd();
                 string header = line(columns.Select(c => c.ColumnName).ToArray());
@@ -103,6 +107,11 @@ namespace Microsoft.Reporting.WinForms
                 }
             }
             return pages;
+        }
+
+        static bool IsTotal(DataColumn c)
+        {
+            return c.ColumnName.EndsWith("Total", StringComparison.OrdinalIgnoreCase) && c.DataType == typeof(decimal);
         }
 
         /// <summary>

@@ -407,6 +407,8 @@ namespace InventoryManagement.Reports {
                 this.Columns.Add(this.columnfQuantity);
                 this.columnfPriceEach = new System.Data.DataColumn("fPriceEach", typeof(decimal), null, System.Data.MappingType.Element);
                 this.Columns.Add(this.columnfPriceEach);
+                // The line amount the invoice shows; the report stand-in sums it into the total.
+                this.Columns.Add(new System.Data.DataColumn("fLineTotal", typeof(decimal), "fQuantity * fPriceEach", System.Data.MappingType.Element));
             }
             
             public tblMaterialUsageRow NewtblMaterialUsageRow() {
