@@ -248,6 +248,15 @@ namespace Microsoft.Reporting.WinForms
 
         public void SetDisplayMode(DisplayMode mode) { }
 
+        /// <summary>
+        /// The report is laid out when the viewer is first shown, as the viewer does.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            RefreshReport();
+        }
+
         public PageSettings GetPageSettings() { return pageSettings; }
 
         public void RefreshReport()

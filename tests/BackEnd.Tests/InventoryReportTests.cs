@@ -37,7 +37,7 @@ namespace BackEnd.Tests
 
                 Assert.Contains(lines, l => l.StartsWith("Acme") && l.Contains("CC-100") && l.Contains("Clear coat") && l.Contains("30"));
                 Assert.Contains(lines, l => l.StartsWith("Acme") && l.Contains("HD-200") && l.Contains("Hardener") && l.Contains("8"));
-                Assert.Contains(lines, l => l.StartsWith("Total") && l.Contains("38"));
+                Assert.Contains(lines, l => l.StartsWith("Total") && decimal.Parse(l.Split(' ').Last()) == 38m);
                 Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
             }
             finally { Done(folder); }
@@ -77,7 +77,7 @@ namespace BackEnd.Tests
 
                 Assert.Contains(lines, l => l.Contains("RO-7") && l.Contains("CC-100") && l.Contains("25"));
                 Assert.Contains(lines, l => l.Contains("RO-7") && l.Contains("HD-200"));
-                Assert.Contains(lines, l => l.StartsWith("Total") && l.TrimEnd().EndsWith("29"));
+                Assert.Contains(lines, l => l.StartsWith("Total") && decimal.Parse(l.Split(' ').Last()) == 29m);
             }
             finally { Done(folder); }
         }
@@ -111,7 +111,14 @@ namespace BackEnd.Tests
                 }
             };
             user.Start();
-            try { screen.ShowDialog(); }
+            try
+            {
+                screen.ShowDialog();
+                // Under Mono the criteria dialog ends with its Submit button even when the click
+                // shows the report modeless, so the viewer is waited for here.
+                for (DateTime end = DateTime.Now.AddSeconds(20); !done && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+            }
             finally { user.Dispose(); }
         }
 
@@ -163,7 +170,7 @@ namespace BackEnd.Tests
                     fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
                     fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
                     fQuantityOnHand = qoh, fMyCost = cost, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
-                    fNumberOfSellUnitsPerPurchaseUnit = 1m,
+                    fNumberOfSellUnitsPerPurchaseUnit = 1m, fMinimumPurchaseQuantity = 1m, fMinimumSellQuantity = 1m,
                 };
                 i.Commit();
                 return i;
