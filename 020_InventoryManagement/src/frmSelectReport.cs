@@ -150,6 +150,9 @@ namespace InventoryManagement {
         }
 
         private void lbReports_MouseDoubleClick(object sender,System.Windows.Forms.MouseEventArgs e) {
+            // Under Mono the list keeps the mouse captured while a report screen runs from here,
+            // so its clicks came back to the list as further double-clicks.
+            lbReports.Capture = false;
             StartReport();
         }
 
