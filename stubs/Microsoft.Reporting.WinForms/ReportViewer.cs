@@ -263,6 +263,7 @@ namespace Microsoft.Reporting.WinForms
         {
             LocalReport.Landscape = pageSettings.Landscape;
             view.Lines = LocalReport.Lines().ToArray();
+            view.Select(0, 0);
         }
 
     }
