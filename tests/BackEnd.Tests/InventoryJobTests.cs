@@ -1,0 +1,171 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using InventoryData;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// InventoryManagement's job, QOH tracking and company screens, driven through their own
+    /// handlers on a database seeded by Program.InitializeDatabase.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class InventoryJobTests
+    {
+        static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db");
+
+        [Fact]
+        public void A_job_with_two_lines_lowers_both_QOH_and_tracking_shows_the_change_from_a_date()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m), clear = Item("C200", 8m);
+                InventoryManagement.frmJob job = new InventoryManagement.frmJob();
+                job.Show();
+                Application.DoEvents();
+                job.AddLineItem(2m, (int)toner.InventoryItemId);
+                job.AddLineItem(3m, (int)clear.InventoryItemId);
+                Field<TELDENO.ucLbl>(job, "uiDescription").TextValue = "Door panel";
+                Invoke(job, "btnSave_Click");
+                user.Dispose();
+
+                Assert.Equal(8m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(5m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
+                Manager.tblJob saved = Manager.tblJob.Select(new Manager.tblJob.SelectParams()).Single();
+                Assert.Equal("Door panel", saved.fJobDescription);
+
+                Manager.SearchInventoryItems search = Manager.SearchInventoryItems.SelectFirst(InventoryItemId: (int)toner.InventoryItemId);
+                InventoryManagement.frmViewQOHTracking view = new InventoryManagement.frmViewQOHTracking(search);
+                view.Show();
+                DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
+                Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
+                Assert.Equal(-2m, row.fChange);
+                Field<TELDENO.ucDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
+                Assert.Empty((System.Collections.IList)grid.DataSource);
+                view.Close();
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
+        public void Company_information_edits_are_kept()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblCompany company = (Manager.tblCompany)SessionProperty("LoginCompany").GetValue(null);
+                Form form = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmCompanyInformation"), company);
+                form.Show();
+                Field<TELDENO.ucLbl>(form, "uiCompanyName").TextValue = "Acme Body Shop";
+                Field<TELDENO.ucLbl>(form, "uiPhoneNumber").TextValue = "5551234";
+                Invoke(form, "btnSave_Click");
+                user.Dispose();
+
+                Manager.tblCompany read = Manager.tblCompany.SelectOne(company.CompanyId.Value);
+                Assert.Equal("Acme Body Shop", read.fCompanyName);
+                Assert.Equal("5551234", Manager.tblContactInformation.SelectOne(read.fkContactInformationId).fBusinessPhoneNumber);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        static Manager.tblInventoryItem Item(string part, decimal qoh)
+        {
+            Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+            Manager.tblCompany company = Manager.tblCompany.SelectOne(admin.fkPrimaryCompanyId.Value);
+            Manager.tblCompanySelectedVendors selected = Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: company.CompanyId);
+            Manager.tblBrand brand = new Manager.tblBrand((int)admin.AccountId, "Acme " + part);
+            brand.Commit();
+            Manager.tblProductCategory category = new Manager.tblProductCategory((int)admin.AccountId, "Paint " + part);
+            category.Commit();
+            Manager.tblProduct product = new Manager.tblProduct((int)admin.AccountId, (int)brand.BrandId, (int)category.ProductCategoryId, part, "01234" + part, "Product " + part);
+            product.Commit();
+            Manager.tblInventoryItem item = new Manager.tblInventoryItem
+            {
+                fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
+                fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
+                fQuantityOnHand = qoh, fNumberOfSellUnitsPerPurchaseUnit = 1, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
+            };
+            item.Commit();
+            return item;
+        }
+
+        /// <summary>
+        /// A fresh database through Program.InitializeDatabase (the company prompt answered), with
+        /// its Manager employee logged in as Program.Main does.
+        /// </summary>
+        static string Seed()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryJobTests", Template, folder);
+            SessionProperty("LoginCompany").DeclaringType.GetMethod("ClearCache").Invoke(null, null);
+            Timer user = Answer(company: true);
+            try { Assert.True(InventoryManagement.Program.InitializeDatabase()); }
+            finally { user.Dispose(); }
+            Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+            SessionProperty("LoginEmployee").SetValue(null, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams { fkCompanyId = admin.fkPrimaryCompanyId }).Single());
+            return folder;
+        }
+
+        /// <summary>Answers Yes to every message; with company, fills and saves the company prompt.</summary>
+        static Timer Answer(bool company = false)
+        {
+            Timer user = new Timer { Interval = 200 };
+            bool saved = !company;
+            user.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is DRANEBEX.MessageForm)
+                        f.DialogResult = DialogResult.Yes;
+                    else if (f.GetType().Name == "frmCompanyInformation" && !saved && f.Visible)
+                    {
+                        saved = true;
+                        foreach (var field in new[] { "uiCompanyName", "uiContactFirstName", "uiContactLastName", "uiAddressLine1", "uiPostalCode", "uiState", "uiCity" })
+                            Field<TELDENO.ucLbl>(f, field).TextValue = "A1";
+                        Field<TELDENO.ucLbl>(f, "uiEmailAddress").TextValue = "a@b.example";
+                        Field<TELDENO.ucDdl>(f, "uiCountry").SelectedIndex = 0;
+                        Button save = Field<Button>(f, "btnSave");
+                        f.BeginInvoke(new Action(save.PerformClick));
+                    }
+                }
+            };
+            user.Start();
+            return user;
+        }
+
+        static void End(string folder)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            SQLiteServerLayer.CloseConnections();
+            Directory.Delete(folder, true);
+        }
+
+        static PropertyInfo SessionProperty(string name)
+        {
+            return typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.Session").GetProperty(name, BindingFlags.Public | BindingFlags.Static);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Invoke(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
