@@ -45,7 +45,7 @@ namespace BackEnd.Tests
                 DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
                 Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
                 Assert.Equal(-2m, row.fChange);
-                Field<TELDENO.ucDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
+                Field<DRANEBEX.LabelDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
                 Assert.Empty((System.Collections.IList)grid.DataSource);
                 view.Close();
             }
