@@ -480,7 +480,7 @@ namespace InventoryManagement
             // frmCompanyInformation
             // 
             this.AcceptButton = this.btnSave;
-            this.ClientSize = new Size(516, 587);
+            this.ClientSize = new Size(516, 647);
             this.Name = "frmCompanyInformation";
             this.Text = "SelreVex - Copyright © 2022";
             this.panel1.ResumeLayout(false);
