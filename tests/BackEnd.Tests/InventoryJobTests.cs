@@ -38,6 +38,13 @@ namespace BackEnd.Tests
                 Assert.Equal(5m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
                 Manager.tblJob saved = Manager.tblJob.Select(new Manager.tblJob.SelectParams()).Single();
                 Assert.Equal("Door panel", saved.fJobDescription);
+                string users = Path.Combine(folder, "MXUserDataV12.db");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), users);
+                UserData.SQLiteServerLayer.SetupHandlers(users);
+                Form select = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmSelectJob"));
+                DataGridViewRow listed = Assert.Single(Field<DataGridView>(select, "dgvJobList").Rows.Cast<DataGridViewRow>());
+                Assert.Equal("Door panel", listed.Cells[6].Value);
+                select.Dispose();
 
                 Manager.SearchInventoryItems search = Manager.SearchInventoryItems.SelectFirst(InventoryItemId: (int)toner.InventoryItemId);
                 InventoryManagement.frmViewQOHTracking view = new InventoryManagement.frmViewQOHTracking(search);
@@ -150,6 +157,7 @@ namespace BackEnd.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             SQLiteServerLayer.CloseConnections();
+            UserData.SQLiteServerLayer.CloseConnections();
             Directory.Delete(folder, true);
         }
 
