@@ -139,3 +139,15 @@ INSERT INTO [vwSearchProductRatios] VALUES
 INSERT INTO [vwSearchRatioAdditives] VALUES
  (1, 'A710', 'Total Mix', 'Percent', 'Volume', 1, 0, 10, 0),
  (2, 'R520', 'Modified AComponent', 'Percent', 'Volume', 1, 10, 20, 0);
+
+-- A second clear, so the Clears category lists its products to choose from.
+INSERT INTO [vwSearchAllProducts] VALUES
+ ('PC', 'P/C', 'Primers and Clears', 'C', 'Clears', 'C650', 'Fast Dry Clear', 'Fast Clear', 1.00, 450, 3.76, 440, 3.67, 0, 52.0, 48.0, 0, 0, 0, 0, 0);
+INSERT INTO [Products] ([ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa])
+ SELECT [ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa] FROM [vwSearchAllProducts] WHERE [ProductNumber] = 'C650';
+INSERT INTO [ProductPrices] ([RegionName], [ProductNumber], [MarketingItemNumber], [Description], [BarCode], [MSDSNumber], [PriceRate], [MonetaryCurrency], [SellingUnit], [SellingUnitOfMeasure], [AltPriceRate]) VALUES
+ ('US', 'C650', 'C650', 'Fast Dry Clear 1 QT', '07000015', 'SDS-C650', 77.50, 'USD', 1, 'Quart', 0.07);
+INSERT INTO [vwSearchProductRatioHeader] VALUES
+ ('C650', 'Fast Dry Clear', 'Fast Clear', 'C', 'Clears', 4, 'Clears', '4:1');
+INSERT INTO [vwSearchProductRatios] VALUES
+ (4, 'Clears', 'AComponent', 'Parts', 'Volume', 5, 5, 4, 'C650', 'AComponent', 'Parts', 'Volume', 5, 5, 1, 'H610', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, '4:1');
