@@ -6,6 +6,9 @@ namespace MixLogic.PrimersClears.Views
         public PrimerSearchRatioSelector() : base(Actions.PrimerSearchRatioSelector.Select, "ProductDescription|Product", "Ratio|Ratio", "Ingredients|Ingredients")
         {
             Text = "Select Ratio";
+            // Ingredients holds one product a line.
+            Grid.Columns["Ingredients"].DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            Grid.DataBindingComplete += (s, e) => Grid.AutoResizeRows(System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells);
         }
     }
 }
