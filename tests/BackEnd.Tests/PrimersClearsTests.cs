@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Primers and clears on the sample MX.db, driven through the program's own controllers: a timer
+    /// picks rows and presses Select on each screen the modal renderer shows, as a user would.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class PrimersClearsTests
+    {
+        static bool started;
+
+        static void StartMixLogic()
+        {
+            if (started) return;
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = work;
+                ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+                MixLogic.Program.InitializeMixLogic(false);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+            started = true;
+        }
+
+        /// <summary>
+        /// Acts once on each screen that comes up: the step for its type gets the screen and its grid.
+        /// </summary>
+        static Timer Drive(Dictionary<Type, Action<Form, DataGridView>> steps)
+        {
+            HashSet<Form> done = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
+                Action<Form, DataGridView> step;
+                if (top == null || done.Contains(top) || !steps.TryGetValue(top.GetType(), out step)) return;
+                done.Add(top);
+                // Posted, so the timer is free to tick again while the next screen runs modally.
+                top.BeginInvoke(new Action(() => step(top, Grids(top).FirstOrDefault())));
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static IEnumerable<DataGridView> Grids(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is DataGridView) yield return (DataGridView)child;
+                foreach (DataGridView g in Grids(child)) yield return g;
+            }
+        }
+
+        static Action<Form, DataGridView> Pick(string property, string value)
+        {
+            return (form, grid) =>
+            {
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => string.Equals(Convert.ToString(r.Cells[property].Value), value));
+                grid.CurrentCell = row.Cells[property];
+                Press(form, "TheSaveOrSelectButton");
+            };
+        }
+
+        static void Press(Form form, string button)
+        {
+            ((Button)typeof(DRANEBEX.BaseScreen).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+        }
+
+        [Fact]
+        public void A_category_a_product_and_a_ratio_give_the_grams_of_each_component()
+        {
+            StartMixLogic();
+            Dictionary<string, decimal> grams = new Dictionary<string, decimal>();
+            Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
+            {
+                { typeof(MixLogic.PrimersClears.Views.SelectProductCategory), Pick("ProductCategory", "Clears") },
+                { typeof(MixLogic.PrimersClears.Views.SelectProduct), Pick("ProductNumber", "C650") },
+                { typeof(MixLogic.PrimersClears.Views.PrimerSearchRatioSelector), Pick("Ratio", "4 : 1") },
+                { typeof(MixLogic.ColorSearch.Views.MixAmount), (form, grid) =>
+                    {
+                        foreach (DataGridView g in Grids(form))
+                            foreach (DataGridViewRow r in g.Rows)
+                                foreach (object item in new[] { r.DataBoundItem, (r.DataBoundItem as Equin.ApplicationFramework.ObjectView<MixLogic.ColorSearch.Models.MixAmount.Ingredient>)?.Object })
+                                {
+                                    MixLogic.ColorSearch.Models.MixAmount.Ingredient ing = item as MixLogic.ColorSearch.Models.MixAmount.Ingredient;
+                                    if (ing != null) grams[ing.OriginalIngredient.Product.ProductNumber] = ing.Grams;
+                                }
+                        Press(form, "TheHomeButton");
+                    } },
+            });
+            using (Form owner = new Form())
+            {
+                try { MixLogic.Automation.PrimersClears(owner); }
+                finally { timer.Stop(); }
+            }
+
+            Assert.Equal(new[] { "C650", "H610" }, grams.Keys.OrderBy(k => k).ToArray());
+            // 4 : 1 by volume (densities 1.00 and 1.06 in MX.sql).
+            Assert.Equal(4m, Math.Round((grams["C650"] / 1.00m) / (grams["H610"] / 1.06m), 3));
+        }
+
+        [Fact]
+        public void A_clear_chosen_from_a_job_is_added_to_it()
+        {
+            StartMixLogic();
+            UserData.Manager.Job job = new UserData.Manager.Job
+            {
+                JobStatus = UserData.Manager.Job.eJobStatus.Open,
+                RepairOrderNumber = MixLogic.CrossOver.Data.NextRepairOrderNumber(),
+                CreateDate = DateTime.Now
+            };
+            Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
+            {
+                // The editor's Add Primer / Clear, as the controller reads it.
+                { typeof(MixLogic.Job.Views.SimpleEditJob), (form, grid) =>
+                    typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(int) }, null)
+                        .Invoke(form, new object[] { MixLogic.Job.Actions.EditJob.AddPrimerClear }) },
+                { typeof(MixLogic.PrimersClears.Views.SelectProductCategory), Pick("ProductCategory", "Clears") },
+                { typeof(MixLogic.PrimersClears.Views.SelectProduct), Pick("ProductNumber", "C600") },
+                { typeof(MixLogic.PrimersClears.Views.PrimerSearchRatioSelector), (form, grid) =>
+                    {
+                        Pick("Ratio", "2 : 1")(form, grid);
+                        ((MVC.IView)Application.OpenForms.OfType<MixLogic.Job.Views.SimpleEditJob>().Single()).CloseView();
+                    } },
+            });
+            try { new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.SearchJobs, job); }
+            finally { timer.Stop(); }
+
+            UserData.Manager.Job saved = UserData.Manager.Job.SelectOne((int)job.JobId);
+            UserData.Manager.Mix mix = Assert.Single(saved.Mixs);
+            Assert.True(mix.IsPrimerClear);
+            Assert.Equal(new[] { "C600", "H610" }, mix.MixIngredients.Select(i => i.Product.ProductNumber).ToArray());
+        }
+    }
+}
