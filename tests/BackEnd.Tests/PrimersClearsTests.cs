@@ -152,5 +152,27 @@ namespace BackEnd.Tests
             Assert.True(mix.IsPrimerClear);
             Assert.Equal(new[] { "C600", "H610" }, mix.MixIngredients.Select(i => i.Product.ProductNumber).ToArray());
         }
+    
+        [Fact]
+        public void A_product_unticked_on_the_settings_page_leaves_the_list_of_all_products()
+        {
+            StartMixLogic();
+            using (Form host = new Form())
+            {
+                MixLogic.Settings.Views.PrimersClears page = new MixLogic.Settings.Views.PrimersClears();
+                host.Controls.Add(page);
+                host.Show();
+                page.LoadSettings();
+                DataGridView grid = Grids(page).Single();
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colProductNumber"].Value == "C650");
+                row.Cells["colSelected"].Value = false;
+                page.SaveSettings();
+            }
+
+            Assert.False(UserData.Manager.ProductRatioStatus.SelectFirst(ProductNumber: "C650").IsActive);
+            List<string> all = MixLogic.PrimersClears.Data.SelectProduct.GetAllProducts().Select(p => p.ProductNumber).ToList();
+            Assert.Contains("C600", all);
+            Assert.DoesNotContain("C650", all);
+        }
     }
 }
