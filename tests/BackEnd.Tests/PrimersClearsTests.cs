@@ -13,34 +13,41 @@ namespace BackEnd.Tests
     /// picks rows and presses Select on each screen the modal renderer shows, as a user would.
     /// </summary>
     [Collection("MixLogic start")]
-    public class PrimersClearsTests
+    public class PrimersClearsTests : IDisposable
     {
-        static bool started;
-
-        static void StartMixLogic()
+        /// <summary>
+        /// A fresh home folder with new copies of MX.db and the shipped user database opened
+        /// (InitializeMixLogic may run only once in a process), and the user's primer/clear list
+        /// synced from MX as the start does.
+        /// </summary>
+        static void FreshHome()
         {
-            if (started) return;
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
             string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string work = Path.Combine(home, "work");
-            Directory.CreateDirectory(work);
-            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
-            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
-            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
-            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
-            string oldDirectory = Environment.CurrentDirectory;
-            try
-            {
-                Environment.CurrentDirectory = work;
-                ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
-                MixLogic.Program.InitializeMixLogic(false);
-            }
-            finally
-            {
-                Environment.CurrentDirectory = oldDirectory;
-            }
-            started = true;
+            Directory.CreateDirectory(home);
+            File.WriteAllText(Path.Combine(home, "ConfigurationFolder.ini"), home);
+            Environment.CurrentDirectory = home;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(home, "MX.db"));
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), Path.Combine(home, "MXUserData.db"));
+            MixLogicData.SQLiteServerLayer.CloseConnections();
+            MixLogicData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX.db"));
+            UserData.SQLiteServerLayer.CloseConnections();
+            UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MXUserData.db"));
+            MixLogic.Program.SyncData();
+        }
+
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public PrimersClearsTests()
+        {
+            FreshHome();
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDirectory;
         }
 
         /// <summary>
@@ -90,7 +97,6 @@ namespace BackEnd.Tests
         [Fact]
         public void A_category_a_product_and_a_ratio_give_the_grams_of_each_component()
         {
-            StartMixLogic();
             Dictionary<string, decimal> grams = new Dictionary<string, decimal>();
             Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
             {
@@ -123,7 +129,6 @@ namespace BackEnd.Tests
         [Fact]
         public void A_clear_chosen_from_a_job_is_added_to_it()
         {
-            StartMixLogic();
             UserData.Manager.Job job = new UserData.Manager.Job
             {
                 JobStatus = UserData.Manager.Job.eJobStatus.Open,
@@ -156,7 +161,6 @@ namespace BackEnd.Tests
         [Fact]
         public void A_product_unticked_on_the_settings_page_leaves_the_list_of_all_products()
         {
-            StartMixLogic();
             using (Form host = new Form())
             {
                 MixLogic.Settings.Views.PrimersClears page = new MixLogic.Settings.Views.PrimersClears();
