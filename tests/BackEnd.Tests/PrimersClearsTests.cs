@@ -56,13 +56,22 @@ namespace BackEnd.Tests
         static Timer Drive(Dictionary<Type, Action<Form, DataGridView>> steps)
         {
             HashSet<Form> done = new HashSet<Form>();
+            DateTime last = DateTime.Now;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed);
-                Action<Form, DataGridView> step;
-                if (top == null || done.Contains(top) || !steps.TryGetValue(top.GetType(), out step)) return;
+                // Other tests may have screens of their own open at the same time.
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && !done.Contains(f) && steps.ContainsKey(f.GetType()));
+                if (top == null)
+                {
+                    // A screen that never comes: close this test's screens so the test ends and fails.
+                    if ((DateTime.Now - last).TotalSeconds > 30)
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => steps.ContainsKey(f.GetType())).Reverse().ToList()) f.Dispose();
+                    return;
+                }
+                Action<Form, DataGridView> step = steps[top.GetType()];
                 done.Add(top);
+                last = DateTime.Now;
                 // Posted, so the timer is free to tick again while the next screen runs modally.
                 top.BeginInvoke(new Action(() => step(top, Grids(top).FirstOrDefault())));
             };
