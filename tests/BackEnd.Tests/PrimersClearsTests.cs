@@ -53,30 +53,31 @@ namespace BackEnd.Tests
         /// <summary>
         /// Acts once on each screen that comes up: the step for its type gets the screen and its grid.
         /// </summary>
-        static Timer Drive(Dictionary<Type, Action<Form, DataGridView>> steps)
+        static System.Threading.Timer Drive(Dictionary<Type, Action<Form, DataGridView>> steps)
         {
             HashSet<Form> done = new HashSet<Form>();
             DateTime last = DateTime.Now;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            // A thread timer: a WinForms timer of this test thread gets no ticks once other tests
+            // have used WinForms on their own threads. Each step is posted to its screen's thread.
+            return new System.Threading.Timer(state =>
             {
-                // Other tests may have screens of their own open at the same time.
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !f.IsDisposed && !done.Contains(f) && steps.ContainsKey(f.GetType()));
-                if (top == null)
+                lock (done)
                 {
-                    // A screen that never comes: close this test's screens so the test ends and fails.
-                    if ((DateTime.Now - last).TotalSeconds > 30)
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => steps.ContainsKey(f.GetType())).Reverse().ToList()) f.Dispose();
-                    return;
+                    // Other tests may have screens of their own open at the same time.
+                    Form top = Application.OpenForms.Cast<Form>().ToList().LastOrDefault(f => f.Visible && !f.IsDisposed && !done.Contains(f) && steps.ContainsKey(f.GetType()));
+                    if (top == null)
+                    {
+                        // A screen that never comes: close this test's screens so the test ends and fails.
+                        if ((DateTime.Now - last).TotalSeconds > 30)
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => steps.ContainsKey(f.GetType())).Reverse().ToList()) f.BeginInvoke(new Action(f.Dispose));
+                        return;
+                    }
+                    Action<Form, DataGridView> step = steps[top.GetType()];
+                    done.Add(top);
+                    last = DateTime.Now;
+                    top.BeginInvoke(new Action(() => step(top, Grids(top).FirstOrDefault())));
                 }
-                Action<Form, DataGridView> step = steps[top.GetType()];
-                done.Add(top);
-                last = DateTime.Now;
-                // Posted, so the timer is free to tick again while the next screen runs modally.
-                top.BeginInvoke(new Action(() => step(top, Grids(top).FirstOrDefault())));
-            };
-            timer.Start();
-            return timer;
+            }, null, 200, 200);
         }
 
         static IEnumerable<DataGridView> Grids(Control c)
@@ -107,7 +108,7 @@ namespace BackEnd.Tests
         public void A_category_a_product_and_a_ratio_give_the_grams_of_each_component()
         {
             Dictionary<string, decimal> grams = new Dictionary<string, decimal>();
-            Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
+            System.Threading.Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
             {
                 { typeof(MixLogic.PrimersClears.Views.SelectProductCategory), Pick("ProductCategory", "Clears") },
                 { typeof(MixLogic.PrimersClears.Views.SelectProduct), Pick("ProductNumber", "C650") },
@@ -127,7 +128,7 @@ namespace BackEnd.Tests
             using (Form owner = new Form())
             {
                 try { MixLogic.Automation.PrimersClears(owner); }
-                finally { timer.Stop(); }
+                finally { timer.Dispose(); }
             }
 
             Assert.Equal(new[] { "C650", "H610" }, grams.Keys.OrderBy(k => k).ToArray());
@@ -144,7 +145,7 @@ namespace BackEnd.Tests
                 RepairOrderNumber = MixLogic.CrossOver.Data.NextRepairOrderNumber(),
                 CreateDate = DateTime.Now
             };
-            Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
+            System.Threading.Timer timer = Drive(new Dictionary<Type, Action<Form, DataGridView>>
             {
                 // The editor's Add Primer / Clear, as the controller reads it.
                 { typeof(MixLogic.Job.Views.SimpleEditJob), (form, grid) =>
@@ -159,7 +160,7 @@ namespace BackEnd.Tests
                     } },
             });
             try { new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.SearchJobs, job); }
-            finally { timer.Stop(); }
+            finally { timer.Dispose(); }
 
             UserData.Manager.Job saved = UserData.Manager.Job.SelectOne((int)job.JobId);
             UserData.Manager.Mix mix = Assert.Single(saved.Mixs);
