@@ -615,7 +615,7 @@ namespace MixLogic.CrossOver
                 }
                 else
                 {
-                    ActualQuantity = rtsingredient.RatioAmount / Ratio_01 * a_component / act_final * ogw;
+                    ActualQuantity = (rtsingredient.Percentage ? rtsingredient.RatioAmount : rtsingredient.RatioAmount / Ratio_01) * a_component / act_final * ogw;
                 }
                 // Every branch above yields litres. The grams come from specific gravity × 1000,
                 // using 1 where the gravity is 0.
