@@ -1,0 +1,279 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using InventoryData;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// The host programs' command lines (`<exe> cmd <handler> <verb> ...`), run as ScaleQueue.exe and
+    /// scheduled jobs run them: the built program in a work folder whose ConfigurationFolder.ini names
+    /// a fresh home, so Program's own dispatch reads the arguments.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class HostCommandTests : IDisposable
+    {
+        static readonly string Root = FindRoot();
+        string home;
+
+        public void Dispose()
+        {
+            if (home != null) Directory.Delete(home, true);
+        }
+
+        static string FindRoot()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            return root.FullName;
+        }
+
+        // A work folder with the paint database and a ConfigurationFolder.ini naming a fresh home.
+        string NewWork(out string home)
+        {
+            home = this.home = Path.Combine(Path.GetTempPath(), "host-" + Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(Root, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            return work;
+        }
+
+        static ProcessStartInfo Mono(string work, string exe, string arguments)
+        {
+            var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false, WorkingDirectory = work };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return info;
+        }
+
+        static void Run(string work, string exe, string arguments)
+        {
+            using (Process p = Process.Start(Mono(work, exe, arguments)))
+                Assert.True(p.WaitForExit(120000), exe + " " + arguments + " did not end");
+        }
+
+        static readonly string MixLogicExe = Path.Combine(Root, "bin", "MixLogic", "MixLogic.exe");
+
+        // The user database of the program that hosts MixLogic, with an open job and its unmixed formula.
+        static int OpenJobWithUnmixedFormula(string home, out int mixId, string program = "MixLogic")
+        {
+            string folder = Path.Combine(home, "MX", program, "UserData");
+            Directory.CreateDirectory(folder);
+            string database = Path.Combine(folder, "MXUserDataV12.db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), database);
+            UserData.SQLiteServerLayer.SetupHandlers(database);
+            try
+            {
+                var job = new UserData.Manager.Job { RepairOrderNumber = "RO-7", Status = "Open", JobDescription = "Civic" };
+                var mix = new UserData.Manager.Mix { ColorDescription = "Crystal Black", ColorBookNumber = "NH731P", FormulaCode = "BC", MixAmount = 0.5m };
+                mix.MixIngredients.Add(new UserData.Manager.MixIngredient
+                {
+                    Sequence = 0,
+                    TargetGrams = 80.5m,
+                    Ingredient = new UserData.Manager.Ingredient { ProductNumber = "T100", Density = 1.2m },
+                    Product = new UserData.Manager.Product { ProductNumber = "T100", ProductDescription = "Black", GramPrice = 0.05m },
+                });
+                job.Mixs.Add(mix);
+                job.Commit();
+                mixId = mix.MixId.Value;
+                return job.JobId.Value;
+            }
+            finally
+            {
+                UserData.SQLiteServerLayer.CloseConnections();
+            }
+        }
+
+        [Fact]
+        public void MixLogic_exe_answers_the_jobs_and_jobmixes_verbs_without_its_window()
+        {
+            string home;
+            string work = NewWork(out home);
+            int mixId;
+            int jobId = OpenJobWithUnmixedFormula(home, out mixId);
+
+            Run(work, MixLogicExe, "cmd mixlogic jobs \"" + Path.Combine(home, "jobs.txt") + "\"");
+            Run(work, MixLogicExe, "cmd mixlogic jobmixes \"" + Path.Combine(home, "mixes.txt") + "\" " + jobId);
+
+            Assert.Equal(new[] { jobId + "\tRO-7\tCivic\t\t\t" }, File.ReadAllLines(Path.Combine(home, "jobs.txt")));
+            string[] mixes = File.ReadAllLines(Path.Combine(home, "mixes.txt"));
+            Assert.Equal("formula\t" + mixId + "\tCrystal Black\tNH731P\tBC", mixes[0]);
+            Assert.Equal(new[] { "ingredient", "T100", "80.5", "0" }, mixes[1].Split('\t').Where((c, i) => i != 2).Take(4));
+        }
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public void ScaleQueue_with_MixLogic_exe_as_host_sends_the_open_jobs_unmixed_formula_to_the_PMA_NET_scale()
+        {
+            string home;
+            string work = NewWork(out home);
+            int mixId;
+            OpenJobWithUnmixedFormula(home, out mixId);
+            string mixing = Path.Combine(home, "mixing");
+            Directory.CreateDirectory(mixing);
+            using (var scale = new PMA.NET.PmaNetServer(FreePort()))
+            {
+                // Started as MixLogic's StartPMANetScale starts it: host, mixing folder, brand, port, model, brand configuration.
+                Process queue = Process.Start(Mono(work, Path.Combine(Root, "bin", "MixLogic", "ScaleQueue.exe"),
+                    "\"" + MixLogicExe + "\" \"" + mixing + "\" IxvaDor \"" + scale.Url + "\" PMA.NET NotSpecified"));
+                try
+                {
+                    var jobs = new TALVITOR.BraviTra.Ws.JobHelper(scale.Url);
+                    for (int i = 0; i < 600 && !jobs.GetJobsList().Any(); i++)
+                        Thread.Sleep(100);
+                    Assert.Equal(mixId.ToString(), jobs.GetJobsList().Single().Id);
+                }
+                finally { queue.Kill(); queue.WaitForExit(); }
+            }
+        }
+        static readonly string InventoryExe = Path.Combine(Root, "bin", "SupplyLogic", "InventoryManagement.exe");
+
+        // InventoryManagement's database in the home, seeded by Program's own first run (the company
+        // prompt answered as a user would), with toner T100 in stock.
+        static void InventoryWithToner(string home, decimal quantityOnHand, decimal minimum, decimal maximum = 0m)
+        {
+            InitSupplyLogicDatabase.UpgradeAndInit("HostCommandTests", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db"),
+                Path.Combine(home, "MX", "SupplyLogic", "UserData"));
+            var user = new System.Windows.Forms.Timer { Interval = 200 };
+            try
+            {
+                bool saved = false;
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is DRANEBEX.MessageForm)
+                            f.DialogResult = DialogResult.Yes;
+                        else if (f.GetType().Name == "frmCompanyInformation" && !saved && f.Visible)
+                        {
+                            saved = true;
+                            foreach (var field in new[] { "uiCompanyName", "uiContactFirstName", "uiContactLastName", "uiAddressLine1", "uiPostalCode", "uiState", "uiCity" })
+                                ((TELDENO.ucLbl)f.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).TextValue = "A1";
+                            ((TELDENO.ucLbl)f.GetType().GetField("uiEmailAddress", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).TextValue = "a@b.example";
+                            ((TELDENO.ucDdl)f.GetType().GetField("uiCountry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).SelectedIndex = 0;
+                            Button save = (Button)f.GetType().GetField("btnSave", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                            f.BeginInvoke(new Action(save.PerformClick));
+                        }
+                    }
+                };
+                user.Start();
+                Assert.True(InventoryManagement.Program.InitializeDatabase());
+
+                Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+                Manager.tblCompany company = Manager.tblCompany.SelectOne(admin.fkPrimaryCompanyId.Value);
+                Manager.tblCompanySelectedVendors selected = Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: company.CompanyId);
+                Manager.tblBrand brand = new Manager.tblBrand((int)admin.AccountId, "Acme");
+                brand.Commit();
+                Manager.tblProductCategory category = new Manager.tblProductCategory((int)admin.AccountId, "Toner");
+                category.Commit();
+                Manager.tblProduct product = new Manager.tblProduct((int)admin.AccountId, (int)brand.BrandId, (int)category.ProductCategoryId, "T100", "0123456789", "Black toner");
+                product.Commit();
+                new Manager.tblInventoryItem
+                {
+                    fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
+                    fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
+                    fQuantityOnHand = quantityOnHand, fMinimumQuantityReorderPoint = minimum, fMaximumQuantityOnHandAllowed = maximum, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
+                }.Commit();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+            }
+        }
+
+        static decimal QuantityOnHand(string home)
+        {
+            SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "SLv28.db"));
+            try { return Manager.tblInventoryItem.Select(new Manager.tblInventoryItem.SelectParams()).Single().fQuantityOnHand; }
+            finally { SQLiteServerLayer.CloseConnections(); }
+        }
+
+        [Fact]
+        public void InventoryManagement_adjustinventory_moves_the_jobs_products_and_archives_the_file()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            string drop = Path.Combine(home, "drop");
+            Directory.CreateDirectory(Path.Combine(drop, "Archive"));
+            Directory.CreateDirectory(Path.Combine(drop, "ErrorLog"));
+            string file = Path.Combine(drop, "job.txt");
+            File.WriteAllText(file, "42\tRO-42\tWork in Progress\tRO 42\r\nAcme\tT100\t3\r\n");
+
+            Run(work, InventoryExe, "cmd supplylogic adjustinventory \"" + file + "\"");
+
+            Assert.Equal(7m, QuantityOnHand(home));
+            Assert.False(File.Exists(file));
+            Assert.True(File.Exists(Path.Combine(drop, "Archive", "RO-42-42-job.txt")));
+            Assert.Empty(Directory.GetFiles(Path.Combine(drop, "ErrorLog")));
+        }
+        [Fact]
+        public void InventoryManagement_adjustinventory_writes_a_malformed_file_to_ErrorLog()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            string drop = Path.Combine(home, "drop");
+            Directory.CreateDirectory(Path.Combine(drop, "ErrorLog"));
+            string file = Path.Combine(drop, "bad.txt");
+            File.WriteAllText(file, "RO-42 only\r\n");
+
+            Run(work, InventoryExe, "cmd supplylogic adjustinventory \"" + file + "\"");
+
+            Assert.Equal(10m, QuantityOnHand(home));
+            Assert.StartsWith("Invalid line one.", File.ReadAllText(Path.Combine(drop, "ErrorLog", "NA-bad.txt")));
+        }
+        [Fact]
+        public void InventoryManagement_scheduledpurchaseorder_orders_a_product_below_its_minimum()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 1m, 5m, 12m);
+
+            Run(work, InventoryExe, "cmd supplylogic scheduledpurchaseorder");
+
+            SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "SLv28.db"));
+            try
+            {
+                Manager.tblPurchaseOrder order = Manager.tblPurchaseOrder.Select(new Manager.tblPurchaseOrder.SelectParams()).Single();
+                Manager.tblPurchaseOrderLineItem line = Manager.tblPurchaseOrderLineItem.Select(new Manager.tblPurchaseOrderLineItem.SelectParams()).Single();
+                Assert.Equal(order.PurchaseOrderId, line.fkPurchaseOrderId);
+                Assert.Equal(11m, line.fQuantityOrdered);
+            }
+            finally { SQLiteServerLayer.CloseConnections(); }
+        }
+        [Fact]
+        public void A_mix_completed_in_MixLogic_inside_InventoryManagement_lowers_the_toners_QOH()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            int mixId;
+            OpenJobWithUnmixedFormula(home, out mixId, "SupplyLogic");
+            Directory.CreateDirectory(Path.Combine(home, "MX", "SupplyLogic", "Settings"));
+            File.WriteAllText(Path.Combine(home, "MX", "SupplyLogic", "Settings", "UpdateInventoryAfterMixing.ini"), "yes");
+            string result = Path.Combine(home, "poured.txt");
+            File.WriteAllText(result, mixId + "\nT100\t120\t80.5\n");
+
+            // 120 g at density 1.2 is 0.1 l of the 1 liter can.
+            Run(work, InventoryExe, "cmd mixlogic mixcomplete \"" + result + "\"");
+
+            Assert.Equal(9.9m, QuantityOnHand(home));
+        }
+    }
+}
