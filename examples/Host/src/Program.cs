@@ -19,6 +19,9 @@ namespace Host
             Application.EnableVisualStyles();
             ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
             MixLogic.Program.InitializeMixLogic();
+            // The shell decides from its subscription whether MixLogic runs as a trial.
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion =
+                new SoftwareSubscription.Subscription().SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
             Application.Run(new HostForm());
         }
     }
@@ -30,7 +33,7 @@ namespace Host
         public HostForm()
         {
             Text = "Host";
-            Size = new System.Drawing.Size(320, 760);
+            Size = new System.Drawing.Size(620, 760);
             Controls.Add(menu);
             Add("MixHistory", () => MixLogic.Automation.MixHistory(this));
             Add("ColorSearch_Advanced", () => MixLogic.Automation.ColorSearch_Advanced(this));
