@@ -145,6 +145,7 @@ namespace BackEnd.Tests
                 server.Stop();
             }
 
+            File.Delete(zip);
             Assert.Equal("shop\t1", request);
             UserData.Manager.Scale scale = Assert.Single(UserData.Manager.Scale.Select(new UserData.Manager.Scale.SelectParams { Workstation = Workstation }));
             Assert.Equal("S007", scale.ScaleOptionCode);
