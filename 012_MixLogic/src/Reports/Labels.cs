@@ -267,7 +267,7 @@ namespace MixLogic.Reports
 			/// </summary>
 			public ConfigFile(string filename)
 			{
-				if (File.Exists(filename) == false) return;
+				if (File.Exists(Path.GetFullPath(filename)) == false) return;
 				using (new Internationalization.SoftwareCulture())
 				{
 					using (StreamReader sr = new StreamReader(filename))
@@ -372,7 +372,7 @@ namespace MixLogic.Reports
 
 			public PriceSuffixConfigFile(string filename)
 			{
-				if (File.Exists(filename) == false) return;
+				if (File.Exists(Path.GetFullPath(filename)) == false) return;
 				using (new Internationalization.SoftwareCulture())
 				{
 					using (StreamReader sr = new StreamReader(filename))
