@@ -98,6 +98,7 @@ namespace BackEnd.Tests
         public void MigrationWizardImportsTheOldProgramsExportIntoTheUserDatabase()
         {
             UserData.Manager.Scale.Delete();
+            MixLogic.UserWorkStationSettings.DefaultMixMeasure = "Liter";
             string settings = Path.GetDirectoryName(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile);
             Directory.CreateDirectory(settings);
             File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile, "ExportInternet\r\n");
@@ -150,6 +151,8 @@ namespace BackEnd.Tests
             UserData.Manager.Scale scale = Assert.Single(UserData.Manager.Scale.Select(new UserData.Manager.Scale.SelectParams { Workstation = Workstation }));
             Assert.Equal("S007", scale.ScaleOptionCode);
             Assert.Equal("3", scale.Params);
+            // The administrator's unit of measure becomes the workstation's default.
+            Assert.Equal("Gallon", MixLogic.UserWorkStationSettings.DefaultMixMeasure);
             Assert.Equal("Completed", File.ReadAllLines(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile)[0]);
             UserData.Manager.Scale.Delete();
         }
