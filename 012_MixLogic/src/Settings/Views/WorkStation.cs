@@ -12,7 +12,7 @@ namespace MixLogic.Settings.Views
         readonly Models.LabelMessage labelMessages = new Models.LabelMessage();
         readonly Models.LabelPrinter labelPrinters = new Models.LabelPrinter();
         readonly Models.Scale scales = new Models.Scale();
-        readonly TableLayoutPanel layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 6 };
+        readonly TableLayoutPanel layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 7 };
 
         public WorkStation()
         {
@@ -43,6 +43,10 @@ namespace MixLogic.Settings.Views
             labelPrinters.Items.AddRange(Data.WorkStationDevices.LoadLabelPrinters());
             scales.Items.AddRange(Data.WorkStationDevices.LoadMixingScales());
             AddGrid("Label Messages", labelMessages, "Message|Message");
+            // A new message has DatabaseId 0, so saving inserts it.
+            Button addMessage = new Button { Text = (string)(trx)"Add Message", AutoSize = true };
+            addMessage.Click += (s, e) => { labelMessages.Items.Add(new Models.LabelMessage()); labelMessages.BindingListItems.Refresh(); };
+            layout.Controls.Add(addMessage);
             AddGrid("Label Printers", labelPrinters, "Selected|Use", "PrinterName|Printer", "LabelStyle|Label Style", "AutoPrintAfterMix|Print After Mix", "AutoPrintCopyCount|Copies");
             AddGrid("Mixing Scales", scales, "Selected|Use", "Description|Scale", "Communications|Communications", "Params|Port / Address");
         }
