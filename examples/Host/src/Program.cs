@@ -17,6 +17,12 @@ namespace Host
         static void Main()
         {
             Application.EnableVisualStyles();
+            // The brand plug-in uses InventoryManagement, which stays in the SupplyLogic folder beside this one.
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
+            {
+                string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "SupplyLogic", new AssemblyName(e.Name).Name + ".exe");
+                return System.IO.File.Exists(file) ? Assembly.LoadFrom(file) : null;
+            };
             ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
             MixLogic.Program.InitializeMixLogic();
             // The shell decides from its subscription whether MixLogic runs as a trial.
