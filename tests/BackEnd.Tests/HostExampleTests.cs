@@ -115,17 +115,21 @@ namespace BackEnd.Tests
             string request = null;
             var serve = new Thread(() =>
             {
-                using (TcpClient c = server.AcceptTcpClient())
-                using (NetworkStream s = c.GetStream())
+                try
                 {
-                    request = new StreamReader(s).ReadLine();
-                    s.WriteByte(1);
-                    s.WriteByte(1);
-                    byte[] size = System.Text.Encoding.ASCII.GetBytes(export.Length + "\n");
-                    s.Write(size, 0, size.Length);
-                    s.Write(export, 0, export.Length);
+                    using (TcpClient c = server.AcceptTcpClient())
+                    using (NetworkStream s = c.GetStream())
+                    {
+                        request = new StreamReader(s).ReadLine();
+                        s.WriteByte(1);
+                        s.WriteByte(1);
+                        byte[] size = System.Text.Encoding.ASCII.GetBytes(export.Length + "\n");
+                        s.Write(size, 0, size.Length);
+                        s.Write(export, 0, export.Length);
+                    }
                 }
-            });
+                catch (SocketException) { } // the listener stopped without a connection
+            }) { IsBackground = true };
             serve.Start();
 
             // The wizard ends with a message; OK it as the user would.
