@@ -77,8 +77,16 @@ namespace BackEnd.Tests
         /// <summary>The service's side: its databases and its listening loops, on 127.0.0.1.</summary>
         public class Service : MarshalByRefObject
         {
-            private readonly TcpListener users = new TcpListener(IPAddress.Loopback, 0);
-            private readonly TcpListener inventory = new TcpListener(IPAddress.Loopback, 0);
+            private readonly TcpListener users;
+            private readonly TcpListener inventory;
+
+            public Service() : this(0, 0) { }
+
+            protected Service(int usersPort, int inventoryPort)
+            {
+                users = new TcpListener(IPAddress.Loopback, usersPort);
+                inventory = new TcpListener(IPAddress.Loopback, inventoryPort);
+            }
 
             public int[] Start(string database, string inventoryDatabase)
             {
