@@ -1,0 +1,186 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using InventoryData;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// InventoryManagement's purchase orders, driven through frmEditPurchaseOrder's own handlers on
+    /// a database seeded by Program.InitializeDatabase.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class PurchaseOrderTests
+    {
+        static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db");
+
+        [Fact]
+        public void An_order_for_Local_is_submitted_by_print_received_in_part_then_in_full_raising_QOH()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m), clear = Item("C200", 8m);
+                Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
+                Assert.Equal("Local", local.fVendorName);
+                InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                edit.Show();
+                Application.DoEvents();
+                edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                edit.AddLineItem(6m, (int)clear.InventoryItemId);
+                Invoke(edit, "tsbSubmit_Click");
+                int id = Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId;
+                Manager.SearchPurchaseOrders order = Manager.SearchPurchaseOrders.SelectFirst(id);
+                Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
+                Assert.Equal("PO1", order.fPurchaseOrderNumber);
+                int tracked = Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count;
+
+                edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, order);
+                edit.Show();
+                Application.DoEvents();
+                Invoke(edit, "tsbReceive_Click");
+                Field<InventoryManagement.dsPurchaseOrders.PurchaseOrderLineItemsDataTable>(edit, "dt").Single(r => r.fPartNumber == "C200").fQuantityReceived = 2m;
+                Invoke(edit, "btnSave_Click");
+                Assert.Equal("Back Ordered", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
+                Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(10m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(tracked + 2, Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count);
+
+                edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, Manager.SearchPurchaseOrders.SelectFirst(id));
+                edit.Show();
+                Application.DoEvents();
+                Invoke(edit, "tsbReceiveBackOrder_Click");
+                Invoke(edit, "btnSave_Click");
+                user.Dispose();
+                Assert.Equal("Received", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
+                Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(tracked + 3, Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        static Manager.tblInventoryItem Item(string part, decimal qoh)
+        {
+            Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+            Manager.tblCompany company = Manager.tblCompany.SelectOne(admin.fkPrimaryCompanyId.Value);
+            Manager.tblCompanySelectedVendors selected = Manager.tblCompanySelectedVendors.SelectFirst(fkCompanyId: company.CompanyId);
+            Manager.tblBrand brand = new Manager.tblBrand((int)admin.AccountId, "Acme " + part);
+            brand.Commit();
+            Manager.tblProductCategory category = new Manager.tblProductCategory((int)admin.AccountId, "Paint " + part);
+            category.Commit();
+            Manager.tblProduct product = new Manager.tblProduct((int)admin.AccountId, (int)brand.BrandId, (int)category.ProductCategoryId, part, "01234" + part, "Product " + part);
+            product.Commit();
+            Manager.tblInventoryItem item = new Manager.tblInventoryItem
+            {
+                fkCompany = company, fkProduct = product, fkDefaultVendorId = selected.fkVendorId,
+                fkInventoryItemStatus = Manager.tblInventoryItemStatus.Select(new Manager.tblInventoryItemStatus.SelectParams { fInventoryItemStatusDescription = "Active" })[0],
+                fQuantityOnHand = qoh, fNumberOfSellUnitsPerPurchaseUnit = 1, fPurchaseUnitOfMeasure = "1 Liter", fSellUnitOfMeasure = "Liter",
+            };
+            item.Commit();
+            return item;
+        }
+
+        /// <summary>
+        /// A fresh database through Program.InitializeDatabase (the company prompt answered), with
+        /// its Manager employee logged in as Program.Main does.
+        /// </summary>
+        static string Seed()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "po-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("PurchaseOrderTests", Template, folder);
+            SessionProperty("LoginCompany").DeclaringType.GetMethod("ClearCache").Invoke(null, null);
+            Timer user = Answer(company: true);
+            try { Assert.True(InventoryManagement.Program.InitializeDatabase()); }
+            finally { user.Dispose(); }
+            Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
+            SessionProperty("LoginEmployee").SetValue(null, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams { fkCompanyId = admin.fkPrimaryCompanyId }).Single());
+            return folder;
+        }
+
+        /// <summary>
+        /// Answers the order's dialogs: Print as the method, "PO1" as the number, "1041" as the
+        /// invoice, closes the report viewer, No to the receipt prompts and Yes to every other message.
+        /// </summary>
+        static Timer Answer(bool company = false)
+        {
+            Timer user = new Timer { Interval = 200 };
+            bool saved = !company;
+            user.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible)
+                        continue;
+                    if (f is DRANEBEX.MessageForm)
+                        f.DialogResult = Texts(f).Contains("receipt") ? DialogResult.No : DialogResult.Yes;
+                    else if (f is InventoryManagement.frmSubmitPurchaseOrder)
+                    {
+                        ((InventoryManagement.frmSubmitPurchaseOrder)f).PurchaseOrderMethod = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else if (f is InventoryManagement.frmEnterPurchaseOrderNumber)
+                    {
+                        ((InventoryManagement.frmEnterPurchaseOrderNumber)f).PurchaseOrderNumber = "PO1";
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else if (f is InventoryManagement.frmEnterInvoiceNumber)
+                    {
+                        ((InventoryManagement.frmEnterInvoiceNumber)f).uiInvoiceNumber.TextValue = "1041";
+                        f.DialogResult = DialogResult.OK;
+                    }
+                    else if (f is InventoryManagement.frmPOReportViewer)
+                        f.DialogResult = DialogResult.OK;
+                    else if (f.GetType().Name == "frmCompanyInformation" && !saved)
+                    {
+                        saved = true;
+                        foreach (var field in new[] { "uiCompanyName", "uiContactFirstName", "uiContactLastName", "uiAddressLine1", "uiPostalCode", "uiState", "uiCity" })
+                            Field<TELDENO.ucLbl>(f, field).TextValue = "A1";
+                        Field<TELDENO.ucLbl>(f, "uiEmailAddress").TextValue = "a@b.example";
+                        Field<TELDENO.ucDdl>(f, "uiCountry").SelectedIndex = 0;
+                        Button save = Field<Button>(f, "btnSave");
+                        f.BeginInvoke(new Action(save.PerformClick));
+                    }
+                }
+            };
+            user.Start();
+            return user;
+        }
+
+        static string Texts(Control c)
+        {
+            return c.Text + string.Concat(c.Controls.Cast<Control>().Select(Texts));
+        }
+
+        static void End(string folder)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            SQLiteServerLayer.CloseConnections();
+            UserData.SQLiteServerLayer.CloseConnections();
+            Directory.Delete(folder, true);
+        }
+
+        static PropertyInfo SessionProperty(string name)
+        {
+            return typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.Session").GetProperty(name, BindingFlags.Public | BindingFlags.Static);
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Invoke(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+    }
+}
