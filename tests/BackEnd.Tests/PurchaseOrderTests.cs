@@ -37,7 +37,7 @@ namespace BackEnd.Tests
                 Manager.SearchPurchaseOrders order = Manager.SearchPurchaseOrders.SelectFirst(id);
                 Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
                 Assert.Equal("PO1", order.fPurchaseOrderNumber);
-                int tracked = Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count;
+                int tracked = Moves();
 
                 edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, order);
                 edit.Show();
@@ -48,7 +48,7 @@ namespace BackEnd.Tests
                 Assert.Equal("Back Ordered", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
                 Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
                 Assert.Equal(10m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
-                Assert.Equal(tracked + 2, Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count);
+                Assert.Equal(tracked + 2, Moves());
 
                 edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, Manager.SearchPurchaseOrders.SelectFirst(id));
                 edit.Show();
@@ -59,12 +59,18 @@ namespace BackEnd.Tests
                 Assert.Equal("Received", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
                 Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
                 Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
-                Assert.Equal(tracked + 3, Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count);
+                Assert.Equal(tracked + 3, Moves());
             }
             finally
             {
                 End(folder);
             }
+        }
+
+        /// <summary>The tracking rows that changed a quantity (each save writes one per stored line).</summary>
+        static int Moves()
+        {
+            return Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Count(t => t.fChange != 0);
         }
 
         static Manager.tblInventoryItem Item(string part, decimal qoh)
