@@ -67,6 +67,48 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void A_submitted_order_is_cancelled_and_a_cancelled_draft_is_deleted()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
+                InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                edit.Show();
+                Application.DoEvents();
+                edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                Invoke(edit, "tsbSubmit_Click");
+                int submitted = Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId;
+                edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, Manager.SearchPurchaseOrders.SelectFirst(submitted));
+                edit.Show();
+                Application.DoEvents();
+                Invoke(edit, "tsbCancelPurchaseOrder_Click");
+                Assert.Equal("Cancelled", Manager.SearchPurchaseOrders.SelectFirst(submitted).fPurchaseOrderStatusDescription);
+
+                edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                edit.Show();
+                Application.DoEvents();
+                edit.AddLineItem(1m, (int)toner.InventoryItemId);
+                Invoke(edit, "btnSave_Click");
+                int draft = Manager.SearchPurchaseOrders.Select(new Manager.SearchPurchaseOrders.SelectParams()).Max(o => o.PurchaseOrderId);
+                Assert.NotEqual(submitted, draft);
+                edit = new InventoryManagement.frmEditPurchaseOrder(null, false, false, Manager.SearchPurchaseOrders.SelectFirst(draft));
+                edit.Show();
+                Application.DoEvents();
+                Invoke(edit, "tsbCancelPurchaseOrder_Click");
+                user.Dispose();
+                Assert.Null(Manager.SearchPurchaseOrders.SelectFirst(draft));
+                Assert.Equal(10m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
         /// <summary>The tracking rows that changed a quantity (each save writes one per stored line).</summary>
         static int Moves()
         {
