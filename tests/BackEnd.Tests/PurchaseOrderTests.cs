@@ -101,6 +101,12 @@ namespace BackEnd.Tests
                 Invoke(edit, "tsbCancelPurchaseOrder_Click");
                 user.Dispose();
                 Assert.Null(Manager.SearchPurchaseOrders.SelectFirst(draft));
+                InventoryManagement.frmSelectPurchaseOrder select = new InventoryManagement.frmSelectPurchaseOrder();
+                Assert.Empty(Field<DataGridView>(select, "dgvPOList").Rows);
+                Field<TELDENO.ucDdl>(select, "uiPOStatus").SelectedIndex = 1;
+                var closed = Field<InventoryManagement.dsPurchaseOrders.PurchaseOrdersDataTable>(select, "dt");
+                Assert.Equal("PO1", Assert.Single(closed).fPurchaseOrderNumber);
+                select.Dispose();
                 Assert.Equal(10m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
             }
             finally
