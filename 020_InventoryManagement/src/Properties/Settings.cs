@@ -16,6 +16,22 @@ namespace InventoryManagement.Properties {
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string SmtpHostName {
+            get {
+                return ((string)(this["SmtpHostName"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("25")]
+        public int SmtpPortNumber {
+            get {
+                return ((int)(this["SmtpPortNumber"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8080/")]
         public string WebAPI {
             get {
