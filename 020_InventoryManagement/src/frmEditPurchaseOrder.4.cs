@@ -652,7 +652,7 @@ namespace InventoryManagement
                         // Entries that are empty or start with "@" are skipped silently.
                         if (second.Length > 0 && second.IndexOf("@") > 0)
                         {
-                            System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient("smtp.mail.example", 25);
+                            System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                             smtp.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                             System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage(

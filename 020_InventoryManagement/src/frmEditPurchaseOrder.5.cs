@@ -85,7 +85,7 @@ namespace InventoryManagement
                             // silently and produces no message.
                             if (TheEmail.Length > 0 && TheEmail.IndexOf("@") > 0)
                             {
-                                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient("smtp.mailhost.example", 25);
+                                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                                 sc.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                                 System.Net.Mail.MailMessage message2 = new System.Net.Mail.MailMessage(
@@ -672,7 +672,7 @@ namespace InventoryManagement
                         if (TheEmail.Length > 0 && TheEmail.IndexOf("@") > 0)
                         {
                             EmailListSent.Add(TheEmail);
-                            System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient("smtp.mailhost.example", 25);
+                            System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                             sc.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                             System.Net.Mail.MailMessage message2 = new System.Net.Mail.MailMessage(
