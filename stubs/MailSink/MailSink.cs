@@ -51,6 +51,8 @@ namespace MailSink
                     StringWriter message = new StringWriter();
                     while ((line = reader.ReadLine()) != null && line != ".")
                         message.WriteLine(line.StartsWith("..") ? line.Substring(1) : line);
+                    if (line == null)
+                        return;
                     File.WriteAllText(Path.Combine(folder, DateTime.Now.Ticks + ".eml"), message.ToString());
                     writer.WriteLine("250 OK");
                 }

@@ -115,6 +115,42 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void An_emailed_order_reaches_the_mail_server_the_settings_name()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
+                new InventoryManagement.CompanyVendorSettings(Manager.tblCompanySelectedVendors.SelectFirst(fkVendorId: local.VendorId)).EmailOrFax = "orders@local.example";
+                using (MailSink.Sink sink = new MailSink.Sink(0, Path.Combine(folder, "Mail")))
+                {
+                    var settings = (System.Configuration.SettingsBase)typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.Properties.Settings").GetProperty("Default").GetValue(null);
+                    settings["SmtpPortNumber"] = sink.Port;
+                    Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Email;
+                    InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                    edit.Show();
+                    Application.DoEvents();
+                    edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                    Invoke(edit, "tsbSubmit_Click");
+                    user.Dispose();
+                    settings["SmtpPortNumber"] = 25;
+                    Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
+                    string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(Path.Combine(folder, "Mail"))));
+                    Assert.Contains("orders@local.example", mail);
+                    Assert.Contains("Purchase Order PO1", mail);
+                    int id = Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId;
+                    Assert.Equal("Submitted", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
+                }
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
         /// <summary>The tracking rows that changed a quantity (each save writes one per stored line).</summary>
         static int Moves()
         {
@@ -160,9 +196,11 @@ namespace BackEnd.Tests
         }
 
         /// <summary>
-        /// Answers the order's dialogs: Print as the method, "PO1" as the number, "1041" as the
+        /// Answers the order's dialogs: Method (Print) as the method, "PO1" as the number, "1041" as the
         /// invoice, closes the report viewer, No to the receipt prompts and Yes to every other message.
         /// </summary>
+        static string Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
+
         static Timer Answer(bool company = false)
         {
             Timer user = new Timer { Interval = 200 };
@@ -177,7 +215,7 @@ namespace BackEnd.Tests
                         f.DialogResult = Texts(f).Contains("receipt") ? DialogResult.No : DialogResult.Yes;
                     else if (f is InventoryManagement.frmSubmitPurchaseOrder)
                     {
-                        ((InventoryManagement.frmSubmitPurchaseOrder)f).PurchaseOrderMethod = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
+                        ((InventoryManagement.frmSubmitPurchaseOrder)f).PurchaseOrderMethod = Method;
                         f.DialogResult = DialogResult.OK;
                     }
                     else if (f is InventoryManagement.frmEnterPurchaseOrderNumber)
