@@ -659,6 +659,8 @@ namespace InventoryManagement
                                     new System.Net.Mail.MailAddress("noreply@mail.example", Session.LoginCompany.fCompanyName),
                                     new System.Net.Mail.MailAddress(second, Vendor.fVendorName));
                             msg.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mail.example", "Support"));
+                            // Mono's SmtpClient fails on a null body when the message has attachments.
+                            msg.Body = string.Empty;
 
                             // Once an electronic order ID exists it names the subject and
                             // attachment instead of the local purchase order number.
