@@ -96,6 +96,7 @@ namespace InventoryManagement
                                 message2.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mailhost.example", "Support"));
                                 
                                 message2.Subject = string.Format((string)(trx)"Account # {0} - Purchase Order {1} - {2}",settings.AccountNumber, uiPurchaseOrderNumber.TextValue, Session.LoginCompany.fCompanyName);
+                                message2.Body = string.Empty; // Mono's SmtpClient fails on a null body with attachments
                                 message2.Attachments.Add(new System.Net.Mail.Attachment(ms, string.Format("Purchase Order {0}.pdf", uiPurchaseOrderNumber.TextValue)));
                                 foreach (System.Net.Mail.Attachment attachment in Attachments)
                                 {
@@ -680,6 +681,7 @@ namespace InventoryManagement
                                 new System.Net.Mail.MailAddress(TheEmail, Session.LoginCompany.fCompanyName));
                             message2.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mailhost.example", "Support"));
                             message2.Subject = string.Format((string)(trx)"{1} Invoice {0}", uiInvoiceNumber.TextValue, Vendor.fVendorName);  
+                            message2.Body = string.Empty; // Mono's SmtpClient fails on a null body with attachments
                             message2.Attachments.Add(new System.Net.Mail.Attachment(ms, string.Format("Invoice {0}.pdf", uiInvoiceNumber.TextValue)));
                             message2.ReplyToList.Add(new System.Net.Mail.MailAddress(TheEmail, Vendor.fVendorName));
                             // There is no per-address catch here. The first failed send stops the
