@@ -652,13 +652,15 @@ namespace InventoryManagement
                         // Entries that are empty or start with "@" are skipped silently.
                         if (second.Length > 0 && second.IndexOf("@") > 0)
                         {
-                            System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient("smtp.mail.example", 25);
+                            System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                             smtp.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                             System.Net.Mail.MailMessage msg = new System.Net.Mail.MailMessage(
                                     new System.Net.Mail.MailAddress("noreply@mail.example", Session.LoginCompany.fCompanyName),
                                     new System.Net.Mail.MailAddress(second, Vendor.fVendorName));
                             msg.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mail.example", "Support"));
+                            // Mono's SmtpClient fails on a null body when the message has attachments.
+                            msg.Body = string.Empty;
 
                             // Once an electronic order ID exists it names the subject and
                             // attachment instead of the local purchase order number.

@@ -85,7 +85,7 @@ namespace InventoryManagement
                             // silently and produces no message.
                             if (TheEmail.Length > 0 && TheEmail.IndexOf("@") > 0)
                             {
-                                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient("smtp.mailhost.example", 25);
+                                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                                 sc.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                                 System.Net.Mail.MailMessage message2 = new System.Net.Mail.MailMessage(
@@ -96,6 +96,7 @@ namespace InventoryManagement
                                 message2.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mailhost.example", "Support"));
                                 
                                 message2.Subject = string.Format((string)(trx)"Account # {0} - Purchase Order {1} - {2}",settings.AccountNumber, uiPurchaseOrderNumber.TextValue, Session.LoginCompany.fCompanyName);
+                                message2.Body = string.Empty; // Mono's SmtpClient fails on a null body with attachments
                                 message2.Attachments.Add(new System.Net.Mail.Attachment(ms, string.Format("Purchase Order {0}.pdf", uiPurchaseOrderNumber.TextValue)));
                                 foreach (System.Net.Mail.Attachment attachment in Attachments)
                                 {
@@ -672,7 +673,7 @@ namespace InventoryManagement
                         if (TheEmail.Length > 0 && TheEmail.IndexOf("@") > 0)
                         {
                             EmailListSent.Add(TheEmail);
-                            System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient("smtp.mailhost.example", 25);
+                            System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Properties.Settings.Default.SmtpHostName, Properties.Settings.Default.SmtpPortNumber);
                             sc.Credentials = new System.Net.NetworkCredential("SMTP_USER", "SMTP_PASSWORD", "SMTP_DOMAIN");
 
                             System.Net.Mail.MailMessage message2 = new System.Net.Mail.MailMessage(
@@ -680,6 +681,7 @@ namespace InventoryManagement
                                 new System.Net.Mail.MailAddress(TheEmail, Session.LoginCompany.fCompanyName));
                             message2.ReplyToList.Add(new System.Net.Mail.MailAddress("noreply@mailhost.example", "Support"));
                             message2.Subject = string.Format((string)(trx)"{1} Invoice {0}", uiInvoiceNumber.TextValue, Vendor.fVendorName);  
+                            message2.Body = string.Empty; // Mono's SmtpClient fails on a null body with attachments
                             message2.Attachments.Add(new System.Net.Mail.Attachment(ms, string.Format("Invoice {0}.pdf", uiInvoiceNumber.TextValue)));
                             message2.ReplyToList.Add(new System.Net.Mail.MailAddress(TheEmail, Vendor.fVendorName));
                             // There is no per-address catch here. The first failed send stops the
