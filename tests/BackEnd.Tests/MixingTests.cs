@@ -216,8 +216,11 @@ namespace BackEnd.Tests
             using (var person = new Person().Clicks("Select").Clicks("Select").Clicks("Save"))
             {
                 // In CustomMixing.exe: add the first toner of the paint system, pour 12.5 g of it, end its tint, save.
+                Exception failed = null;
                 var pouring = new Thread(() =>
                 {
+                    try
+                    {
                     scale.Shows("Preparing...");
                     scale.Shows("");
                     ClickIn("Add Toner");
@@ -227,10 +230,18 @@ namespace BackEnd.Tests
                     scale.Shows(" ");
                     scale.Shows(" ");
                     ClickIn("Save");
+                    }
+                    catch (Exception e)
+                    {
+                        // MixLogic waits for CustomMixing.exe: end it, so that the test fails instead of hanging.
+                        failed = e;
+                        System.Diagnostics.Process.Start("pkill", "-f CustomMixing.exe").WaitForExit();
+                    }
                 });
                 pouring.Start();
                 new MixLogic.CustomMix.Controllers.SelectPaintSystem().Run(MixLogic.WorkFlow.MixNewCustomColor);
                 pouring.Join();
+                if (failed != null) throw failed;
             }
             UserData.Manager.CustomColor saved = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()).Single();
             UserData.Manager.Mix mix = UserData.Manager.Mix.SelectFirst(ColorDescription: saved.ColorDescription);
