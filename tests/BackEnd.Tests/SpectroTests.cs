@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -20,12 +21,17 @@ namespace BackEnd.Tests
             string root = Path.Combine(Path.GetTempPath(), "spectro-" + Path.GetRandomFileName());
             ConfigurationSettings.FilesAndFolders.SpectrophotomerInputFolder = Directory.CreateDirectory(Path.Combine(root, "SpectroInput")).FullName;
             ConfigurationSettings.FilesAndFolders.FormulaImportFolder = Directory.CreateDirectory(Path.Combine(root, "FormulaImports")).FullName;
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            TALVITOR.IxvaDor.PlugIn.HandleMenuAction(2); // StartFileWatcher
+            // The plug-in and its converter from the program folder: a copy beside the tests would be
+            // loaded by every MixLogic start the other tests make.
+            string program = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../bin/SupplyLogic"));
+            Func<int, object> menu = id => Assembly.LoadFrom(Path.Combine(program, "TALVITOR.IxvaDor.dll"))
+                .GetType("TALVITOR.IxvaDor.PlugIn").GetMethod("HandleMenuAction").Invoke(null, new object[] { id });
+            Environment.CurrentDirectory = program;
+            menu(2); // StartFileWatcher
             try
             {
                 Thread.Sleep(1500);
-                using (Process spectro = Process.Start("mono", $"Spectro.exe /export \"{ConfigurationSettings.FilesAndFolders.SpectrophotomerInputFolder}\" /dataupdate 2022-02-25"))
+                using (Process spectro = Process.Start("mono", $"\"{Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Spectro.exe")}\" /export \"{ConfigurationSettings.FilesAndFolders.SpectrophotomerInputFolder}\" /dataupdate 2022-02-25"))
                     spectro.WaitForExit();
 
                 var formulas = Enumerable.Range(0, 30)
@@ -37,7 +43,7 @@ namespace BackEnd.Tests
             }
             finally
             {
-                TALVITOR.IxvaDor.PlugIn.HandleMenuAction(3); // StopFileWatcher
+                menu(3); // StopFileWatcher
             }
         }
     }
