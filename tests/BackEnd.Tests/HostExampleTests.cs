@@ -37,6 +37,15 @@ namespace BackEnd.Tests
             if (!File.Exists(template)) File.Copy(Path.Combine(Root, "bin", "MixLogic", "MXUserData.db"), template);
             Environment.CurrentDirectory = work;
             ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            // MixLogic opens its user database once a process: where another test has started it and closed that
+            // database since, the host's start works on a fresh copy, as a first start would.
+            if (UserData.Manager.PerformQuery == null)
+            {
+                string userData = Path.Combine(home, "MX", "MixLogic", "UserData");
+                Directory.CreateDirectory(userData);
+                File.Copy(template, Path.Combine(userData, "MXUserDataV12.db"));
+                UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(userData, "MXUserDataV12.db"));
+            }
             MixLogic.Program.InitializeMixLogic(false);
             started = true;
         }
