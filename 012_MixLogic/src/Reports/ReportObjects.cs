@@ -55,8 +55,8 @@ namespace MixLogic.Reports
             pdf.Document.Save(fileName);
 
             // Opens the saved file through the shell, so a PDF viewer has to be registered for the
-            // extension.
-            System.Diagnostics.Process.Start(fileName);
+            // extension; where none is (Mono without xdg-open), the report stays in the folder.
+            try { System.Diagnostics.Process.Start(fileName); } catch (System.ComponentModel.Win32Exception) { }
         }
     }
 }
