@@ -1,16 +1,21 @@
 // Stands in for the maker's PDF writer library as 012 Reports (ReportBuilder, ReportObjects) calls it:
-// pages of text, lines and grey boxes in points with y counted from the page bottom, saved as a PDF
-// that uses the standard Helvetica fonts (font 3 regular, 4 bold).
+// pages of text, lines and grey boxes in points with y counted from the page bottom (font 3 regular,
+// 4 bold), drawn and saved with PDFsharp. The sans serif font is read from the system's font files.
+using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
-using System.Text;
+using System.Linq;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 
 namespace PDF
 {
     public class PDFHeader
     {
+        static PDFHeader() { if (GlobalFontSettings.FontResolver == null) GlobalFontSettings.FontResolver = new SansFontResolver(); }
+
         public List<PDFPage> Pages { get; } = new List<PDFPage>();
 
         /// <summary>The document to save; the header is the document.</summary>
@@ -18,40 +23,24 @@ namespace PDF
 
         public void Save(string fileName)
         {
-            Encoding latin1 = Encoding.GetEncoding(1252);
-            List<long> offsets = new List<long>();
-            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            using (PdfDocument document = new PdfDocument())
             {
-                void Write(string s) { byte[] b = latin1.GetBytes(s); fs.Write(b, 0, b.Length); }
-                void Obj(int n, string body) { offsets.Add(fs.Position); Write(n + " 0 obj\n" + body + "\nendobj\n"); }
-
-                Write("%PDF-1.4\n");
-                int pageCount = Pages.Count;
-                StringBuilder kids = new StringBuilder();
-                for (int i = 0; i < pageCount; i++) kids.Append(5 + 2 * i).Append(" 0 R ");
-                Obj(1, "<< /Type /Catalog /Pages 2 0 R >>");
-                Obj(2, "<< /Type /Pages /Kids [" + kids + "] /Count " + pageCount + " >>");
-                Obj(3, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
-                Obj(4, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica-Bold /Encoding /WinAnsiEncoding >>");
-                for (int i = 0; i < pageCount; i++)
+                foreach (PDFPage p in Pages)
                 {
-                    PDFPage p = Pages[i];
-                    string content = p.Content.ToString();
-                    Obj(5 + 2 * i, string.Format("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0} {1}] /Resources << /Font << /F3 3 0 R /F4 4 0 R >> >> /Contents {2} 0 R >>", p.Width, p.Height, 6 + 2 * i));
-                    Obj(6 + 2 * i, "<< /Length " + latin1.GetByteCount(content) + " >>\nstream\n" + content + "\nendstream");
+                    PdfPage page = document.AddPage();
+                    page.Width = XUnit.FromPoint(p.Width);
+                    page.Height = XUnit.FromPoint(p.Height);
+                    using (XGraphics g = XGraphics.FromPdfPage(page))
+                        foreach (Action<XGraphics> draw in p.Drawing) draw(g);
                 }
-                long xref = fs.Position;
-                StringBuilder x = new StringBuilder("xref\n0 " + (offsets.Count + 1) + "\n0000000000 65535 f \n");
-                foreach (long o in offsets) x.Append(o.ToString("D10")).Append(" 00000 n \n");
-                x.Append("trailer\n<< /Size " + (offsets.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
-                Write(x.ToString());
+                document.Save(fileName);
             }
         }
     }
 
     public class PDFPage
     {
-        internal readonly StringBuilder Content = new StringBuilder();
+        internal readonly List<Action<XGraphics>> Drawing = new List<Action<XGraphics>>();
         public int Width { get; }
         public int Height { get; }
 
@@ -62,38 +51,66 @@ namespace PDF
             header.Pages.Add(this);
         }
 
-        static string N(double v) { return v.ToString("0.##", CultureInfo.InvariantCulture); }
+        static XFont Font(int fontSize, int font) { return new XFont(SansFontResolver.Family, fontSize, font == 4 ? XFontStyleEx.Bold : XFontStyleEx.Regular); }
 
         public void AddText(int fontSize, int font, int x, int y, string text)
         {
-            string escaped = (text ?? string.Empty).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)").Replace("\r", "").Replace("\n", " ");
-            Content.AppendFormat("BT /F{0} {1} Tf {2} {3} Td ({4}) Tj ET\n", font == 4 ? 4 : 3, fontSize, x, y, escaped);
+            XFont f = Font(fontSize, font);
+            Drawing.Add(g => g.DrawString(text ?? string.Empty, f, XBrushes.Black, x, Height - y, XStringFormats.BaseLineLeft));
         }
 
         public void DrawLine(int x1, int y1, int x2, int y2, Color color)
         {
-            Content.AppendFormat("{0} {1} {2} RG {3} {4} m {5} {6} l S\n", N(color.R / 255.0), N(color.G / 255.0), N(color.B / 255.0), x1, y1, x2, y2);
+            XPen pen = new XPen(XColor.FromArgb(color.A, color.R, color.G, color.B), 1);
+            Drawing.Add(g => g.DrawLine(pen, x1, Height - y1, x2, Height - y2));
         }
 
         /// <summary>A grey box with its top left corner at x, y; dark selects the darker grey.</summary>
         public void FillGrayRectangle(int x, int y, int width, int height, bool dark)
         {
-            Content.AppendFormat("{0} g {1} {2} {3} {4} re f 0 g\n", dark ? "0.75" : "0.9", x, y - height, width, height);
+            XBrush brush = new XSolidBrush(dark ? XColor.FromGrayScale(0.75) : XColor.FromGrayScale(0.9));
+            Drawing.Add(g => g.DrawRectangle(brush, x, Height - y, width, height));
         }
 
-        static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
+        static readonly XGraphics measure = XGraphics.CreateMeasureContext(new XSize(2000, 2000), XGraphicsUnit.Point, XPageDirection.Downwards);
 
-        /// <summary>Size in points of the text in a Helvetica-like sans serif font.</summary>
+        /// <summary>Size in points of the text in the report font.</summary>
         public SizeF TextSize(int fontSize, int font, string text)
         {
-            using (Font f = new Font(FontFamily.GenericSansSerif, fontSize, font == 4 ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point))
+            lock (measure)
             {
-                lock (measure)
-                {
-                    measure.PageUnit = GraphicsUnit.Point;
-                    return measure.MeasureString(text ?? string.Empty, f, PointF.Empty, StringFormat.GenericTypographic);
-                }
+                XSize size = measure.MeasureString(text ?? string.Empty, Font(fontSize, font));
+                return new SizeF((float)size.Width, (float)size.Height);
             }
+        }
+    }
+
+    /// <summary>Gives PDFsharp the sans serif font files of the system (DejaVu Sans on Linux, Arial on Windows).</summary>
+    class SansFontResolver : IFontResolver
+    {
+        internal const string Family = "Sans";
+
+        static readonly string[] Folders = { Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "/usr/share/fonts" };
+
+        static string Find(params string[] names)
+        {
+            foreach (string folder in Folders.Where(f => f != string.Empty && Directory.Exists(f)))
+                foreach (string name in names)
+                {
+                    string file = Directory.EnumerateFiles(folder, name, SearchOption.AllDirectories).FirstOrDefault();
+                    if (file != null) return file;
+                }
+            throw new FileNotFoundException("No sans serif font file found (install fonts-dejavu-core): " + string.Join(", ", names));
+        }
+
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        {
+            return new FontResolverInfo(isBold ? "bold" : "regular");
+        }
+
+        public byte[] GetFont(string faceName)
+        {
+            return File.ReadAllBytes(faceName == "bold" ? Find("DejaVuSans-Bold.ttf", "arialbd.ttf") : Find("DejaVuSans.ttf", "arial.ttf"));
         }
     }
 }

@@ -402,7 +402,7 @@ namespace MixLogic.Reports
 		/// </summary>
 		public static string PriceSuffix(UserData.Manager.Mix mix)
 		{
-			PriceSuffixConfigFile pscf = new PriceSuffixConfigFile("PriceSuffix\\PriceSuffix.config");
+			PriceSuffixConfigFile pscf = new PriceSuffixConfigFile(Path.Combine("PriceSuffix", "PriceSuffix.config"));
 			string pricesuffix = string.Empty;
 			using (new Internationalization.SoftwareCulture())
 			{
@@ -469,7 +469,7 @@ namespace MixLogic.Reports
 			List<ao.LabelField> retvalue = new List<ao.LabelField>();
 			using (new Internationalization.SoftwareCulture())
 			{
-				ConfigFile yk = new ConfigFile(string.Format("Labels\\PrinterLabelFields_{0}.config", labelstyle));
+				ConfigFile yk = new ConfigFile(Path.Combine("Labels", string.Format("PrinterLabelFields_{0}.config", labelstyle)));
 				foreach (KeyValues k in yk.Entries)
 				{
 					ao.LabelField lf = new ao.LabelField();
@@ -524,7 +524,7 @@ namespace MixLogic.Reports
 				// Each entry in MixPrinterLabels.config describes one label style. Missing or
 				// unparsable height and width become 0, and portrait is true only for the text
 				// "true".
-				ConfigFile pk = new ConfigFile("Labels\\MixPrinterLabels.config");
+				ConfigFile pk = new ConfigFile(Path.Combine("Labels", "MixPrinterLabels.config"));
 				using (new Internationalization.SoftwareCulture())
 				{
 					foreach (KeyValues k in pk.Entries)

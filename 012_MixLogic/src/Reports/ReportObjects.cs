@@ -50,13 +50,13 @@ namespace MixLogic.Reports
             // other.
             string ds = dt.Year.ToString().PadLeft(4, '0') + dt.Month.ToString().PadLeft(2, '0') + dt.Day.ToString().PadLeft(2, '0') + dt.Hour.ToString().PadLeft(2, '0') + dt.Minute.ToString().PadLeft(2, '0');
 
-            string fileName = di.FullName + '\\' + name + '_' + ds + ".pdf";
+            string fileName = Path.Combine(di.FullName, name + '_' + ds + ".pdf");
 
             pdf.Document.Save(fileName);
 
             // Opens the saved file through the shell, so a PDF viewer has to be registered for the
-            // extension.
-            System.Diagnostics.Process.Start(fileName);
+            // extension; where none is (Mono without xdg-open), the report stays in the folder.
+            try { System.Diagnostics.Process.Start(fileName); } catch (System.ComponentModel.Win32Exception) { }
         }
     }
 }
