@@ -1854,9 +1854,9 @@ namespace MixLogic.Reports
 
 			foreach (Job qi in qil)
 			{
+				qi.Mixs.Sort(new Comparison<Mix>(SortQueueItemsByDate));
 				foreach (Mix m in qi.Mixs)
 				{
-					qi.Mixs.Sort(new Comparison<Mix>(SortQueueItemsByDate));
 					if (m.MixDate == null)
 						continue;
 

@@ -50,7 +50,7 @@ namespace MixLogic.Reports
             // other.
             string ds = dt.Year.ToString().PadLeft(4, '0') + dt.Month.ToString().PadLeft(2, '0') + dt.Day.ToString().PadLeft(2, '0') + dt.Hour.ToString().PadLeft(2, '0') + dt.Minute.ToString().PadLeft(2, '0');
 
-            string fileName = Path.Combine(di.FullName, name + '_' + ds + ".pdf");
+            string fileName = di.FullName + '\\' + name + '_' + ds + ".pdf";
 
             pdf.Document.Save(fileName);
 

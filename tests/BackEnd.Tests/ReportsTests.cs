@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static UserData.Manager;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Labels, mix sheets, reports, mix history and imported formulas, driven through MixLogic's own
+    /// controllers on a fresh home folder. Prints go to the FilePrinter stand-in (a CUPS queue that
+    /// writes a PDF, stubs/FilePrinter/install.sh); PDFs are read back as text with ghostscript.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class ReportsTests : IDisposable
+    {
+        const string PrintOut = "/tmp/FilePrinter/FilePrinter.pdf";
+        readonly string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public ReportsTests()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string bin = Path.Combine(root.FullName, "bin", "MixLogic");
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(bin, "MX.db"), Path.Combine(work, "MX.db"));
+            foreach (string folder in new[] { "Labels", "PriceSuffix" })
+            {
+                Directory.CreateDirectory(Path.Combine(work, folder));
+                foreach (string file in Directory.GetFiles(Path.Combine(bin, folder)))
+                    File.Copy(file, Path.Combine(work, folder, Path.GetFileName(file)));
+            }
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+
+            Environment.CurrentDirectory = work;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            // The databases as InitializeMixLogic opens them (it runs once a process: MixLogicStartTests).
+            string userData = Path.Combine(home, "MXUserDataV12.db");
+            File.Copy(Path.Combine(bin, "MXUserData.db"), userData);
+            UserData.SQLiteServerLayer.SetupHandlers(userData);
+            MixLogicData.SQLiteServerLayer.SetupHandlers(Path.Combine(work, "MX.db"));
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDirectory;
+            UserData.SQLiteServerLayer.CloseConnections();
+        }
+
+        static Job SaveJob(string repairOrder, params (string toner, decimal grams)[] toners)
+        {
+            Job job = new Job { RepairOrderNumber = repairOrder, CreateDate = DateTime.Now, Status = "Open" };
+            job.Owner = new Owner { ContactFirstName = "Ana", ContactLastName = "Silva" };
+            job.Vehicle = new Vehicle { Make = "Honda", Model = "Accord" };
+            Mix mix = new Mix
+            {
+                ColorDescription = "Pearl White", HeaderInformation = "Honda Taffeta White", PaintSystemNumber = "PS1",
+                PaintSystemDescription = "Basecoat", MixAmount = 0.5m, UnitOfMeasure = "Liter", Status = Mix.strMixStatus_Complete,
+                MixDate = DateTime.Now, MixedBy = "Ana"
+            };
+            foreach (var (toner, grams) in toners)
+            {
+                mix.MixIngredients.Add(new MixIngredient
+                {
+                    Sequence = mix.MixIngredients.Count,
+                    TargetGrams = grams,
+                    ActualGrams = grams,
+                    Ingredient = new Ingredient { ProductNumber = toner, Density = 1.2m, VOCGramsPerLiterRate = 420m },
+                    Product = new Product { ProductNumber = toner, ProductDescription = toner + " toner", Category = "Toner", GramPrice = 0.05m },
+                });
+            }
+            job.Mixs.Add(mix);
+            job.Commit();
+            return Job.SelectOne(job.JobId.Value);
+        }
+
+        static void AddPrinter(string labelStyle)
+        {
+            new Printer { WorkStation = ConfigurationSettings.ProgramEnvironment.WorkStationName, PrinterName = "FilePrinter", LabelStyle = labelStyle }.Commit();
+        }
+
+        /// <summary>Text of a PDF, through ghostscript's text device.</summary>
+        static string PdfText(string file)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process gs = Process.Start(psi))
+            {
+                string text = gs.StandardOutput.ReadToEnd();
+                gs.WaitForExit();
+                return text;
+            }
+        }
+
+        /// <summary>Runs print, waits for the FilePrinter queue to write its PDF, and returns its text.</summary>
+        static string Printed(Action print)
+        {
+            if (File.Exists(PrintOut)) File.Delete(PrintOut);
+            print();
+            Stopwatch wait = Stopwatch.StartNew();
+            while (wait.Elapsed < TimeSpan.FromSeconds(30))
+            {
+                System.Threading.Thread.Sleep(250);
+                if (File.Exists(PrintOut) && Process.Start(new ProcessStartInfo("lpstat", "-o FilePrinter") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Trim().Length == 0)
+                    return PdfText(PrintOut);
+            }
+            throw new TimeoutException("FilePrinter wrote nothing");
+        }
+
+        /// <summary>
+        /// Plays the steps, one per view, on the views that the controllers show: each step waits
+        /// until a visible view of its type is on screen (the controllers' RenderView loops keep
+        /// handling the timer).
+        /// </summary>
+        static void Drive(params (Type view, Action<DRANEBEX.BaseScreen> act)[] steps)
+        {
+            int next = 0;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (next >= steps.Length) { timer.Stop(); return; }
+                DRANEBEX.BaseScreen form = Application.OpenForms.OfType<DRANEBEX.BaseScreen>().LastOrDefault(f => f.Visible && f.GetType() == steps[next].view);
+                if (form == null) return;
+                timer.Stop();
+                steps[next++].act(form);
+                timer.Start();
+            };
+            timer.Start();
+        }
+
+        static void Act(DRANEBEX.BaseScreen view, int actionId)
+        {
+            typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { actionId });
+        }
+
+        /// <summary>Selects the grid's current row, as a click on it does.</summary>
+        static void SelectCurrentRow(DRANEBEX.BaseScreen view)
+        {
+            typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { view.BindingSource1.DataSource, view.BindingSource1.DataMember, ((BindingSource)view.BindingSource1).Current });
+        }
+
+        static string NewestReport(string prefix)
+        {
+            return new DirectoryInfo(ConfigurationSettings.FilesAndFolders.ReportsFolder).GetFiles(prefix + "_*.pdf").OrderBy(f => f.LastWriteTime).Last().FullName;
+        }
+
+        [Fact]
+        public void A_saved_mix_prints_its_label_and_mix_sheet_with_its_formula_lines_and_amounts()
+        {
+            Job job = SaveJob("RO-LBL", ("T100", 125.25m), ("T200", 60m));
+            AddPrinter("Label");
+            AddPrinter("MixSheet");
+            Mix mix = job.Mixs.Single();
+
+            string label = Printed(() => MixLogic.Reports.LabelPrinter.PrintMixLabel(mix, false, false));
+            string sheet = Printed(() => MixLogic.Reports.LabelPrinter.PrintMixSheet(job, mix, false));
+
+            foreach (string text in new[] { label, sheet })
+            {
+                Assert.Contains("T100", text);
+                Assert.Contains("T200", text);
+                Assert.Contains("125.3", text);
+                Assert.Contains("60.0", text);
+                Assert.Contains("185.3 g", text);
+                Assert.Contains("Pearl White", text);
+            }
+        }
+
+        [Fact]
+        public void Paint_usage_and_VOC_reports_over_two_jobs_total_the_mixes()
+        {
+            SaveJob("RO-PU1", ("T100", 100m), ("T200", 50m));
+            SaveJob("RO-PU2", ("T100", 30m));
+
+            Drive((typeof(MixLogic.PaintUsageReport.Views.SelectCriteria), v =>
+            {
+                ((MixLogic.PaintUsageReport.Models.ReportCriteria)v.BindingSource1.DataSource).UnitOfMeasure = "Gram";
+                Act(v, MixLogic.PaintUsageReport.Actions.SelectCriteria.Submit);
+                Act(v, MixLogic.PaintUsageReport.Actions.SelectCriteria.Cancel);
+            }));
+            new MixLogic.PaintUsageReport.Controllers.SelectCriteria().Run(MixLogic.WorkFlow.PaintUsageReport);
+            string usage = PdfText(NewestReport("Paint Usage"));
+            // Grams of both jobs' mixes: 100 + 50 + 30.
+            Assert.Contains("Report Totals", usage);
+            Assert.Contains(180m.ToString("F2"), usage.Split('\n').Single(l => l.Contains("Report Totals")));
+
+            Drive((typeof(MixLogic.PaintUsageReport.Views.SelectCriteria), v =>
+            {
+                Act(v, MixLogic.PaintUsageReport.Actions.SelectCriteria.Submit);
+                Act(v, MixLogic.PaintUsageReport.Actions.SelectCriteria.Cancel);
+            }));
+            new MixLogic.PaintUsageReport.Controllers.VOCSelectCriteria().Run(MixLogic.WorkFlow.VOCReport);
+            string voc = PdfText(NewestReport("VOC Report"));
+            // The toners carry no solids, so every gram sprayed is emitted: 180 g in pounds.
+            Assert.Contains(string.Format("{0} (lbs)", (180m / 453.59237m).ToString("F2")), voc.Split('\n').Single(l => l.Contains("Total VOC Emissions from")));
+        }
+    }
+}
