@@ -114,8 +114,7 @@ namespace BackEnd.Tests
 
         /// <summary>
         /// Plays the steps, one per view, on the views that the controllers show: each step waits
-        /// until a visible view of its type is on screen (the controllers' RenderView loops keep
-        /// handling the timer).
+        /// until a visible view of its type is on screen.
         /// </summary>
         static void Drive(params (Type view, Action<DRANEBEX.BaseScreen> act)[] steps)
         {
@@ -126,9 +125,8 @@ namespace BackEnd.Tests
                 if (next >= steps.Length) { timer.Stop(); return; }
                 DRANEBEX.BaseScreen form = Application.OpenForms.OfType<DRANEBEX.BaseScreen>().LastOrDefault(f => f.Visible && f.GetType() == steps[next].view);
                 if (form == null) return;
-                timer.Stop();
+                // The action may open the next view, whose RenderView loop keeps this timer ticking.
                 steps[next++].act(form);
-                timer.Start();
             };
             timer.Start();
         }
@@ -136,13 +134,6 @@ namespace BackEnd.Tests
         static void Act(DRANEBEX.BaseScreen view, int actionId)
         {
             typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { actionId });
-        }
-
-        /// <summary>Selects the grid's current row, as a click on it does.</summary>
-        static void SelectCurrentRow(DRANEBEX.BaseScreen view)
-        {
-            typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(view, new object[] { view.BindingSource1.DataSource, view.BindingSource1.DataMember, ((BindingSource)view.BindingSource1).Current });
         }
 
         static string NewestReport(string prefix)
@@ -199,6 +190,42 @@ namespace BackEnd.Tests
             string voc = PdfText(NewestReport("VOC Report"));
             // The toners carry no solids, so every gram sprayed is emitted: 180 g in pounds.
             Assert.Contains(string.Format("{0} (lbs)", (180m / 453.59237m).ToString("F2")), voc.Split('\n').Single(l => l.Contains("Total VOC Emissions from")));
+        }
+
+        [Fact]
+        public void Mix_history_finds_a_mix_by_repair_order_number_and_reprints_its_label()
+        {
+            SaveJob("RO-HIST1", ("T100", 40m));
+            Job job = SaveJob("RO-HIST2", ("T300", 75.5m));
+            AddPrinter("Label");
+
+            MixLogic.MixHistory.Models.Results row = Assert.Single(MixLogic.MixHistory.Data.Results.SearchMixes(new MixLogic.MixHistory.Models.Search { RepairOrderNumber = "RO-HIST2" }));
+            Assert.Equal(job.Mixs.Single().MixId.ToString(), row.MixNumber);
+            // The Results screen's Print Label action: the mix reloaded by its id, printed again.
+            string label = Printed(() => MixLogic.Reports.LabelPrinter.PrintMixLabel(Mix.SelectOne(row.DatabaseId), false, false));
+
+            Assert.Contains("T300", label);
+            Assert.Contains("75.5", label);
+        }
+
+        [Fact]
+        public void An_imported_formula_file_is_listed_with_its_ingredients()
+        {
+            Directory.CreateDirectory(ConfigurationSettings.FilesAndFolders.FormulaImportFolder);
+            File.WriteAllText(Path.Combine(ConfigurationSettings.FilesAndFolders.FormulaImportFolder, "shop.xml"),
+                "<Formulas><Formula><Number>F-77</Number><ColorName>Deep Blue</ColorName>" +
+                "<Application><ColorCode>B5</ColorCode><Make>Honda</Make><Year>2020</Year></Application>" +
+                "<Quality><Code>PS1</Code><Description>Basecoat</Description></Quality>" +
+                "<Ingredient><Number>T100</Number><GramsPerLiter>1200</GramsPerLiter><TargetGrams>80.5</TargetGrams></Ingredient>" +
+                "<Ingredient><Number>T300</Number><GramsPerLiter>1100</GramsPerLiter><TargetGrams>19.5</TargetGrams></Ingredient>" +
+                "</Formula></Formulas>");
+
+            MixLogic.ImportedFormulas.Models.ImportedFormula formula = Assert.Single(MixLogic.ImportedFormulas.Data.ImportedFormula.LoadImportedFormulas());
+
+            Assert.Equal("F-77", formula.FormulaNumber);
+            Assert.Equal("Deep Blue", formula.Description);
+            Assert.Equal("2020", formula.Year);
+            Assert.Equal(new[] { "T100 80.5", "T300 19.5" }, formula.Ingredients.Select(i => i.ProductNumber + " " + i.TargetGrams));
         }
     }
 }
