@@ -118,15 +118,22 @@ namespace BackEnd.Tests
         /// </summary>
         static void Drive(params (Type view, Action<DRANEBEX.BaseScreen> act)[] steps)
         {
-            int next = 0;
+            Drive(steps, 0);
+        }
+
+        static void Drive((Type view, Action<DRANEBEX.BaseScreen> act)[] steps, int next)
+        {
+            if (next >= steps.Length) return;
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                if (next >= steps.Length) { timer.Stop(); return; }
                 DRANEBEX.BaseScreen form = Application.OpenForms.OfType<DRANEBEX.BaseScreen>().LastOrDefault(f => f.Visible && f.GetType() == steps[next].view);
                 if (form == null) return;
-                // The action may open the next view, whose RenderView loop keeps this timer ticking.
-                steps[next++].act(form);
+                timer.Stop();
+                // A new timer waits for the next view: the action may open it and stay in its
+                // RenderView loop, and Mono does not tick a timer again while its Tick runs.
+                Drive(steps, next + 1);
+                steps[next].act(form);
             };
             timer.Start();
         }
@@ -134,6 +141,13 @@ namespace BackEnd.Tests
         static void Act(DRANEBEX.BaseScreen view, int actionId)
         {
             typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { actionId });
+        }
+
+        /// <summary>Selects a row of the grid, as a click on it does.</summary>
+        static void SelectRow(DRANEBEX.BaseScreen view, object row)
+        {
+            typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { view.BindingSource1.DataSource, view.BindingSource1.DataMember, row });
         }
 
         static string NewestReport(string prefix)
@@ -198,12 +212,24 @@ namespace BackEnd.Tests
             SaveJob("RO-HIST1", ("T100", 40m));
             Job job = SaveJob("RO-HIST2", ("T300", 75.5m));
             AddPrinter("Label");
+            List<string> found = new List<string>();
+            string label = null;
 
-            MixLogic.MixHistory.Models.Results row = Assert.Single(MixLogic.MixHistory.Data.Results.SearchMixes(new MixLogic.MixHistory.Models.Search { RepairOrderNumber = "RO-HIST2" }));
-            Assert.Equal(job.Mixs.Single().MixId.ToString(), row.MixNumber);
-            // The Results screen's Print Label action: the mix reloaded by its id, printed again.
-            string label = Printed(() => MixLogic.Reports.LabelPrinter.PrintMixLabel(Mix.SelectOne(row.DatabaseId), false, false));
+            Drive((typeof(MixLogic.MixHistory.Views.Search), v =>
+            {
+                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = "RO-HIST2";
+                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
+            }), (typeof(MixLogic.MixHistory.Views.Results), (Action<DRANEBEX.BaseScreen>)(v =>
+            {
+                MixLogic.MixHistory.Models.Results results = (MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource;
+                found.AddRange(results.Items.Select(r => r.RepairOrderNumber + " " + r.MixNumber));
+                SelectRow(v, ((System.Collections.IList)results.BindingListItems)[0]);
+                label = Printed(() => Act(v, MixLogic.MixHistory.Actions.Results.PrintLabel));
+                Act(v, -1);
+            })));
+            new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
 
+            Assert.Equal(new[] { "RO-HIST2 " + job.Mixs.Single().MixId }, found);
             Assert.Contains("T300", label);
             Assert.Contains("75.5", label);
         }
