@@ -235,7 +235,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void An_imported_formula_file_is_listed_with_its_ingredients()
+        public void An_imported_formula_file_is_listed_and_made_into_a_mix()
         {
             Directory.CreateDirectory(ConfigurationSettings.FilesAndFolders.FormulaImportFolder);
             File.WriteAllText(Path.Combine(ConfigurationSettings.FilesAndFolders.FormulaImportFolder, "shop.xml"),
@@ -246,12 +246,29 @@ namespace BackEnd.Tests
                 "<Ingredient><Number>T300</Number><GramsPerLiter>1100</GramsPerLiter><TargetGrams>19.5</TargetGrams></Ingredient>" +
                 "</Formula></Formulas>");
 
-            MixLogic.ImportedFormulas.Models.ImportedFormula formula = Assert.Single(MixLogic.ImportedFormulas.Data.ImportedFormula.LoadImportedFormulas());
+            AddPrinter("Label");
+            List<string> listed = new List<string>();
+            string label = null;
 
-            Assert.Equal("F-77", formula.FormulaNumber);
-            Assert.Equal("Deep Blue", formula.Description);
-            Assert.Equal("2020", formula.Year);
-            Assert.Equal(new[] { "T100 80.5", "T300 19.5" }, formula.Ingredients.Select(i => i.ProductNumber + " " + i.TargetGrams));
+            Drive((typeof(MixLogic.ImportedFormulas.Views.SelectImportedFormula), v =>
+            {
+                MixLogic.ImportedFormulas.Models.ImportedFormula formulas = (MixLogic.ImportedFormulas.Models.ImportedFormula)v.BindingSource1.DataSource;
+                listed.AddRange(formulas.Items.Select(f => f.FormulaNumber + " " + f.Description + " " + string.Join(" ", f.Ingredients.Select(i => i.ProductNumber + " " + i.TargetGrams))));
+                SelectRow(v, ((System.Collections.IList)formulas.BindingListItems)[0]);
+                Act(v, MixLogic.ImportedFormulas.Actions.SelectImportedFormula.Select);
+            }), (typeof(MixLogic.ColorSearch.Views.MixAmount), (Action<DRANEBEX.BaseScreen>)(v =>
+            {
+                // The formula is now a mix on the Mix Amount screen: its label prints from there.
+                label = Printed(() => Act(v, MixLogic.ColorSearch.Actions.MixAmount.PrintMixLabel));
+                Act(v, -1);
+            })));
+            new MixLogic.ImportedFormulas.Controllers.SelectImportedFormula().Run(MixLogic.WorkFlow.ImportedFormulas);
+
+            Assert.Equal(new[] { "F-77 Deep Blue T100 80.5 T300 19.5" }, listed);
+            // The mix amount screen scales the formula to its default amount; the lines stay.
+            Assert.Contains("F-77", label);
+            Assert.Contains("T100", label);
+            Assert.Contains("T300", label);
         }
     }
 }
