@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ConfigurationSettings;
 using InventoryData;
 using Xunit;
 
@@ -147,6 +148,58 @@ namespace BackEnd.Tests
             }
             finally
             {
+                End(folder);
+            }
+        }
+
+        [Fact]
+        public void An_EPO_order_is_accepted_by_the_EDI_endpoint_the_working_folder_names()
+        {
+            string folder = Seed();
+            string directory = Environment.CurrentDirectory;
+            string[] kept = { FilesAndFolders.SettingsFolder, FilesAndFolders.EDISubmissionFolder, FilesAndFolders.EDIResponseFolder };
+            try
+            {
+                // SubmitToPerfection names the running program (the entry assembly) in the order; the test
+                // host has none, so an exe is run in this domain first, as a program start would.
+                if (Assembly.GetEntryAssembly() == null)
+                {
+                    TextReader input = Console.In;
+                    Console.SetIn(new StringReader(string.Empty));
+                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(PerfectionEndpoint.Endpoint).Assembly.Location, new[] { "0" });
+                    Console.SetIn(input);
+                }
+                FilesAndFolders.SettingsFolder = FilesAndFolders.EDISubmissionFolder = FilesAndFolders.EDIResponseFolder = folder;
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
+                new InventoryManagement.EmployeeSettings((Manager.tblEmployee)SessionProperty("LoginEmployee").GetValue(null)).PerfectionCOL_CODE = "COL7";
+                using (PerfectionEndpoint.Endpoint endpoint = new PerfectionEndpoint.Endpoint(0))
+                {
+                    Environment.CurrentDirectory = folder;
+                    File.WriteAllText("AllowPerfection_Yes.txt", "http://127.0.0.1:" + endpoint.Port + "/\r\n");
+                    Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_SubmitToPerfection;
+                    InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                    edit.Show();
+                    Application.DoEvents();
+                    edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                    Invoke(edit, "tsbSubmit_Click");
+                    user.Dispose();
+                    int id = Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId;
+                    Manager.SearchPurchaseOrders order = Manager.SearchPurchaseOrders.SelectFirst(id);
+                    Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
+                    Assert.Equal("EPO", order.fEDIMethod);
+                    Assert.Equal("PF-PO1", order.fEDIOrderID);
+                    Assert.Equal(order.fEDIMessage, File.ReadAllText(Path.Combine(folder, order.fEDIWebOrderId + ".xml")));
+                }
+            }
+            finally
+            {
+                Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
+                Environment.CurrentDirectory = directory;
+                FilesAndFolders.SettingsFolder = kept[0];
+                FilesAndFolders.EDISubmissionFolder = kept[1];
+                FilesAndFolders.EDIResponseFolder = kept[2];
                 End(folder);
             }
         }
