@@ -156,21 +156,61 @@ namespace BackEnd.Tests
         public void An_EPO_order_is_accepted_by_the_EDI_endpoint_the_working_folder_names()
         {
             string folder = Seed();
-            string directory = Environment.CurrentDirectory;
-            string[] kept = { FilesAndFolders.SettingsFolder, FilesAndFolders.EDISubmissionFolder, FilesAndFolders.EDIResponseFolder };
             try
             {
-                // SubmitToPerfection names the running program (the entry assembly) in the order; the test
-                // host has none, so an exe is run in this domain first, as a program start would.
-                if (Assembly.GetEntryAssembly() == null)
-                {
-                    TextReader input = Console.In;
-                    Console.SetIn(new StringReader(string.Empty));
-                    AppDomain.CurrentDomain.ExecuteAssembly(typeof(PerfectionEndpoint.Endpoint).Assembly.Location, new[] { "0" });
-                    Console.SetIn(input);
-                }
-                FilesAndFolders.SettingsFolder = FilesAndFolders.EDISubmissionFolder = FilesAndFolders.EDIResponseFolder = folder;
-                Timer user = Answer();
+                Manager.SearchPurchaseOrders order = SubmitToEndpoint(folder, 4m);
+                Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
+                Assert.Equal("EPO", order.fEDIMethod);
+                Assert.Equal("PF-PO1", order.fEDIOrderID);
+                Assert.Equal(order.fEDIMessage, File.ReadAllText(Path.Combine(folder, order.fEDIWebOrderId + ".xml")));
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
+        public void An_EPO_order_the_endpoint_rejects_stays_a_draft_without_its_number()
+        {
+            string folder = Seed();
+            try
+            {
+                // Half a unit passes the program's quantity check but is sent cut to a whole 0.
+                Manager.SearchPurchaseOrders order = SubmitToEndpoint(folder, 0.5m);
+                Assert.Equal("Draft", order.fPurchaseOrderStatusDescription);
+                Assert.True(string.IsNullOrEmpty(order.fPurchaseOrderNumber));
+                Assert.True(string.IsNullOrEmpty(order.fEDIOrderID));
+                Assert.Contains("quantity must be a whole number", File.ReadAllText(Path.Combine(folder, "1.xml")));
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        /// <summary>
+        /// Submits a new order of toner T100 as EPO through tsbSubmit_Click to the stand-in EDI endpoint,
+        /// whose address AllowPerfection_Yes.txt in the working folder gives; the EDI files go to folder.
+        /// Returns the order as stored.
+        /// </summary>
+        static Manager.SearchPurchaseOrders SubmitToEndpoint(string folder, decimal quantity)
+        {
+            // SubmitToPerfection names the running program (the entry assembly) in the order; the test
+            // host has none, so an exe is run in this domain first, as a program start would.
+            if (Assembly.GetEntryAssembly() == null)
+            {
+                TextReader input = Console.In;
+                Console.SetIn(new StringReader(string.Empty));
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(PerfectionEndpoint.Endpoint).Assembly.Location, new[] { "0" });
+                Console.SetIn(input);
+            }
+            string directory = Environment.CurrentDirectory;
+            string[] kept = { FilesAndFolders.SettingsFolder, FilesAndFolders.EDISubmissionFolder, FilesAndFolders.EDIResponseFolder };
+            FilesAndFolders.SettingsFolder = FilesAndFolders.EDISubmissionFolder = FilesAndFolders.EDIResponseFolder = folder;
+            Timer user = Answer();
+            try
+            {
                 Manager.tblInventoryItem toner = Item("T100", 10m);
                 Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
                 new InventoryManagement.EmployeeSettings((Manager.tblEmployee)SessionProperty("LoginEmployee").GetValue(null)).PerfectionCOL_CODE = "COL7";
@@ -182,25 +222,19 @@ namespace BackEnd.Tests
                     InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
                     edit.Show();
                     Application.DoEvents();
-                    edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                    edit.AddLineItem(quantity, (int)toner.InventoryItemId);
                     Invoke(edit, "tsbSubmit_Click");
-                    user.Dispose();
-                    int id = Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId;
-                    Manager.SearchPurchaseOrders order = Manager.SearchPurchaseOrders.SelectFirst(id);
-                    Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
-                    Assert.Equal("EPO", order.fEDIMethod);
-                    Assert.Equal("PF-PO1", order.fEDIOrderID);
-                    Assert.Equal(order.fEDIMessage, File.ReadAllText(Path.Combine(folder, order.fEDIWebOrderId + ".xml")));
+                    return Manager.SearchPurchaseOrders.SelectFirst(Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId);
                 }
             }
             finally
             {
+                user.Dispose();
                 Method = InventoryManagement.GlobalStrings.PurchaseOrderMethod_Print;
                 Environment.CurrentDirectory = directory;
                 FilesAndFolders.SettingsFolder = kept[0];
                 FilesAndFolders.EDISubmissionFolder = kept[1];
                 FilesAndFolders.EDIResponseFolder = kept[2];
-                End(folder);
             }
         }
 
