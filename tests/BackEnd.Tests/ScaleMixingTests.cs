@@ -41,7 +41,8 @@ namespace BackEnd.Tests
 
             void When(string line, string[] actions)
             {
-                WaitFor(() => { lock (shown) return shown.IndexOf(line, seen) >= 0; });
+                try { WaitFor(() => { lock (shown) return shown.IndexOf(line, seen) >= 0; }); }
+                catch (Exception) { lock (shown) throw new Exception("waited for " + line + "; the scale showed: " + string.Join(" | ", shown)); }
                 lock (shown) seen = shown.IndexOf(line, seen) + 1;
                 foreach (string action in actions)
                     device.StandardInput.WriteLine(action);
