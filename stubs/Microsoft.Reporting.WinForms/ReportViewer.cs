@@ -163,12 +163,13 @@ namespace Microsoft.Reporting.WinForms
     }
 
     /// <summary>
-    /// The one font the PDFs use, read from the system's font files (DejaVu Sans Mono or another
-    /// monospaced TrueType font), so no platform font lookup is needed.
+    /// The one font the PDFs use, DejaVu Sans Mono, read from the system's font file named by the family
+    /// asked for (DejaVuSansMono.ttf). PDFsharp holds one resolver a process, and the PDF stand-in's
+    /// resolves the same way, so whichever is set first serves both.
     /// </summary>
     internal class MonoFont : IFontResolver
     {
-        internal const string Family = "Report Mono";
+        internal const string Family = "DejaVu Sans Mono";
         static bool registered;
 
         internal static void Register()
@@ -181,17 +182,14 @@ namespace Microsoft.Reporting.WinForms
 
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            return new FontResolverInfo(Family);
+            return new FontResolverInfo(familyName.Replace(" ", "") + (isBold ? "-Bold" : ""));
         }
 
         public byte[] GetFont(string faceName)
         {
-            string[] folders = { "/usr/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) };
-            string file = folders.Where(Directory.Exists).SelectMany(f => Directory.GetFiles(f, "*.ttf", SearchOption.AllDirectories))
-                .OrderBy(f => Path.GetFileName(f).Equals("DejaVuSansMono.ttf", StringComparison.OrdinalIgnoreCase) ? 0
-                            : Path.GetFileName(f).Equals("cour.ttf", StringComparison.OrdinalIgnoreCase) ? 1
-                            : Path.GetFileName(f).IndexOf("Mono", StringComparison.OrdinalIgnoreCase) >= 0 ? 2 : 3)
-                .First();
+            string file = new[] { "/usr/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) }.Where(Directory.Exists)
+                .SelectMany(f => Directory.EnumerateFiles(f, faceName + ".ttf", SearchOption.AllDirectories)).FirstOrDefault();
+            if (file == null) throw new FileNotFoundException("No font file " + faceName + ".ttf (install fonts-dejavu-core)");
             return File.ReadAllBytes(file);
         }
     }

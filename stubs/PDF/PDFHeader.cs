@@ -1,6 +1,6 @@
 // Stands in for the maker's PDF writer library as 012 Reports (ReportBuilder, ReportObjects) calls it:
 // pages of text, lines and grey boxes in points with y counted from the page bottom (font 3 regular,
-// 4 bold), drawn and saved with PDFsharp. The sans serif font is read from the system's font files.
+// 4 bold), drawn and saved with PDFsharp in DejaVu Sans, read from the system's font files.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -85,32 +85,26 @@ namespace PDF
         }
     }
 
-    /// <summary>Gives PDFsharp the sans serif font files of the system (DejaVu Sans on Linux, Arial on Windows).</summary>
+    /// <summary>
+    /// Gives PDFsharp the system's font file named by the family asked for (DejaVu Sans, DejaVuSans-Bold.ttf).
+    /// PDFsharp holds one resolver a process, and the report viewer stand-in's resolves the same way, so
+    /// whichever is set first serves both.
+    /// </summary>
     class SansFontResolver : IFontResolver
     {
-        internal const string Family = "Sans";
-
-        static readonly string[] Folders = { Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "/usr/share/fonts" };
-
-        static string Find(params string[] names)
-        {
-            foreach (string folder in Folders.Where(f => f != string.Empty && Directory.Exists(f)))
-                foreach (string name in names)
-                {
-                    string file = Directory.EnumerateFiles(folder, name, SearchOption.AllDirectories).FirstOrDefault();
-                    if (file != null) return file;
-                }
-            throw new FileNotFoundException("No sans serif font file found (install fonts-dejavu-core): " + string.Join(", ", names));
-        }
+        internal const string Family = "DejaVu Sans";
 
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            return new FontResolverInfo(isBold ? "bold" : "regular");
+            return new FontResolverInfo(familyName.Replace(" ", "") + (isBold ? "-Bold" : ""));
         }
 
         public byte[] GetFont(string faceName)
         {
-            return File.ReadAllBytes(faceName == "bold" ? Find("DejaVuSans-Bold.ttf", "arialbd.ttf") : Find("DejaVuSans.ttf", "arial.ttf"));
+            string file = new[] { "/usr/share/fonts", Environment.GetFolderPath(Environment.SpecialFolder.Fonts) }.Where(Directory.Exists)
+                .SelectMany(f => Directory.EnumerateFiles(f, faceName + ".ttf", SearchOption.AllDirectories)).FirstOrDefault();
+            if (file == null) throw new FileNotFoundException("No font file " + faceName + ".ttf (install fonts-dejavu-core)");
+            return File.ReadAllBytes(file);
         }
     }
 }
