@@ -40,6 +40,7 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
                 case 1:
                     if (selected != null)
                         new AddEditProduct().Run(workFlow, paintSystem.PaintSystemNumber, selected);
+                    View.ShowView();
                     break;
                 case 2:
                     Models.Product product = new Models.Product { Include = true };
@@ -48,6 +49,7 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
                         model.Items.Add(product);
                         model.BindingListItems.Refresh();
                     }
+                    View.ShowView();
                     break;
                 case 3:
                     foreach (Models.Product p in model.Items)

@@ -47,6 +47,7 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
                     results.BindingSource1.DataSource = model;
                     results.BindingSource1.DataMember = "BindingListItems";
                     DRANEBEX.Renderer.RenderView(results);
+                    View.ShowView();
                     break;
                 case 3:
                     if (!string.IsNullOrEmpty(criteria.PaintSystemNumber))
@@ -64,6 +65,7 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
             {
                 if (selected != null)
                     new Products().Run(WorkFlow.ManageCustomPaintSystems, selected);
+                results.ShowView();
                 return;
             }
             if (ActionId == 2 && selected != null)
