@@ -34,7 +34,7 @@ namespace MixLogic.ColorSearch.Controllers
 
             UserData.Manager.Job newJob = new UserData.Manager.Job()
             {
-                JobStatus = UserData.Manager.Job.eJobStatus.InShop,
+                JobStatus = UserData.Manager.Job.eJobStatus.Open,
                 RepairOrderNumber = String.IsNullOrEmpty(Mix.Job.RepairOrderNumber) ? CrossOver.Data.NextRepairOrderNumber() : Mix.Job.RepairOrderNumber,
                 CreatedBy = userName,
                 LastModifiedBy = userName,
@@ -42,7 +42,7 @@ namespace MixLogic.ColorSearch.Controllers
                 CreateDate = DateTime.Now
             };
             newJob.Mixs.Add(Mix);
-            newJob.JobStatus = UserData.Manager.Job.eJobStatus.InShop;
+            newJob.JobStatus = UserData.Manager.Job.eJobStatus.Open;
             newJob.Vehicle.Make = Mix.Make;
             newJob.Vehicle.Model = Mix.Model;
             newJob.Vehicle.ColorDescription = Mix.ColorDescription;
@@ -693,7 +693,7 @@ namespace MixLogic.ColorSearch.Controllers
                                     
                                 }
                             }
-                            return;
+                            break;
                         }
                         else
                         {
@@ -723,7 +723,7 @@ namespace MixLogic.ColorSearch.Controllers
                                 if (Mix.MixStatus == UserData.Manager.Mix.eMixStatus.Mixed || Mix.MixStatus == UserData.Manager.Mix.eMixStatus.UploadedToPCMix)
                                 {
                                     Status.Result = EditJob;
-                                    Mix.Job.JobStatus = UserData.Manager.Job.eJobStatus.Done;
+                                    Mix.Job.JobStatus = UserData.Manager.Job.eJobStatus.Closed;
                                     Mix.Job.CloseDate = DateTime.Now;
 
                                     Job.Data.EditJob.SetJobCost(Mix.Job);
