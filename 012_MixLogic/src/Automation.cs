@@ -399,7 +399,7 @@ namespace MixLogic
 
             cs = new MixLogic.ImportedFormulas.Controllers.SelectCriteria().Run(MixLogic.WorkFlow.ImportedFormulas);
 
-            if (cs.WorkFlowStatus == MVC.ControllerStatus.eStatus.Exit && cs.Callback != null)
+            if (cs.WorkFlowStatus == MVC.ControllerStatus.eStatus.Success && cs.Callback != null)
             {
                 cs.Callback();
             }
