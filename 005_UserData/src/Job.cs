@@ -274,10 +274,7 @@ namespace UserData
 				Unknown,
 				Open,
 				Closed,
-				Deleted,
-				// Names 012 MixLogic uses for the same statuses.
-				Available = Open, InShop = Open, InProcess = Open,
-				Done = Closed
+				Deleted
 			}
 			/// <summary>
 			/// Maps the Status text to an enum by a case-insensitive match against the status

@@ -24,7 +24,7 @@ namespace UserData
                 PoundsPerGallon,
                 GramsPerLiter,
                 // Names 012 MixLogic uses for the same units.
-                lbs_Gal = PoundsPerGallon, USDecimalWeight = PoundsPerGallon, grams_Liter = GramsPerLiter
+                lbs_Gal = PoundsPerGallon, grams_Liter = GramsPerLiter, USDecimalWeight = GramsPerLiter
             }
             #endregion
             #region Class public static data and methods

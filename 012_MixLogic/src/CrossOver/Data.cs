@@ -1230,7 +1230,7 @@ namespace MixLogic.CrossOver
 
             UserData.Manager.Job j = new UserData.Manager.Job()
             {
-                JobStatus = UserData.Manager.Job.eJobStatus.Available,
+                JobStatus = UserData.Manager.Job.eJobStatus.Open,
                 RepairOrderNumber = NextRepairOrderNumber(),
                 CreatedBy = AssignedTo,
                 LastModifiedBy = AssignedTo,
@@ -1248,7 +1248,7 @@ namespace MixLogic.CrossOver
 
             UserData.Manager.Job j = new UserData.Manager.Job()
             {
-                JobStatus = UserData.Manager.Job.eJobStatus.Available,
+                JobStatus = UserData.Manager.Job.eJobStatus.Open,
                 RepairOrderNumber = NextRepairOrderNumber(),
                 CreatedBy = AssignedTo,
                 LastModifiedBy = AssignedTo,

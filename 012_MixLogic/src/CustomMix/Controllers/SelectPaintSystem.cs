@@ -224,7 +224,7 @@ namespace MixLogic.CustomMix.Controllers
                             {
                                 // Update the Common part of the Mix (Mix Amount, Color, Layer, Mix Status)
                                 UserData.Manager.Job job = new UserData.Manager.Job();
-                                job.JobStatus = UserData.Manager.Job.eJobStatus.InProcess;
+                                job.JobStatus = UserData.Manager.Job.eJobStatus.Open;
                                 job.CreateDate = DateTime.Now;
                                 job.CreatedBy = ApplicationIntegration.UserInformation.Requests.GetUserInformation.Invoke().UserName;
                                 job.AssignedTo = ApplicationIntegration.UserInformation.Requests.GetUserInformation.Invoke().UserName;
