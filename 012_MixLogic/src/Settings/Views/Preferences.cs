@@ -47,7 +47,7 @@ namespace MixLogic.Settings.Views
 
             defaults = Data.Preferences.Defaults;
             lcPassword.DataBindings.Add("TextValue", defaults, "PasswordRequirement", true, DataSourceUpdateMode.OnPropertyChanged);
-            ltAmount.DataBindings.Add("TextValue", defaults, "DefaultMixAmount", true);
+            ltAmount.DataBindings.Add("TextValue", defaults, "DefaultMixAmount", true, DataSourceUpdateMode.OnPropertyChanged);
             lcUOM.DataBindings.Add("TextValue", defaults, "DefaultMixUOM", true, DataSourceUpdateMode.OnPropertyChanged);
             lcSolids35.DataBindings.Add("TextValue", defaults, "DefaultSolids_35VOC", true, DataSourceUpdateMode.OnPropertyChanged);
             lcSolidsSolvent.DataBindings.Add("TextValue", defaults, "DefaultSolids_Solvent", true, DataSourceUpdateMode.OnPropertyChanged);
