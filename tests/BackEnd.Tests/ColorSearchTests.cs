@@ -41,7 +41,7 @@ namespace BackEnd.Tests
             Environment.CurrentDirectory = oldDirectory;
         }
 
-        static void Act(BaseScreen screen, int actionId)
+        internal static void Act(BaseScreen screen, int actionId)
         {
             typeof(BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
                 .Invoke(screen, new object[] { actionId });
@@ -53,12 +53,12 @@ namespace BackEnd.Tests
         /// controllers' modal loops run it; a step may open the next screen inside it). Screens
         /// still open after 60 s are closed, so a stuck flow fails instead of hanging.
         /// </summary>
-        static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
+        internal static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
         {
             var seen = new List<Type>();
             var failures = new List<Exception>();
             var queue = new Queue<Tuple<Type, Action<BaseScreen>>>(steps);
-            bool done = false;
+            bool done = false, stuck = false;
             var watcher = new System.Threading.Thread(() =>
             {
                 DateTime begun = DateTime.Now;
@@ -70,6 +70,7 @@ namespace BackEnd.Tests
                     catch (InvalidOperationException) { continue; }
                     if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
                     {
+                        stuck = true;
                         foreach (BaseScreen f in open) f.BeginInvoke(new Action(f.Close));
                         return;
                     }
@@ -85,11 +86,12 @@ namespace BackEnd.Tests
             finally { done = true; watcher.Join(); }
             Assert.Empty(failures);
             Assert.Empty(queue);
+            Assert.False(stuck, "screens were still open after 60 s");
             return seen;
         }
 
-        static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
-        static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
+        internal static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
+        internal static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
 
         static void Search(string make, string code, params Tuple<Type, Action<BaseScreen>>[] steps)
         {
@@ -230,6 +232,34 @@ namespace BackEnd.Tests
 
             var job = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).Single(j => j.JobId == jobId);
             Assert.Equal(new[] { "F1002", "H2001" }, job.Mixs.Select(m => m.FormulaCode).OrderBy(c => c));
+        }
+
+        [Fact]
+        public void Mix_now_on_a_repair_order_that_exists_puts_the_mix_into_that_job_and_ends_the_flow()
+        {
+            var existing = new UserData.Manager.Job { RepairOrderNumber = "7731", CreateDate = DateTime.Now, JobStatus = UserData.Manager.Job.eJobStatus.Open };
+            existing.Commit();
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+
+            // Drive fails when the Mix Amount screen is still open (hidden, its status spent) at the end.
+            Search("FORD", "PQ",
+                On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                On<CS.Views.MixAmount>(s =>
+                {
+                    ((CS.Models.MixAmount.Amount)s.BindingSource1.DataSource).RepairOrderNumber = "7731";
+                    Act(s, CS.Actions.MixAmount.MixNow);
+                }),
+                On<MessageForm>(s => s.DialogResult = DialogResult.Yes),
+                On<MixLogic.Job.Views.SelectJob>(s =>
+                {
+                    var grid = FindGrids(s).First();
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((Equin.ApplicationFramework.ObjectView<MixLogic.Job.Models.SelectJob>)r.DataBoundItem).Object.DatabaseId == existing.JobId);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Act(s, MixLogic.Job.Actions.SelectJob.JobSelected);
+                }),
+                On<MixLogic.ManualMix.Views.Mix>(MixLogic.ManualMix.Actions.Mix.Save));
+
+            Assert.Equal("F1002", UserData.Manager.Job.SelectOne(existing.JobId.Value).Mixs.Single().FormulaCode);
         }
 
         [Fact]

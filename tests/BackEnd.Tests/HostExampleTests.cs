@@ -104,6 +104,36 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void PreferencesPageLetsAMistypedMixAmountGoSoItsOwnCheckAnswers()
+        {
+            var page = new MixLogic.Settings.Views.Preferences();
+            page.LoadSettings();
+            using (var form = new Form())
+            {
+                var ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+                form.Controls.Add(page);
+                form.Controls.Add(ok);
+                form.Show();
+                Application.DoEvents();
+                TextBox amount = Field<DRANEBEX.LabelText>(page, "ltAmount").Controls.OfType<TextBox>().Single();
+                // A mistake typed into the amount does not hold the focus there.
+                amount.Focus();
+                amount.Text = "abc";
+                ok.Focus();
+                Assert.Same(ok, form.ActiveControl);
+                amount.Focus();
+                amount.Text = "0";
+                ok.Focus();
+                Assert.False(page.VerifySettings());
+                amount.Focus();
+                amount.Text = "2";
+                ok.Focus();
+                Assert.True(page.VerifySettings());
+                Assert.Equal(2m, Field<MixLogic.Settings.Models.Defaults>(page, "defaults").DefaultMixAmount);
+            }
+        }
+
+        [Fact]
         public void MigrationWizardImportsTheOldProgramsExportIntoTheUserDatabase()
         {
             UserData.Manager.Scale.Delete();

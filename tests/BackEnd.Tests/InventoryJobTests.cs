@@ -63,6 +63,43 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void The_job_list_shows_vehicle_and_owner_of_the_open_MixLogic_job_with_the_same_number()
+        {
+            string folder = Seed();
+            try
+            {
+                string users = Path.Combine(folder, "MXUserDataV12.db");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MXUserData.db"), users);
+                UserData.SQLiteServerLayer.SetupHandlers(users);
+                // MixLogic stores an open job's status through JobStatus.
+                UserData.Manager.Job mixJob = new UserData.Manager.Job { RepairOrderNumber = "RO-31", CreateDate = DateTime.Now, JobStatus = UserData.Manager.Job.eJobStatus.Open };
+                mixJob.Owner = new UserData.Manager.Owner { ContactFirstName = "Ana", ContactLastName = "Silva" };
+                mixJob.Vehicle = new UserData.Manager.Vehicle { Year = "2019", Make = "Honda", Model = "Accord" };
+                mixJob.Commit();
+
+                Timer user = Answer();
+                InventoryManagement.frmJob job = new InventoryManagement.frmJob();
+                job.Show();
+                Application.DoEvents();
+                job.AddLineItem(1m, (int)Item("T100", 10m).InventoryItemId);
+                Field<TELDENO.ucLbl>(job, "uiJobNumber").TextValue = "RO-31";
+                Field<TELDENO.ucLbl>(job, "uiDescription").TextValue = "Hood";
+                Invoke(job, "btnSave_Click");
+                user.Dispose();
+
+                Form select = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmSelectJob"));
+                DataGridViewRow listed = Assert.Single(Field<DataGridView>(select, "dgvJobList").Rows.Cast<DataGridViewRow>());
+                Assert.Equal("2019 Honda Accord", listed.Cells[4].Value);
+                Assert.Equal("Ana Silva", listed.Cells[5].Value);
+                select.Dispose();
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
         public void Company_information_edits_are_kept()
         {
             string folder = Seed();
