@@ -2279,7 +2279,7 @@ namespace InventoryManagement
                             }
                             else
                             {
-                                var key = Main.mScanKeyConverter.ConvertToString(KeyCode);
+                                var key = KeyCode >= (int)Keys.D0 && KeyCode <= (int)Keys.D9 ? ((char)KeyCode).ToString() : Main.mScanKeyConverter.ConvertToString(KeyCode);
 
                                 // Key names come from KeysConverter and are lower-cased unless a
                                 // shift state is set.

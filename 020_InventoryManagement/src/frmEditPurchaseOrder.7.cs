@@ -125,7 +125,7 @@ namespace InventoryManagement
                             else
                             { //Add a letter to the string
                                 //Convert the char
-                                string CurChar = Main.mScanKeyConverter.ConvertToString(KeyCode);
+                                string CurChar = KeyCode >= (int)Keys.D0 && KeyCode <= (int)Keys.D9 ? ((char)KeyCode).ToString() : Main.mScanKeyConverter.ConvertToString(KeyCode);
                                 // Key codes carry no case, so case comes from the tracked shift
                                 // state.
                                 if (!Main.mScanShiftDown)

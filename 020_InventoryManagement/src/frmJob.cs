@@ -1156,7 +1156,7 @@ namespace InventoryManagement {
                         }
                         else                // Retrieve Bar Code Data
                         {
-                            string str = Main.mScanKeyConverter.ConvertToString(KEY_Pressed);
+                            string str = KEY_Pressed >= (int)Keys.D0 && KEY_Pressed <= (int)Keys.D9 ? ((char)KEY_Pressed).ToString() : Main.mScanKeyConverter.ConvertToString(KEY_Pressed);
                             // KeysConverter returns key names, so letters come back upper case.
                             // They are lowered unless mScanShiftDown is set.
                             if (!Main.mScanShiftDown) { 

@@ -63,6 +63,37 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_barcode_scanned_by_key_presses_adds_its_product_to_the_job()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                toner.fBarcode = "9807000002";
+                toner.Commit();
+                InventoryManagement.frmJob job = new InventoryManagement.frmJob();
+                job.Show();
+                Application.DoEvents();
+                // The company's scanner prefix 9, 8, Space, the barcode's digit keys, then Enter.
+                IMessageFilter filter = Field<IMessageFilter>(job, "MyMessageFilter");
+                foreach (int key in ("98 " + "9807000002" + "\r").Select(c => (int)c))
+                {
+                    Message down = Message.Create(job.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                    filter.PreFilterMessage(ref down);
+                }
+                user.Dispose();
+
+                DataGridViewRow row = Assert.Single(Field<DataGridView>(job, "dgvLineItems").Rows.Cast<DataGridViewRow>());
+                Assert.Equal((int)toner.InventoryItemId, ((InventoryManagement.dsJobLineItems.JobLineItemsRow)((System.Data.DataRowView)row.DataBoundItem).Row).fkInventoryItemId);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
         public void Company_information_edits_are_kept()
         {
             string folder = Seed();
