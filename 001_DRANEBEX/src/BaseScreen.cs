@@ -1394,7 +1394,7 @@ namespace DRANEBEX
         /// field, Required is checked before MustBeNumeric. The children are copied first so the
         /// loop runs over a fixed list.
         /// </summary>
-        private bool CheckDataIsValid(Control ContainerControl)
+        protected bool CheckDataIsValid(Control ContainerControl)
         {
             List<Control> Children = new List<Control>();
             foreach (Control chilObj in ContainerControl.Controls)

@@ -277,7 +277,9 @@ namespace InventoryManagement
             clbQOH.Items.AddRange(new object[] { (string)(trx)"Positive", (string)(trx)"Negative", (string)(trx)"Zero" });
             for (int i = 0; i < clbQOH.Items.Count; i++)
                 clbQOH.SetItemChecked(i, true);
-            btnOK.Click += (s, e) => { if (clbBrands.CheckedItems.Count == 0) DialogResult = DialogResult.None; };
+            // Mono closes the form as OK's result is set, before a Click handler could take it
+            // back; a cancelled closing keeps it open there as under .NET.
+            FormClosing += (s, e) => e.Cancel |= DialogResult == DialogResult.OK && clbBrands.CheckedItems.Count == 0;
         }
 
         public System.Collections.Generic.List<string> Brands { get { return clbBrands.CheckedItems.Cast<string>().ToList(); } }

@@ -631,24 +631,9 @@ namespace InventoryManagement
         private void uiPC_PriceCalcMethod_SelectedIndexChanged(object sender, EventArgs e)
         { PriceField_Leave(this.uiPC_PriceCalcMethod, e); }
 
-        /// <summary>
-        /// Set while IsDataValid runs: Mono raises the closing events as soon as it sets OK,
-        /// before the checks below it have passed.
-        /// </summary>
-        private bool checkingData;
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            e.Cancel |= this.checkingData;
-            base.OnFormClosing(e);
-        }
-
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.checkingData = true;
-            bool dataValid = this.IsDataValid(this.panel1, true);
-            this.checkingData = false;
-            if (!dataValid)
+            if (!this.IsDataValid(this.panel1, true))
             { return; }
 
             bool isvalid = true;
@@ -952,8 +937,6 @@ namespace InventoryManagement
                 this.DialogResult = DialogResult.None;
                 validationMsg = string.Empty;
             }
-            else if (isvalid)
-            { this.DialogResult = DialogResult.OK; }
         }
 
         /// <summary>

@@ -24,6 +24,62 @@ namespace InventoryManagement
         public new bool IsMessageBox { get { return isMessageBox; } set { isMessageBox = value; } }
 
         /// <summary>
+        /// The inventory screens are shown with ShowDialog over the one that opened them, so
+        /// BaseScreen's auto-hide would hide that one for good (and under Mono a hidden modal
+        /// form ends its ShowDialog).
+        /// </summary>
+        public frmBase()
+        {
+            AutoHideViews = false;
+        }
+
+        /// <summary>
+        /// Under Mono a modal form closes as soon as its DialogResult is set: by a button's
+        /// DialogResult before the button's Click handlers run, and by IsDataValid's OK before
+        /// the caller has saved, so a failed check closed the form and the closing prompts came
+        /// in the middle of a save. The buttons' results are taken over here and, like
+        /// IsDataValid's OK, set after the click's handlers, unless a handler set its own.
+        /// </summary>
+        DialogResult clickResult;
+        bool clickResultSet;
+
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set { clickResult = value; clickResultSet = true; base.DialogResult = value; }
+        }
+
+        protected new bool IsDataValid(Control ContainerControl, bool ShowConfirmSave)
+        {
+            bool valid = CheckDataIsValid(ContainerControl) && (!ShowConfirmSave || ShowMessageAreYouSureYouWantToSave() == DialogResult.Yes);
+            clickResult = valid ? DialogResult.OK : DialogResult.None;
+            clickResultSet = true;
+            return valid;
+        }
+
+        void TakeOverButtonResults(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Button button = child as Button;
+                if (button != null)
+                {
+                    DialogResult result = button.DialogResult;
+                    button.DialogResult = DialogResult.None;
+                    button.Click += delegate
+                    {
+                        if (!clickResultSet)
+                            clickResult = result;
+                        if (clickResult != DialogResult.None && base.DialogResult == DialogResult.None)
+                            base.DialogResult = clickResult;
+                        clickResultSet = false;
+                    };
+                }
+                TakeOverButtonResults(child);
+            }
+        }
+
+        /// <summary>
         /// The screen's title and description come from this program's FormTitles and
         /// FormDescriptions, by the form's class name.
         /// </summary>
@@ -35,6 +91,8 @@ namespace InventoryManagement
                 TopDescription = FormTitlesDescriptions.GetDescription(GetType().Name);
             }
             base.OnLoad(e);
+            if (!DesignMode)
+                TakeOverButtonResults(this);
         }
 
         internal Account AccountData { get { return Session.AccountData; } }
