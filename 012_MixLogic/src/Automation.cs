@@ -773,6 +773,7 @@ namespace MixLogic
                             decimal deltaGrams = actual - component.ActualGrams;
 
                             component.ActualGrams = actual;
+                            component.ActualLiters = actual / (component.Ingredient.Density * 1000m);
                             component.TargetGrams = target;
 
                             if (actual > 0)

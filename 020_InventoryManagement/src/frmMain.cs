@@ -8,7 +8,8 @@ using InventoryData;
 namespace InventoryManagement
 {
     /// <summary>
-    /// The hub: one button for each inventory job.
+    /// The hub: one button for each inventory job and, when MixLogic runs in this program, for
+    /// each of its launchers and the brand plug-in's menu items.
     /// </summary>
     public partial class frmMain : frmBase
     {
@@ -20,7 +21,7 @@ namespace InventoryManagement
 
         public frmMain()
         {
-            ClientSize = new Size(620, 560);
+            ClientSize = new Size(620, 740);
             SaveSelectButton = SaveSelectButtonState.Hidden;
             panel1.Controls.Add(pnlJobs);
             AddJob("Products", (s, e) => new frmProductMaintenance().ShowDialog(this));
@@ -30,6 +31,30 @@ namespace InventoryManagement
             AddJob("QOH Tracking", (s, e) => new frmQOHTracking().ShowDialog(this));
             AddJob("Reports", (s, e) => new frmSelectReport().ShowDialog(this));
             AddJob("Company Information", (s, e) => new frmCompanyInformation(Session.LoginCompany).ShowDialog(this));
+            if (ConfigurationSettings.Configuration.ProgramConfiguration == ConfigurationSettings.Configuration.eProgramConfiguration.MixLogicSupplyLogic)
+            {
+                AddJob("Color Search", (s, e) => MixLogic.Automation.ColorSearch_Advanced(this));
+                AddJob("Primers / Clears", (s, e) => MixLogic.Automation.PrimersClears(this));
+                AddJob("Custom Colors", (s, e) => MixLogic.Automation.CustomColors(this));
+                AddJob("MixLogic Jobs", (s, e) => MixLogic.Automation.Jobs(this));
+                // The brand plug-in (it uses this program, so it is found by name) takes its menu items by id.
+                Type plugIn = Type.GetType("TALVITOR.IxvaDor.PlugIn, TALVITOR.IxvaDor");
+                Type items = Type.GetType("TALVITOR.IxvaDor.MenuItemHandler+MenuItem, TALVITOR.IxvaDor");
+                if (plugIn != null && items != null)
+                    foreach (object item in Enum.GetValues(items))
+                        AddJob(item.ToString(), (s, e) => plugIn.GetMethod("HandleMenuAction").Invoke(null, new object[] { (int)item }));
+                // The plug-in's spectro watcher sets isViewSpectroFormulas after an import: the hub, when it is
+                // the screen in front, shows the imported formulas.
+                Timer spectro = new Timer { Interval = 1000 };
+                spectro.Tick += (s, e) =>
+                {
+                    if (!isViewSpectroFormulas || !Visible || OwnedForms.Length > 0) return;
+                    isViewSpectroFormulas = false;
+                    MixLogic.Automation.ImportedFormulas(this);
+                };
+                spectro.Start();
+                Disposed += (s, e) => spectro.Dispose();
+            }
         }
 
         /// <summary>
