@@ -41,7 +41,7 @@ namespace BackEnd.Tests
             Environment.CurrentDirectory = oldDirectory;
         }
 
-        static void Act(BaseScreen screen, int actionId)
+        internal static void Act(BaseScreen screen, int actionId)
         {
             typeof(BaseScreen).GetMethod("ActionNotify", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(int) }, null)
                 .Invoke(screen, new object[] { actionId });
@@ -53,7 +53,7 @@ namespace BackEnd.Tests
         /// controllers' modal loops run it; a step may open the next screen inside it). Screens
         /// still open after 60 s are closed, so a stuck flow fails instead of hanging.
         /// </summary>
-        static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
+        internal static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
         {
             var seen = new List<Type>();
             var failures = new List<Exception>();
@@ -88,8 +88,8 @@ namespace BackEnd.Tests
             return seen;
         }
 
-        static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
-        static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
+        internal static Tuple<Type, Action<BaseScreen>> On<T>(Action<BaseScreen> act) { return Tuple.Create(typeof(T), act); }
+        internal static Tuple<Type, Action<BaseScreen>> On<T>(int actionId) { return On<T>(s => Act(s, actionId)); }
 
         static void Search(string make, string code, params Tuple<Type, Action<BaseScreen>>[] steps)
         {

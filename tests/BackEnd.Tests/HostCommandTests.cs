@@ -299,6 +299,10 @@ namespace BackEnd.Tests
             Run(work, InventoryExe, "cmd mixlogic mixcomplete \"" + result + "\"");
 
             Assert.Equal(9.9m, QuantityOnHand(home));
+            // The Paint Usage report reads the poured litres.
+            UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "MXUserDataV12.db"));
+            try { Assert.Equal(0.1m, Math.Round(UserData.Manager.Mix.SelectOne(mixId).MixIngredients.Single().ActualLiters, 6)); }
+            finally { UserData.SQLiteServerLayer.CloseConnections(); }
         }
         [Fact]
         public void MixLogic_start_registers_the_brand_plug_in_and_starts_ScaleQueue_for_its_PMA_NET_scale()

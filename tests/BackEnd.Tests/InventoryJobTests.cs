@@ -87,7 +87,7 @@ namespace BackEnd.Tests
             }
         }
 
-        static Manager.tblInventoryItem Item(string part, decimal qoh)
+        internal static Manager.tblInventoryItem Item(string part, decimal qoh)
         {
             Manager.tblAccount admin = Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()).Single();
             Manager.tblCompany company = Manager.tblCompany.SelectOne(admin.fkPrimaryCompanyId.Value);
@@ -112,7 +112,7 @@ namespace BackEnd.Tests
         /// A fresh database through Program.InitializeDatabase (the company prompt answered), with
         /// its Manager employee logged in as Program.Main does.
         /// </summary>
-        static string Seed()
+        internal static string Seed()
         {
             string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
             InitSupplyLogicDatabase.UpgradeAndInit("InventoryJobTests", Template, folder);

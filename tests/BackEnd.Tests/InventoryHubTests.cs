@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using InventoryData;
+using Xunit;
+using static BackEnd.Tests.ColorSearchTests;
+using CS = MixLogic.ColorSearch;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// InventoryManagement's hub with MixLogic running in the same process, as Program starts them:
+    /// MixLogic's screens opened from the hub's buttons use the inventory's services.
+    /// </summary>
+    [Collection("MixLogic start")]
+    public class InventoryHubTests : IDisposable
+    {
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public InventoryHubTests()
+        {
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string work = Path.Combine(home, "work");
+            Directory.CreateDirectory(work);
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
+            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
+            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
+            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+            Environment.CurrentDirectory = work;
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings("SupplyLogic", null, null, null);
+            // MixLogic opens its user database once a process: a test before may have closed it.
+            File.Copy(template, Path.Combine(home, "MXUserDataV12.db"));
+            UserData.SQLiteServerLayer.CloseConnections();
+            UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MXUserDataV12.db"));
+            MixLogic.Program.InitializeMixLogic(false);
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDirectory;
+        }
+
+        // Clicks the button with that text.
+        static bool Click(Control parent, string text)
+        {
+            foreach (Control c in parent.Controls)
+                if (c is IButtonControl && c.Text == text) { ((IButtonControl)c).PerformClick(); return true; }
+                else if (Click(c, text)) return true;
+            return false;
+        }
+
+        [Fact]
+        public void A_colour_mixed_by_hand_from_the_hub_lowers_the_toners_QOH_by_the_poured_grams()
+        {
+            // The services the program registers for MixLogic stay registered: put them back afterwards.
+            var services = typeof(ApplicationIntegration.ProductPricing.Requests).Assembly.GetTypes().Where(t => t.Name == "Requests")
+                .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).ToDictionary(f => f, f => f.GetValue(null));
+            string folder = InventoryJobTests.Seed();
+            try
+            {
+                Manager.tblInventoryItem black = InventoryJobTests.Item("T200", 10m), blue = InventoryJobTests.Item("T400", 10m);
+                File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_UpdateInventoryAfterMixingFile, "yes");
+                typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.RequestHandler").GetMethod("Initialize").Invoke(null, null);
+                SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+                var hub = new InventoryManagement.frmMain();
+                hub.Show();
+
+                Drive(() => Click(hub, "Color Search"),
+                    On<CS.Views.SearchForm>(s => { ((CS.Models.SearchForm)s.BindingSource1.DataSource).OwnerColorCode = "NH731P"; Act(s, CS.Actions.SearchForm.Search); }),
+                    On<CS.Views.Variants>(CS.Actions.Variants.Select),
+                    On<CS.Views.MixAmount>(CS.Actions.MixAmount.MixNow),
+                    // Poured by hand: 60 g of T200, the other toners at their targets.
+                    On<MixLogic.ManualMix.Views.Mix>(s =>
+                    {
+                        ((MixLogic.ManualMix.Models.Mix)s.BindingSource1.DataSource).Ingredients.Single(i => i.ProductNumber == "T200").ActualGrams = 60m;
+                        Act(s, MixLogic.ManualMix.Actions.Mix.Save);
+                    }));
+
+                Assert.True(hub.Visible);
+                UserData.Manager.Mix mix = UserData.Manager.Job.Select(new UserData.Manager.Job.SelectParams()).SelectMany(j => j.Mixs).Single();
+                // Grams over density (g/ml) times 1000 are the litres taken from each 1 litre can.
+                Func<string, decimal> litres = p => mix.MixIngredients.Where(i => i.Product.ProductNumber == p).Select(i => Math.Round(i.ActualGrams / (i.Ingredient.Density * 1000m), 6)).Single();
+                Assert.Equal(Math.Round(60m / 1050m, 6), litres("T200"));
+                Assert.True(litres("T400") > 0);
+                Assert.Equal(10m - litres("T200"), Math.Round(Manager.tblInventoryItem.SelectOne((int)black.InventoryItemId).fQuantityOnHand, 6));
+                Assert.Equal(10m - litres("T400"), Math.Round(Manager.tblInventoryItem.SelectOne((int)blue.InventoryItemId).fQuantityOnHand, 6));
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+                foreach (var service in services) service.Key.SetValue(null, service.Value);
+            }
+        }
+
+        [Fact]
+        public void The_flag_the_spectro_watcher_sets_opens_the_imported_formulas_from_the_hub()
+        {
+            var hub = new InventoryManagement.frmMain();
+            try
+            {
+                // The plug-in's watcher sets the flag on its own thread once a reading is imported.
+                Drive(() =>
+                    {
+                        hub.Show();
+                        InventoryManagement.frmMain.isViewSpectroFormulas = true;
+                        for (DateTime until = DateTime.Now.AddSeconds(60); InventoryManagement.frmMain.isViewSpectroFormulas && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                    },
+                    On<MixLogic.ImportedFormulas.Views.SelectImportedFormula>(-1));
+
+                Assert.False(InventoryManagement.frmMain.isViewSpectroFormulas);
+                Assert.True(hub.Visible);
+            }
+            finally
+            {
+                InventoryManagement.frmMain.isViewSpectroFormulas = false;
+                hub.Dispose();
+            }
+        }
+    }
+}
