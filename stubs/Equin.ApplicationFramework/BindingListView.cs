@@ -144,7 +144,8 @@ namespace Equin.ApplicationFramework
         public bool Contains(object value) { return rows.Contains(value as ObjectView<T>); }
         public int IndexOf(object value) { return rows.IndexOf(value as ObjectView<T>); }
 
-        // The view is read through; items are added and removed in the source list, then Refresh.
+        // The view is read through; items are added in the source list, then Refresh. A row removed
+        // from the view (as a grid or BindingSource removes it) is removed from the source list.
         public bool IsReadOnly { get { return false; } }
         public bool IsFixedSize { get { return false; } }
         public bool IsSynchronized { get { return false; } }
@@ -152,13 +153,13 @@ namespace Equin.ApplicationFramework
         int IList.Add(object value) { throw new NotSupportedException(); }
         void IList.Clear() { throw new NotSupportedException(); }
         void IList.Insert(int index, object value) { throw new NotSupportedException(); }
-        void IList.Remove(object value) { throw new NotSupportedException(); }
-        void IList.RemoveAt(int index) { throw new NotSupportedException(); }
+        void IList.Remove(object value) { ((IList)this).RemoveAt(IndexOf(value)); }
+        void IList.RemoveAt(int index) { source.Remove(rows[index].Object); Refresh(); }
         void ICollection.CopyTo(Array array, int index) { ((ICollection)rows).CopyTo(array, index); }
 
         bool IBindingList.AllowEdit { get { return true; } }
         bool IBindingList.AllowNew { get { return false; } }
-        bool IBindingList.AllowRemove { get { return false; } }
+        bool IBindingList.AllowRemove { get { return true; } }
         bool IBindingList.SupportsChangeNotification { get { return true; } }
         bool IBindingList.SupportsSearching { get { return false; } }
         bool IBindingList.SupportsSorting { get { return true; } }

@@ -226,6 +226,58 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Deleting_the_second_of_three_found_colours_takes_its_own_row_off_the_list()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                UserData.Manager.CustomPaintSystem.Insert("CPS1", "Custom One", "Custom One");
+                foreach (string n in new[] { "1", "2", "3" })
+                {
+                    CC.Models.EditCustomColor colour = new CC.Models.EditCustomColor { PaintSystemNumber = "CPS1", PaintSystemDescription = "Custom One", FormulaNumber = "G-" + n, RevisionDate = DateTime.Today };
+                    CC.UData.EditCustomColor.SaveCustomColor(colour, new List<CC.Models.EditCustomColor_Toners>());
+                    CC.Models.EditCustomColor_Application applications = new CC.Models.EditCustomColor_Application();
+                    applications.Items.Add(new CC.Models.EditCustomColor_Application { ColorDescription = "Lime Green " + n, Customer = "Jones" });
+                    CC.UData.EditCustomColor.SaveCustomColorApplication(colour, applications);
+                }
+
+                FieldInfo gridField = typeof(MixLogic.ListScreen).GetField("Grid", BindingFlags.NonPublic | BindingFlags.Instance);
+                Func<Form, CC.Models.ResultsCustomColor[]> rows = v => ((DataGridView)gridField.GetValue(v)).Rows.Cast<DataGridViewRow>()
+                    .Select(r => ((Equin.ApplicationFramework.ObjectView<CC.Models.ResultsCustomColor>)r.DataBoundItem).Object).ToArray();
+                CC.Models.ResultsCustomColor[] found = null, left = null;
+                Drive(() => new CC.Controllers.SearchCustomColor().Run(MixLogic.WorkFlow.CustomColor),
+                    On<CC.Views.SearchCustomColor>(v =>
+                    {
+                        ((CC.Models.SearchCustomColor)v.BindingSource1.DataSource).ColorDescription = "lime*green";
+                        Send(v, CC.Actions.SearchCustomColor.Search);
+                    }),
+                    On<CC.Views.ResultsCustomColor>(v =>
+                    {
+                        // The user picks the second colour and presses Delete.
+                        found = rows(v);
+                        DataGridView grid = (DataGridView)gridField.GetValue(v);
+                        grid.CurrentCell = grid.Rows[1].Cells["ColorDescription"];
+                        Send(v, CC.Actions.ResultsCustomColor.Delete);
+                    }),
+                    On<DRANEBEX.MessageForm>(Yes),
+                    On<CC.Views.ResultsCustomColor>(v =>
+                    {
+                        left = rows(v);
+                        Send(v, MVC.Actions.Standard.CancelledWorkFlow);
+                    }));
+
+                Assert.Equal(3, found.Length);
+                Assert.Equal(new[] { found[0].ColorDescription, found[2].ColorDescription }, left.Select(c => c.ColorDescription));
+                Assert.Equal(new[] { false, true, false }, found.Select(c => UserData.Manager.CustomColor.SelectOne(c.DatabaseId).IsDeleted));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
         public void Custom_paint_system_product_is_added_and_edited()
         {
             string oldDirectory = Environment.CurrentDirectory;

@@ -33,11 +33,14 @@ namespace MixLogic.CustomColor.Views
             get { return Grid.Rows.Count == 0; }
         }
 
-        /// <summary>Takes the deleted colour's row off the grid.</summary>
+        /// <summary>
+        /// Takes the deleted colour off the grid's list, so its own row goes (Mono's Rows.Remove on a
+        /// bound grid drops a grid row and leaves the list, so the last row went instead).
+        /// </summary>
         public void DeleteSelectedRow()
         {
             if (Grid.CurrentRow != null)
-                Grid.Rows.Remove(Grid.CurrentRow);
+                ModelBindingSource1.Remove(Grid.CurrentRow.DataBoundItem);
         }
     }
 }
