@@ -211,6 +211,59 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void The_job_list_searched_for_a_status_with_fewer_jobs_after_picking_the_second_row_shows_them()
+        {
+            StartMixLogic();
+            foreach (string number in new[] { "T-401", "T-402", "T-403", "T-404" })
+            {
+                Job job = NewJob(number);
+                job.JobDescription = "Tailgate";
+                MixLogic.Job.Controllers.EditJob.SaveJob(job);
+            }
+            MixLogic.Job.Data.SelectJob.DeleteJob(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-404", "").Single(), "tester");
+            Exception failure = null;
+            string[] openShown = null, deletedShown = null;
+            System.Threading.Timer timer = null;
+            Action tick = () =>
+            {
+                MixLogic.Job.Views.SelectJob view = System.Windows.Forms.Application.OpenForms.OfType<MixLogic.Job.Views.SelectJob>().FirstOrDefault(f => f.Visible);
+                if (view == null) return;
+                timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+                MixLogic.Job.Models.SearchCriteria criteria = (MixLogic.Job.Models.SearchCriteria)view.BindingSource1.DataSource;
+                System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)typeof(MixLogic.Job.Views.SelectJob).GetField("dgvJobs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+                Func<string[]> numbers = () => grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => (string)r.Cells["RepairOrderNumber"].Value).ToArray();
+                try
+                {
+                    // The user types the description, picks the second job, then lists the deleted ones.
+                    criteria.Description = "Tailgate";
+                    openShown = numbers();
+                    grid.CurrentCell = grid.Rows[1].Cells["RepairOrderNumber"];
+                    criteria.Status = "Deleted";
+                    deletedShown = numbers();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+                // The screen is closed, also when the search failed and left it in a broken state.
+                view.Dispose();
+            };
+            try
+            {
+                timer = OnScreen(tick);
+                new MixLogic.Job.Controllers.SelectJob().Run(MixLogic.WorkFlow.SearchJobs);
+
+                Assert.Null(failure);
+                Assert.Equal(new[] { "T-401", "T-402", "T-403" }, openShown.OrderBy(n => n));
+                Assert.Equal(new[] { "T-404" }, deletedShown);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         /// <summary>
         /// Every 300 ms runs the step on the thread of the open screens, as a person at the screen
         /// would act while the controller waits for its view.

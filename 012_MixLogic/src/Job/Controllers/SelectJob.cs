@@ -36,6 +36,9 @@ namespace MixLogic.Job.Controllers
             Models.SelectJob SelectJobModel = new Models.SelectJob();
             base.Model = SelectJobModel;
             SelectJobModel.Items.AddRange(Data.SelectJob.SearchJobs(Criteria.Status, Criteria.JobNumber, Criteria.Description));
+            // On Mono the grid shows a new list at the row it had in the old one before that row is
+            // moved, so a shorter list throws; an empty list bound first leaves no row to keep.
+            if (base.View.BindingSource2.DataSource != null) base.View.BindingSource2.DataSource = new Models.SelectJob();
             base.View.BindingSource2.DataSource = base.Model;
             // The grid binds to the model's BindingListItems member.
             base.View.BindingSource2.DataMember = "BindingListItems";
