@@ -637,9 +637,11 @@ namespace InventoryManagement
 			if (!this.IgnoreRowEnter)
 			{
 				// The row count and index checks stop header or empty-grid events from reaching
-				// the cast below. The order history is filtered to the entered product's id and
-				// part number.
-				if (dgvInventory.Rows.Count > 0 && e.RowIndex >= 0)
+				// the cast below, and so does a row with no item: on Mono, when the current row
+				// leaves the filtered view the next row is entered by its old index, which may lie
+				// past the end of the view. The order history is filtered to the entered product's
+				// id and part number.
+				if (dgvInventory.Rows.Count > 0 && e.RowIndex >= 0 && dgvInventory.Rows[e.RowIndex].DataBoundItem != null)
 				{
 					dsProduct.SearchInventoryItemsRow selProductRow =
 						((DataRowView)(dgvInventory.Rows[e.RowIndex].DataBoundItem))

@@ -93,6 +93,46 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void Deactivating_one_of_several_listed_products_takes_it_off_the_list_and_saves_it()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "products-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("ProductTests", Template, folder);
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += Answer;
+            try
+            {
+                user.Start();
+                Seed();
+                Form products = (Form)Activator.CreateInstance(App.GetType("InventoryManagement.frmProductMaintenance"), true);
+                products.Show();
+                Application.DoEvents();
+                foreach (string part in new[] { "PX-301", "PX-302", "PX-303" })
+                {
+                    answers["frmAddEditProduct"] = f => FillProduct(f, part, "55500" + part.Substring(3));
+                    Click(products, "tsbAddNewProduct");
+                }
+                Save(products);
+                int? second = Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { fBarcode = "55500302" }).Single().InventoryItemId;
+
+                // The user selects the second product and deactivates it, then saves.
+                Select(products, second);
+                Click(products, "tsbDeactivateProduct");
+                Save(products);
+
+                Assert.Equal("In Active", Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { InventoryItemId = second }).Single().fInventoryItemStatusDescription);
+                DataGridView grid = (DataGridView)Field(products, "dgvInventory");
+                Assert.Equal(new[] { "PX-301", "PX-303" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)((System.Data.DataRowView)r.DataBoundItem)["fPartNumber"]).OrderBy(p => p));
+                products.Close();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         // The first run's company prompt, then the login Program makes.
         void Seed()
         {
@@ -118,7 +158,7 @@ namespace BackEnd.Tests
             session.GetProperty("LoginEmployee").SetValue(null, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Single());
         }
 
-        void FillProduct(Form f, string partNumber)
+        void FillProduct(Form f, string partNumber, string barcode = "0123456789")
         {
             ((DRANEBEX.LabelText)Field(f, "uiProduct_PartNumber")).TextValue = partNumber;
             Lbl(f, "uiProduct_Brand").TextValue = "Acme";
@@ -127,7 +167,7 @@ namespace BackEnd.Tests
             Lbl(f, "uiInventory_PurchaseUOM").TextValue = "Quart";
             Lbl(f, "uiPur_PurchaseUOM").TextValue = "Quart";
             Lbl(f, "uiSell_SellingUOM").TextValue = "Quart";
-            Lbl(f, "uiInventory_Barcode").TextValue = "0123456789";
+            Lbl(f, "uiInventory_Barcode").TextValue = barcode;
             Lbl(f, "uiPC_MyPurchaseCost").DecimalValue = 12.5m;
             Lbl(f, "uiPC_MyPurchasePrice").DecimalValue = 20m;
             f.BeginInvoke(new Action(((Button)Field(f, "btnSave")).PerformClick));
