@@ -56,7 +56,11 @@ namespace BackEnd.Tests
         static void Run(string work, string exe, string arguments)
         {
             using (Process p = Process.Start(Mono(work, exe, arguments)))
-                Assert.True(p.WaitForExit(120000), exe + " " + arguments + " did not end");
+            {
+                bool ended = p.WaitForExit(120000);
+                if (!ended) p.Kill();
+                Assert.True(ended, exe + " " + arguments + " did not end");
+            }
         }
 
         static readonly string MixLogicExe = Path.Combine(Root, "bin", "MixLogic", "MixLogic.exe");
@@ -109,6 +113,62 @@ namespace BackEnd.Tests
             string[] mixes = File.ReadAllLines(Path.Combine(home, "mixes.txt"));
             Assert.Equal("formula\t" + mixId + "\tCrystal Black\tNH731P\tBC", mixes[0]);
             Assert.Equal(new[] { "ingredient", "T100", "80.5", "0" }, mixes[1].Split('\t').Where((c, i) => i != 2).Take(4));
+        }
+
+        static readonly string HostExe = Path.Combine(Root, "bin", "MixLogic", "Host.exe");
+
+        [Fact]
+        public void Host_exe_answers_the_jobs_verb_without_its_window()
+        {
+            string home;
+            string work = NewWork(out home);
+            int mixId;
+            int jobId = OpenJobWithUnmixedFormula(home, out mixId);
+
+            Run(work, HostExe, "cmd mixlogic jobs \"" + Path.Combine(home, "jobs.txt") + "\"");
+
+            Assert.Equal(new[] { jobId + "\tRO-7\tCivic\t\t\t" }, File.ReadAllLines(Path.Combine(home, "jobs.txt")));
+        }
+
+        // Presses the button that shows text (each button is its own X window; none pressed before: without a window
+        // manager the screens left stay mapped) and waits until a button that shows next is on screen, as a person
+        // would; needs xdotool.
+        static void Press(string text, string next, ref string pressed)
+        {
+            string script = "p=\"" + pressed + "\"; for i in $(seq 600); do w=$(xdotool search --onlyvisible --name \"^" + text + "$\" | grep -vxF \"$p\" | tail -1); " +
+                "[ -n \"$w\" ] && break; sleep 0.2; done; [ -n \"$w\" ] || exit 1; echo $w; xdotool mousemove --window $w 5 5 click 1; " +
+                "for j in $(seq 600); do xdotool search --onlyvisible --name \"^" + next + "$\" | grep -vxF \"$p\" | grep -vqx $w && exit 0; sleep 0.2; done; exit 2";
+            using (Process xdotool = Process.Start(new ProcessStartInfo("sh", "-c '" + script + "'") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                pressed += xdotool.StandardOutput.ReadToEnd();
+                xdotool.WaitForExit();
+                Assert.True(xdotool.ExitCode == 0, xdotool.ExitCode == 1 ? "no \"" + text + "\"" : "\"" + text + "\" brought no \"" + next + "\"");
+            }
+        }
+
+        [Fact]
+        public void Host_exe_without_a_subscription_runs_MixLogic_as_a_trial()
+        {
+            string home;
+            string work = NewWork(out home);
+            Process host = Process.Start(Mono(work, HostExe, ""));
+            try
+            {
+                // A colour by manufacturer: each list's first entry (year, make, colour code, description, formula), then
+                // the standard variant: a trial goes on to the mix amount with no ratio selector, and its Mix Now to the
+                // manual mix (Save).
+                string pressed = "";
+                Press("ColorSearch_Manufacturer", "Select", ref pressed);
+                for (int i = 0; i < 5; i++)
+                    Press("Select", "Select", ref pressed);
+                Press("Select", "Mix Now", ref pressed);
+                Press("Mix Now", "Save", ref pressed);
+            }
+            finally
+            {
+                if (!host.HasExited) host.Kill();
+                host.WaitForExit();
+            }
         }
 
         static int FreePort()

@@ -24,10 +24,25 @@ namespace Host
                 return System.IO.File.Exists(file) ? Assembly.LoadFrom(file) : null;
             };
             ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            // Values the shell hands MixLogic, one line each in Host.exe.config.
+            System.Collections.Specialized.NameValueCollection shell = System.Configuration.ConfigurationManager.AppSettings;
+            FenleVel.LORRETORUserSettings.LORRETOROnlineWebSite = shell["LORRETOROnlineWebSite"];
+            ApplicationIntegration.MixLogix.Settings.ShowVOC = shell["ShowVOC"] == "true";
+            MixLogic.Automation.CanDeleteCustomData = shell["CanDeleteCustomData"] == "true";
             MixLogic.Program.InitializeMixLogic();
-            // The shell decides from its subscription whether MixLogic runs as a trial.
+            // ScaleQueue.exe, started with this program's path, calls back "Host.exe cmd mixlogic <verb> ...":
+            // those run the registered handler and end, without the window.
+            if (ApplicationIntegration.Automation.Configuration.IsCommandMode)
+            {
+                ApplicationIntegration.Automation.Helper.ExecuteHandlers();
+                return;
+            }
+            // The shell decides from its subscription whether MixLogic runs as a trial: it runs licensed
+            // only with an active subscription that is not a trial.
+            SoftwareSubscription.Subscription subscription = new SoftwareSubscription.Subscription();
             SoftwareSubscription.SubscriptionInformation.IsTrialVersion =
-                new SoftwareSubscription.Subscription().SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
+                subscription.SubscriptionStatus != SoftwareSubscription.eSubscriptionStatus.ACTIVE
+                || subscription.SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
             Application.Run(new HostForm());
         }
     }
