@@ -42,22 +42,23 @@ INSERT INTO [PaintSystems] ([PaintSystemNumber], [PaintSystemShortDescription], 
  ('20', 'SS', 'Solvent Single Stage', 1),
  ('PC', 'P/C', 'Primers and Clears', 0);
 
--- Products by paint system and category: toners (density g/ml, VOC g/l, weight percentages), the mixing
--- clear, the reducer and additive of the ready-to-spray ratio, and the primers and clears with their parts.
+-- Products by paint system and category: toners (density g/ml, VOC dry g/l and lb/gal, VOC total and less
+-- exempt lb/gal as MixLogic reads them, weight percentages), the mixing clear, the reducer and additive of the
+-- ready-to-spray ratio, and the primers and clears with their parts.
 INSERT INTO [vwSearchAllProducts] VALUES
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T100', 'WB White', 'White', 1.42, 105, 0.88, 98, 0.82, 62.5, 30.1, 7.4, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T200', 'WB Jet Black', 'Black', 1.05, 120, 1.00, 110, 0.92, 70.2, 18.3, 11.5, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T300', 'WB Bright Red', 'Red', 1.10, 115, 0.96, 104, 0.87, 66.0, 22.4, 11.6, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T400', 'WB Phthalo Blue', 'Blue', 1.08, 118, 0.98, 107, 0.89, 67.3, 20.9, 11.8, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T500', 'WB Fine Aluminium', 'Alu', 1.02, 140, 1.17, 128, 1.07, 60.0, 24.0, 16.0, 1, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T900', 'WB Mixing Clear', 'Clear', 1.03, 90, 0.75, 80, 0.67, 72.0, 16.5, 11.5, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'R', 'Reducers', 'R700', 'WB Reducer', 'Reducer', 1.00, 30, 0.25, 25, 0.21, 95.0, 0, 5.0, 0, 0, 0, 0, 0),
- ('10', 'WB', 'Waterborne Basecoat', 'A', 'Additives', 'A710', 'WB Flow Additive', 'Flow', 0.98, 420, 3.50, 400, 3.34, 20.0, 5.0, 75.0, 0, 0, 0, 0, 0),
- ('PC', 'P/C', 'Primers and Clears', 'P', 'Primers', 'P500', 'Epoxy Primer Grey', 'Epoxy Grey', 1.55, 340, 2.84, 330, 2.75, 0, 68.0, 32.0, 0, 0, 0, 0, 0),
- ('PC', 'P/C', 'Primers and Clears', 'H', 'Hardeners', 'H510', 'Epoxy Primer Hardener', 'Epoxy Hardener', 0.98, 450, 3.76, 440, 3.67, 0, 55.0, 45.0, 0, 0, 0, 0, 0),
- ('PC', 'P/C', 'Primers and Clears', 'R', 'Reducers', 'R520', 'Primer Reducer', 'Primer Reducer', 0.87, 870, 7.26, 870, 7.26, 0, 0, 100.0, 0, 12.0, 0, 0, 0),
- ('PC', 'P/C', 'Primers and Clears', 'C', 'Clears', 'C600', 'High Solids Clear', 'HS Clear', 1.02, 420, 3.50, 410, 3.42, 0, 58.0, 42.0, 0, 0, 0, 0, 0),
- ('PC', 'P/C', 'Primers and Clears', 'H', 'Hardeners', 'H610', 'Clear Hardener', 'Clear Hardener', 1.06, 300, 2.50, 290, 2.42, 0, 72.0, 28.0, 0, 0, 0, 0, 0);
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T100', 'WB White', 'White', 1.42, 105, 0.88, 0.82, 0.82, 62.5, 30.1, 7.4, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T200', 'WB Jet Black', 'Black', 1.05, 120, 1.00, 0.92, 0.92, 70.2, 18.3, 11.5, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T300', 'WB Bright Red', 'Red', 1.10, 115, 0.96, 0.87, 0.87, 66.0, 22.4, 11.6, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T400', 'WB Phthalo Blue', 'Blue', 1.08, 118, 0.98, 0.89, 0.89, 67.3, 20.9, 11.8, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T500', 'WB Fine Aluminium', 'Alu', 1.02, 140, 1.17, 1.07, 1.07, 60.0, 24.0, 16.0, 1, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'T', 'Toners', 'T900', 'WB Mixing Clear', 'Clear', 1.03, 90, 0.75, 0.67, 0.67, 72.0, 16.5, 11.5, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'R', 'Reducers', 'R700', 'WB Reducer', 'Reducer', 1.00, 30, 0.25, 0.21, 0.21, 95.0, 0, 5.0, 0, 0, 0, 0, 0),
+ ('10', 'WB', 'Waterborne Basecoat', 'A', 'Additives', 'A710', 'WB Flow Additive', 'Flow', 0.98, 420, 3.50, 3.34, 3.34, 20.0, 5.0, 75.0, 0, 0, 0, 0, 0),
+ ('PC', 'P/C', 'Primers and Clears', 'P', 'Primers', 'P500', 'Epoxy Primer Grey', 'Epoxy Grey', 1.55, 340, 2.84, 2.75, 2.75, 0, 68.0, 32.0, 0, 0, 0, 0, 0),
+ ('PC', 'P/C', 'Primers and Clears', 'H', 'Hardeners', 'H510', 'Epoxy Primer Hardener', 'Epoxy Hardener', 0.98, 450, 3.76, 3.67, 3.67, 0, 55.0, 45.0, 0, 0, 0, 0, 0),
+ ('PC', 'P/C', 'Primers and Clears', 'R', 'Reducers', 'R520', 'Primer Reducer', 'Primer Reducer', 0.87, 870, 7.26, 7.26, 7.26, 0, 0, 100.0, 0, 12.0, 0, 0, 0),
+ ('PC', 'P/C', 'Primers and Clears', 'C', 'Clears', 'C600', 'High Solids Clear', 'HS Clear', 1.02, 420, 3.50, 3.42, 3.42, 0, 58.0, 42.0, 0, 0, 0, 0, 0),
+ ('PC', 'P/C', 'Primers and Clears', 'H', 'Hardeners', 'H610', 'Clear Hardener', 'Clear Hardener', 1.06, 300, 2.50, 2.42, 2.42, 0, 72.0, 28.0, 0, 0, 0, 0, 0);
 
 INSERT INTO [Products] ([ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa])
  SELECT [ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa] FROM [vwSearchAllProducts];
@@ -142,7 +143,7 @@ INSERT INTO [vwSearchRatioAdditives] VALUES
 
 -- A second clear, so the Clears category lists its products to choose from.
 INSERT INTO [vwSearchAllProducts] VALUES
- ('PC', 'P/C', 'Primers and Clears', 'C', 'Clears', 'C650', 'Fast Dry Clear', 'Fast Clear', 1.00, 450, 3.76, 440, 3.67, 0, 52.0, 48.0, 0, 0, 0, 0, 0);
+ ('PC', 'P/C', 'Primers and Clears', 'C', 'Clears', 'C650', 'Fast Dry Clear', 'Fast Clear', 1.00, 450, 3.76, 3.67, 3.67, 0, 52.0, 48.0, 0, 0, 0, 0, 0);
 INSERT INTO [Products] ([ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa])
  SELECT [ProductNumber], [ProductDescription], [ProductShortDescription], [Density], [VOCDry], [VOCDryME], [VOCTotal], [VOCTotalME], [WeightPercentWater], [WeightPercentSolidMaterial], [WeightPercentSolvent], [ContainsAluminum], [WeightPercentAcetone], [WeightPercentPctbf], [WeightPercentTba], [WeightPercentMa] FROM [vwSearchAllProducts] WHERE [ProductNumber] = 'C650';
 INSERT INTO [ProductPrices] ([RegionName], [ProductNumber], [MarketingItemNumber], [Description], [BarCode], [MSDSNumber], [PriceRate], [MonetaryCurrency], [SellingUnit], [SellingUnitOfMeasure], [AltPriceRate]) VALUES
