@@ -42,9 +42,9 @@ namespace BackEnd.Tests
             // The scale programs are started from the working folder, as from MixLogic's own folder.
             Environment.CurrentDirectory = Bin;
             Environment.SetEnvironmentVariable("LD_PRELOAD", Path.Combine(Bin, "libptyshim.so"));
-            // What the host (InventoryManagement) decides from its subscription before it starts MixLogic.
-            SoftwareSubscription.SubscriptionInformation.IsTrialVersion =
-                new SoftwareSubscription.Subscription().SubscriptionType == SoftwareSubscription.eSubscriptionType.TRIAL;
+            // The tests mix as with a paid subscription (the host decides this before it starts MixLogic); the trial's
+            // test sets its own.
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
             // Each test sets up its own scale.
             UserData.Manager.Scale.Delete();
         }
