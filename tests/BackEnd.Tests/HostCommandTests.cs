@@ -335,7 +335,7 @@ namespace BackEnd.Tests
         }
 
         // The processes a program started (their parent id, from /proc).
-        static int[] Children(int parent)
+        internal static int[] Children(int parent)
         {
             return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
                 .Where(d => { try { return File.ReadAllText("/proc/" + d + "/stat").Split(')')[1].Split(' ')[2] == parent.ToString(); } catch (IOException) { return false; } })

@@ -128,7 +128,7 @@ namespace BackEnd.Tests
             using (var person = new Person().Clicks("Mix Now").Clicks("Start Weighing"))
             {
                 // The mix amount sizes the mix first; the scale shows each toner's target, 0.5 g too much of the first is poured.
-                var pouring = new Thread(() =>
+                AtTheScale("ScaleMixing.exe", () =>
                 {
                     scale.Shows("PRESS TARE", "key 7");
                     white = mix.MixIngredients[0].TargetGrams; black = mix.MixIngredients[1].TargetGrams;
@@ -136,10 +136,7 @@ namespace BackEnd.Tests
                     scale.Weighs("0.5", "key 7");
                     scale.Shows("T200/" + black.ToString("F1") + "g", "pour " + black.ToString("F1"));
                     scale.Weighs("0.0", "key 7");
-                });
-                pouring.Start();
-                new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix);
-                pouring.Join();
+                }, () => new MixLogic.ColorSearch.Controllers.MixAmount().Run_BeforeJob(MixLogic.WorkFlow.ColorSearch, mix));
             }
             UserData.Manager.Mix saved = UserData.Manager.Mix.SelectOne(mix.MixId.Value);
             // Every colourant poured and no ready-to-spray part: colour complete.
@@ -199,13 +196,26 @@ namespace BackEnd.Tests
             }
         }
 
-        // Clicks the newest button showing text in another program's windows (as a person would); needs xdotool.
-        static void ClickIn(string text)
+        // The person at the scale does the steps beside MixLogic, which waits for the scale program it started: when a
+        // step fails, that program (a child of this process) is ended by its id, so that the test fails instead of hanging.
+        static void AtTheScale(string program, Action steps, Action mixLogic)
         {
-            var info = new System.Diagnostics.ProcessStartInfo("sh", $"-c 'w=$(xdotool search --sync --onlyvisible --name \"^{text}$\" | tail -1) && xdotool mousemove --window $w 5 5 click 1'")
-            { UseShellExecute = false };
-            using (var xdotool = System.Diagnostics.Process.Start(info))
-                Assert.True(xdotool.WaitForExit(30000));
+            Exception failed = null;
+            var pouring = new Thread(() =>
+            {
+                try { steps(); }
+                catch (Exception e)
+                {
+                    failed = e;
+                    foreach (int id in HostCommandTests.Children(System.Diagnostics.Process.GetCurrentProcess().Id))
+                        try { if (File.ReadAllText("/proc/" + id + "/cmdline").Contains(program)) System.Diagnostics.Process.GetProcessById(id).Kill(); }
+                        catch (Exception) { } // it has ended meanwhile
+                }
+            });
+            pouring.Start();
+            mixLogic();
+            pouring.Join();
+            if (failed != null) throw failed;
         }
 
         [Fact]
@@ -216,32 +226,18 @@ namespace BackEnd.Tests
             using (var person = new Person().Clicks("Select").Clicks("Select").Clicks("Save"))
             {
                 // In CustomMixing.exe: add the first toner of the paint system, pour 12.5 g of it, end its tint, save.
-                Exception failed = null;
-                var pouring = new Thread(() =>
+                AtTheScale("CustomMixing.exe", () =>
                 {
-                    try
-                    {
                     scale.Shows("Preparing...");
                     scale.Shows("");
-                    ClickIn("Add Toner");
-                    ClickIn("Select");
+                    ScaleMixingTests.Click("Add Toner");
+                    ScaleMixingTests.Click("Select");
                     scale.Shows("T100", "pour 12.5");
                     scale.Weighs("12.5", "key 7");
                     scale.Shows(" ");
                     scale.Shows(" ");
-                    ClickIn("Save");
-                    }
-                    catch (Exception e)
-                    {
-                        // MixLogic waits for CustomMixing.exe: end it, so that the test fails instead of hanging.
-                        failed = e;
-                        System.Diagnostics.Process.Start("pkill", "-f CustomMixing.exe").WaitForExit();
-                    }
-                });
-                pouring.Start();
-                new MixLogic.CustomMix.Controllers.SelectPaintSystem().Run(MixLogic.WorkFlow.MixNewCustomColor);
-                pouring.Join();
-                if (failed != null) throw failed;
+                    ScaleMixingTests.Click("Save");
+                }, () => new MixLogic.CustomMix.Controllers.SelectPaintSystem().Run(MixLogic.WorkFlow.MixNewCustomColor));
             }
             UserData.Manager.CustomColor saved = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams()).Single();
             UserData.Manager.Mix mix = UserData.Manager.Mix.SelectFirst(ColorDescription: saved.ColorDescription);

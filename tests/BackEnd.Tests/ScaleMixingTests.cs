@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -52,7 +53,7 @@ namespace BackEnd.Tests
             public void Dispose()
             {
                 device.StandardInput.Close();
-                device.WaitForExit(5000);
+                if (!device.WaitForExit(5000)) device.Kill();
                 device.Dispose();
             }
         }
@@ -66,9 +67,10 @@ namespace BackEnd.Tests
             return Process.Start(info);
         }
 
-        static int Finish(Process program)
+        // Does the steps, then waits for the program to end; a program still running after a failed step is ended too.
+        static int Finish(Process program, Action steps)
         {
-            try { Assert.True(program.WaitForExit(30000)); }
+            try { steps(); Assert.True(program.WaitForExit(30000)); }
             finally { if (!program.HasExited) program.Kill(); }
             return program.ExitCode;
         }
@@ -103,14 +105,15 @@ namespace BackEnd.Tests
             string file = TempFile(Formula);
             using (var scale = new Mettler(21))
             {
-                Process mixing = StartScaleMixing(21, file);
                 // Tare key on the can; each toner's remaining weight is set as the scale's target, poured, and Next pressed.
-                scale.Shows("PRESS TARE", "key 7");
-                scale.Shows("T100/100.0g", "pour 100.5");
-                scale.Weighs("0.5", "key 7");
-                scale.Shows("T200/50.0g", "pour 50");
-                scale.Weighs("0.0", "key 7");
-                Assert.Equal(0, Finish(mixing));
+                Assert.Equal(0, Finish(StartScaleMixing(21, file), () =>
+                {
+                    scale.Shows("PRESS TARE", "key 7");
+                    scale.Shows("T100/100.0g", "pour 100.5");
+                    scale.Weighs("0.5", "key 7");
+                    scale.Shows("T200/50.0g", "pour 50");
+                    scale.Weighs("0.0", "key 7");
+                }));
             }
             Assert.Equal(new[] { "", "T100\t100.0\t100.5\tMixed", "T200\t50.0\t50.0\tMixed" }, File.ReadAllLines(file));
         }
@@ -121,27 +124,43 @@ namespace BackEnd.Tests
             string file = TempFile(Formula);
             using (var scale = new Mettler(22))
             {
-                Process mixing = StartScaleMixing(22, file);
                 // 110 g of 100 (upper tolerance 102): the scale offers cancel, continue or recalculate; cancel (key 6).
-                scale.Shows("PRESS TARE", "key 7");
-                scale.Shows("T100/100.0g", "pour 110");
-                scale.Weighs("10.0", "key 7");
-                scale.Shows("ENTER-RECALC", "key 6");
-                Assert.Equal(0, Finish(mixing));
+                Assert.Equal(0, Finish(StartScaleMixing(22, file), () =>
+                {
+                    scale.Shows("PRESS TARE", "key 7");
+                    scale.Shows("T100/100.0g", "pour 110");
+                    scale.Weighs("10.0", "key 7");
+                    scale.Shows("ENTER-RECALC", "key 6");
+                }));
             }
             // The toner not reached is still "In Process", so it is written back graded as an underpour.
             Assert.Equal(new[] { "Cancel Mix", "T100\t100.0\t110.0\tCancelled", "T200\t50.0\t0.0\tUnderpour" }, File.ReadAllLines(file));
         }
 
-        // Clicks the button that shows text (each button is its own X window), as a person would; needs xdotool.
-        static void Click(string text)
+        // Clicks the button that shows text (each button is its own X window) in the window on top, as a person would.
+        // Xvfb has no window manager, so the window shown last is on top; a button of that name elsewhere on the
+        // screen (a window of this test process that it closed but never took off the screen) is not clicked.
+        internal static void Click(string text)
         {
-            var info = new ProcessStartInfo("sh", $"-c 'w=$(xdotool search --sync --onlyvisible --name \"^{text}$\" | head -1) && xdotool mousemove --window $w 5 5 click 1'")
-            { UseShellExecute = false };
-            using (Process xdotool = Process.Start(info))
+            string button = null;
+            WaitFor(() =>
             {
-                Assert.True(xdotool.WaitForExit(30000));
-                Assert.Equal(0, xdotool.ExitCode);
+                // xdotool lists the windows bottom to top, xwininfo the ids of a window's tree in hex.
+                string top = X("xdotool", "search --onlyvisible --maxdepth 1 --name .").LastOrDefault();
+                string tree = top == null ? "" : string.Join("\n", X("xwininfo", "-tree -id " + top));
+                button = X("xdotool", $"search --onlyvisible --name \"^{text}$\"").LastOrDefault(w => tree.Contains($" 0x{long.Parse(w):x} \""));
+                return button != null;
+            });
+            X("xdotool", $"mousemove --window {button} 5 5 click 1");
+        }
+
+        static string[] X(string tool, string arguments)
+        {
+            using (Process x = Process.Start(new ProcessStartInfo(tool, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = x.StandardOutput.ReadToEnd();
+                Assert.True(x.WaitForExit(30000));
+                return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             }
         }
 
@@ -152,20 +171,21 @@ namespace BackEnd.Tests
             string file = TempFile("T100\tWhite\tT100 White\nT200\tBlack\tT200 Black\n");
             using (var scale = new Mettler(23))
             {
-                Process mixing = Start("CustomMixing.exe", $"\"Scale.Mettler\" \"Panda\" \"Serial\" \"23\" \"7500\" \"English\" \"{file}\"");
-                // Started once the scale is tared (its message cleared).
-                scale.Shows("Preparing...");
-                scale.Shows("");
-                // Add Toner offers the toners with the first one highlighted; Select starts its tint at once.
-                Click("Add Toner");
-                Click("Select");
-                scale.Shows("T100", "pour 12.5");
-                scale.Weighs("12.5", "key 7");
-                // End Tint clears the scale's message twice (it raises the request, then waits on it) before it returns.
-                scale.Shows(" ");
-                scale.Shows(" ");
-                Click("Save");
-                Assert.Equal(0, Finish(mixing));
+                Assert.Equal(0, Finish(Start("CustomMixing.exe", $"\"Scale.Mettler\" \"Panda\" \"Serial\" \"23\" \"7500\" \"English\" \"{file}\""), () =>
+                {
+                    // Started once the scale is tared (its message cleared).
+                    scale.Shows("Preparing...");
+                    scale.Shows("");
+                    // Add Toner offers the toners with the first one highlighted; Select starts its tint at once.
+                    Click("Add Toner");
+                    Click("Select");
+                    scale.Shows("T100", "pour 12.5");
+                    scale.Weighs("12.5", "key 7");
+                    // End Tint clears the scale's message twice (it raises the request, then waits on it) before it returns.
+                    scale.Shows(" ");
+                    scale.Shows(" ");
+                    Click("Save");
+                }));
             }
             Assert.Equal(new[] { "T100\tWhite\tT100 White", "T200\tBlack\tT200 Black", "T100\t12.5" }, File.ReadAllLines(file));
         }
