@@ -21,6 +21,15 @@ namespace BackEnd.Tests
 
         public ColorSearchTests()
         {
+            StartMixLogic("MixLogic");
+        }
+
+        /// <summary>
+        /// Starts MixLogic as the program does, in a fresh working folder that holds MX.db and whose
+        /// settings folder is a fresh home; before runs once the settings are set. Returns the home.
+        /// </summary>
+        internal static string StartMixLogic(string program, Action<string> before = null)
+        {
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
             string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -31,8 +40,10 @@ namespace BackEnd.Tests
             string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
             if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
             Environment.CurrentDirectory = work;
-            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
+            ConfigurationSettings.FilesAndFolders.ConfigureSettings(program, null, null, null);
+            before?.Invoke(home);
             MixLogic.Program.InitializeMixLogic(false);
+            return home;
         }
 
         public void Dispose()

@@ -21,22 +21,13 @@ namespace BackEnd.Tests
 
         public InventoryHubTests()
         {
-            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
-            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string work = Path.Combine(home, "work");
-            Directory.CreateDirectory(work);
-            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
-            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
-            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
-            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
-            Environment.CurrentDirectory = work;
-            ConfigurationSettings.FilesAndFolders.ConfigureSettings("SupplyLogic", null, null, null);
-            // MixLogic opens its user database once a process: a test before may have closed it.
-            File.Copy(template, Path.Combine(home, "MXUserDataV12.db"));
-            UserData.SQLiteServerLayer.CloseConnections();
-            UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MXUserDataV12.db"));
-            MixLogic.Program.InitializeMixLogic(false);
+            StartMixLogic("SupplyLogic", home =>
+            {
+                // MixLogic opens its user database once a process: a test before may have closed it.
+                File.Copy(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db"), Path.Combine(home, "MXUserDataV12.db"));
+                UserData.SQLiteServerLayer.CloseConnections();
+                UserData.SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MXUserDataV12.db"));
+            });
         }
 
         public void Dispose()

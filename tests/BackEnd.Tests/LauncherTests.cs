@@ -19,18 +19,7 @@ namespace BackEnd.Tests
 
         public LauncherTests()
         {
-            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
-            string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string work = Path.Combine(home, "work");
-            Directory.CreateDirectory(work);
-            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
-            File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
-            string template = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "MXUserData.db");
-            if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
-            Environment.CurrentDirectory = work;
-            ConfigurationSettings.FilesAndFolders.ConfigureSettings("MixLogic", null, null, null);
-            MixLogic.Program.InitializeMixLogic(false);
+            StartMixLogic("MixLogic");
         }
 
         public void Dispose()
