@@ -131,6 +131,9 @@ namespace BackEnd.Tests
                 Assert.True(page.VerifySettings());
                 Assert.Equal(2m, Field<MixLogic.Settings.Models.Defaults>(page, "defaults").DefaultMixAmount);
             }
+            // Mono takes the closed form off the screen, and stops naming it the active form, only
+            // when window events are handled: the next test's dialogs must not get it as owner.
+            Application.DoEvents();
         }
 
         [Fact]
