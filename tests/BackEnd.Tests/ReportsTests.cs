@@ -235,6 +235,24 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_labels_VOC_in_grams_per_litre_is_its_pounds_per_gallon_times_119_8()
+        {
+            Mix mix = SaveJob("RO-VOC", ("T100", 100m)).Mixs.Single();
+            AddPrinter("Label");
+            bool showVOC = ApplicationIntegration.MixLogix.Settings.ShowVOC;
+            ApplicationIntegration.MixLogix.Settings.ShowVOC = true;
+            try
+            {
+                // The toner carries no solids: all of its 1.2 g/ml is VOC, 1200 g/l or 10.0 lbs/gal.
+                Assert.Contains("10.0 lbs/gal, 1,200 g/l", Printed(() => MixLogic.Reports.LabelPrinter.PrintMixLabel(mix, false, false)));
+            }
+            finally
+            {
+                ApplicationIntegration.MixLogix.Settings.ShowVOC = showVOC;
+            }
+        }
+
+        [Fact]
         public void An_imported_formula_file_is_listed_and_made_into_a_mix()
         {
             Directory.CreateDirectory(ConfigurationSettings.FilesAndFolders.FormulaImportFolder);

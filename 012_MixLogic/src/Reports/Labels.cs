@@ -634,16 +634,16 @@ namespace MixLogic.Reports
 								default:
 									decimal lbsGalVoc = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, true);
 									// Converts lbs/gal to g/l as lb * 453.59237 g divided by 3.785
-									// L, folded into a single factor of 4.5359237 / 0.3785. For
+									// L, folded into a single factor of 4.5359237 / 0.03785. For
 									// example, 2.1 lbs/gal gives about 251.7 g/l.
-									decimal gperl = lbsGalVoc * 4.5359237M / 0.3785M;
+									decimal gperl = lbsGalVoc * 4.5359237M / 0.03785M;
 									VOCinformation = string.Format("{0} lbs/gal, {1} g/l", lbsGalVoc.ToString("N1"), gperl.ToString("N0"));
 									break;
 							}
 
 
 							decimal matVoc = qi.VOC_GetMaterialVOCForCompleteMix(true);
-							decimal gLiterMatVoc = matVoc * 4.5359237M / 0.3785M;
+							decimal gLiterMatVoc = matVoc * 4.5359237M / 0.03785M;
 							if (ApplicationIntegration.MixLogix.Settings.DisplayMaterialVOC)
 							{
 								string materialVOCDisplay = string.Format("{0} lbs/gal, {1} g/l", matVoc.ToString("F1"), gLiterMatVoc.ToString("F0"));
@@ -678,13 +678,13 @@ namespace MixLogic.Reports
 										break;
 									default:
 										decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, true);
-										decimal gLiter = poundsAndGallons * 4.5359237M / 0.3785M;
+										decimal gLiter = poundsAndGallons * 4.5359237M / 0.03785M;
 										VOCline = string.Format("{0} lbs/gal, {1} g/l", poundsAndGallons.ToString("N1"), gLiter.ToString("N0"));
 										break;
 								}
 
 								decimal matVOC = qi.VOC_GetMaterialVOCForCompleteMix(true);
-								decimal gLiterMatVOC = matVOC * 4.5359237M / 0.3785M;
+								decimal gLiterMatVOC = matVOC * 4.5359237M / 0.03785M;
 								if (ApplicationIntegration.MixLogix.Settings.DisplayMaterialVOC)
 								{
 									string materialVOCLine = string.Format("{0} lbs/gal, {1} g/l", matVOC.ToString("F1"), gLiterMatVOC.ToString("F0"));
@@ -1000,7 +1000,7 @@ namespace MixLogic.Reports
 									break;
 								default:
 									decimal poundsAndGallons = qi.VOC_TotalMixedRate(true, MixLogic.RegionalSettings.OnlyWaterExempt, UserData.Manager.Mix.VOCCalcUOM.PoundsPerGallon, VOCIsForForceToFinishMix);
-									decimal gLiter = poundsAndGallons * 4.5359237M / 0.3785M;
+									decimal gLiter = poundsAndGallons * 4.5359237M / 0.03785M;
 									data = string.Format("{0} lbs/gal, {1} g/l", poundsAndGallons.ToString("N1"), gLiter.ToString("N0"));
 									break;
 							}
@@ -1021,7 +1021,7 @@ namespace MixLogic.Reports
 							}
 
 							decimal matVOC = qi.VOC_GetMaterialVOCForCompleteMix(VOCIsForForceToFinishMix);
-							decimal gLiterMatVOC = matVOC * 4.5359237M / 0.3785M;
+							decimal gLiterMatVOC = matVOC * 4.5359237M / 0.03785M;
 							data = string.Format("{0} lbs/gal, {1} g/l", matVOC.ToString("F1"), gLiterMatVOC.ToString("F0"));
 						}
 						else
