@@ -325,12 +325,11 @@ namespace UserData
 			{
 				get
 				{
-					// Zero is taken to mean the tolerance was never set, so it falls back to
-					// TargetGrams and keeps that value. A target of zero keeps it zero, and it is
-					// read again each time.
+					// Zero is taken to mean the tolerance was never set, so it falls back to the
+					// current TargetGrams, which follows the target when the mix is rescaled.
 					if (m_LowTolerance == 0)
 					{
-						m_LowTolerance = TargetGrams;
+						return TargetGrams;
 					}
 					return m_LowTolerance;
 				}
@@ -347,7 +346,7 @@ namespace UserData
 				{
 					if (m_HighTolerance == 0)
 					{
-						m_HighTolerance = TargetGrams;
+						return TargetGrams;
 					}
 					return m_HighTolerance;
 				}

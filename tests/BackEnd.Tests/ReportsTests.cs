@@ -253,6 +253,39 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Mix_more_from_mix_history_stores_toners_poured_on_their_targets_as_mixed()
+        {
+            SaveJob("RO-MORE", ("T100", 125.25m), ("T200", 60m));
+
+            Drive((typeof(MixLogic.MixHistory.Views.Search), v =>
+            {
+                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = "RO-MORE";
+                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
+            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
+            {
+                SelectRow(v, ((System.Collections.IList)((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).BindingListItems)[0]);
+                Act(v, MixLogic.MixHistory.Actions.Results.CopyMix);
+            }), (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
+            {
+                // The copy is one litre of what was poured; a quarter litre of it is mixed.
+                var amount = (MixLogic.ColorSearch.Models.MixAmount.Amount)v.BindingSource1.DataSource;
+                amount.UnitOfMeasure = "Liter";
+                amount.Units = 0.25m;
+                Act(v, MixLogic.ColorSearch.Actions.MixAmount.UOMChanged);
+                Act(v, MixLogic.ColorSearch.Actions.MixAmount.MixNow);
+            }), (typeof(MixLogic.ManualMix.Views.Mix), v =>
+            {
+                // The manual mix starts with every toner poured at its target.
+                Act(v, MixLogic.ManualMix.Actions.Mix.Save);
+            }));
+            new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
+
+            Mix more = Job.Select(new Job.SelectParams()).Where(j => j.RepairOrderNumber != "RO-MORE").SelectMany(j => j.Mixs).Single();
+            Assert.Equal(0.25m, more.MixAmount);
+            Assert.All(more.MixIngredients, i => Assert.Equal(MixIngredient.strMixStatus_Mixed, i.MixStatus));
+        }
+
+        [Fact]
         public void An_imported_formula_file_is_listed_and_made_into_a_mix()
         {
             Directory.CreateDirectory(ConfigurationSettings.FilesAndFolders.FormulaImportFolder);
