@@ -12,16 +12,16 @@ namespace BackEnd.Tests
     {
         static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 
-        /// <summary>The Mettler stand-in (serialscale) at COM<n>: what its display shows, and the operator's hands.</summary>
+        /// <summary>The Mettler stand-in (serialscale) at COM<n>, or the Gibertini one: what its display shows, and the operator's hands.</summary>
         internal sealed class Mettler : IDisposable
         {
             readonly Process device;
             readonly List<string> shown = new List<string>();
             int seen;
 
-            public Mettler(int port)
+            public Mettler(int port, string model = "mettler")
             {
-                device = Process.Start(new ProcessStartInfo(Path.Combine(Bin, "serialscale"), "mettler COM" + port)
+                device = Process.Start(new ProcessStartInfo(Path.Combine(Bin, "serialscale"), model + " COM" + port)
                 { UseShellExecute = false, WorkingDirectory = Bin, RedirectStandardInput = true, RedirectStandardOutput = true });
                 device.OutputDataReceived += (s, e) => { lock (shown) if (e.Data != null) shown.Add(e.Data); };
                 device.BeginOutputReadLine();
@@ -45,6 +45,12 @@ namespace BackEnd.Tests
                 try { WaitFor(() => { lock (shown) return shown.IndexOf(line, seen) >= 0; }); }
                 catch (Exception) { lock (shown) throw new Exception("waited for " + line + "; the scale showed: " + string.Join(" | ", shown)); }
                 lock (shown) seen = shown.IndexOf(line, seen) + 1;
+                Does(actions);
+            }
+
+            /// <summary>Does the actions now.</summary>
+            public void Does(params string[] actions)
+            {
                 foreach (string action in actions)
                     device.StandardInput.WriteLine(action);
                 device.StandardInput.Flush();
@@ -135,6 +141,31 @@ namespace BackEnd.Tests
             }
             // The toner not reached is still "In Process", so it is written back graded as an underpour.
             Assert.Equal(new[] { "Cancel Mix", "T100\t100.0\t110.0\tCancelled", "T200\t50.0\t0.0\tUnderpour" }, File.ReadAllLines(file));
+        }
+
+        [Fact]
+        public void TwoGibertiniMixesInARowAreEachPouredOnTheScale()
+        {
+            using (var scale = new Mettler(27, "gibertini"))
+            {
+                for (int mix = 0; mix < 2; mix++)
+                {
+                    string file = TempFile(Formula.Split('\n')[0] + "\n");
+                    Assert.Equal(0, Finish(Start("ScaleMixing.exe", $"\"Scale.Gibertini\" \"EU-c\" \"Serial\" \"27\" \"6000\" \"English\" \"{file}\" \"NotSpecified\" \"NotSpecified\""), () =>
+                    {
+                        // A can on the scale, Continue; once the program has tared it (it reads 0), the toner is poured
+                        // and Next pressed; the can is taken off when the program asks.
+                        scale.Does("pour 50");
+                        Click("Continue");
+                        scale.Weighs("0.0", "pour 100");
+                        scale.Weighs("100.0");
+                        Click("Next");
+                        Click("Continue");
+                        scale.Does("pour -150");
+                    }));
+                    Assert.Equal(new[] { "", "T100\t100.0\t100.0\tMixed" }, File.ReadAllLines(file));
+                }
+            }
         }
 
         // Clicks the button that shows text (each button is its own X window) in the window on top, as a person would.
