@@ -152,6 +152,23 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_click_on_a_variants_card_mixes_that_variant()
+        {
+            List<string> products = null;
+            Search("HONDA", "NH731P",
+                On<CS.Views.Variants>(s =>
+                {
+                    var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
+                    PictureBox card = cards.Values.Cast<PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == "H2001-V1");
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
+                }),
+                On<CS.Views.MixAmount>(s => { products = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); Act(s, -1); }));
+
+            // T500 is in the second variant only.
+            Assert.Contains("T500", products);
+        }
+
+        [Fact]
         public void Create_job_saves_a_job_holding_the_mix_in_the_user_database()
         {
             decimal grams = 0;

@@ -262,6 +262,7 @@ namespace MixLogic.ColorSearch.Views
                         row.Selected = true;
                         Application.DoEvents();
                         btnSelect.PerformClick();
+                        break;
                     }
                 }
             }
