@@ -46,7 +46,7 @@ namespace BackEnd.Tests
                     if (form == null || form.GetType() != queue.Peek().Key)
                     {
                         if ((DateTime.Now - last).TotalSeconds > 30)
-                            foreach (Form f in shown) f.BeginInvoke((Action)f.Dispose);
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.BeginInvoke((Action)f.Dispose);
                         return;
                     }
                     Action<Form> step = queue.Dequeue().Value;
@@ -218,6 +218,35 @@ namespace BackEnd.Tests
                 Assert.False(leftInGrid);
                 // A soft delete: the row stays, marked (only the TCP_GLOBAL brand's search leaves marked rows out).
                 Assert.True(UserData.Manager.CustomColor.SelectOne(imported.DatabaseId).IsDeleted);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
+        public void After_export_and_import_the_custom_colour_screen_is_shown_and_exit_ends_it()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                string workbook = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+                // The file dialog: the workbook's name typed into its file name box, then Save or Open.
+                var fileDialog = new KeyValuePair<Type, Action<Form>>(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), f =>
+                {
+                    Controls(f).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = workbook;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                // Xvfb has no window manager to activate a shown screen (the message then hides the
+                // screen it was opened from), so each is told as openbox tells it.
+                Action<Form> activated = f => typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty });
+                var ok = On<MixLogic.Notification.Views.Message>(v => { activated(v); Send(v, MixLogic.Notification.Actions.Message.OK); });
+                Drive(() => new CC.Controllers.SearchCustomColor().Run(MixLogic.WorkFlow.CustomColor),
+                    On<CC.Views.SearchCustomColor>(v => { activated(v); Send(v, CC.Actions.SearchCustomColor.Export); }), fileDialog, ok,
+                    On<CC.Views.SearchCustomColor>(v => { activated(v); Send(v, CC.Actions.SearchCustomColor.Import); }), fileDialog, ok,
+                    On<CC.Views.SearchCustomColor>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
             }
             finally
             {

@@ -102,17 +102,21 @@ namespace MixLogic.CustomColor.Controllers
                     }
                     break;
 
-                // Export, import and toner editing set Status without checking it.
+                // Export and import set Status without checking it; the message screen they show
+                // hid this screen, so it is shown again. Toner editing's Home closes this screen too.
                 case Actions.SearchCustomColor.Export:
                     Status = new ExportCustomColor().Run(WorkFlow.CustomColor);
+                    View.ShowView();
                     break;
 
                 case Actions.SearchCustomColor.Import:
                     Status = new ImportCustomColor().Run(WorkFlow.CustomColor);
+                    View.ShowView();
                     break;
 
                 case Actions.SearchCustomColor.AddEditToners:
                     Status = new EditCustomToner().Run(WorkFlow.CustomColor);
+                    if (!ProcessStandardStatus()) View.ShowView();
                     break;
 
                 default:
