@@ -335,8 +335,7 @@ namespace BackEnd.Tests
                         shown = ((CPS.Models.Product)v.BindingSource1.DataSource).Items.Single();
                         Send(v, 3);
                     }),
-                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)),
-                    On<CPS.Views.Search>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
 
                 Assert.Equal("Bright White", shown.ProductDescription);
                 UserData.Manager.Ingredient stored = UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()).Single();

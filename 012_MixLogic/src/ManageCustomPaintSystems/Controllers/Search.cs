@@ -47,7 +47,11 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
                     results.BindingSource1.DataSource = model;
                     results.BindingSource1.DataMember = "BindingListItems";
                     DRANEBEX.Renderer.RenderView(results);
-                    View.ShowView();
+                    // Home on the list or on a screen opened from it closes this screen too.
+                    if (Status.WorkFlowStatus == ControllerStatus.eStatus.CancelledWorkFlow)
+                        View.CloseView();
+                    else
+                        View.ShowView();
                     break;
                 case 3:
                     if (!string.IsNullOrEmpty(criteria.PaintSystemNumber))
@@ -64,9 +68,12 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
             if (ActionId == 1)
             {
                 if (selected != null)
-                    new Products().Run(WorkFlow.ManageCustomPaintSystems, selected);
-                results.ShowView();
-                return;
+                    Status = new Products().Run(WorkFlow.ManageCustomPaintSystems, selected);
+                if (Status.WorkFlowStatus != ControllerStatus.eStatus.CancelledWorkFlow)
+                {
+                    results.ShowView();
+                    return;
+                }
             }
             if (ActionId == 2 && selected != null)
             {
@@ -76,6 +83,8 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
                 selected = null;
                 return;
             }
+            if (ActionId == MVC.Actions.Standard.CancelledWorkFlow)
+                Status.WorkFlowStatus = ControllerStatus.eStatus.CancelledWorkFlow;
             results.CloseView();
         }
     }
