@@ -48,7 +48,7 @@ namespace InventoryManagement
                 Timer spectro = new Timer { Interval = 1000 };
                 spectro.Tick += (s, e) =>
                 {
-                    if (!isViewSpectroFormulas || !Visible || OwnedForms.Length > 0) return;
+                    if (!isViewSpectroFormulas || !Visible || Array.Exists(OwnedForms, f => f.Visible)) return;
                     isViewSpectroFormulas = false;
                     MixLogic.Automation.ImportedFormulas(this);
                 };
