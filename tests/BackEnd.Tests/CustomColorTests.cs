@@ -46,7 +46,7 @@ namespace BackEnd.Tests
                     if (form == null || form.GetType() != queue.Peek().Key)
                     {
                         if ((DateTime.Now - last).TotalSeconds > 30)
-                            foreach (Form f in shown) f.BeginInvoke((Action)f.Dispose);
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.BeginInvoke((Action)f.Dispose);
                         return;
                     }
                     Action<Form> step = queue.Dequeue().Value;
@@ -226,6 +226,35 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void After_export_and_import_the_custom_colour_screen_is_shown_and_exit_ends_it()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                string workbook = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+                // The file dialog: the workbook's name typed into its file name box, then Save or Open.
+                var fileDialog = new KeyValuePair<Type, Action<Form>>(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), f =>
+                {
+                    Controls(f).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = workbook;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
+                // Xvfb has no window manager to activate a shown screen (the message then hides the
+                // screen it was opened from), so each is told as openbox tells it.
+                Action<Form> activated = f => typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty });
+                var ok = On<MixLogic.Notification.Views.Message>(v => { activated(v); Send(v, MixLogic.Notification.Actions.Message.OK); });
+                Drive(() => new CC.Controllers.SearchCustomColor().Run(MixLogic.WorkFlow.CustomColor),
+                    On<CC.Views.SearchCustomColor>(v => { activated(v); Send(v, CC.Actions.SearchCustomColor.Export); }), fileDialog, ok,
+                    On<CC.Views.SearchCustomColor>(v => { activated(v); Send(v, CC.Actions.SearchCustomColor.Import); }), fileDialog, ok,
+                    On<CC.Views.SearchCustomColor>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
         public void Deleting_the_second_of_three_found_colours_takes_its_own_row_off_the_list()
         {
             string oldDirectory = Environment.CurrentDirectory;
@@ -306,8 +335,7 @@ namespace BackEnd.Tests
                         shown = ((CPS.Models.Product)v.BindingSource1.DataSource).Items.Single();
                         Send(v, 3);
                     }),
-                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)),
-                    On<CPS.Views.Search>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
 
                 Assert.Equal("Bright White", shown.ProductDescription);
                 UserData.Manager.Ingredient stored = UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()).Single();
