@@ -233,7 +233,10 @@ namespace InventoryManagement {
 		#endregion
 
 		private void dgvLineItems_RowEnter(object sender, DataGridViewCellEventArgs e) {
-			if(e.RowIndex >= 0) {
+			// A row with no item is skipped: on Mono, when saving clears the back-ordered
+			// quantities the current row leaves the back-order view and the next row is entered
+			// by its old index, which may lie past the end of the view.
+			if(e.RowIndex >= 0 && dgvLineItems.Rows[e.RowIndex].DataBoundItem != null) {
 				dsPurchaseOrders.PurchaseOrderLineItemsRow r = (dsPurchaseOrders.PurchaseOrderLineItemsRow)((DataRowView)dgvLineItems.Rows[e.RowIndex].DataBoundItem).Row;
 				if(r != null) {
 					OrderHistory.FilterTable(r.fkInventoryItemId, r.fPartNumber, dgvOrderHistory, (DataTable)dgvOrderHistory.DataSource);

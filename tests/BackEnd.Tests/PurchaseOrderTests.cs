@@ -44,10 +44,13 @@ namespace BackEnd.Tests
                 edit.Show();
                 Application.DoEvents();
                 Invoke(edit, "tsbReceive_Click");
-                Field<InventoryManagement.dsPurchaseOrders.PurchaseOrderLineItemsDataTable>(edit, "dt").Single(r => r.fPartNumber == "C200").fQuantityReceived = 2m;
+                // Both lines are received in part, so both are back-ordered.
+                var lines = Field<InventoryManagement.dsPurchaseOrders.PurchaseOrderLineItemsDataTable>(edit, "dt");
+                lines.Single(r => r.fPartNumber == "T100").fQuantityReceived = 3m;
+                lines.Single(r => r.fPartNumber == "C200").fQuantityReceived = 2m;
                 Invoke(edit, "btnSave_Click");
                 Assert.Equal("Back Ordered", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
-                Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(13m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
                 Assert.Equal(10m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
                 Assert.Equal(tracked + 2, Moves());
 
@@ -60,7 +63,7 @@ namespace BackEnd.Tests
                 Assert.Equal("Received", Manager.SearchPurchaseOrders.SelectFirst(id).fPurchaseOrderStatusDescription);
                 Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
                 Assert.Equal(14m, Manager.tblInventoryItem.SelectOne((int)clear.InventoryItemId).fQuantityOnHand);
-                Assert.Equal(tracked + 3, Moves());
+                Assert.Equal(tracked + 4, Moves());
             }
             finally
             {
