@@ -93,6 +93,8 @@ namespace InventoryManagement
 
         private void dgQOHTracking_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // The shown values go to e.Value: setting a cell's Value here makes Mono paint the grid
+            // again, and again for ever.
             var SearchTracking = dgQOHTracking.Rows[e.RowIndex].DataBoundItem as SearchInventoryTracking;
             if (e.ColumnIndex == colChangeBy.Index)
             {
@@ -104,28 +106,28 @@ namespace InventoryManagement
                     employee.fContactFirstName, employee.fContactLastName).Trim();
                 // Under Simterm, employee id 1 is shown as "Manager" whatever its name is.
                 if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.Simterm)
-                    dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = SearchTracking.fkEmployeeId == 1 ? "Manager" : name;
+                    e.Value = SearchTracking.fkEmployeeId == 1 ? "Manager" : name;
                 else
-                    dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = name;
+                    e.Value = name;
             }
             if (e.ColumnIndex == colBegQOH.Index)
             {
                 // Math.Round uses round-half-to-even, so 2.125 shows as 2.12.
-                dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = Math.Round(SearchTracking.fBeginQOH, 2);
+                e.Value = Math.Round(SearchTracking.fBeginQOH, 2);
             }
             if (e.ColumnIndex == colQOHChange.Index)
             {
-                dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = Math.Round(SearchTracking.fChange, 2);
+                e.Value = Math.Round(SearchTracking.fChange, 2);
             }
             if (e.ColumnIndex == colEndQOH.Index)
             {
-                dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = Math.Round(SearchTracking.fEndQOH, 2);
+                e.Value = Math.Round(SearchTracking.fEndQOH, 2);
             }
             if (e.ColumnIndex == colTrackingDate.Index)
             {
                 // Ticks are turned back into a DateTime and shown with date and time in the
                 // current culture.
-                dgQOHTracking[e.ColumnIndex, e.RowIndex].Value = new DateTime(SearchTracking.DateFrom).ToString();
+                e.Value = new DateTime(SearchTracking.DateFrom).ToString();
             }
         }
 

@@ -46,10 +46,25 @@ namespace BackEnd.Tests
                 Assert.Equal("Door panel", listed.Cells[6].Value);
                 select.Dispose();
 
-                Manager.SearchInventoryItems search = Manager.SearchInventoryItems.SelectFirst(InventoryItemId: (int)toner.InventoryItemId);
-                InventoryManagement.frmViewQOHTracking view = new InventoryManagement.frmViewQOHTracking(search);
-                view.Show();
+                // QOH Tracking: Search, the toner's row, View Selected.
+                Form qoh = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmQOHTracking"));
+                qoh.Show();
+                Invoke(qoh, "btnSearch_Click");
+                DataGridView products = Field<DataGridView>(qoh, "dgvSearchProducts");
+                products.ClearSelection();
+                products.Rows.Cast<DataGridViewRow>().Single(r => ((Manager.QOHTracking)r.DataBoundItem).InventoryItemId == toner.InventoryItemId).Selected = true;
+                Invoke(qoh, "btnViewQOH_Click");
+                InventoryManagement.frmViewQOHTracking view = Application.OpenForms.OfType<InventoryManagement.frmViewQOHTracking>().Single();
                 DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
+                // The history is painted, and not again while nothing changes. A grid that paints
+                // itself for ever is hidden at its 100th paint, so that the test ends.
+                int paints = 0;
+                grid.Paint += (s, e) => { if (++paints == 100) grid.Visible = false; };
+                for (DateTime until = DateTime.Now.AddSeconds(30); paints == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.InRange(paints, 1, 10);
                 Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
                 Assert.Equal(-2m, row.fChange);
                 Field<DRANEBEX.LabelDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
