@@ -650,6 +650,10 @@ namespace InventoryManagement {
                     if (crow.fkInventoryItemId == InventoryItemId && crow.fDateTimeStamp.Equals(SessionTimeStamp)) {
                         bJobLineItemAlreadyExists = true;
                         crow.fQuantity += quantity;
+                        // The open quantity editor is given the new quantity, as Windows does when
+                        // the row being edited changes; Mono keeps the old text and writes it back.
+                        if (dgvLineItems.CurrentCellAddress.Y == row.Index)
+                            dgvLineItems.RefreshEdit();
                         break;
                     }
                 }

@@ -78,7 +78,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void A_barcode_scanned_by_key_presses_adds_its_product_to_the_job()
+        public void A_barcode_scanned_twice_by_key_presses_adds_its_product_to_the_job_twice()
         {
             string folder = Seed();
             try
@@ -90,17 +90,23 @@ namespace BackEnd.Tests
                 InventoryManagement.frmJob job = new InventoryManagement.frmJob();
                 job.Show();
                 Application.DoEvents();
-                // The company's scanner prefix 9, 8, Space, the barcode's digit keys, then Enter.
+                // The company's scanner prefix 9, 8, Space, the barcode's digit keys, then Enter; twice.
                 IMessageFilter filter = Field<IMessageFilter>(job, "MyMessageFilter");
-                foreach (int key in ("98 " + "9807000002" + "\r").Select(c => (int)c))
+                foreach (int key in ("98 " + "9807000002" + "\r" + "98 " + "9807000002" + "\r").Select(c => (int)c))
                 {
                     Message down = Message.Create(job.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
                     filter.PreFilterMessage(ref down);
                 }
-                user.Dispose();
-
                 DataGridViewRow row = Assert.Single(Field<DataGridView>(job, "dgvLineItems").Rows.Cast<DataGridViewRow>());
                 Assert.Equal((int)toner.InventoryItemId, ((InventoryManagement.dsJobLineItems.JobLineItemsRow)((System.Data.DataRowView)row.DataBoundItem).Row).fkInventoryItemId);
+                // The user goes on to the description, which ends the quantity's edit.
+                TELDENO.ucLbl description = Field<TELDENO.ucLbl>(job, "uiDescription");
+                description.Focus();
+                description.TextValue = "Hood";
+                Invoke(job, "btnSave_Click");
+                user.Dispose();
+
+                Assert.Equal(8m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
             }
             finally
             {
