@@ -46,10 +46,25 @@ namespace BackEnd.Tests
                 Assert.Equal("Door panel", listed.Cells[6].Value);
                 select.Dispose();
 
-                Manager.SearchInventoryItems search = Manager.SearchInventoryItems.SelectFirst(InventoryItemId: (int)toner.InventoryItemId);
-                InventoryManagement.frmViewQOHTracking view = new InventoryManagement.frmViewQOHTracking(search);
-                view.Show();
+                // QOH Tracking: Search, the toner's row, View Selected.
+                Form qoh = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmQOHTracking"));
+                qoh.Show();
+                Invoke(qoh, "btnSearch_Click");
+                DataGridView products = Field<DataGridView>(qoh, "dgvSearchProducts");
+                products.ClearSelection();
+                products.Rows.Cast<DataGridViewRow>().Single(r => ((Manager.QOHTracking)r.DataBoundItem).InventoryItemId == toner.InventoryItemId).Selected = true;
+                Invoke(qoh, "btnViewQOH_Click");
+                InventoryManagement.frmViewQOHTracking view = Application.OpenForms.OfType<InventoryManagement.frmViewQOHTracking>().Single();
                 DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
+                // The history is painted, and not again while nothing changes. A grid that paints
+                // itself for ever is hidden at its 100th paint, so that the test ends.
+                int paints = 0;
+                grid.Paint += (s, e) => { if (++paints == 100) grid.Visible = false; };
+                for (DateTime until = DateTime.Now.AddSeconds(30); paints == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.InRange(paints, 1, 10);
                 Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
                 Assert.Equal(-2m, row.fChange);
                 Field<DRANEBEX.LabelDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
@@ -63,7 +78,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void A_barcode_scanned_by_key_presses_adds_its_product_to_the_job()
+        public void A_barcode_scanned_twice_by_key_presses_adds_its_product_to_the_job_twice()
         {
             string folder = Seed();
             try
@@ -75,17 +90,23 @@ namespace BackEnd.Tests
                 InventoryManagement.frmJob job = new InventoryManagement.frmJob();
                 job.Show();
                 Application.DoEvents();
-                // The company's scanner prefix 9, 8, Space, the barcode's digit keys, then Enter.
+                // The company's scanner prefix 9, 8, Space, the barcode's digit keys, then Enter; twice.
                 IMessageFilter filter = Field<IMessageFilter>(job, "MyMessageFilter");
-                foreach (int key in ("98 " + "9807000002" + "\r").Select(c => (int)c))
+                foreach (int key in ("98 " + "9807000002" + "\r" + "98 " + "9807000002" + "\r").Select(c => (int)c))
                 {
                     Message down = Message.Create(job.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
                     filter.PreFilterMessage(ref down);
                 }
-                user.Dispose();
-
                 DataGridViewRow row = Assert.Single(Field<DataGridView>(job, "dgvLineItems").Rows.Cast<DataGridViewRow>());
                 Assert.Equal((int)toner.InventoryItemId, ((InventoryManagement.dsJobLineItems.JobLineItemsRow)((System.Data.DataRowView)row.DataBoundItem).Row).fkInventoryItemId);
+                // The user goes on to the description, which ends the quantity's edit.
+                TELDENO.ucLbl description = Field<TELDENO.ucLbl>(job, "uiDescription");
+                description.Focus();
+                description.TextValue = "Hood";
+                Invoke(job, "btnSave_Click");
+                user.Dispose();
+
+                Assert.Equal(8m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
             }
             finally
             {
