@@ -27,6 +27,24 @@ namespace InventoryManagement
             Controls.Add(pnlButtons);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
+            // OK checks the Required and MustBeNumeric fields as the inventory screens do; a failed
+            // check cancels the closing (Mono closes the form as OK's result is set), so the dialog
+            // stays open with what was typed.
+            FormClosing += (s, e) =>
+            {
+                if (DialogResult == DialogResult.OK)
+                    using (FieldCheck check = new FieldCheck { StartPosition = FormStartPosition.Manual, Bounds = Bounds })
+                        e.Cancel = !check.Check(pnlInputs);
+            };
+        }
+
+        /// <summary>
+        /// BaseScreen's check of the fields and its messages, placed over the dialog so that the
+        /// messages show over it.
+        /// </summary>
+        class FieldCheck : frmBaseScreen
+        {
+            public bool Check(Control inputs) { return CheckDataIsValid(inputs); }
         }
 
         protected T Add<T>(T control, string caption = null) where T : Control

@@ -117,6 +117,58 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void An_empty_order_number_is_refused_with_a_message_and_the_order_is_submitted_once_it_is_filled_in()
+        {
+            string folder = Seed();
+            try
+            {
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                Manager.tblVendor local = Manager.tblVendor.SelectOne(toner.fkDefaultVendorId.Value);
+                InventoryManagement.frmEditPurchaseOrder edit = new InventoryManagement.frmEditPurchaseOrder(local, false, false);
+                edit.Show();
+                Application.DoEvents();
+                edit.AddLineItem(4m, (int)toner.InventoryItemId);
+                // OK on an empty number first, then on "PO1" once the refusal has been answered.
+                string messages = string.Empty;
+                Timer user = new Timer { Interval = 200 };
+                user.Tick += (s, e) =>
+                {
+                    Form[] shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray();
+                    Form message = shown.FirstOrDefault(f => f is DRANEBEX.MessageForm);
+                    if (message != null)
+                    {
+                        messages += Texts(message);
+                        message.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                    foreach (Form f in shown)
+                    {
+                        if (f is InventoryManagement.frmSubmitPurchaseOrder)
+                            ((InventoryManagement.frmSubmitPurchaseOrder)f).PurchaseOrderMethod = Method;
+                        else if (f is InventoryManagement.frmEnterPurchaseOrderNumber)
+                            ((InventoryManagement.frmEnterPurchaseOrderNumber)f).PurchaseOrderNumber = messages.Contains("Purchase Order Number is a required field") ? "PO1" : string.Empty;
+                        else if (!(f is InventoryManagement.frmPOReportViewer))
+                            continue;
+                        // Posted, as a click comes: the check's message then waits outside this tick.
+                        Form answered = f;
+                        f.BeginInvoke(new Action(() => answered.DialogResult = DialogResult.OK));
+                    }
+                };
+                user.Start();
+                Invoke(edit, "tsbSubmit_Click");
+                user.Dispose();
+                Assert.Contains("Purchase Order Number is a required field", messages);
+                Manager.SearchPurchaseOrders order = Manager.SearchPurchaseOrders.SelectFirst(Field<Manager.SearchPurchaseOrders>(edit, "EditItem").PurchaseOrderId);
+                Assert.Equal("Submitted", order.fPurchaseOrderStatusDescription);
+                Assert.Equal("PO1", order.fPurchaseOrderNumber);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
         public void An_emailed_order_reaches_the_mail_server_the_settings_name()
         {
             string folder = Seed();
