@@ -35,6 +35,8 @@ namespace InventoryData
                 set
                 {
                     if (Property.fkJobStatusId != value) NeedsCommit = true;
+                    // A status of another id held from before would be written back by Commit.
+                    if (Relation.fkJobStatus != null && Relation.fkJobStatus.JobStatusId.HasValue && Relation.fkJobStatus.JobStatusId.Value != value) Relation.fkJobStatus = null;
                     Property.fkJobStatusId = value;
                     OnPropertyChanged("fkJobStatusId");
                 }

@@ -308,6 +308,26 @@ namespace BackEnd.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(drop, "ErrorLog")));
         }
         [Fact]
+        public void InventoryManagement_adjustinventory_with_a_Closed_line_one_completes_the_job()
+        {
+            string home;
+            string work = NewWork(out home);
+            InventoryWithToner(home, 10m, 0m);
+            string file = Path.Combine(home, "job.txt");
+            File.WriteAllText(file, "42\tRO-42\tClosed\tRO 42\r\nAcme\tT100\t3\r\n");
+
+            Run(work, InventoryExe, "cmd supplylogic adjustinventory \"" + file + "\"");
+
+            SQLiteServerLayer.SetupHandlers(Path.Combine(home, "MX", "SupplyLogic", "UserData", "SLv28.db"));
+            try
+            {
+                Manager.tblJob job = Manager.tblJob.Select(new Manager.tblJob.SelectParams()).Single();
+                Assert.NotNull(job.fDateClosed);
+                Assert.Equal("Complete", Manager.tblJobStatus.SelectOne(job.fkJobStatusId).fJobStatusDescription);
+            }
+            finally { SQLiteServerLayer.CloseConnections(); }
+        }
+        [Fact]
         public void InventoryManagement_adjustinventory_writes_a_malformed_file_to_ErrorLog()
         {
             string home;
