@@ -9,7 +9,7 @@ namespace InventoryManagement
 {
     /// <summary>
     /// The hub: one button for each inventory job and, when MixLogic runs in this program, for
-    /// each of its launchers and the brand plug-in's menu items.
+    /// each of its launchers, its data migration and the brand plug-in's menu items.
     /// </summary>
     public partial class frmMain : frmBase
     {
@@ -37,6 +37,8 @@ namespace InventoryManagement
                 AddJob("Primers / Clears", (s, e) => MixLogic.Automation.PrimersClears(this));
                 AddJob("Custom Colors", (s, e) => MixLogic.Automation.CustomColors(this));
                 AddJob("MixLogic Jobs", (s, e) => MixLogic.Automation.Jobs(this));
+                // The migration adds the old program's users through the requests Program wires.
+                AddJob("Migration", (s, e) => ApplicationIntegration.DataMigration.Requests.MigrateData(false));
                 // The brand plug-in (it uses this program, so it is found by name) takes its menu items by id.
                 Type plugIn = Type.GetType("TALVITOR.IxvaDor.PlugIn, TALVITOR.IxvaDor");
                 Type items = Type.GetType("TALVITOR.IxvaDor.MenuItemHandler+MenuItem, TALVITOR.IxvaDor");

@@ -1,11 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,7 +9,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// What the host shell offered: MixLogic's settings pages (loaded, changed, saved and loaded again
-    /// through their own code) and the data migration wizard importing an export of the old program.
+    /// through their own code).
     /// </summary>
     [Collection("MixLogic start")]
     public class HostExampleTests
@@ -134,73 +130,6 @@ namespace BackEnd.Tests
             // Mono takes the closed form off the screen, and stops naming it the active form, only
             // when window events are handled: the next test's dialogs must not get it as owner.
             Application.DoEvents();
-        }
-
-        [Fact]
-        public void MigrationWizardImportsTheOldProgramsExportIntoTheUserDatabase()
-        {
-            UserData.Manager.Scale.Delete();
-            MixLogic.UserWorkStationSettings.DefaultMixMeasure = "Liter";
-            string settings = Path.GetDirectoryName(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile);
-            Directory.CreateDirectory(settings);
-            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile, "ExportInternet\r\n");
-            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_AccountLoginFile, "shop\r\n");
-            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_WorkStationIdFile, "1\r\n");
-
-            // The export of the old program, as the migration server sends it: ok for the account,
-            // ok for the export, the size, then the zip.
-            string zip = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            ZipFile.CreateFromDirectory(Path.Combine(Root, "tests", "BackEnd.Tests", "data", "MigrationExport"), zip);
-            byte[] export = File.ReadAllBytes(zip);
-            var server = new TcpListener(IPAddress.Loopback, MixLogic.Properties.Settings.Default.Migration_Port);
-            server.Start();
-            string request = null;
-            var serve = new Thread(() =>
-            {
-                try
-                {
-                    using (TcpClient c = server.AcceptTcpClient())
-                    using (NetworkStream s = c.GetStream())
-                    {
-                        request = new StreamReader(s).ReadLine();
-                        s.WriteByte(1);
-                        s.WriteByte(1);
-                        byte[] size = System.Text.Encoding.ASCII.GetBytes(export.Length + "\n");
-                        s.Write(size, 0, size.Length);
-                        s.Write(export, 0, export.Length);
-                    }
-                }
-                catch (SocketException) { } // the listener stopped without a connection
-            }) { IsBackground = true };
-            serve.Start();
-
-            // The wizard ends with a message; OK it as the user would.
-            var ok = new System.Windows.Forms.Timer { Interval = 200 };
-            ok.Tick += (o, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is DRANEBEX.MessageForm && f.Visible).ToList())
-                    f.Close();
-            };
-            ok.Start();
-            try
-            {
-                Assert.True(ApplicationIntegration.DataMigration.Requests.MigrateData(true));
-            }
-            finally
-            {
-                ok.Stop();
-                server.Stop();
-            }
-
-            File.Delete(zip);
-            Assert.Equal("shop\t1", request);
-            UserData.Manager.Scale scale = Assert.Single(UserData.Manager.Scale.Select(new UserData.Manager.Scale.SelectParams { Workstation = Workstation }));
-            Assert.Equal("S007", scale.ScaleOptionCode);
-            Assert.Equal("3", scale.Params);
-            // The administrator's unit of measure becomes the workstation's default.
-            Assert.Equal("Gallon", MixLogic.UserWorkStationSettings.DefaultMixMeasure);
-            Assert.Equal("Completed", File.ReadAllLines(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile)[0]);
-            UserData.Manager.Scale.Delete();
         }
     }
 }

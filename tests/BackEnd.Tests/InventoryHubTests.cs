@@ -90,6 +90,64 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Migration_from_the_hub_adds_the_old_programs_user_to_the_inventory_database()
+        {
+            string folder = InventoryJobTests.Seed();
+            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile, "ExportInternet\r\n");
+            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_AccountLoginFile, "shop\r\n");
+            File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_WorkStationIdFile, "1\r\n");
+            // The old program's export (its administrator and one other user) as the migration server
+            // sends it: ok for the account, ok for the export, the size, then the zip.
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string zip = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            System.IO.Compression.ZipFile.CreateFromDirectory(Path.Combine(root.FullName, "tests", "BackEnd.Tests", "data", "MigrationExport"), zip);
+            byte[] export = File.ReadAllBytes(zip);
+            File.Delete(zip);
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, MixLogic.Properties.Settings.Default.Migration_Port);
+            server.Start();
+            new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    using (var client = server.AcceptTcpClient())
+                    using (var stream = client.GetStream())
+                    {
+                        new StreamReader(stream).ReadLine();
+                        byte[] head = System.Text.Encoding.ASCII.GetBytes("\u0001\u0001" + export.Length + "\n");
+                        stream.Write(head, 0, head.Length);
+                        stream.Write(export, 0, export.Length);
+                    }
+                }
+                catch (System.Net.Sockets.SocketException) { } // the listener stopped without a connection
+            }) { IsBackground = true }.Start();
+            var hub = new InventoryManagement.frmMain();
+            try
+            {
+                // As Program wires it at its start.
+                ApplicationIntegration.DataMigration.Requests.AddEditEmployee = InventoryManagement.Integration.AddEditEmployee;
+                hub.Show();
+                Drive(() => Assert.True(Click(hub, "Migration")),
+                    On<MixLogic.Migration.UI.frmMigrationWizard>(s => Click(s, "Start")),
+                    On<DRANEBEX.MessageForm>(s => s.Close()),
+                    On<MixLogic.Migration.UI.frmMigrationWizard>(s => Click(s, "Close")));
+
+                Assert.Equal("Completed", File.ReadAllLines(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile)[0]);
+                Assert.Equal(new[] { "Manager", "paint" }, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Select(e => e.fLoginName).OrderBy(n => n));
+                UserData.Manager.Scale scale = Assert.Single(UserData.Manager.Scale.Select(new UserData.Manager.Scale.SelectParams { Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName }));
+                Assert.Equal("S007", scale.ScaleOptionCode);
+            }
+            finally
+            {
+                ApplicationIntegration.DataMigration.Requests.AddEditEmployee = null;
+                server.Stop();
+                hub.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void The_flag_the_spectro_watcher_sets_opens_the_imported_formulas_from_the_hub()
         {
             var hub = new InventoryManagement.frmMain();

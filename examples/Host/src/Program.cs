@@ -8,8 +8,8 @@ namespace Host
 {
     /// <summary>
     /// The host shell's part, and no more: starts MixLogic as the shell did, loads the brand
-    /// plug-in, and offers MixLogic's launchers, the plug-in's menu items, the registered
-    /// settings pages and the data migration.
+    /// plug-in, and offers MixLogic's launchers, the plug-in's menu items and the registered
+    /// settings pages (the data migration runs in InventoryManagement, which wires its requests).
     /// </summary>
     static class Program
     {
@@ -78,7 +78,6 @@ namespace Host
                     Add(item.ToString(), () => plugIn.GetMethod("HandleMenuAction").Invoke(null, new object[] { (int)item }));
 
             Add("Settings", () => new SettingsForm().ShowDialog(this));
-            Add("Migration", () => ApplicationIntegration.DataMigration.Requests.MigrateData(false));
         }
 
         void Add(string text, Action action)
