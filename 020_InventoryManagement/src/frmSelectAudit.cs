@@ -197,17 +197,19 @@ namespace InventoryManagement
                 e.Value = row.fAuditStatusDescription == GlobalStrings.AuditStatus_Cancelled && es.CanApproveAudits && row.fCompletedById == 0? Resources.RedX : Resources.BackgroundWhite;
             }
 
+            // The names below are given as the shown value: written into the cell, they made Mono
+            // paint the list again on each paint, and the panels around it were never drawn.
             if (e.ColumnIndex == colCreatedBy.Index)
             {
                 string s = string.Format("{0} {1}", row.fContactFirstName, row.fContactLastName).Trim();
                 if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.Perfection)
                 {
                     // In Perfection mode employee 1 is shown as "Manager" rather than by name.
-                    dgvAuditList[e.ColumnIndex, e.RowIndex].Value = row.fkEmployeeId == 1 ? "Manager" : s;
+                    e.Value = row.fkEmployeeId == 1 ? "Manager" : s;
                 }
                 else
                 {
-                    dgvAuditList[e.ColumnIndex, e.RowIndex].Value = s;
+                    e.Value = s;
                 }
             }
             if (e.ColumnIndex == colPostedBy.Index)
@@ -222,11 +224,11 @@ namespace InventoryManagement
 
                     if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.Perfection)
                     {
-                        dgvAuditList[e.ColumnIndex, e.RowIndex].Value = row.fCompletedById == 1 ? "Manager" : s;
+                        e.Value = row.fCompletedById == 1 ? "Manager" : s;
                     }
                     else
                     {
-                        dgvAuditList[e.ColumnIndex, e.RowIndex].Value = s;
+                        e.Value = s;
                     }
                 }
             }

@@ -320,7 +320,9 @@ namespace InventoryManagement
 
         private void dgvPOList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Created By has no bound property, so its text is built here on each format pass.
+            // Created By has no bound property, so its text is built here on each format pass, as
+            // the shown value: written into the cell, it made Mono paint the list again on each
+            // paint, and the panels around it were never drawn.
             if(e.ColumnIndex == colCreatedBy.Index)
             {
                 var theRow = ((DataRowView)dgvPOList.Rows[e.RowIndex].DataBoundItem).Row as dsPurchaseOrders.PurchaseOrdersRow;
@@ -330,11 +332,11 @@ namespace InventoryManagement
                 if (ConfigurationSettings.Configuration.VendorManagementSystem == ConfigurationSettings.Configuration.eVendorManagementSystem.VMI)
                 {
                     // In VMI mode, rows whose fkEmployeeId is 1 show no creator.
-                    dgvPOList[e.ColumnIndex, e.RowIndex].Value = theRow.fkEmployeeId == 1 ? string.Empty : value ;
+                    e.Value = theRow.fkEmployeeId == 1 ? string.Empty : value ;
                 }
                 else
                 {
-                    dgvPOList[e.ColumnIndex, e.RowIndex].Value = value;
+                    e.Value = value;
                 }                
             }
         }
