@@ -27,7 +27,8 @@ namespace BackEnd.Tests
 
         /// <summary>
         /// Runs the controller while the steps act in order, each once a screen of its type is the
-        /// newest one shown; a step not reached within 30 s closes the screens and fails. The steps
+        /// newest one shown; a step not reached, or a screen still shown 30 s after the last step,
+        /// closes the screens and fails. The steps
         /// are posted to the screens from a pool thread (a WinForms timer does not tick once another
         /// test thread has used WinForms under Mono).
         /// </summary>
@@ -35,18 +36,21 @@ namespace BackEnd.Tests
         {
             Queue<KeyValuePair<Type, Action<Form>>> queue = new Queue<KeyValuePair<Type, Action<Form>>>(steps);
             DateTime last = DateTime.Now;
-            bool posted = false;
+            bool posted = false, timedOut = false;
             using (new System.Threading.Timer(_ =>
             {
                 lock (queue)
                 {
-                    if (posted || queue.Count == 0) return;
+                    if (posted || timedOut) return;
                     Form[] shown = Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed && f.Visible).ToArray();
                     Form form = shown.LastOrDefault();
-                    if (form == null || form.GetType() != queue.Peek().Key)
+                    if (form == null || queue.Count == 0 || form.GetType() != queue.Peek().Key)
                     {
-                        if ((DateTime.Now - last).TotalSeconds > 30)
+                        if ((DateTime.Now - last).TotalSeconds > 30 && (form != null || queue.Count > 0))
+                        {
+                            timedOut = true;
                             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.BeginInvoke((Action)f.Dispose);
+                        }
                         return;
                     }
                     Action<Form> step = queue.Dequeue().Value;
@@ -63,6 +67,7 @@ namespace BackEnd.Tests
                 run();
             }
             Assert.Empty(queue.Select(q => q.Key.Name));
+            Assert.False(timedOut, "a screen was still shown after the last step");
         }
 
         /// <summary>Types into the screen's fields named by caption, then presses its Save/Select button.</summary>
@@ -307,7 +312,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Custom_paint_system_product_is_added_and_edited()
+        public void Custom_paint_system_product_is_added_and_edited_and_Home_on_it_goes_home()
         {
             string oldDirectory = Environment.CurrentDirectory;
             try
@@ -335,7 +340,10 @@ namespace BackEnd.Tests
                         shown = ((CPS.Models.Product)v.BindingSource1.DataSource).Items.Single();
                         Send(v, 3);
                     }),
-                    On<CPS.Views.Results>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+                    On<CPS.Views.Results>(v => Send(v, 1)),
+                    On<CPS.Views.Products>(v => Send(v, 1)),
+                    // Home on the product ends the flow: neither the products nor the list come back.
+                    On<CPS.Views.AddEditProduct>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
 
                 Assert.Equal("Bright White", shown.ProductDescription);
                 UserData.Manager.Ingredient stored = UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams()).Single();

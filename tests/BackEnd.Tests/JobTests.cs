@@ -264,6 +264,71 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void Back_after_printing_a_label_in_the_job_editor_returns_to_the_job_list()
+        {
+            StartMixLogic();
+            MixLogic.Job.Controllers.EditJob.SaveJob(NewJob("T-500"));
+            System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Exception failure = null;
+            int step = 0;
+            System.Threading.Timer timer = null;
+            Action tick = () =>
+            {
+                System.Windows.Forms.Form[] forms = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray();
+                MixLogic.Job.Views.SelectJob list = forms.OfType<MixLogic.Job.Views.SelectJob>().FirstOrDefault(f => f.Visible);
+                MixLogic.Job.Views.SimpleEditJob editor = forms.OfType<MixLogic.Job.Views.SimpleEditJob>().FirstOrDefault(f => f.Visible);
+                if (list != null && step == 0)
+                {
+                    step = 1;
+                    // The user looks the job up, picks it and opens it.
+                    ((MixLogic.Job.Models.SearchCriteria)list.BindingSource1.DataSource).JobNumber = "T-500";
+                    object row = ((System.Collections.IList)((MixLogic.Job.Models.SelectJob)list.BindingSource2.DataSource).BindingListItems)[0];
+                    typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", hidden).Invoke(list, new object[] { list.BindingSource2.DataSource, list.BindingSource2.DataMember, row });
+                    list.BeginInvoke(new Action(() => typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", hidden).Invoke(list, new object[] { 1 })));
+                }
+                else if (editor != null && step == 1)
+                {
+                    step = 2;
+                    editor.BeginInvoke(new Action(() => typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", hidden).Invoke(editor, new object[] { MixLogic.Job.Actions.EditJob.PrintLabel })));
+                }
+                else if (editor != null && step == 2)
+                {
+                    step = 3;
+                    System.Windows.Forms.Button back = (System.Windows.Forms.Button)typeof(DRANEBEX.BaseScreen).GetField("TheBackButton", hidden).GetValue(editor);
+                    editor.BeginInvoke(new Action(() =>
+                    {
+                        try { back.PerformClick(); }
+                        catch (Exception e)
+                        {
+                            // The editor refused Back: its screens are closed so the test ends.
+                            failure = e;
+                            foreach (System.Windows.Forms.Form f in forms) f.Dispose();
+                        }
+                    }));
+                }
+                else if (list != null && editor == null && step == 3)
+                {
+                    // The editor is gone and the job list is shown.
+                    step = 4;
+                    timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+                    list.Dispose();
+                }
+            };
+            try
+            {
+                timer = OnScreen(tick);
+                new MixLogic.Job.Controllers.SelectJob().Run(MixLogic.WorkFlow.SearchJobs);
+
+                Assert.Null(failure);
+                Assert.Equal(4, step);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
         /// <summary>
         /// Every 300 ms runs the step on the thread of the open screens, as a person at the screen
         /// would act while the controller waits for its view.

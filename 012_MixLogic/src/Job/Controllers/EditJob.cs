@@ -1059,7 +1059,8 @@ namespace MixLogic.Job.Controllers
             
             if (JobModified)
             {
-                Status.WorkFlowStatus = ControllerStatus.eStatus.Finished;
+                // Reset so the redisplayed screen counts as still processing, and Back and Home leave it.
+                Status.WorkFlowStatus = ControllerStatus.eStatus.WorkFlowProcessing;
                 View.RefreshBindingSource2();
                 View.ShowView();
             }  

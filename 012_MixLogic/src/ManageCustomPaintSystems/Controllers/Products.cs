@@ -38,29 +38,35 @@ namespace MixLogic.ManageCustomPaintSystems.Controllers
             switch (ActionId)
             {
                 case 1:
-                    if (selected != null)
-                        new AddEditProduct().Run(workFlow, paintSystem.PaintSystemNumber, selected);
-                    View.ShowView();
+                    if (selected != null && new AddEditProduct().Run(workFlow, paintSystem.PaintSystemNumber, selected).WorkFlowStatus == ControllerStatus.eStatus.CancelledWorkFlow)
+                        Status.WorkFlowStatus = ControllerStatus.eStatus.CancelledWorkFlow;
                     break;
                 case 2:
                     Models.Product product = new Models.Product { Include = true };
-                    if (new AddEditProduct().Run(workFlow, paintSystem.PaintSystemNumber, product).WorkFlowStatus == ControllerStatus.eStatus.CompletedWorkFlow)
+                    ControllerStatus.eStatus added = new AddEditProduct().Run(workFlow, paintSystem.PaintSystemNumber, product).WorkFlowStatus;
+                    if (added == ControllerStatus.eStatus.CompletedWorkFlow)
                     {
                         model.Items.Add(product);
                         model.BindingListItems.Refresh();
                     }
-                    View.ShowView();
+                    else if (added == ControllerStatus.eStatus.CancelledWorkFlow)
+                        Status.WorkFlowStatus = ControllerStatus.eStatus.CancelledWorkFlow;
                     break;
                 case 3:
                     foreach (Models.Product p in model.Items)
                         Data.Products.SaveInclude(paintSystem.PaintSystemNumber, p);
                     Status.WorkFlowStatus = ControllerStatus.eStatus.CompletedWorkFlow;
                     View.CloseView();
-                    break;
+                    return;
                 default:
                     View.CloseView();
-                    break;
+                    return;
             }
+            // Home on the product screen closes this screen too; otherwise it is shown again.
+            if (Status.WorkFlowStatus == ControllerStatus.eStatus.CancelledWorkFlow)
+                View.CloseView();
+            else
+                View.ShowView();
         }
     }
 }
