@@ -71,7 +71,12 @@ namespace InventoryManagement
                         if (!clickResultSet)
                             clickResult = result;
                         if (clickResult != DialogResult.None && base.DialogResult == DialogResult.None)
+                        {
                             base.DialogResult = clickResult;
+                            // A result closes a modal form only, so a window shown modeless is closed here.
+                            if (!Modal)
+                                Close();
+                        }
                         clickResultSet = false;
                     };
                 }
@@ -93,6 +98,50 @@ namespace InventoryManagement
             base.OnLoad(e);
             if (!DesignMode)
                 TakeOverButtonResults(this);
+        }
+
+        /// <summary>
+        /// Windows such as Find Product and the QOH history are shown modeless over a screen that
+        /// runs with ShowDialog. Mono activates that screen again whenever such a window is
+        /// activated and neither has an ApplicationContext, so the window stayed behind the
+        /// screen: a modeless window has none, and when a dialog ends (a message box, Add Product)
+        /// Mono clears the context of the last form with one that it enables again, which was the
+        /// screen. The screens shown with ShowDialog get a context back as such a window is shown,
+        /// and each window takes one as a dialog disables it, so that it is the form cleared. Mono
+        /// then activates the dialog's owner, which put Product Maintenance over Find Product after
+        /// its "already in the list" message: the window that was active as the dialog disabled it
+        /// is activated again once the dialog is over, as Windows does.
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && !Modal)
+                foreach (Form form in Application.OpenForms)
+                    if (form.Modal)
+                        KeepContext(form);
+        }
+
+        bool activeAtDialog;
+
+        protected override void OnEnabledChanged(System.EventArgs e)
+        {
+            if (!Enabled)
+            {
+                KeepContext(this);
+                activeAtDialog = !Modal && ActiveForm == this;
+            }
+            else if (activeAtDialog)
+                BeginInvoke(new MethodInvoker(Activate));
+            base.OnEnabledChanged(e);
+        }
+
+        static void KeepContext(Form form)
+        {
+            if (System.Type.GetType("Mono.Runtime") == null)
+                return;
+            System.Reflection.FieldInfo context = typeof(Form).GetField("context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (context.GetValue(form) == null)
+                context.SetValue(form, new ApplicationContext());
         }
 
         internal Account AccountData { get { return Session.AccountData; } }

@@ -272,38 +272,6 @@ namespace InventoryManagement
         }
 
         /// <summary>
-        /// This window is shown modeless over a screen that runs with ShowDialog. Mono activates
-        /// that screen again whenever this window is activated and neither has an
-        /// ApplicationContext, so the window stayed behind the screen: a modeless window has none,
-        /// and when a dialog ends (a message box, Add Product) Mono clears the context of the last
-        /// form with one that it enables again, which was the screen. The screen gets a context
-        /// back as this window is shown, and this window takes one as a dialog disables it, so
-        /// that it is the form cleared.
-        /// </summary>
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            if (Visible && Owner != null)
-                KeepContext(Owner);
-        }
-
-        protected override void OnEnabledChanged(EventArgs e)
-        {
-            if (!Enabled)
-                KeepContext(this);
-            base.OnEnabledChanged(e);
-        }
-
-        static void KeepContext(Form form)
-        {
-            if (Type.GetType("Mono.Runtime") == null)
-                return;
-            System.Reflection.FieldInfo context = typeof(Form).GetField("context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            if (context.GetValue(form) == null)
-                context.SetValue(form, new ApplicationContext());
-        }
-
-        /// <summary>
         /// Recursively adds child nodes from htChildren, which is keyed by parent folder id, and
         /// resolves each child through htProductCategoryLookup. The node's Tag must be a
         /// tblProductCategoryFolder.

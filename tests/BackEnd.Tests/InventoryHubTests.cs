@@ -36,7 +36,7 @@ namespace BackEnd.Tests
         }
 
         // Clicks the button with that text.
-        static bool Click(Control parent, string text)
+        internal static bool Click(Control parent, string text)
         {
             foreach (Control c in parent.Controls)
                 if (c is IButtonControl && c.Text == text) { ((IButtonControl)c).PerformClick(); return true; }

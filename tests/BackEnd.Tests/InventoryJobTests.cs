@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -46,30 +47,51 @@ namespace BackEnd.Tests
                 Assert.Equal("Door panel", listed.Cells[6].Value);
                 select.Dispose();
 
-                // QOH Tracking: Search, the toner's row, View Selected.
-                Form qoh = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmQOHTracking"));
-                qoh.Show();
-                Invoke(qoh, "btnSearch_Click");
-                DataGridView products = Field<DataGridView>(qoh, "dgvSearchProducts");
-                products.ClearSelection();
-                products.Rows.Cast<DataGridViewRow>().Single(r => ((Manager.QOHTracking)r.DataBoundItem).InventoryItemId == toner.InventoryItemId).Selected = true;
-                Invoke(qoh, "btnViewQOH_Click");
-                InventoryManagement.frmViewQOHTracking view = Application.OpenForms.OfType<InventoryManagement.frmViewQOHTracking>().Single();
-                DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
-                // The history is painted, and not again while nothing changes. A grid that paints
-                // itself for ever is hidden at its 100th paint, so that the test ends.
-                int paints = 0;
-                grid.Paint += (s, e) => { if (++paints == 100) grid.Visible = false; };
-                for (DateTime until = DateTime.Now.AddSeconds(30); paints == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(50))
-                    Application.DoEvents();
-                for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(50))
-                    Application.DoEvents();
-                Assert.InRange(paints, 1, 10);
-                Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
-                Assert.Equal(-2m, row.fChange);
-                Field<DRANEBEX.LabelDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
-                Assert.Empty((System.Collections.IList)grid.DataSource);
-                view.Close();
+                // The hub's QOH Tracking: a search that finds nothing ("Products Not Found"), then
+                // Search, the toner's row, View Selected.
+                Type qoh = typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmQOHTracking");
+                var hub = new InventoryManagement.frmMain();
+                hub.Show();
+                ColorSearchTests.Drive(() => InventoryHubTests.Click(hub, "QOH Tracking"),
+                    Tuple.Create(qoh, (Action<DRANEBEX.BaseScreen>)(s => { Field<TELDENO.ucLbl>(s, "uiSearchText").TextValue = "ZZ*"; Invoke(s, "btnSearch_Click"); })),
+                    ColorSearchTests.On<DRANEBEX.MessageForm>(s => s.Close()),
+                    Tuple.Create(qoh, (Action<DRANEBEX.BaseScreen>)(s =>
+                    {
+                        Field<TELDENO.ucLbl>(s, "uiSearchText").TextValue = "";
+                        Invoke(s, "btnSearch_Click");
+                        DataGridView products = Field<DataGridView>(s, "dgvSearchProducts");
+                        products.ClearSelection();
+                        products.Rows.Cast<DataGridViewRow>().Single(r => ((Manager.QOHTracking)r.DataBoundItem).InventoryItemId == toner.InventoryItemId).Selected = true;
+                        Invoke(s, "btnViewQOH_Click");
+                        InventoryManagement.frmViewQOHTracking view = Application.OpenForms.OfType<InventoryManagement.frmViewQOHTracking>().Single();
+                        DataGridView grid = Field<DataGridView>(view, "dgQOHTracking");
+                        // The history is painted, and not again while nothing changes. A grid that paints
+                        // itself for ever is hidden at its 100th paint, so that the test ends.
+                        int paints = 0;
+                        grid.Paint += (o, e) => { if (++paints == 100) grid.Visible = false; };
+                        for (DateTime until = DateTime.Now.AddSeconds(30); paints == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                        for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                        Assert.InRange(paints, 1, 10);
+                        Manager.SearchInventoryTracking row = Assert.Single(((System.Collections.IList)grid.DataSource).Cast<Manager.SearchInventoryTracking>());
+                        Assert.Equal(-2m, row.fChange);
+                        Field<DRANEBEX.LabelDate>(view, "uiTrackDateFrom").DateValue = DateTime.Today.AddDays(1);
+                        Assert.Empty((System.Collections.IList)grid.DataSource);
+                        // The window manager gives the new window the focus (Xvfb alone has none). Mono
+                        // took each activation of the history for the QOH screen once that had run the
+                        // message, which put the history behind it.
+                        using (Process focus = Process.Start(new ProcessStartInfo("xdotool", "windowfocus " + view.Handle) { UseShellExecute = false }))
+                            focus.WaitForExit();
+                        for (DateTime until = DateTime.Now.AddSeconds(30); Form.ActiveForm != view && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                        for (int i = 0; i < 20; i++, System.Threading.Thread.Sleep(50))
+                            Application.DoEvents();
+                        Assert.Same(view, Form.ActiveForm);
+                        Field<Button>(view, "TheBackButton").PerformClick();
+                        Assert.True(view.IsDisposed);
+                        s.Close();
+                    })));
             }
             finally
             {
