@@ -268,8 +268,9 @@ namespace InventoryManagement
 
                 // find employee
                 IList<InventoryData.Manager.tblEmployee> employeeList = InventoryData.Manager.tblEmployee.Select(new InventoryData.Manager.tblEmployee.SelectParams { fkCompanyId = Session.LoginCompany.CompanyId });
-                // The login employee and its language are set only when the company has exactly
-                // one employee. With none or several, LoginEmployee is left unchanged.
+                // The login employee and its language are set here only when the company has
+                // exactly one employee. With several, StartApplication's login window sets them;
+                // with none, LoginEmployee is left unchanged.
                 if (employeeList.Count == 1)
                 {
                     Session.LoginEmployee = employeeList[0];
@@ -334,8 +335,8 @@ namespace InventoryManagement
         #region Application
 
         /// <summary>
-        /// Handles the subscription, runs the database update, checks for software updates, then
-        /// runs the main form. Returning early from any step ends the program without showing the
+        /// Handles the subscription, runs the database update, checks for software updates, asks
+        /// for a login when the company has several employees, then runs the main form. Returning early from any step ends the program without showing the
         /// main window.
         /// </summary>
         static void StartApplication()
@@ -450,6 +451,16 @@ namespace InventoryManagement
 
             //check for new contact information
             RequestHandler.SendContactInformation();
+            // With several employees, one of them logs in before the hub; Cancel ends the program.
+            if (InventoryData.Manager.tblEmployee.Select(new InventoryData.Manager.tblEmployee.SelectParams { fkCompanyId = Session.LoginCompany.CompanyId }).Count > 1)
+            {
+                frmLogin login = new frmLogin();
+                Application.Run(login);
+                if (login.Cancel)
+                {
+                    return;
+                }
+            }
             var mainForm = new frmMain();
             // A home screen control assigned to Program before startup replaces the main form's
             // own control.

@@ -90,13 +90,17 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Migration_from_the_hub_adds_the_old_programs_user_to_the_inventory_database()
+        public void Migration_from_the_hub_adds_the_old_programs_user_who_then_logs_in_at_the_programs_start()
         {
-            string folder = InventoryJobTests.Seed();
+            var services = typeof(ApplicationIntegration.ProductPricing.Requests).Assembly.GetTypes().Where(t => t.Name == "Requests")
+                .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).ToDictionary(f => f, f => f.GetValue(null));
+            // Where the program's start finds its database.
+            string folder = InventoryJobTests.Seed(ConfigurationSettings.FilesAndFolders.UserDatabaseFolder);
             File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_MigrationStatusFile, "ExportInternet\r\n");
             File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_AccountLoginFile, "shop\r\n");
             File.WriteAllText(ConfigurationSettings.FilesAndFolders.Settings_Migration_WorkStationIdFile, "1\r\n");
-            // The old program's export (its administrator and one other user) as the migration server
+            // The old program's export (its administrator and one other user, "paint", whose password
+            // "pw" is required at login) as the migration server
             // sends it: ok for the account, ok for the export, the size, then the zip.
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
@@ -136,14 +140,47 @@ namespace BackEnd.Tests
                 Assert.Equal(new[] { "Manager", "paint" }, Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Select(e => e.fLoginName).OrderBy(n => n));
                 UserData.Manager.Scale scale = Assert.Single(UserData.Manager.Scale.Select(new UserData.Manager.Scale.SelectParams { Workstation = ConfigurationSettings.ProgramEnvironment.WorkStationName }));
                 Assert.Equal("S007", scale.ScaleOptionCode);
+
+                // The next start of the program asks for a login: a wrong password is refused, the right one reaches the hub.
+                hub.Dispose();
+                int step = 0;
+                object employee = null;
+                DateTime until = DateTime.Now.AddSeconds(120);
+                using (Timer user = new Timer { Interval = 200 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                        if (top is InventoryManagement.frmLogin && (step == 0 || step == 2))
+                        {
+                            InventoryJobTests.Field<TELDENO.ucLbl>(top, "uiUserId").TextValue = "paint";
+                            InventoryJobTests.Field<TELDENO.ucLbl>(top, "uiPassword").TextValue = step++ == 0 ? "wrong" : "pw";
+                            top.BeginInvoke(new Action(InventoryJobTests.Field<Button>(top, "btnOK").PerformClick));
+                        }
+                        else if (top is DRANEBEX.MessageForm && step == 1)
+                        {
+                            step++;
+                            top.DialogResult = DialogResult.OK;
+                        }
+                        else if (top is InventoryManagement.frmMain || top != null && DateTime.Now > until)
+                        {
+                            employee = InventoryJobTests.SessionProperty("LoginEmployee").GetValue(null);
+                            top.Close();
+                        }
+                    };
+                    user.Start();
+                    InventoryManagement.Program.Main();
+                }
+                Assert.Equal(3, step);
+                Assert.Equal("paint", ((Manager.tblEmployee)employee).fLoginName);
             }
             finally
             {
-                ApplicationIntegration.DataMigration.Requests.AddEditEmployee = null;
                 server.Stop();
                 hub.Dispose();
                 SQLiteServerLayer.CloseConnections();
                 Directory.Delete(folder, true);
+                foreach (var service in services) service.Key.SetValue(null, service.Value);
             }
         }
 

@@ -199,11 +199,11 @@ namespace BackEnd.Tests
 
         /// <summary>
         /// A fresh database through Program.InitializeDatabase (the company prompt answered), with
-        /// its Manager employee logged in as Program.Main does.
+        /// its Manager employee logged in as Program.Main does; in folder, or in a fresh one.
         /// </summary>
-        internal static string Seed()
+        internal static string Seed(string folder = null)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
+            folder = folder ?? Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
             InitSupplyLogicDatabase.UpgradeAndInit("InventoryJobTests", Template, folder);
             SessionProperty("LoginCompany").DeclaringType.GetMethod("ClearCache").Invoke(null, null);
             Timer user = Answer(company: true);
@@ -250,12 +250,12 @@ namespace BackEnd.Tests
             Directory.Delete(folder, true);
         }
 
-        static PropertyInfo SessionProperty(string name)
+        internal static PropertyInfo SessionProperty(string name)
         {
             return typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.Session").GetProperty(name, BindingFlags.Public | BindingFlags.Static);
         }
 
-        static T Field<T>(object form, string name)
+        internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
