@@ -7,7 +7,7 @@ namespace DRANEBEX
     /// <summary>
     /// Shows the views of the controllers. RenderView returns only once the view is closed, so a
     /// controller reads its results right after; a view hidden while another view runs keeps it
-    /// waiting.
+    /// waiting. The main form takes no clicks while views shown over it run, as under a dialog.
     /// </summary>
     public static class Renderer
     {
@@ -16,9 +16,15 @@ namespace DRANEBEX
         public static void RenderView(IView view)
         {
             Form form = (Form)view;
+            Form owner = null;
             if (MainForm != null && MainForm != form && !MainForm.IsDisposed && MainForm.Visible)
             {
                 form.Show(MainForm);
+                if (MainForm.Enabled)
+                {
+                    owner = MainForm;
+                    owner.Enabled = false;
+                }
             }
             else
             {
@@ -28,6 +34,10 @@ namespace DRANEBEX
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
+            }
+            if (owner != null && !owner.IsDisposed)
+            {
+                owner.Enabled = true;
             }
         }
     }

@@ -154,18 +154,38 @@ namespace BackEnd.Tests
         [Fact]
         public void A_click_on_a_variants_card_mixes_that_variant()
         {
-            List<string> products = null;
+            List<string> products = null, standard = null;
+            Action<BaseScreen, string> click = (s, code) =>
+            {
+                var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
+                PictureBox card = cards.Values.Cast<PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == code);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
+            };
             Search("HONDA", "NH731P",
-                On<CS.Views.Variants>(s =>
-                {
-                    var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
-                    PictureBox card = cards.Values.Cast<PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == "H2001-V1");
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
-                }),
-                On<CS.Views.MixAmount>(s => { products = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); Act(s, -1); }));
+                On<CS.Views.Variants>(s => click(s, "H2001-V1")),
+                On<CS.Views.MixAmount>(s => { products = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); s.ActionData = 0; Act(s, -2); }),
+                // Back on Variants, the other card opens its own variant, not the one chosen before.
+                On<CS.Views.Variants>(s => click(s, "H2001")),
+                On<CS.Views.MixAmount>(s => { standard = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); Act(s, -1); }));
 
             // T500 is in the second variant only.
             Assert.Contains("T500", products);
+            Assert.DoesNotContain("T500", standard);
+        }
+
+        [Fact]
+        public void The_main_window_takes_no_clicks_while_a_screen_runs_over_it()
+        {
+            bool enabledDuring = true;
+            using (var main = new MixLogic.MainForm())
+            {
+                main.Show();
+                Drive(() => ((YellowButton)main.Controls.Find("ybColorSearch", true).Single()).PerformClick(),
+                    On<CS.Views.SearchForm>(s => { enabledDuring = main.Enabled; Act(s, -1); }));
+
+                Assert.False(enabledDuring);
+                Assert.True(main.Enabled);
+            }
         }
 
         [Fact]

@@ -256,9 +256,10 @@ namespace MixLogic.ColorSearch.Views
                     ObjectView<Models.Variants> ov = row.DataBoundItem as ObjectView<Models.Variants>;
                     if (ov != null && ov.Object == pb.Tag)
                     {
-                        // The grid allows only one selected row, so this replaces the current
-                        // selection. DoEvents lets the selection change be handled before the
-                        // select action runs.
+                        // Under Mono selecting a row adds it to the selection even though the
+                        // grid allows one row, so the selection is cleared first. DoEvents lets
+                        // the selection change be handled before the select action runs.
+                        dgvVariants.ClearSelection();
                         row.Selected = true;
                         Application.DoEvents();
                         btnSelect.PerformClick();
