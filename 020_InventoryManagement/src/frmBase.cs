@@ -73,8 +73,9 @@ namespace InventoryManagement
                         if (clickResult != DialogResult.None && base.DialogResult == DialogResult.None)
                         {
                             base.DialogResult = clickResult;
-                            // A result closes a modal form only, so a window shown modeless is closed here.
-                            if (!Modal)
+                            // A result closes a modal form only, so a window shown modeless over a screen is
+                            // closed here (the hub, with no screen open, stays).
+                            if (!Modal && System.Linq.Enumerable.Any(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), form => form.Modal))
                                 Close();
                         }
                         clickResultSet = false;

@@ -145,6 +145,7 @@ namespace BackEnd.Tests
                 hub.Dispose();
                 int step = 0;
                 object employee = null;
+                bool hubStays = false;
                 DateTime until = DateTime.Now.AddSeconds(120);
                 using (Timer user = new Timer { Interval = 200 })
                 {
@@ -165,6 +166,8 @@ namespace BackEnd.Tests
                         else if (top is InventoryManagement.frmMain || top != null && DateTime.Now > until)
                         {
                             employee = InventoryJobTests.SessionProperty("LoginEmployee").GetValue(null);
+                            // Back on the hub, with no screen open, leaves it open.
+                            hubStays = top is InventoryManagement.frmMain && Click(top, "Back") && !top.IsDisposed;
                             top.Close();
                         }
                     };
@@ -173,6 +176,7 @@ namespace BackEnd.Tests
                 }
                 Assert.Equal(3, step);
                 Assert.Equal("paint", ((Manager.tblEmployee)employee).fLoginName);
+                Assert.True(hubStays);
             }
             finally
             {
