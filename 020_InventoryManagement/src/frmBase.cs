@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 using InventoryManagement.Data;
@@ -75,7 +76,7 @@ namespace InventoryManagement
                             base.DialogResult = clickResult;
                             // A result closes a modal form only, so a window shown modeless over a screen is
                             // closed here (the hub, with no screen open, stays).
-                            if (!Modal && System.Linq.Enumerable.Any(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), form => form.Modal))
+                            if (!Modal && Application.OpenForms.Cast<Form>().Any(form => form.Modal))
                                 Close();
                         }
                         clickResultSet = false;

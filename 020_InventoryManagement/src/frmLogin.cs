@@ -38,7 +38,6 @@ namespace InventoryManagement
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            Cancel = true;
             this.Close();
         }
     }

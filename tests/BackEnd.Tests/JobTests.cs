@@ -285,12 +285,12 @@ namespace BackEnd.Tests
                     ((MixLogic.Job.Models.SearchCriteria)list.BindingSource1.DataSource).JobNumber = "T-500";
                     object row = ((System.Collections.IList)((MixLogic.Job.Models.SelectJob)list.BindingSource2.DataSource).BindingListItems)[0];
                     typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", hidden).Invoke(list, new object[] { list.BindingSource2.DataSource, list.BindingSource2.DataMember, row });
-                    list.BeginInvoke(new Action(() => typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", hidden).Invoke(list, new object[] { 1 })));
+                    list.BeginInvoke(new Action(() => ColorSearchTests.Act(list, 1)));
                 }
                 else if (editor != null && step == 1)
                 {
                     step = 2;
-                    editor.BeginInvoke(new Action(() => typeof(DRANEBEX.BaseScreen).GetMethod("ActionNotify", hidden).Invoke(editor, new object[] { MixLogic.Job.Actions.EditJob.PrintLabel })));
+                    editor.BeginInvoke(new Action(() => ColorSearchTests.Act(editor, MixLogic.Job.Actions.EditJob.PrintLabel)));
                 }
                 else if (editor != null && step == 2)
                 {
