@@ -336,8 +336,9 @@ namespace InventoryManagement
 
         /// <summary>
         /// Handles the subscription, runs the database update, checks for software updates, asks
-        /// for a login when the company has several employees, then runs the main form. Returning
-        /// early from any step ends the program without showing the main window.
+        /// for a login when the company has several employees, then
+        /// runs the main form. Returning early from any step ends the program without showing the
+        /// main window.
         /// </summary>
         static void StartApplication()
         {
