@@ -203,11 +203,7 @@ namespace BackEnd.Tests
                     finally
                     {
                         // A host call still running ends with the queue (it would write into the home after the test).
-                        int[] hosts = Children(queue.Id);
-                        queue.Kill();
-                        queue.WaitForExit();
-                        foreach (int id in hosts)
-                            try { Process.GetProcessById(id).Kill(); } catch (ArgumentException) { }
+                        End(queue.Id);
                     }
                 };
                 Assert.True(queueUntil(() => new TALVITOR.BraviTra.Ws.JobHelper(scale.Url).GetJobsList().Any(j => j.Id == mixId.ToString())));
@@ -411,9 +407,7 @@ namespace BackEnd.Tests
                 }
                 finally
                 {
-                    foreach (int id in Children(mixLogic.Id)) Process.GetProcessById(id).Kill();
-                    if (!mixLogic.HasExited) mixLogic.Kill();
-                    mixLogic.WaitForExit();
+                    End(mixLogic.Id);
                 }
             }
         }
@@ -424,6 +418,20 @@ namespace BackEnd.Tests
             return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
                 .Where(d => { try { return File.ReadAllText("/proc/" + d + "/stat").Split(')')[1].Split(' ')[2] == parent.ToString(); } catch (IOException) { return false; } })
                 .Select(int.Parse).ToArray();
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc")] static extern int kill(int pid, int signal);
+
+        // Ends a process, then each process it started, each gone before this returns (Mono's WaitForExit does not wait
+        // for a process this one did not start); stopped (SIGSTOP) before its children are listed, it starts none after.
+        static void End(int id)
+        {
+            kill(id, 19);
+            int[] children = Children(id);
+            kill(id, 9);
+            for (int i = 0; i < 600 && Directory.Exists("/proc/" + id); i++)
+                Thread.Sleep(100);
+            foreach (int child in children) End(child);
         }
     }
 }
