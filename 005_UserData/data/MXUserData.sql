@@ -191,7 +191,7 @@ CREATE TABLE [LabelMessage] (
   [Message] nvarchar(200) collate nocase
 );
 CREATE TABLE [Mix] (
-  [MixId] INTEGER PRIMARY KEY,
+  [MixId] INTEGER PRIMARY KEY AUTOINCREMENT,
   [JobId] INTEGER,
   [ColorDescription] nvarchar(100) collate nocase,
   [PaintSystemNumber] nvarchar(100) collate nocase,

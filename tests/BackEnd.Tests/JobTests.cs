@@ -4,6 +4,8 @@ using System.Linq;
 using System.Xml.Serialization;
 using Xunit;
 using static UserData.Manager;
+using static BackEnd.Tests.ColorSearchTests;
+using CS = MixLogic.ColorSearch;
 
 namespace BackEnd.Tests
 {
@@ -32,7 +34,8 @@ namespace BackEnd.Tests
                 File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), Path.Combine(work, "MX.db"));
                 File.WriteAllText(Path.Combine(work, "ConfigurationFolder.ini"), home);
                 string template = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "MXUserData.db");
-                if (!File.Exists(template)) File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template);
+                // Copied each time, so the database of this home has the schema just built.
+                File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MXUserData.db"), template, true);
                 string oldDirectory = Environment.CurrentDirectory;
                 try
                 {
@@ -327,6 +330,75 @@ namespace BackEnd.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>The editor's Color Search for NH731P, whose first variant is H2001 Standard.</summary>
+        static readonly Tuple<Type, Action<DRANEBEX.BaseScreen>>[] AddH2001 =
+        {
+            On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.AddColor),
+            On<CS.Views.SearchForm>(s => { ((CS.Models.SearchForm)s.BindingSource1.DataSource).OwnerColorCode = "NH731P"; Act(s, CS.Actions.SearchForm.Search); }),
+            On<CS.Views.Variants>(CS.Actions.Variants.Select),
+        };
+
+        /// <summary>
+        /// A step on the editor that acts once ready holds, looking every 100 ms: the editor is on
+        /// top as soon as the screens over it end, before their flow has come back to it.
+        /// </summary>
+        static Tuple<Type, Action<DRANEBEX.BaseScreen>> OnEditor(Func<bool> ready, Action<DRANEBEX.BaseScreen> act)
+        {
+            return On<MixLogic.Job.Views.SimpleEditJob>(s =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (o, e) => { if (ready()) { timer.Dispose(); act(s); } };
+                timer.Start();
+            });
+        }
+
+        [Fact]
+        public void In_the_trial_a_colour_added_in_the_editor_is_stored_on_that_job()
+        {
+            StartMixLogic();
+            MixLogic.Job.Controllers.EditJob.SaveJob(NewJob("T-600"));
+            Job job = MixLogic.Job.Data.SelectJob.LoadJobForEdit(MixLogic.Job.Data.SelectJob.SearchJobs("Open", "T-600", "").Single());
+
+            // The colour comes back to the editor, which the user closes.
+            Drive(() => new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job),
+                AddH2001.Concat(new[] { OnEditor(() => job.Mixs.Count == 3, s => s.Close()) }).ToArray());
+
+            Assert.Contains("H2001", Job.SelectOne(job.JobId.Value).Mixs.Select(m => m.FormulaCode));
+        }
+
+        [Fact]
+        public void Select_variant_on_the_jobs_last_mix_stores_the_chosen_variant()
+        {
+            StartMixLogic();
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Job job = new Job { JobStatus = Job.eJobStatus.Open, RepairOrderNumber = "T-700", CreateDate = DateTime.Now };
+            try
+            {
+                // H2001 Standard becomes the job's last mix; the user picks it and changes it to its Coarser variant by its card.
+                Drive(() => new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job), AddH2001.Concat(new[] {
+                    On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                    OnEditor(() => job.Mixs.Count == 1, s =>
+                    {
+                        typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(s, new object[] { s.BindingSource2.DataSource, s.BindingSource2.DataMember, job.Mixs.Last() });
+                        Act(s, MixLogic.Job.Actions.EditJob.SelectVariant);
+                    }),
+                    On<CS.Views.Variants>(s =>
+                    {
+                        var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(s);
+                        var card = cards.Values.Cast<System.Windows.Forms.PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == "H2001-V1");
+                        typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
+                    }),
+                    On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                    OnEditor(() => job.Mixs.Last().FormulaCode == "H2001-V1", s => s.Close()) }).ToArray());
+            }
+            finally
+            {
+                SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            }
+
+            Assert.Equal("H2001-V1", Job.SelectOne(job.JobId.Value).Mixs.Single().FormulaCode);
         }
 
         /// <summary>

@@ -32,9 +32,12 @@ namespace MixLogic.ColorSearch.Controllers
 
 		public MVC.ControllerStatus Run(MixLogic.WorkFlow WorkFlow, MixLogic.ColorSearch.Models.Variants Variant, bool SkipColorRTS)
 		{
-            // Trial versions never see the selector and go straight to amount entry with no ratio.
+            // Trial versions never see the selector and go straight to amount entry with no ratio;
+            // a colour added to a job goes back to the job editor with no ratio, as a skip does.
             if (SubscriptionInformation.IsTrialVersion)
             {
+                if (WorkFlow == MixLogic.WorkFlow.AddColorToJob)
+                    return new MVC.ControllerStatus { Result = MixLogic.CrossOver.Data.CalculateRatioFormula(Variant), WorkFlowStatus = MVC.ControllerStatus.eStatus.Done };
                 string userName = Requests.GetUserInformation != null ? Requests.GetUserInformation().UserName : string.Empty;
                 return new MixAmount().Run_BeforeJob(WorkFlow, MixLogic.CrossOver.Data.Create_Mix(Variant, null, MixLogic.RegionalSettings.PriceRegion, MixLogic.RegionalSettings.OnlyWaterExempt, userName));
             }
