@@ -116,9 +116,10 @@ namespace ScaleMixing
                 WaitOnBool(ref ShutdownScale);
             }
 
-            // Abort is only a fallback here, because the loop has normally ended already. A
+            // Abort is only a fallback here, for a loop still running 5 s on. A loop that has shut down
+            // the scale is let end, since an abort on its way out is reported as a scale error. A
             // ThreadAbortException inside the loop still runs DoClose.
-            if (thScaleThread != null)
+            if (thScaleThread != null && !thScaleThread.Join(5000))
                 thScaleThread.Abort();
 
             if (sc != null)
@@ -417,6 +418,7 @@ namespace ScaleMixing
                                 if (ShutdownScale)
                                 {
                                     sc.DoClose();
+                                    ScaleIsShutdown = true;
                                     ShutdownScale = false;
                                     break;
                                 }

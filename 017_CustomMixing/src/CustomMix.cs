@@ -362,6 +362,7 @@ namespace CustomMixing
 							if (ShutdownScale == true)
 							{
 								this.sc.DoClose();
+								ScaleIsShutdown = true;
 								ShutdownScale = false;
 								break;
 							}
