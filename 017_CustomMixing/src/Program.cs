@@ -86,8 +86,10 @@ namespace CustomMixing
                     return;
                 }
 
-                // The screen sets -1 or -2 itself when the scale can't be used.
-                Application.Run(new CustomMix());
+                // The screen sets -1 or -2 itself when the scale can't be used. Shown as a dialog, since
+                // it may close inside one of its waits (Save pressed while End Tint waits on the scale),
+                // and under Mono Application.Run then never returns.
+                new CustomMix().ShowDialog();
 
                 using (new Internationalization.SoftwareCulture())
                 {
