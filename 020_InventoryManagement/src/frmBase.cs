@@ -39,10 +39,31 @@ namespace InventoryManagement
         /// DialogResult before the button's Click handlers run, and by IsDataValid's OK before
         /// the caller has saved, so a failed check closed the form and the closing prompts came
         /// in the middle of a save. The buttons' results are taken over here and, like
-        /// IsDataValid's OK, set after the click's handlers, unless a handler set its own.
+        /// IsDataValid's OK, set after the click's handlers, unless a handler set its own during
+        /// that click (a result set by a double-click or a tool strip button is not kept for the
+        /// next button). Home gives Back's result.
         /// </summary>
         DialogResult clickResult;
         bool clickResultSet;
+        static readonly object ClickEvent = (typeof(Control).GetField("ClickEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+            ?? typeof(Control).GetField("EventClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)).GetValue(null);
+
+        /// <summary>
+        /// Home closes the screen without saving, as Back does, and then, as Home does in MixLogic's
+        /// flows, the screen it was shown over, which presses its own Home once it gets control
+        /// back (its closing prompt comes over it), and so on up to the hub, which stays. The
+        /// windows shown modeless over a screen (Find Product, a QOH history) are enabled again
+        /// with it but do not go on.
+        /// </summary>
+        static frmBase homeNext;
+
+        void StepHome()
+        {
+            if (homeNext != this)
+                return;
+            homeNext = null;
+            TheHomeButton.PerformClick();
+        }
 
         public new DialogResult DialogResult
         {
@@ -65,15 +86,24 @@ namespace InventoryManagement
                 Button button = child as Button;
                 if (button != null)
                 {
-                    DialogResult result = button.DialogResult;
+                    DialogResult result = button == TheHomeButton ? DialogResult.Cancel : button.DialogResult;
                     button.DialogResult = DialogResult.None;
+                    // The click begins with no result set: its handlers come after this one.
+                    System.ComponentModel.EventHandlerList events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                        .GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button, null);
+                    System.Delegate handlers = events[ClickEvent];
+                    events[ClickEvent] = new System.EventHandler(delegate { clickResultSet = false; });
+                    events.AddHandler(ClickEvent, handlers);
                     button.Click += delegate
                     {
                         if (!clickResultSet)
                             clickResult = result;
                         if (clickResult != DialogResult.None && base.DialogResult == DialogResult.None)
                         {
+                            homeNext = button == TheHomeButton && Modal && Owner is frmBase && Owner.Modal ? (frmBase)Owner : null;
                             base.DialogResult = clickResult;
+                            if (base.DialogResult == DialogResult.None)
+                                homeNext = null;
                             // A result closes a modal form only, so a window shown modeless over a screen is
                             // closed here (the hub, with no screen open, stays).
                             if (!Modal && Application.OpenForms.Cast<Form>().Any(form => form.Modal))
@@ -134,6 +164,9 @@ namespace InventoryManagement
             }
             else if (activeAtDialog)
                 BeginInvoke(new MethodInvoker(Activate));
+            // A screen shown over this one ended: with Home, this one goes on home.
+            if (Enabled && homeNext == this)
+                BeginInvoke(new MethodInvoker(StepHome));
             base.OnEnabledChanged(e);
         }
 

@@ -62,7 +62,8 @@ namespace BackEnd.Tests
         /// Runs start() while a watcher thread works through the steps: each step waits until its
         /// screen is the top visible one, and its action is posted to that screen's thread (the
         /// controllers' modal loops run it; a step may open the next screen inside it). Screens
-        /// still open after 60 s are closed, so a stuck flow fails instead of hanging.
+        /// still open after 60 s are closed, top first (one under a dialog closes once that has), so
+        /// a stuck flow fails instead of hanging.
         /// </summary>
         internal static List<Type> Drive(Action start, params Tuple<Type, Action<BaseScreen>>[] steps)
         {
@@ -82,7 +83,7 @@ namespace BackEnd.Tests
                     if (DateTime.Now - begun > TimeSpan.FromSeconds(60))
                     {
                         stuck = true;
-                        foreach (BaseScreen f in open) f.BeginInvoke(new Action(f.Close));
+                        foreach (BaseScreen f in Enumerable.Reverse(open)) f.BeginInvoke(new Action(f.Close));
                         return;
                     }
                     BaseScreen top = open.LastOrDefault(f => f.Visible);

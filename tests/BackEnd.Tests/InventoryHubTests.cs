@@ -79,6 +79,18 @@ namespace BackEnd.Tests
                 Assert.True(litres("T400") > 0);
                 Assert.Equal(10m - litres("T200"), Math.Round(Manager.tblInventoryItem.SelectOne((int)black.InventoryItemId).fQuantityOnHand, 6));
                 Assert.Equal(10m - litres("T400"), Math.Round(Manager.tblInventoryItem.SelectOne((int)blue.InventoryItemId).fQuantityOnHand, 6));
+
+                // Home on Add/Edit Product, opened over Product Maintenance, closes both; after a report's
+                // criteria opened from Select Report by a double-click, one Back closes Select Report.
+                Type products = typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.frmProductMaintenance");
+                Drive(() => Click(hub, "Products"),
+                    Tuple.Create(products, (Action<DRANEBEX.BaseScreen>)(s => products.GetMethod("tsbAddNewProduct_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { null, EventArgs.Empty }))),
+                    On<InventoryManagement.frmAddEditProduct>(s => Click(s, "Home")));
+                Drive(() => Click(hub, "Reports"),
+                    On<InventoryManagement.frmSelectReport>(s => typeof(InventoryManagement.frmSelectReport).GetMethod("lbReports_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s, new object[] { null, null })),
+                    On<MixLogic.PaintUsageReport.Views.SelectCriteria>(s => Click(s, "Back")),
+                    On<InventoryManagement.frmSelectReport>(s => Click(s, "Back")));
+                Assert.True(hub.Visible);
             }
             finally
             {
