@@ -67,6 +67,7 @@ namespace BackEnd.Tests
             readonly Control here = new Control();
             readonly Thread looking;
             volatile bool gone;
+            Form acted;
             public readonly List<string> Screens = new List<string>();
 
             public Person()
@@ -83,11 +84,12 @@ namespace BackEnd.Tests
                 List<Form> shown = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired).ToList();
                 foreach (Form form in shown)
                     if (!Screens.Contains(form.GetType().FullName)) Screens.Add(form.GetType().FullName);
-                if (steps.Count == 0) return;
+                // A step waits until the screen the last one acted on is no longer on top (it may still show while the next opens).
+                if (steps.Count == 0 || shown.LastOrDefault() == acted) return;
                 // The newest screen first: the one on top.
                 Control found = Enumerable.Reverse(shown).Select(f => Find(f, steps.Peek().Key)).FirstOrDefault(c => c != null);
                 // Posted, so that the screens it opens (each in its own loop) still get the next steps.
-                if (found != null) { var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
+                if (found != null) { acted = found.FindForm(); var step = steps.Dequeue().Value; found.BeginInvoke(new Action(() => step(found))); }
             }
 
             static Control Find(Control parent, string text)
