@@ -152,21 +152,23 @@ namespace BackEnd.Tests
             Assert.Equal(0.05m, Math.Round(litres("A710") / (colourLitres + litres("R700")), 4));
         }
 
+        /// <summary>A click on the Variants screen's card of that formula.</summary>
+        internal static void ClickCard(BaseScreen variants, string formulaCode)
+        {
+            var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(variants);
+            PictureBox card = cards.Values.Cast<PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == formulaCode);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void A_click_on_a_variants_card_mixes_that_variant()
         {
             List<string> products = null, standard = null;
-            Action<BaseScreen, string> click = (s, code) =>
-            {
-                var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s);
-                PictureBox card = cards.Values.Cast<PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == code);
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
-            };
             Search("HONDA", "NH731P",
-                On<CS.Views.Variants>(s => click(s, "H2001-V1")),
+                On<CS.Views.Variants>(s => ClickCard(s, "H2001-V1")),
                 On<CS.Views.MixAmount>(s => { products = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); s.ActionData = 0; Act(s, -2); }),
                 // Back on Variants, the other card opens its own variant, not the one chosen before.
-                On<CS.Views.Variants>(s => click(s, "H2001")),
+                On<CS.Views.Variants>(s => ClickCard(s, "H2001")),
                 On<CS.Views.MixAmount>(s => { standard = Rows(s).Select(r => r.OriginalIngredient.Ingredient.ProductNumber).ToList(); Act(s, -1); }));
 
             // T500 is in the second variant only.

@@ -287,7 +287,7 @@ namespace BackEnd.Tests
                     // The user looks the job up, picks it and opens it.
                     ((MixLogic.Job.Models.SearchCriteria)list.BindingSource1.DataSource).JobNumber = "T-500";
                     object row = ((System.Collections.IList)((MixLogic.Job.Models.SelectJob)list.BindingSource2.DataSource).BindingListItems)[0];
-                    typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", hidden).Invoke(list, new object[] { list.BindingSource2.DataSource, list.BindingSource2.DataMember, row });
+                    Pick(list, row);
                     list.BeginInvoke(new Action(() => ColorSearchTests.Act(list, 1)));
                 }
                 else if (editor != null && step == 1)
@@ -330,6 +330,12 @@ namespace BackEnd.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>The user picks the row of the screen's list.</summary>
+        static void Pick(DRANEBEX.BaseScreen screen, object row)
+        {
+            typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, new object[] { screen.BindingSource2.DataSource, screen.BindingSource2.DataMember, row });
         }
 
         /// <summary>The editor's Color Search for NH731P, whose first variant is H2001 Standard.</summary>
@@ -379,17 +385,8 @@ namespace BackEnd.Tests
                 // H2001 Standard becomes the job's last mix; the user picks it and changes it to its Coarser variant by its card.
                 Drive(() => new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job), AddH2001.Concat(new[] {
                     On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
-                    OnEditor(() => job.Mixs.Count == 1, s =>
-                    {
-                        typeof(DRANEBEX.BaseScreen).GetMethod("SelectionChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(s, new object[] { s.BindingSource2.DataSource, s.BindingSource2.DataMember, job.Mixs.Last() });
-                        Act(s, MixLogic.Job.Actions.EditJob.SelectVariant);
-                    }),
-                    On<CS.Views.Variants>(s =>
-                    {
-                        var cards = (System.Collections.Hashtable)typeof(CS.Views.Variants).GetField("htImages", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(s);
-                        var card = cards.Values.Cast<System.Windows.Forms.PictureBox>().Single(p => ((CS.Models.Variants)p.Tag).FormulaCode == "H2001-V1");
-                        typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(card, new object[] { EventArgs.Empty });
-                    }),
+                    OnEditor(() => job.Mixs.Count == 1, s => { Pick(s, job.Mixs.Last()); Act(s, MixLogic.Job.Actions.EditJob.SelectVariant); }),
+                    On<CS.Views.Variants>(s => ClickCard(s, "H2001-V1")),
                     On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
                     OnEditor(() => job.Mixs.Last().FormulaCode == "H2001-V1", s => s.Close()) }).ToArray());
             }
