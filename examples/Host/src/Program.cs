@@ -54,6 +54,7 @@ namespace Host
         public HostForm()
         {
             Text = "Host";
+            DRANEBEX.Renderer.MainForm = this;
             Size = new System.Drawing.Size(620, 760);
             Controls.Add(menu);
             Add("MixHistory", () => MixLogic.Automation.MixHistory(this));
