@@ -398,6 +398,44 @@ namespace BackEnd.Tests
             Assert.Equal("H2001-V1", Job.SelectOne(job.JobId.Value).Mixs.Single().FormulaCode);
         }
 
+        [Fact]
+        public void Licensed_change_mix_amount_saves_the_new_amount_and_grams_on_the_jobs_mix()
+        {
+            StartMixLogic();
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            Job job = new Job { JobStatus = Job.eJobStatus.Open, RepairOrderNumber = "T-800", CreateDate = DateTime.Now };
+            decimal[] before = null;
+            decimal amount = 0;
+            try
+            {
+                // H2001 becomes the job's mix; the user picks it, changes its amount to 0.3 and presses Save.
+                Drive(() => new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job), AddH2001.Concat(new[] {
+                    On<CS.Views.ColorSearchRatioSelector>(CS.Actions.ColorSearchRatioSelector.Select),
+                    OnEditor(() => job.Mixs.Count == 1, s =>
+                    {
+                        amount = job.Mixs[0].MixAmount;
+                        before = job.Mixs[0].MixIngredients.Select(i => i.TargetGrams).ToArray();
+                        Pick(s, job.Mixs[0]);
+                        Act(s, MixLogic.Job.Actions.EditJob.ChangeMixAmount);
+                    }),
+                    On<CS.Views.MixAmount>(s =>
+                    {
+                        ((CS.Models.MixAmount.Amount)s.BindingSource1.DataSource).Units = 0.3m;
+                        Act(s, CS.Actions.MixAmount.UOMChanged);
+                        ((System.Windows.Forms.Button)typeof(DRANEBEX.BaseScreen).GetField("TheSaveOrSelectButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(s)).PerformClick();
+                    }),
+                    OnEditor(() => job.Mixs[0].MixAmount == 0.3m, s => s.Close()) }).ToArray());
+            }
+            finally
+            {
+                SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            }
+
+            Mix saved = Job.SelectOne(job.JobId.Value).Mixs.Single();
+            Assert.Equal(0.3m, saved.MixAmount);
+            Assert.Equal(before.Select(g => Math.Round(g * 0.3m / amount, 2)), saved.MixIngredients.Select(i => Math.Round(i.TargetGrams, 2)));
+        }
+
         /// <summary>
         /// Every 300 ms runs the step on the thread of the open screens, as a person at the screen
         /// would act while the controller waits for its view.
