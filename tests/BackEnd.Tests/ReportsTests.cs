@@ -235,6 +235,37 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Mix_history_view_mix_details_saves_a_new_amount_and_shows_the_list_again_with_it()
+        {
+            Mix mix = SaveJob("RO-DET", ("T100", 40m)).Mixs.Single();
+            string shownAgain = null;
+
+            Drive((typeof(MixLogic.MixHistory.Views.Search), v =>
+            {
+                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = "RO-DET";
+                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
+            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
+            {
+                SelectRow(v, ((System.Collections.IList)((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).BindingListItems)[0]);
+                Act(v, MixLogic.MixHistory.Actions.Results.ViewDetails);
+            }), (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
+            {
+                ((MixLogic.ColorSearch.Models.MixAmount.Amount)v.BindingSource1.DataSource).Units = 0.25m;
+                Act(v, MixLogic.ColorSearch.Actions.MixAmount.UOMChanged);
+                ((Button)typeof(DRANEBEX.BaseScreen).GetField("TheSaveOrSelectButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(v)).PerformClick();
+            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
+            {
+                // After Save the list is searched again and shown with the stored amount.
+                shownAgain = ((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).Items.Single().MixAmount;
+                Act(v, -1);
+            }));
+            new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
+
+            Assert.Equal(0.25m.ToString("F2") + " Liter", shownAgain);
+            Assert.Equal(0.25m, Mix.SelectOne(mix.MixId.Value).MixAmount);
+        }
+
+        [Fact]
         public void A_labels_VOC_in_grams_per_litre_is_its_pounds_per_gallon_times_119_8()
         {
             Mix mix = SaveJob("RO-VOC", ("T100", 100m)).Mixs.Single();
@@ -277,7 +308,7 @@ namespace BackEnd.Tests
             {
                 // The manual mix starts with every toner poured at its target.
                 Act(v, MixLogic.ManualMix.Actions.Mix.Save);
-            }));
+            }), (typeof(MixLogic.MixHistory.Views.Results), v => Act(v, -1)));
             new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
 
             Mix more = Job.Select(new Job.SelectParams()).Where(j => j.RepairOrderNumber != "RO-MORE").SelectMany(j => j.Mixs).Single();

@@ -309,8 +309,9 @@ namespace MixLogic.MixHistory.Controllers
             }
 
             // Standard status handling such as leaving the workflow takes priority over
-            // redisplaying the list.
-            if (ProcessStandardStatus())
+            // redisplaying the list, except for a success whose list is still to be shown:
+            // WorkFlowCompletionSuccess is CompletedWorkFlow, which the standard handling closes.
+            if (!(ShowViewAgainSignal && Status.WorkFlowStatus == ControllerStatus.eStatus.WorkFlowCompletionSuccess) && ProcessStandardStatus())
                 return;
 
             if (ShowViewAgainSignal)
