@@ -150,6 +150,23 @@ namespace BackEnd.Tests
                 .Invoke(view, new object[] { view.BindingSource1.DataSource, view.BindingSource1.DataMember, row });
         }
 
+        /// <summary>
+        /// Mix History's steps: the search by repair-order number, the action on the first row of
+        /// the results, then the given steps.
+        /// </summary>
+        static (Type view, Action<DRANEBEX.BaseScreen> act)[] FromHistoryRow(string repairOrderNumber, int actionId, params (Type view, Action<DRANEBEX.BaseScreen> act)[] then)
+        {
+            return new (Type view, Action<DRANEBEX.BaseScreen> act)[] { (typeof(MixLogic.MixHistory.Views.Search), v =>
+            {
+                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = repairOrderNumber;
+                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
+            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
+            {
+                SelectRow(v, ((System.Collections.IList)((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).BindingListItems)[0]);
+                Act(v, actionId);
+            }) }.Concat(then).ToArray();
+        }
+
         static string NewestReport(string prefix)
         {
             return new DirectoryInfo(ConfigurationSettings.FilesAndFolders.ReportsFolder).GetFiles(prefix + "_*.pdf").OrderBy(f => f.LastWriteTime).Last().FullName;
@@ -240,15 +257,7 @@ namespace BackEnd.Tests
             Mix mix = SaveJob("RO-DET", ("T100", 40m)).Mixs.Single();
             string shownAgain = null;
 
-            Drive((typeof(MixLogic.MixHistory.Views.Search), v =>
-            {
-                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = "RO-DET";
-                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
-            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
-            {
-                SelectRow(v, ((System.Collections.IList)((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).BindingListItems)[0]);
-                Act(v, MixLogic.MixHistory.Actions.Results.ViewDetails);
-            }), (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
+            Drive(FromHistoryRow("RO-DET", MixLogic.MixHistory.Actions.Results.ViewDetails, (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
             {
                 ((MixLogic.ColorSearch.Models.MixAmount.Amount)v.BindingSource1.DataSource).Units = 0.25m;
                 Act(v, MixLogic.ColorSearch.Actions.MixAmount.UOMChanged);
@@ -258,7 +267,7 @@ namespace BackEnd.Tests
                 // After Save the list is searched again and shown with the stored amount.
                 shownAgain = ((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).Items.Single().MixAmount;
                 Act(v, -1);
-            }));
+            })));
             new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
 
             Assert.Equal(0.25m.ToString("F2") + " Liter", shownAgain);
@@ -288,15 +297,7 @@ namespace BackEnd.Tests
         {
             SaveJob("RO-MORE", ("T100", 125.25m), ("T200", 60m));
 
-            Drive((typeof(MixLogic.MixHistory.Views.Search), v =>
-            {
-                ((MixLogic.MixHistory.Models.Search)v.BindingSource1.DataSource).RepairOrderNumber = "RO-MORE";
-                Act(v, MixLogic.MixHistory.Actions.Search.SearchAction);
-            }), (typeof(MixLogic.MixHistory.Views.Results), v =>
-            {
-                SelectRow(v, ((System.Collections.IList)((MixLogic.MixHistory.Models.Results)v.BindingSource1.DataSource).BindingListItems)[0]);
-                Act(v, MixLogic.MixHistory.Actions.Results.CopyMix);
-            }), (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
+            Drive(FromHistoryRow("RO-MORE", MixLogic.MixHistory.Actions.Results.CopyMix, (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
             {
                 // The copy is one litre of what was poured; a quarter litre of it is mixed.
                 var amount = (MixLogic.ColorSearch.Models.MixAmount.Amount)v.BindingSource1.DataSource;
@@ -308,7 +309,7 @@ namespace BackEnd.Tests
             {
                 // The manual mix starts with every toner poured at its target.
                 Act(v, MixLogic.ManualMix.Actions.Mix.Save);
-            }), (typeof(MixLogic.MixHistory.Views.Results), v => Act(v, -1)));
+            }), (typeof(MixLogic.MixHistory.Views.Results), v => Act(v, -1))));
             new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
 
             Mix more = Job.Select(new Job.SelectParams()).Where(j => j.RepairOrderNumber != "RO-MORE").SelectMany(j => j.Mixs).Single();
