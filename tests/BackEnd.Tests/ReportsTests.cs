@@ -275,6 +275,48 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Change_rts_in_mix_history_with_the_mixs_own_ratio_leaves_every_target_and_the_amount_as_they_were()
+        {
+            SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;
+            try
+            {
+                // NH731P through the ratio selector, a quarter litre, saved as a new job: a Not Mixed mix with reducer and additive.
+                Drive((typeof(MixLogic.ColorSearch.Views.SearchForm), v => Act(v, MixLogic.ColorSearch.Actions.SearchForm.Search)),
+                    (typeof(MixLogic.ColorSearch.Views.Variants), v => Act(v, MixLogic.ColorSearch.Actions.Variants.Select)),
+                    (typeof(MixLogic.ColorSearch.Views.ColorSearchRatioSelector), v => Act(v, MixLogic.ColorSearch.Actions.ColorSearchRatioSelector.Select)),
+                    (typeof(MixLogic.ColorSearch.Views.MixAmount), v =>
+                    {
+                        ((MixLogic.ColorSearch.Models.MixAmount.Amount)v.BindingSource1.DataSource).Units = 0.25m;
+                        Act(v, MixLogic.ColorSearch.Actions.MixAmount.UOMChanged);
+                        Act(v, MixLogic.ColorSearch.Actions.MixAmount.CreateJob);
+                    }),
+                    (typeof(MixLogic.Job.Views.SimpleEditJob), v => { Act(v, MixLogic.Job.Actions.EditJob.Save); v.Close(); }));
+                new MixLogic.ColorSearch.Controllers.SearchForm().Run(MixLogic.WorkFlow.ColorSearch,
+                    new MixLogic.ColorSearch.Models.SearchForm { Manufacturer = "HONDA", OwnerColorCode = "NH731P" }, ConfigurationSettings.WorkFlow.SearchFormToUse);
+            }
+            finally
+            {
+                SoftwareSubscription.SubscriptionInformation.IsTrialVersion = true;
+            }
+            Job job = Job.Select(new Job.SelectParams()).Single();
+            Mix before = job.Mixs.Single();
+            var targets = before.MixIngredients.OrderBy(i => i.Sequence).Select(i => (i.Ingredient.ProductNumber, Math.Round(i.TargetGrams, 2))).ToList();
+
+            Drive(FromHistoryRow(job.RepairOrderNumber, MixLogic.MixHistory.Actions.Results.ChangeRTS, (typeof(MixLogic.ColorSearch.Views.ColorSearchRatioSelector), v =>
+            {
+                SelectRow(v, ((System.Collections.IList)((MixLogic.ColorSearch.Models.ColorSearchRatioSelector)v.BindingSource1.DataSource).BindingListItems)
+                    .Cast<Equin.ApplicationFramework.ObjectView<MixLogic.ColorSearch.Models.ColorSearchRatioSelector>>().First(r => r.Object.Ratio == before.RatioDescription));
+                Act(v, MixLogic.ColorSearch.Actions.ColorSearchRatioSelector.Select);
+            }), (typeof(MixLogic.MixHistory.Views.Results), v => Act(v, -1))));
+            new MixLogic.MixHistory.Controllers.Search().Run(MixLogic.WorkFlow.MixHistory, null);
+
+            Mix after = Mix.SelectOne(before.MixId.Value);
+            Assert.Equal(5, targets.Count);
+            Assert.Equal(targets, after.MixIngredients.OrderBy(i => i.Sequence).Select(i => (i.Ingredient.ProductNumber, Math.Round(i.TargetGrams, 2))));
+            Assert.Equal(0.25m, Math.Round(after.MixAmount, 4));
+        }
+
+        [Fact]
         public void A_labels_VOC_in_grams_per_litre_is_its_pounds_per_gallon_times_119_8()
         {
             Mix mix = SaveJob("RO-VOC", ("T100", 100m)).Mixs.Single();

@@ -2141,9 +2141,8 @@ namespace MixLogic.CrossOver
                     }
                 }
 
-                // Unlike CalculateRatioFormula, only total-mix lines are added in this last pass.
-                // Lines already counted in the part-of-A and modified-A passes are not added
-                // again.
+                // As in CalculateRatioFormula, this last pass adds total-mix lines and, in its
+                // else, every other line's share of the A component.
                 foreach (RTSIngredient rtsingredient in rts)
                 {
                     if (rtsingredient.OfTotalMix)
@@ -2158,6 +2157,10 @@ namespace MixLogic.CrossOver
                             dashLiters +=
                                 rtsingredient.RatioAmount * TotalTonerLiters;
                         }
+                    }
+                    else
+                    {
+                        dashLiters += (rtsingredient.Percentage ? rtsingredient.RatioAmount : rtsingredient.RatioAmount / Ratio_01) * acomponent;
                     }
                 }
                 decimal dash = dashLiters;
@@ -2222,13 +2225,16 @@ namespace MixLogic.CrossOver
                             ActualQuantity = rtsingredient.RatioAmount * TotalTonerLiters / dash * base_cook;
                         }
                     }
+                    else
+                    {
+                        ActualQuantity = (rtsingredient.Percentage ? rtsingredient.RatioAmount : rtsingredient.RatioAmount / Ratio_01) * acomponent / dash * base_cook;
+                    }
 
                     rtsingredient.BaseGrams = ActualQuantity * (specificgravity * 1000.0m);
                 }
 
-                // factor2 is the ratio of one batch's A grams to the grams in the mix. A mix that
-                // is not mixed takes BaseGrams as is, while a mixed one divides by factor2 so the
-                // additions match the amount actually poured.
+                // factor2 is the ratio of one batch's A grams to the grams in the mix. The new
+                // lines divide BaseGrams by factor2, so they match the color already in the mix.
                 decimal factor2 = ObjectGramWeight / totalmixgrams;
 
                 if (OriginalMix.MixStatus == UserData.Manager.Mix.eMixStatus.NotMixed)
@@ -2243,7 +2249,7 @@ namespace MixLogic.CrossOver
                             rtsingredient.ProductNumber,
                             rtsingredient.ProductNumber,
                             sequence++,
-                            rtsingredient.BaseGrams,
+                            rtsingredient.BaseGrams / factor2,
                             PriceRegionName,
                             OnlyWaterExempt,
                             true);
