@@ -2237,41 +2237,21 @@ namespace MixLogic.CrossOver
                 // lines divide BaseGrams by factor2, so they match the color already in the mix.
                 decimal factor2 = ObjectGramWeight / totalmixgrams;
 
-                if (OriginalMix.MixStatus == UserData.Manager.Mix.eMixStatus.NotMixed)
+                // New lines are numbered after the existing ones. UpdateEditJobMix matches
+                // lines by Sequence, so numbers must stay unique.
+                int sequence = OriginalMix.MixIngredients.Count;
+                foreach (RTSIngredient rtsingredient in rts)
                 {
-                    // New lines are numbered after the existing ones. UpdateEditJobMix matches
-                    // lines by Sequence, so numbers must stay unique.
-                    int sequence = OriginalMix.MixIngredients.Count;
-                    foreach (RTSIngredient rtsingredient in rts)
-                    {
-                        // create a "sprayable component"
-                        UserData.Manager.MixIngredient mml = CreateMixIngredient(
-                            rtsingredient.ProductNumber,
-                            rtsingredient.ProductNumber,
-                            sequence++,
-                            rtsingredient.BaseGrams / factor2,
-                            PriceRegionName,
-                            OnlyWaterExempt,
-                            true);
-                        OriginalMix.MixIngredients.Add(mml);
-                    }
-                }
-                else
-                {
-                    int sequence = OriginalMix.MixIngredients.Count;
-                    foreach (RTSIngredient rtsingredient in rts)
-                    {
-                        // create a "sprayable component"
-                        UserData.Manager.MixIngredient mml = CreateMixIngredient(
-                            rtsingredient.ProductNumber,
-                            rtsingredient.ProductNumber,
-                            sequence++,
-                            rtsingredient.BaseGrams / factor2,
-                            PriceRegionName,
-                            OnlyWaterExempt,
-                            true);
-                        OriginalMix.MixIngredients.Add(mml);
-                    }
+                    // create a "sprayable component"
+                    UserData.Manager.MixIngredient mml = CreateMixIngredient(
+                        rtsingredient.ProductNumber,
+                        rtsingredient.ProductNumber,
+                        sequence++,
+                        rtsingredient.BaseGrams / factor2,
+                        PriceRegionName,
+                        OnlyWaterExempt,
+                        true);
+                    OriginalMix.MixIngredients.Add(mml);
                 }
 
                 decimal diff_liters = 0m;
