@@ -19,7 +19,7 @@ namespace DRANEBEX
         public DataGridView()
             :base()
         {
-
+            this.CellContentClick += DataGridView_CellContentClick;
         }
 
         [Category("SelreVex")]
@@ -56,6 +56,8 @@ namespace DRANEBEX
         /// </summary>
         private void DataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (!CommitOnContentSingleClick)
+                return;
             Form f = this.FindForm();
             if (f != null)
             {
