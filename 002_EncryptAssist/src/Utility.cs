@@ -131,8 +131,11 @@ namespace EncryptAssist
             // Get the decrypted bytes in cryptostream into plaintextbytes
             byte[] plainTextBytes = new byte[cipherTextBytes.Length];
 
-            int decryptedByteCount = cryptStream.Read(plainTextBytes, 0,
-                                                                    plainTextBytes.Length);
+            int decryptedByteCount = 0;
+            int bytesRead;
+            while ((bytesRead = cryptStream.Read(plainTextBytes, decryptedByteCount,
+                                                                    plainTextBytes.Length - decryptedByteCount)) > 0)
+                decryptedByteCount += bytesRead;
 
             // Close the memory stream
             memStream.Close();
