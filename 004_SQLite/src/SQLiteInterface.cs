@@ -315,6 +315,9 @@ namespace SQLite
 
                 StatementHandle = Interface.NativeMethods.DBPrepareStatement(Connection.DBHandle, Query);
 
+                if (StatementHandle == 0)
+                    throw new StatementExecuteException();
+
                 while (Interface.NativeMethods.STMTNextRow(StatementHandle).Count != 0)
                 {
                 }
