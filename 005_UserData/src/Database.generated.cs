@@ -53,8 +53,8 @@ public BindingListView<AuditMix> BindingListItems
 {
 get
 {
-// Wraps the current Items list. If Items has not been read yet, that list is still null here.
-if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditMix>(Property.Items);
+// Wraps the current Items list, creating that list first if it has not been read yet.
+if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditMix>(Items);
 return Property.BindingListItems;
 }
 }
@@ -98,6 +98,7 @@ return Property.MixId;
 set
 {
 if (Property.MixId != value) NeedsCommit = true;
+if (Relation.Mix != null && Relation.Mix.MixId.GetValueOrDefault() != value) Relation.Mix = null;
 Property.MixId = value;
 OnPropertyChanged("MixId");
 }
@@ -141,8 +142,8 @@ public Mix Mix
 get
 {
 // The first read loads the Mix by MixId and caches it. With MixId at its default, a new empty Mix
-// is created instead, and it is saved on the next Commit. The cache is not reset when MixId
-// changes later.
+// is created instead, and it is saved on the next Commit. The cache is dropped when MixId
+// is later changed to a different id.
 if (Relation.Mix != null) return Relation.Mix;
 else
 {
@@ -343,6 +344,8 @@ if (Committing) return; if (!NeedsCommit && Relation.Mix != null) { if (Relation
 // record marked dirty once the save finishes.
 NeedsCommit = false;
 Committing = true;
+try
+{
      // Text columns are saved as at most 50 characters and never as null. For example, a
      // 60-character ActionResult is cut to its first 50 characters before Update or Insert runs.
      if (this.ActionResult == null) this.ActionResult = string.Empty;
@@ -384,7 +387,16 @@ this.Property.AuditMixId = Insert(
 );
 IsNewRecord = false;
 }
+}
+catch
+{
+NeedsCommit = true;
+throw;
+}
+finally
+{
 Committing = false;
+}
 
 }
         public class SelectParams
