@@ -146,6 +146,7 @@ namespace UserData
                         item.Next = new Ingredient();
                         item = item.Next;
                     }
+                    item.IsNewRecord = false;
 
                     item.Property.IngredientId = (int)objArray[0];
                     item.Property.ProductNumber = (string)objArray[1];
@@ -435,6 +436,8 @@ namespace UserData
                 // record dirty again.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 // Null text becomes empty and longer text is cut to 50 characters, so the written
                 // values are never null and never longer than 50.
                 if (this.ProductNumber == null) this.ProductNumber = string.Empty;
@@ -492,7 +495,11 @@ namespace UserData
                     }
                 }
 
-                Committing = false;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
 
