@@ -191,7 +191,7 @@ WHERE
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<Insurance>(Property.Items);
+                        Property.BindingListItems = new BindingListView<Insurance>(Items);
                     return Property.BindingListItems;
                 }
             }
