@@ -119,6 +119,8 @@ namespace UserData
 				// in this pass marks the job dirty again.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				// Null strings become empty and long ones are cut to the column width, so the
 				// write gets a non-null value within bounds. For example, a 60-character repair
 				// order number is stored as its first 50 characters.
@@ -264,9 +266,19 @@ namespace UserData
 						suggested_quantity.Commit();
 					}
 				}
-				// Committing stays true if any step above throws, and later Commit calls then
-				// return at once.
-				Committing = false;
+				}
+				catch
+				{
+					// A failed pass leaves the job marked dirty so that a later Commit retries it.
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					// Committing is cleared even if any step above throws, so later Commit calls
+					// can run again.
+					Committing = false;
+				}
 			}
 			#endregion
 			public enum eJobStatus
