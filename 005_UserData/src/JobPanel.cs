@@ -84,9 +84,9 @@ WHERE
 			{
 				get
 				{
-					// Wraps Property.Items directly rather than through the Items getter, so if
-					// the list has not been created yet the view is built over null.
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<JobPanel>(Property.Items);
+					// Wraps the list through the Items getter, so the list is created first if
+					// it does not exist yet.
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<JobPanel>(Items);
 					return Property.BindingListItems;
 				}
 			}
