@@ -31,10 +31,9 @@ public partial class Manager
     /// </summary>
     public List<Manager.JobPanelTemplate> Items { get { if(Property.Items == null) Property.Items = new List<Manager.JobPanelTemplate>(); return Property.Items; } }
     /// <summary>
-    /// Wraps Property.Items directly, not the Items getter, so reading this before Items passes a
-    /// null list.
+    /// Wraps the Items getter, so the list is created first if Items has not been read yet.
     /// </summary>
-    public BindingListView<Manager.JobPanelTemplate> BindingListItems { get { if(Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Manager.JobPanelTemplate>(Property.Items); return Property.BindingListItems; } }
+    public BindingListView<Manager.JobPanelTemplate> BindingListItems { get { if(Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Manager.JobPanelTemplate>(Items); return Property.BindingListItems; } }
     public int? JobPanelTemplateId { get { return Property.JobPanelTemplateId; }
       // Setting a key marks the record as stored, so Commit updates; setting null makes Commit
       // insert again.
@@ -151,11 +150,11 @@ public partial class Manager
         ,new object[]{JobPanelTemplateId, JobPanelId, TemplateId});
       Manager.JobPanelTemplate First = null;
       Manager.JobPanelTemplate Last = null;
-      // Unlike the other selects, IsNewRecord stays true here, so Commit on these records inserts
-      // instead of updating.
+      // As in the other selects, loaded rows are not new, so Commit on these records updates.
       foreach(var R in Rows)
       { if(Last == null) { First = new Manager.JobPanelTemplate(); Last = First; }
         else { Last.Next = new Manager.JobPanelTemplate(); Last = Last.Next; }
+        Last.IsNewRecord = false;
         Last.Property.JobPanelTemplateId = (int)R[0];
         Last.Property.JobPanelId = (int)R[1];
         Last.Property.TemplateId = (int)R[2]; 
