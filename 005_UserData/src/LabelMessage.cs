@@ -28,9 +28,9 @@ public partial class Manager
     internal const string SelectQuery = "\r\nSELECT\r\n[LabelMessageId]\r\n,[Message]\r\nFROM\r\n[LabelMessage]\r\nWHERE\r\n({0} is null OR [LabelMessageId] = {0})\r\n AND ({1} is null OR [Message] = {1})\r\n";
     public List<Manager.LabelMessage> Items { get { if(Property.Items == null) Property.Items = new List<Manager.LabelMessage>(); return Property.Items; } }
     /// <summary>
-    /// Wraps Property.Items directly, so it gets a null list unless Items has been read first.
+    /// Wraps the list from Items, which creates it when needed.
     /// </summary>
-    public BindingListView<Manager.LabelMessage> BindingListItems { get { if(Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Manager.LabelMessage>(Property.Items); return Property.BindingListItems; } }
+    public BindingListView<Manager.LabelMessage> BindingListItems { get { if(Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Manager.LabelMessage>(Items); return Property.BindingListItems; } }
     public int? LabelMessageId { get { return Property.LabelMessageId; }
       // A non-null key makes Commit update; null makes it insert a new row.
       set { if(Property.LabelMessageId != value) NeedsCommit = true; Property.LabelMessageId = value; if(value != null) IsNewRecord = false; else IsNewRecord = true; OnPropertyChanged("LabelMessageId"); } }
@@ -93,7 +93,7 @@ public partial class Manager
       if(First != null) return First; else return null;
     }
     /// <summary>
-    /// Records built here keep IsNewRecord true, so committing them inserts new rows.
+    /// Records built here count as stored rows, so committing them updates those rows.
     /// </summary>
     public static List<Manager.LabelMessage> SelectWithQuery(string query
       ,int? LabelMessageId = null
@@ -105,6 +105,7 @@ public partial class Manager
       foreach(var R in Rows)
       { if(Last == null) { First = new Manager.LabelMessage(); Last = First; }
         else { Last.Next = new Manager.LabelMessage(); Last = Last.Next; }
+        Last.IsNewRecord = false;
         Last.Property.LabelMessageId = (int)R[0];
         Last.Property.Message = (string)R[1]; 
       }
