@@ -191,9 +191,8 @@ WHERE
             {
                 get
                 {
-                    // The view wraps Property.Items directly rather than the Items getter, so if
-                    // Items has never been read it is built over a null list; read Items first.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ProductUsage>(Property.Items);
+                    // The view wraps the list from the Items getter, which creates it when needed.
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ProductUsage>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -341,8 +340,7 @@ WHERE
 
             /// <summary>
             /// Guards Commit against re-entry when committing a related record leads back to this
-            /// one; it is cleared only at the end of Commit, so an exception partway leaves it set
-            /// and later Commits return at once.
+            /// one; it is cleared when Commit ends, even if a step partway throws.
             /// </summary>
             private bool Committing = false;
 
@@ -915,6 +913,8 @@ WHERE
                 // sees it as already handled.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                             if (UsageCategory == null) UsageCategory = string.Empty; // don't allow null values for string/sqlite compatibilty :)
             // For example, a 60-character category is cut to its first 50 characters before it is
             // written. Because the setter is used, this also raises a change event.
@@ -984,8 +984,17 @@ WHERE
                     );
                     IsNewRecord = false;
                 }
-                // Reached only when no step above throws; see Committing.
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    // Cleared whether or not a step above throws; see Committing.
+                    Committing = false;
+                }
             }
         }
 
