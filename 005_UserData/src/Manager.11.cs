@@ -245,14 +245,13 @@ WHERE
                 }
             }
             /// <summary>
-            /// The view wraps the list that exists at first access. If Items has never been read,
-            /// Property.Items is still null at that point, and the view is built over null.
+            /// The view wraps the list from the Items getter, which creates it when needed.
             /// </summary>
             public BindingListView<Scale> BindingListItems
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Scale>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Scale>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -580,8 +579,9 @@ WHERE
                         last = last.Next;
                     }
 
-                    // This reader does not set IsNewRecord, so records returned from here keep
-                    // IsNewRecord true, and Commit on them runs INSERT.
+                    // Rows loaded here are marked as existing, so a later Commit updates them
+                    // instead of inserting duplicates.
+                    last.IsNewRecord = false;
                     last.Property.ScaleId = (int)row[0];
                     last.Property.Workstation = (string)row[1];
                     last.Property.ScaleOptionCode = (string)row[2];
@@ -735,6 +735,8 @@ WHERE
                 if (IsNewRecord == false && NeedsCommit == false) return; // we are committed
                 this.NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Workstation == null) Workstation = string.Empty;
                 if (Workstation != null && Workstation.Length > 50)
                     Workstation = Workstation.Substring(0, 50);
@@ -790,7 +792,16 @@ WHERE
                         Params);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    this.NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             /// <summary>
             /// Filter for Select: a null field adds no condition.
