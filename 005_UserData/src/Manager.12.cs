@@ -33,14 +33,13 @@ namespace UserData
 
 			/// <summary>
 			/// The view wraps the same list that Items returns, so edits to either are seen by
-			/// both. Property.Items is read directly here. If Items has never been read, the view
-			/// is built over null.
+			/// both. Items is read here, so the list is created first if it does not exist yet.
 			/// </summary>
 			public BindingListView<Template> BindingListItems
 			{
 				get
 				{
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Template>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Template>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -220,7 +219,7 @@ namespace UserData
 			}
 			/// <summary>
 			/// The caller's query must return the same four-parameter shape and the same column
-			/// order as SelectQuery. IsNewRecord is left at its default for these rows.
+			/// order as SelectQuery. These rows are marked as existing records.
 			/// </summary>
 			public static List<Template> SelectWithQuery(string query, int? TemplateId = null, string TemplateDescription = null)
 			{
@@ -239,6 +238,7 @@ namespace UserData
 						cur.Next = new Template();
 						cur = cur.Next;
 					}
+					cur.IsNewRecord = false;
 					cur.Property.TemplateId = (int)o[0];
 					cur.Property.TemplateDescription = (string)o[1];
 				}
@@ -376,6 +376,8 @@ namespace UserData
 				// flag the object again.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 
 				#region NullDisplayMembersReplacements
 
@@ -435,9 +437,12 @@ namespace UserData
 
 				#endregion
 
-				// Reached only when no exception was thrown above. An exception leaves Committing
-				// true, and later Commit calls on this object then return at once.
+				}
+				finally
+				{
+				// Cleared on every exit, including an exception, so later Commit calls run again.
 				Committing = false;
+				}
 			}
 
 			#endregion
