@@ -252,12 +252,12 @@ WHERE
 				}   
 			}
 			/// <summary>
-			/// Built over Property.Items directly rather than through the Items getter, so if Items
-			/// has not yet been read, Property.Items may still be null here; read Items first.
+			/// Built over the list returned by the Items getter, so the backing list is created
+			/// first if it does not yet exist.
 			/// </summary>
 			public BindingListView<UserData.Manager.SearchCustomApplicationColor> BindingListItems {
 				get {
-					 if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<UserData.Manager.SearchCustomApplicationColor>((System.Collections.IList) Property.Items);
+					 if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<UserData.Manager.SearchCustomApplicationColor>((System.Collections.IList) Items);
 					return Property.BindingListItems;  
 				}   
 			}
