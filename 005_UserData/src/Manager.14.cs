@@ -206,7 +206,7 @@ WHERE
                 {
                     // The view is created once. Later calls return the same view over the same
                     // list.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchJobsWithDateRange>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchJobsWithDateRange>(Items);
                     return Property.BindingListItems;
                 }
             }
