@@ -51,6 +51,7 @@ public partial class Manager
       // again.
       NeedsCommit = false;
       Committing = true;
+      try {
         // A null product number is stored as empty, so it is never written as null. A null
         // description stays null.
         if (ProductNumber == null) ProductNumber = string.Empty;
@@ -66,7 +67,12 @@ public partial class Manager
         Property.ProductRatioStatusId = Insert( ProductNumber, ProductDescription, IsActive);
         IsNewRecord = false;
       }
-      Committing = false;
+      } catch {
+        NeedsCommit = true;
+        throw;
+      } finally {
+        Committing = false;
+      }
     }
   }
 }
