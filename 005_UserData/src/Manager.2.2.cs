@@ -238,7 +238,7 @@ DELETE FROM [MixComment] WHERE
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<MixComment>(Property.Items);
+                        Property.BindingListItems = new BindingListView<MixComment>(Items);
 
                     return Property.BindingListItems;
                 }
@@ -500,6 +500,8 @@ DELETE FROM [MixComment] WHERE
 
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 if (Comment == null) Comment = string.Empty;
                 // The comment is cut to 100 characters. For example, a 130-character comment is
@@ -531,9 +533,12 @@ DELETE FROM [MixComment] WHERE
                     IsNewRecord = false;
                 }
 
-                // Stays true if anything above throws, and then every later Commit returns at
-                // once.
-                Committing = false;
+                }
+                finally
+                {
+                    // Cleared even if anything above throws, so later Commits still run.
+                    Committing = false;
+                }
             }
             #endregion
         }
