@@ -21,7 +21,7 @@ namespace UserData
     {
      // The view wraps the same list object that Items returns, so adds to Items appear in the view
      // after a refresh.
-     if(Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColor>(Property.Items) ;
+     if(Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColor>(Items) ;
      return Property.BindingListItems;
     }
    }
