@@ -328,7 +328,7 @@ DELETE FROM [MixIngredient] WHERE
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<MixIngredient>(Property.Items);
+                        Property.BindingListItems = new BindingListView<MixIngredient>(Items);
 
                     return Property.BindingListItems;
                 }
