@@ -253,11 +253,11 @@ WHERE
 				// record is always inserted, even if nothing was set.
 				if(IsNewRecord == false && NeedsCommit == false ) return;
 
-				// The flag is cleared before the writes, so a write that throws leaves the record
-				// looking clean, and Committing stays true, which makes later Commit calls return
-				// at once.
+				// The flag is cleared before the writes; a write that throws marks the record dirty
+				// again and resets Committing, so a later Commit can retry.
 				NeedsCommit = false;
 				Committing = true;
+				try{
 
 				// Nulls become empty strings and text is cut to the column width: 50 characters,
 				// 150 for Customer and 250 for Notes. For example, a 60-character ColorDescription
@@ -321,8 +321,13 @@ WHERE
 						item.Commit();
 					}
 				}
-				// This flag is only reset on a normal return; if a write throws, it stays true.
-				Committing = false;
+				// This flag is reset whether the writes succeed or throw.
+				}catch{
+					NeedsCommit = true;
+					throw;
+				}finally{
+					Committing = false;
+				}
 			}
 
 		}
@@ -507,7 +512,7 @@ WHERE
 			/// The view wraps Items on first use. Replacing Property.Items afterwards leaves the
 			/// view bound to the old list.
 			/// </summary>
-			public Equin.ApplicationFramework.BindingListView<CustomColorApplication> BindingListItems{ get{ if(Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorApplication>(Property.Items); return Property.BindingListItems; } }
+			public Equin.ApplicationFramework.BindingListView<CustomColorApplication> BindingListItems{ get{ if(Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorApplication>(Items); return Property.BindingListItems; } }
 			public int? CustomColorApplicationId{ 
 				get{
 					return Property.CustomColorApplicationId;
