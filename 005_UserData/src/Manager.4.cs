@@ -14,8 +14,8 @@ namespace UserData {
             /// <summary>
             /// Runs a caller-supplied query with the thirteen filter values bound in column order.
             /// The rows are chained through Next and then flattened into a list with NeedsCommit
-            /// cleared. IsNewRecord is left at its default here, unlike SelectOne, so committing a
-            /// returned item goes through the insert path.
+            /// cleared. IsNewRecord is cleared here, as in SelectOne, so committing a returned
+            /// item goes through the update path.
             /// </summary>
             public static List<CustomColorApplication> SelectWithQuery(string query, int? CustomColorApplicationId=null, string Make=null, string Model=null, string OEMCode=null, string ColorDescription=null, int? StartYear=null, int? EndYear=null, string Usage=null, string ColorFamily=null, string VehicleInfo=null, string Customer=null, string AlternateOEMCode=null, string ApplicationLocation=null) {
                 List<object[]> dataList = Manager.Select(query, ColumnTypes, new object[] {CustomColorApplicationId,Make,Model,OEMCode,ColorDescription,StartYear,EndYear,Usage,ColorFamily,VehicleInfo,Customer,AlternateOEMCode,ApplicationLocation});
@@ -31,6 +31,7 @@ namespace UserData {
 					}
 					// The casts rely on ColumnTypes converting each column; a NULL in an int
 					// column makes the unboxing cast throw.
+					item.IsNewRecord=false;
 					item.Property.CustomColorApplicationId=(int)data[0];
 					item.Property.Make=(string)data[1];
 					item.Property.Model=(string)data[2];
@@ -349,9 +350,8 @@ WHERE
 			
 			public Equin.ApplicationFramework.BindingListView<CustomColorComment> BindingListItems {
 				get {
-					// This wraps Property.Items directly, which is still null unless the Items
-					// getter has run first.
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorComment>(Property.Items);
+					// This wraps the list from the Items getter, which creates it when needed.
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorComment>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -525,8 +525,8 @@ WHERE
 						item.Next = new CustomColorComment();
 						item = item.Next;
 					}
-					// IsNewRecord is not cleared for these rows, so committing one of them inserts
-					// a new row instead of updating.
+					// IsNewRecord is cleared for these rows, so committing one of them updates it.
+					item.IsNewRecord=false;
 					item.Property.CustomColorCommentId=(int)data[0];
 					item.Property.CustomColorId=(int)data[1];
 					item.Property.Sequence=(int)data[2];
@@ -705,7 +705,7 @@ WHERE
 			
 			public Equin.ApplicationFramework.BindingListView<CustomColorDescription> BindingListItems {
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorDescription>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<CustomColorDescription>(Items);
 					return Property.BindingListItems;
 				}
 			}
