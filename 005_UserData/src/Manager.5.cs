@@ -29,8 +29,8 @@ namespace UserData
             #endregion
             #region SelectWithQuery
             /// <summary>
-            /// Runs a caller-supplied query. Rows are left with IsNewRecord true, so a later Commit
-            /// on any of them performs an insert instead of an update.
+            /// Runs a caller-supplied query. Rows are marked as existing records, so a later Commit
+            /// on any of them performs an update.
             /// </summary>
             public static List<CustomColorDescription> SelectWithQuery(string query
                 , int? CustomColorDescriptionId = null
@@ -62,6 +62,7 @@ namespace UserData
                         item.Next = new CustomColorDescription();
                         item = item.Next;
                     }
+                    item.IsNewRecord = false;
                     item.Property.CustomColorDescriptionId = (int)record[0];
                     item.Property.CustomColorId = (int)record[1];
                     item.Property.ColorDescription = (string)record[2];
@@ -175,11 +176,12 @@ namespace UserData
                 // Existing rows with no pending change are skipped, but a new record is always
                 // written even when NeedsCommit is false.
                 if ((!IsNewRecord) && (!NeedsCommit)) return;
-                // NeedsCommit is cleared before writing, so if the write throws, the object
-                // reports itself clean and Committing remains true, blocking any later Commit on
-                // this instance.
+                // NeedsCommit is cleared before writing; if the write throws, the object is marked
+                // dirty again and Committing is released so a later Commit can retry.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 #region Apply Client Formatting
                 // Null text is stored as an empty string, so a committed row never carries null in
@@ -210,6 +212,13 @@ namespace UserData
                     #endregion
                 }
                 Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    Committing = false;
+                    throw;
+                }
             }
             #endregion
             #region Properties
@@ -607,8 +616,8 @@ WHERE
             #endregion
             #region SelectWithQuery
             /// <summary>
-            /// Unlike Select, rows loaded here keep IsNewRecord true, so committing them inserts
-            /// new rows.
+            /// As in Select, rows loaded here are marked as existing records, so committing them
+            /// updates those rows.
             /// </summary>
             public static List<CustomColorIngredient> SelectWithQuery(string query
                 , int? CustomColorIngredientId = null
@@ -642,6 +651,7 @@ WHERE
                         item.Next = new CustomColorIngredient();
                         item = item.Next;
                     }
+                    item.IsNewRecord = false;
                     item.Property.CustomColorIngredientId = (int)record[0];
                     item.Property.CustomColorId = (int)record[1];
                     item.Property.ProductNumber = (string)record[2];
@@ -782,10 +792,12 @@ WHERE
                 // ingredient is still saved when only its colour was edited.
                 if (!NeedsCommit && Relation.CustomColor != null) if (Relation.CustomColor.NeedsCommit) NeedsCommit = true;
                 if ((!IsNewRecord) && (!NeedsCommit)) return;
-                // As in the other Commit, the dirty flag is cleared before the write, so a failed
-                // write leaves the row marked clean and Committing stuck at true.
+                // As in the other Commit, the dirty flag is cleared before the write; a failed
+                // write marks the row dirty again and releases Committing.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 #region Apply Client Formatting
                 if (ProductNumber == null) ProductNumber = string.Empty;
@@ -804,7 +816,7 @@ WHERE
                 {
                     this.CustomColor.Commit();
                     // The cast assumes the colour's Commit left CustomColorId set; if that key is
-                    // still null here, the cast throws and Committing stays true.
+                    // still null here, the cast throws and the row stays dirty.
                     CustomColorId = (int)this.CustomColor.CustomColorId;
                 }
                 else if (CustomColorId == 0 && CustomColor != null)
@@ -839,6 +851,13 @@ WHERE
                     #endregion
                 }
                 Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    Committing = false;
+                    throw;
+                }
             }
             #endregion
             #region Properties
@@ -922,9 +941,8 @@ WHERE
             {
                 get
                 {
-                    // The view wraps Property.Items directly. If BindingListItems is read before
-                    // Items, it wraps null.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CustomColorIngredient>(Property.Items);
+                    // The view wraps the Items list, which is created first if needed.
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CustomColorIngredient>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -1174,8 +1192,8 @@ WHERE
             #endregion
             #region SelectWithQuery
             /// <summary>
-            /// Rows loaded by a custom query keep IsNewRecord true, so Commit would insert them
-            /// again.
+            /// Rows loaded by a custom query are marked as existing records, so they are not
+            /// inserted again.
             /// </summary>
             public static List<CustomPaintSystem> SelectWithQuery(string query
                 , int? CustomPaintSystemId = null
@@ -1205,6 +1223,7 @@ WHERE
                         item.Next = new CustomPaintSystem();
                         item = item.Next;
                     }
+                    item.IsNewRecord = false;
                     item.Property.CustomPaintSystemId = (int)record[0];
                     item.Property.PaintSystemNumber = (string)record[1];
                     item.Property.PaintSystemShortDescription = (string)record[2];
