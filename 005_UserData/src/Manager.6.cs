@@ -54,6 +54,8 @@ namespace UserData
                 // empty or a long text is cut. Such a record still counts as dirty after a commit.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 // Nulls become empty strings and text is cut to 50 characters before writing, so
                 // the stored value can differ from what the user typed. A 60-character number
                 // keeps only its first 50 characters.
@@ -76,7 +78,16 @@ namespace UserData
                     Property.CustomPaintSystemId = Insert(PaintSystemNumber, PaintSystemShortDescription, PaintSystemDescription);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         
             public class SelectParams
@@ -144,7 +155,7 @@ namespace UserData
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems  =new BindingListView<CustomPaintSystemProduct>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems  =new BindingListView<CustomPaintSystemProduct>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -434,6 +445,8 @@ WHERE
                 if (IsNewRecord == false && NeedsCommit == false) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (PaintSystemNumber == null) PaintSystemNumber = string.Empty;
                 if (PaintSystemNumber != null && PaintSystemNumber.Length > 50) PaintSystemNumber = PaintSystemNumber.Substring(0, 50);
                 if (ProductNumber == null) ProductNumber = string.Empty;
@@ -449,7 +462,16 @@ WHERE
                     Property.CustomPaintSystemProductId = Insert(PaintSystemNumber, ProductNumber);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         
             public class SelectParams
@@ -482,7 +504,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems  =new BindingListView<Ingredient>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems  =new BindingListView<Ingredient>(Items);
                     return Property.BindingListItems;
                 }
             }
