@@ -745,6 +745,8 @@ namespace UserData
                 NeedsCommit = false;
 
                 Committing = true;
+                try
+                {
                 // Each text field is turned from null into an empty string and cut to its first 50
                 // characters before it is written. A 60-character company name is saved as its
                 // first 50 characters, and this object keeps the shortened value too.
@@ -788,8 +790,7 @@ namespace UserData
                 {
                     // IsNewRecord is set only after Insert returns. If the insert throws, the
                     // record stays new and a later Commit tries the insert again. Committing is
-                    // also left true in that case, so every later Commit on this object returns at
-                    // once.
+                    // cleared in that case as well, so a later Commit on this object runs again.
                     Property.InsuranceId = Insert(CompanyName, InsuranceGroup, Title, ContactFirstName, ContactLastName, AddressLine1, AddressLine2, PostalCode, City, State, Country, PrimaryPhone, SecondaryPhone, FaxNumber, EmailAddress);
                     IsNewRecord = false;
                 }
@@ -808,7 +809,16 @@ namespace UserData
                         row.Commit();
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             private bool Committing = false;
 
@@ -867,9 +877,8 @@ namespace UserData
             {
                 get
                 {
-                    // Created the first time it is read. BindingListItems wraps Property.Items
-                    // directly, so reading Items before BindingListItems makes sure the view is
-                    // built over a real list.
+                    // Created the first time it is read. BindingListItems reads Items, so the
+                    // view is always built over a real list.
                     if (Property.Items == null) Property.Items = new List<Job>();
 
                     return Property.Items;
@@ -880,7 +889,7 @@ namespace UserData
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<Job>(Property.Items);
+                        Property.BindingListItems = new BindingListView<Job>(Items);
                     return Property.BindingListItems;
                 }
             }
