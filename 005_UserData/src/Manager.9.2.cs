@@ -229,12 +229,11 @@ WHERE
             //===============================================================================================
             public List<SearchMixHistory> Items { get { if (Property.Items == null) Property.Items = new List<SearchMixHistory>(); return Property.Items; } }
             /// <summary>
-            /// The view wraps the list that Items returns, and the view is built only once. If
-            /// Items is read before this property, the view sees later additions to that list. If
-            /// this property is read first while Property.Items is still null, the view is built
-            /// over null.
+            /// The view wraps the list that Items returns, and the view is built only once. The
+            /// view sees later additions to that list. If this property is read first, the list
+            /// is created through Items before the view is built.
             /// </summary>
-            public BindingListView<SearchMixHistory> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchMixHistory>((System.Collections.IList) Property.Items); return Property.BindingListItems; } }
+            public BindingListView<SearchMixHistory> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchMixHistory>((System.Collections.IList) Items); return Property.BindingListItems; } }
             public int MixId { get { return Property.MixId; } set { Property.MixId = value; } }
             public int OwnerId { get { return Property.OwnerId; } set { Property.OwnerId = value; } }
             public string Owner_CompanyName { get { return Property.Owner_CompanyName; } set { Property.Owner_CompanyName = value; } }
