@@ -452,8 +452,8 @@ WHERE
             }
 
             /// <summary>
-            /// Unlike Select, rows loaded here keep IsNewRecord set to true. A later Commit on one
-            /// of them inserts a new row instead of updating the existing one. The custom query
+            /// As in Select, rows loaded here are marked as existing records. A later Commit on one
+            /// of them updates the existing row. The custom query
             /// must return columns in the same order as ColumnTypes.
             /// </summary>
             public static List<PanelOperation> SelectWithQuery(string query, int? PanelOperationId = null, string OperationDescription = null)
@@ -473,6 +473,7 @@ WHERE
                         curr.Next = new PanelOperation();
                         curr = curr.Next;
                     }
+                    curr.IsNewRecord = false;
                     curr.Property.PanelOperationId = (int)row[0];
                     curr.Property.OperationDescription = (string)row[1];
                 }
@@ -813,8 +814,8 @@ WHERE
             }
 
             /// <summary>
-            /// Rows loaded here keep IsNewRecord set to true, as in the other SelectWithQuery
-            /// methods. Committing one of them inserts a new row.
+            /// Rows loaded here are marked as existing records, as in Select. Committing one of
+            /// them updates its row.
             /// </summary>
             public static List<PanelSelector> SelectWithQuery(string query, int? PanelSelectorId = null, string VehicleType = null, string BodyStyle = null)
             {
@@ -833,6 +834,7 @@ WHERE
                         curr.Next = new PanelSelector();
                         curr = curr.Next;
                     }
+                    curr.IsNewRecord = false;
                     curr.Property.PanelSelectorId = (int)row[0];
                     curr.Property.VehicleType = (string)row[1];
                     curr.Property.BodyStyle = (string)row[2];
