@@ -35,7 +35,7 @@ namespace UserData
                 {
                     get
                     {
-                        if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<GetLastRepairOrderNumber>(Property.Items);
+                        if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<GetLastRepairOrderNumber>(Items);
                         return Property.BindingListItems;
                     }
                 }
