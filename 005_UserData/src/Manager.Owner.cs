@@ -35,7 +35,7 @@ namespace UserData
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.Owner>(Property.Items);
+                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.Owner>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -636,6 +636,7 @@ WHERE
             )
             {
                 // This function exists for use when there is a cascading delete between a table and a parent table.
+                int deleted = 0;
                 if (OwnerId != null)
                 {
                     // When a key is given, the owner's Jobs rows are deleted first, matched on
@@ -655,12 +656,12 @@ WHERE
                     foreach (object[] row in rows)
                     {
                         int id = (int) row[0];
-                        Delete(
+                        deleted += Delete(
                             id);
                     }
                 }
                 // Intended for single DELETE command on parent table, deleting all one to many children either with ON DELETE CASCADE or as separate control of foreign key id list.
-                return Manager.Delete( 
+                return deleted + Manager.Delete( 
                     DeleteQuery,
                     OwnerId, CompanyName, Title, ContactFirstName, ContactLastName, AddressLine1, AddressLine2, PostalCode, City, State, Country, PrimaryPhone, SecondaryPhone, FaxNumber, EmailAddress);
             }
@@ -757,6 +758,8 @@ WHERE
                 // or trimming a long string.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // Each text column is stored as a non-null string of at most 50 characters. Null
                 // becomes empty and longer values are cut to their first 50 characters, so a
@@ -818,9 +821,18 @@ WHERE
                         work.Commit();
                     }
                 }
-                // This flag is cleared only on normal completion. If a write throws, the flag
-                // stays set and later Commit calls on this object return without doing anything.
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                // This flag is cleared whether the writes complete or throw, so later Commit
+                // calls on this object still save.
                 Committing = false;
+                }
             }
         }
     }
