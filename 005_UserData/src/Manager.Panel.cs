@@ -31,7 +31,7 @@ namespace UserData
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.Panel>(Property.Items);
+                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.Panel>(Items);
                     return Property.BindingListItems;
                 }
             }
