@@ -61,15 +61,15 @@ namespace UserData
             }
             
             /// <summary>
-            /// Wraps Property.Items directly rather than the Items getter. If Items has never been
-            /// read, the view is built over a null list.
+            /// Wraps the list returned by the Items getter, so the view and Items share one
+            /// instance.
             /// </summary>
             public BindingListView<Printer> BindingListItems
             {
                 get
                 {
                     if(Property.BindingListItems == null)
-                        Property.BindingListItems = new  BindingListView<Printer>(Property.Items);
+                        Property.BindingListItems = new  BindingListView<Printer>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -346,6 +346,7 @@ namespace UserData
                 List<Printer> Result = new List<Printer>();
                 while(head_Printer != null)
                 {
+                    head_Printer.IsNewRecord = false;
                     head_Printer.NeedsCommit = false; 
                     Result.Add(head_Printer);
                     head_Printer = head_Printer.Next;
@@ -467,6 +468,8 @@ namespace UserData
 
 
 
+                try
+                {
                 if(!IsNewRecord)
                 {
                     Update(Property.PrinterId, Property.WorkStation, Property.PrinterName, Property.LabelStyle, Property.AutoPrintAfterMix, Property.AutoPrintCopyCount);
@@ -478,7 +481,16 @@ namespace UserData
                     Property.PrinterId = Insert(Property.WorkStation, Property.PrinterName, Property.LabelStyle, Property.AutoPrintAfterMix, Property.AutoPrintCopyCount);
                     IsNewRecord=false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
 
