@@ -59,7 +59,7 @@ namespace UserData
                 get
                 {
                     if(Property.BindingListItems == null)
-                        Property.BindingListItems = new  BindingListView<Product>(Property.Items);
+                        Property.BindingListItems = new  BindingListView<Product>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -527,6 +527,7 @@ WHERE
                         current_Product = current_Product.Next;
                     }
                         
+                    current_Product.IsNewRecord = false;
                     current_Product.Property.ProductId = (int)Row[0];
                     current_Product.Property.Barcode = (string)Row[1];
                     current_Product.Property.Category = (string)Row[2];
@@ -696,6 +697,8 @@ WHERE
                 // here on.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
 
 
@@ -791,7 +794,16 @@ WHERE
                         }
                     }
                     
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
 
