@@ -62,10 +62,10 @@ namespace UserData
 
 			public Equin.ApplicationFramework.BindingListView<SearchCustomPaintSystemProducts> BindingListItems {
 				get {
-		            // The view wraps Property.Items directly, which is still null if Items has
-		            // never been read. Reading Items first guarantees the view wraps the same list
+		            // The view wraps the list returned by Items, since Property.Items is still null
+		            // if Items has never been read. Reading Items first guarantees the view wraps the same list
 		            // that Items returns.
-		            if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchCustomPaintSystemProducts>(Property.Items);
+		            if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchCustomPaintSystemProducts>(Items);
 					return Property.BindingListItems;
 				}
 			}
