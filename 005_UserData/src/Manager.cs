@@ -362,6 +362,7 @@ namespace UserData
                         Current.Next = new ApplicationToColor();
                         Current = Current.Next;
                     }
+                    Current.IsNewRecord = false;
                     Current.Property.ApplicationToColorId = (int?)row[0];
                     Current.Property.CustomColorId = (int)row[1];
                     Current.Property.CustomColorApplicationId = (int)row[2];
@@ -844,6 +845,7 @@ WHERE
                         Current.Next = new AuditJob();
                         Current = Current.Next;
                     }
+                    Current.IsNewRecord = false;
                     Current.Property.AuditJobId = (int?)row[0];
                     Current.Property.AuditDate = (DateTime)row[1];
                     Current.Property.JobId = (int)row[2];
