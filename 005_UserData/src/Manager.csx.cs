@@ -740,7 +740,7 @@ WHERE
 		{ 
 			// Wraps Property.Items as it is at first access.
 			if (Property.BindingListItems == null)
-				Property.BindingListItems = new BindingListView<Manager.BillTo>(Property.Items);
+				Property.BindingListItems = new BindingListView<Manager.BillTo>(Items);
 			return Property.BindingListItems; 
 		}
 	}
