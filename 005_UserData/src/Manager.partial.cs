@@ -784,6 +784,7 @@ namespace UserData
             last.Next = new Job();
             last = last.Next;
           }
+          last.IsNewRecord = false;
           last.Property.JobId = (int)fields[0];
           last.Property.CreateDate = (DateTime)fields[1];
           last.Property.CloseDate = (DateTime?)fields[2];
