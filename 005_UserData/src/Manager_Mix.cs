@@ -326,9 +326,9 @@ namespace UserData {
 						resultRowNext.Next = new Manager.Mix ();
 						resultRowNext = resultRowNext.Next;
 					};
-					// Here the copying starts straight at MixId, with no IsNewRecord line before
-					// it as in the other loaders. Objects from this method keep whatever
-					// IsNewRecord value a fresh Mix starts with.
+					// As in the other loaders, the object is marked as loaded from storage before
+					// the copying starts at MixId.
+					resultRowNext.IsNewRecord = false;
 					resultRowNext.Property.MixId = (int)row[0];
 					resultRowNext.Property.JobId = (int)row[1];
 					resultRowNext.Property.ColorDescription = row[2] == null ? (string)null : (string)row[2];
