@@ -187,9 +187,11 @@ namespace UserData
                 
                 // Clear update flag
                 NeedsCommit = false;
-                // This stays true until the end of the method. If any commit below throws, it is
-                // never reset and later commits return at once.
+                // This stays true until the end of the method, and is reset even if a commit below
+                // throws.
                 Committing = true;
+                try
+                {
 
 				// Ensure string fields meet requirements
 					if( ColorDescription == null )
@@ -431,7 +433,16 @@ namespace UserData
                         record.Commit();                            
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
 
 			#endregion
