@@ -180,6 +180,8 @@ namespace UserData
 				NeedsCommit = false;
 				
 				Committing = true;
+				try
+				{
 				
 				// Text columns are never stored as null and are cut to 50 characters before the
 				// write.
@@ -315,9 +317,18 @@ namespace UserData
 					}
 				}
 
-				// Not reset if any write throws, so later commits on this object would return at
-				// once.
-				Committing = false;
+				}
+				catch
+				{
+					// Left pending when a write throws, so a later commit tries again.
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					// Reset even when a write throws, so later commits on this object still run.
+					Committing = false;
+				}
 			}
 			#endregion
 			#region CUSTOM CODE
