@@ -535,6 +535,7 @@ namespace UserData
             last = last.Next;
           }
                     
+          last.IsNewRecord = false;
           // Column indexes and unboxing casts must line up with ColumnTypes, as in Select.
           last.Property.MixIngredientId = (int)rec[0];
           last.Property.MixId = (int)rec[1];
