@@ -46,10 +46,9 @@ namespace UserData
 			public Equin.ApplicationFramework.BindingListView<SearchCustomColorComment> BindingListItems
 			{
 				get {
-					// The view wraps Property.Items directly, not the Items getter. If Items has
-					// never been read, the list is null at this point, so read Items before
-					// BindingListItems.
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorComment>(Property.Items);
+					// The view wraps the list from the Items getter, which creates it if it
+					// has not been created yet.
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorComment>(Items);
 					return Property.BindingListItems;
 				}
 			}
