@@ -28,9 +28,9 @@ namespace UserData
 			public Equin.ApplicationFramework.BindingListView<SearchCustomColorSprayoutCardNumber> BindingListItems
 			{
 				get {
-					// Wraps Property.Items as it stands. Read Items first so that the view does
-					// not wrap a null list.
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorSprayoutCardNumber>(Property.Items);
+					// Wraps the list from the Items getter, which creates it if it has not been
+					// created yet.
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorSprayoutCardNumber>(Items);
 					return Property.BindingListItems;
 				}
 			}
