@@ -462,7 +462,7 @@ namespace FenleVel
 			// example O'B becomes O''B. The header id is an int and is inserted without quotes.
 			string SQL = string.Format(
 				"update tblInvoiceTax set fTaxTotal = {0} where ffkid_InvoiceHeader = {1} and fEMSCode = '{2}'",
-					this.TaxTotal.ToString(),
+					this.TaxTotal.ToString(System.Globalization.CultureInfo.InvariantCulture),
 					this.Property.fkid_InvoiceHeader.ToString(),
 					this.Property.EMSCode.Replace("'", "''"));
 			return SQL;
