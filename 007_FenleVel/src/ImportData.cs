@@ -140,12 +140,12 @@ namespace FenleVel
 				this.ColorFamily = fields[ColorFamilyIndex];
 				this.ColorCode = fields[ColorCodeIndex];
 
-				// The first extra group starts at the colour quantity position, so that field is
-				// read as a description as well. A group is only added when all three of its
+				// The first extra group starts just after the colour quantity position.
+				// A group is only added when all three of its
 				// fields exist; trailing leftovers are dropped.
 				if (fields.Length > LastPositionIndex)
 				{
-					for (int i = LastPositionIndex; i + 3 <= fields.Length; i += 3)
+					for (int i = LastPositionIndex + 1; i + 3 <= fields.Length; i += 3)
 					{
 						AdditionalColor ac = new AdditionalColor();
 						ac.Description = fields[i];
