@@ -439,9 +439,8 @@ namespace FenleVel
 				if (VolumeOZ > 0)
 				{
 					UnitPrice = UnitPrice / VolumeOZ;
-					// Overwrites the price-adjusted figure with the cost-adjusted per-ounce value,
-					// so the price adjustment only survives when volume is zero.
-					UnitPrice2 = UnitPrice;
+					// Turns the price-adjusted total into a per-ounce value as well.
+					UnitPrice2 = UnitPrice2 / VolumeOZ;
 				}
 
 				InvoiceDetail id = new InvoiceDetail();
@@ -532,7 +531,7 @@ namespace FenleVel
 				if (VolumeOZ > 0)
 				{
 					UnitPrice = UnitPrice / VolumeOZ;
-					UnitPrice2 = UnitPrice;
+					UnitPrice2 = UnitPrice2 / VolumeOZ;
 				}
 
 				InvoiceDetail id = new InvoiceDetail();
