@@ -96,7 +96,9 @@ namespace ScaleQueue
 
         private void tsmiExit_Click(object sender, EventArgs e)
         {
-            StopScale();
+            ThreadStart thStart = new ThreadStart(StopScale);
+            Thread thStop = new Thread(thStart);
+            thStop.Start();
             Close();
         }
 
