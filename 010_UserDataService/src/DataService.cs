@@ -17,6 +17,7 @@ namespace UserDataService
     class FileReceiver
     {
         public bool Ready = false;
+        public bool Failed = false;
         private string FileName = null;
         
         public FileReceiver(string FileName)
@@ -29,7 +30,15 @@ namespace UserDataService
         private void doit()
         {
             TcpListener Listener = new TcpListener(IPAddress.Any, 23003);
-            Listener.Start(1);
+            try
+            {
+                Listener.Start(1);
+            }
+            catch (SocketException)
+            {
+                Failed = true;
+                return;
+            }
             Ready = true;
 
             using (TcpClient client = Listener.AcceptTcpClient())
@@ -108,9 +117,16 @@ namespace UserDataService
 
                         FileReceiver Receiver = new FileReceiver(path);
 
-                        while (!Receiver.Ready)
+                        while (!Receiver.Ready && !Receiver.Failed)
                         {
                             Thread.Sleep(100);
+                        }
+
+                        if (Receiver.Failed)
+                        {
+                            client.Close();
+
+                            return;
                         }
 
                         using (var writer = new StreamWriter(client.GetStream()))
