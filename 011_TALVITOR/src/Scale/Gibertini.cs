@@ -97,6 +97,10 @@ namespace Scale
             }
             catch (Exception)
             {
+                if (SP != null && SP.IsOpen)
+                {
+                    SP.Close();
+                }
                 Opened = false;
             }
         }
