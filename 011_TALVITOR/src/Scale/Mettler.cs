@@ -102,7 +102,14 @@ namespace Scale
                 SP.WriteLine("DW");
                 LastResult = ReadLine();
                 SP.WriteLine("K 1");
-                LastResult = SP.ReadLine();
+                try
+                {
+                    LastResult = SP.ReadLine();
+                }
+                catch (TimeoutException ex)
+                {
+                    LastResult = "ERROR: " + ex.Message;
+                }
                 SP.WriteLine("TAC");
                 LastResult = ReadLine();
                 SP.Close();
@@ -146,6 +153,10 @@ namespace Scale
             }
             catch (Exception)
             {
+                if (SP != null && SP.IsOpen)
+                {
+                    SP.Close();
+                }
                 Opened = false;
             }
             return false;
@@ -229,9 +240,10 @@ namespace Scale
                     {
                         LastResult = wt.ToString();
                         LastWeightRead = wt;
+                        return true;
                     }
                 }
-                return true;
+                return false;
             }
             catch (Exception ex)
             {
