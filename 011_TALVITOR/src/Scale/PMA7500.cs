@@ -310,7 +310,11 @@ namespace Scale
             string returnValue = "";
             int len = 0;
             int cmdl = cmd.Length;
-            ScaleFunctions.Scale_command(ScaleHandle, cmd, cmdl, reply, 99, ref len);
+            int ret = ScaleFunctions.Scale_command(ScaleHandle, cmd, cmdl, reply, 99, ref len);
+            if (ret < 0)
+            {
+                return "E" + ret;
+            }
             if (len > 0)
             {
                 char[] chararr = new char[len + 1];
