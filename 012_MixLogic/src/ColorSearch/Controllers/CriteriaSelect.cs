@@ -344,7 +344,7 @@ namespace MixLogic.ColorSearch.Controllers
                     Status = new UsageResults().Run(WorkFlow, SearchForm);
                     break;
                 case 2: //Skip
-                    SearchForm.OwnerColorCode = string.Empty;
+                    SearchForm.Description = string.Empty;
                     Status = new UsageResults().Run(WorkFlow, SearchForm);
                     break;
                 default: //Unknown
