@@ -294,7 +294,7 @@ namespace MixLogic.ColorSearch.Controllers
             model.MixingAmount.Units = UserWorkStationSettings.DefaultMixUnits;
             model.MixingAmount.UnitOfMeasure = UserWorkStationSettings.DefaultMixMeasure;
             // Rescaling runs here while the ingredient grid is still empty, so it changes no
-            // grams. The rows added below keep the mix's own TargetGrams.
+            // grams. The rows added below are rescaled once they are bound.
             UpdateIngredientAmounts();
             model.MixingAmount.AssignedTo = mix.AssignedTo;
             // This only proposes the next repair-order number. Nothing is reserved until
@@ -652,6 +652,7 @@ namespace MixLogic.ColorSearch.Controllers
                                 (string.IsNullOrEmpty(ron)))
                             {
                                 Status.WorkFlowStatus = MVC.ControllerStatus.eStatus.Previous;
+                                break;
                             }
                             else
                             {
