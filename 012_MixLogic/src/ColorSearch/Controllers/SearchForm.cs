@@ -270,11 +270,16 @@ namespace MixLogic.ColorSearch.Controllers
 
 			List<String> Options = null;
 
+			// Only the most recently started lookup may set the suggestions.
+			private static int LatestRequest = 0;
+			private int RequestId = 0;
+
 			public FormulaCodeLookupClass(string FormulaCode, Models.SearchForm sf, Views.ISearchForm View)
 			{
 				this.FormulaCode = FormulaCode;
 				this.sf = sf;
 				this.View = View;
+				this.RequestId = System.Threading.Interlocked.Increment(ref LatestRequest);
 				System.Threading.Thread t = new System.Threading.Thread( new System.Threading.ThreadStart(doit));
 				t.Start();
 			}
@@ -292,11 +297,24 @@ namespace MixLogic.ColorSearch.Controllers
 				{
 					Options = null;
 				}
-				((Form)View).Invoke(new delNoParams(Update));
+				Form form = (Form)View;
+				try
+				{
+					if (!form.IsDisposed)
+						form.Invoke(new delNoParams(Update));
+				}
+				catch (ObjectDisposedException)
+				{
+				}
+				catch (InvalidOperationException)
+				{
+				}
 			}
 
 			void Update()
 			{
+				if (RequestId != System.Threading.Thread.VolatileRead(ref LatestRequest))
+					return;
 				View.AutoCompleteFormulaCode = Options;
 			}
 		}
