@@ -104,7 +104,7 @@ namespace MixLogic.ColorSearch.Controllers
                 description = string.Empty;
                 formulaCode = string.Empty;
                 navigatorNumber = string.Empty;
-                bool anythingMatched = false;
+                bool anythingMatched = location.Length > 0;
                 // Each token fills at most one field, and each field takes the first token that
                 // fits. Fields are tried in this order: year, make, make with a trailing wildcard,
                 // model, description, owner code, navigator number, formula code, owner code 1. So
