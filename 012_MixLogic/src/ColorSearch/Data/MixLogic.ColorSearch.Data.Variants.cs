@@ -307,9 +307,6 @@ namespace MixLogic.ColorSearch.Data
                     {
                         bcb = vrt.Ingredients[x];
                         bcbToner = v;
-                        // The scan stops at BCB-35900. Ingredients after it are not read into
-                        // vocInfo.
-                        break;
                     }
                 }
 
