@@ -360,9 +360,8 @@ namespace MixLogic.ColorSearch.Data
 
             
             // Pairs each kept entry with every dropped entry of the same Make that also matches on
-            // paint system, formula, variant, years, description and owner code. NavigatorNumber
-            // and ColorFlop are not compared, so a dropped row can merge its model into a kept row
-            // that differs only in those fields.
+            // paint system, formula, variant, years, description, owner code, navigator number
+            // and color flop, the fields the grouping above keeps rows apart by.
             var intersections = grouped.Join(difference,
                     x => x.Make,
                     y => y.Make,
@@ -376,7 +375,9 @@ namespace MixLogic.ColorSearch.Data
                                 a.x.VariantType == a.y.VariantType &&
                                 a.x.Years == a.y.Years &&
                                 a.x.ColorDescription == a.y.ColorDescription &&
-                                a.x.OwnerColorCode == a.y.OwnerColorCode)
+                                a.x.OwnerColorCode == a.y.OwnerColorCode &&
+                                a.x.NavigatorNumber == a.y.NavigatorNumber &&
+                                a.x.ColorFlop == a.y.ColorFlop)
                     .Select(a => new { a.x, a.y });
 
             // accumulate models into 1 large string
