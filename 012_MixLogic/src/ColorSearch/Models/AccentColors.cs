@@ -36,14 +36,16 @@ namespace MixLogic.ColorSearch.Models
         // Model Element Containers
         public List<AccentColors> Items { get { if (Property.Items == null) Property.Items = new List<AccentColors>(); return Property.Items; } }
         // List Container
-        public BindingListView<AccentColors> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AccentColors>(Property.Items); return Property.BindingListItems; } }
+        public BindingListView<AccentColors> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AccentColors>(Items); return Property.BindingListItems; } }
         /// <summary>
         /// Each string field starts as string.Empty, so a newly created row reads as blanks rather
         /// than null until a value is assigned.
         /// </summary>
+        [Serializable]
         private class Properties
         {
             public List<AccentColors> Items;  // Model element containers
+            [NonSerialized]
             public BindingListView<AccentColors> BindingListItems; // List container
             public string ColorDescription = string.Empty;
             public string PaintSystemNumber = string.Empty;
