@@ -77,7 +77,7 @@ namespace MixLogic.ColorSearch.Models
         // Model Element Containers
         public List<ColorSearchRatioSelector> Items { get { if (Property.Items == null) Property.Items = new List<ColorSearchRatioSelector>(); return Property.Items; } }
         // List Container
-        public BindingListView<ColorSearchRatioSelector> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ColorSearchRatioSelector>(Property.Items); return Property.BindingListItems; } }
+        public BindingListView<ColorSearchRatioSelector> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ColorSearchRatioSelector>(Items); return Property.BindingListItems; } }
         /// <summary>
         /// Field defaults give an unset choice empty strings, zero numbers and an empty, non-null
         /// Additives list. The foreach in UniqueId therefore works on a new instance.
@@ -290,7 +290,7 @@ namespace MixLogic.ColorSearch.Models
             // Model Element Containers
             public List<Additive> Items { get { if (Property.Items == null) Property.Items = new List<Additive>(); return Property.Items; } }
             // List Container
-            public BindingListView<Additive> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Additive>(Property.Items); return Property.BindingListItems; } }
+            public BindingListView<Additive> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Additive>(Items); return Property.BindingListItems; } }
             [Serializable]
             private class Properties
             {
