@@ -22,7 +22,7 @@ namespace MixLogic.ColorSearch.Models
         // Model Element Containers
         public List<CriteriaSelect> Items { get { if (Property.Items == null) Property.Items = new List<CriteriaSelect>(); return Property.Items; } }
         // List Container
-        public BindingListView<CriteriaSelect> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CriteriaSelect>(Property.Items); return Property.BindingListItems; } }
+        public BindingListView<CriteriaSelect> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CriteriaSelect>(Items); return Property.BindingListItems; } }
         [Serializable]
         private class Properties
         {
