@@ -75,16 +75,16 @@ namespace MixLogic.ColorSearch.Models
 		}
 		
 		/// <summary>
-		/// Built once and cached. It wraps the list object that Property.Items holds at that
-		/// moment, so reading Items first makes sure that field already holds the list. Later
-		/// changes to the list go through the same list object, and no new view is built.
+		/// Built once and cached. It wraps the list object that the Items getter returns,
+		/// creating it if needed. Later changes to the list go through the same list object,
+		/// and no new view is built.
 		/// </summary>
 		public Equin.ApplicationFramework.BindingListView<MixAmount> BindingListItems
 		{
 			get{
-				// This reads the field, not the Items getter. Creating the list here therefore
-				// depends on Items having been read at least once before.
-				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<MixAmount>(Property.Items);
+				// This reads through the Items getter, so the list is created here if Items has
+				// not been read before.
+				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<MixAmount>(Items);
 				return Property.BindingListItems;
 			}
 		}
@@ -169,13 +169,12 @@ namespace MixLogic.ColorSearch.Models
 			}
 			
 			/// <summary>
-			/// The cached view is tied to whatever list Property.Items held on first access. Read
-			/// Items before this.
+			/// The cached view is tied to the list the Items getter returns on first access.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<Amount> BindingListItems
 			{
 				get{
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Amount>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Amount>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -277,7 +276,7 @@ namespace MixLogic.ColorSearch.Models
 			public Equin.ApplicationFramework.BindingListView<Ingredient> BindingListItems
 			{
 				get{
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Ingredient>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Ingredient>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -572,13 +571,13 @@ namespace MixLogic.ColorSearch.Models
 		}
 		
 		/// <summary>
-		/// The same lazy, cached view as the other models. It depends on Property.Items already
-		/// being created through the Items getter.
+		/// The same lazy, cached view as the other models, over the list the Items getter
+		/// returns.
 		/// </summary>
 		public Equin.ApplicationFramework.BindingListView<UsageResults> BindingListItems
 		{
 			get{
-				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UsageResults>(Property.Items);
+				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UsageResults>(Items);
 				return Property.BindingListItems;
 			}
 		}
@@ -798,7 +797,7 @@ namespace MixLogic.ColorSearch.Models
 		public Equin.ApplicationFramework.BindingListView<Variants> BindingListItems
 		{
 			get{
-				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Variants>(Property.Items);
+				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Variants>(Items);
 				return Property.BindingListItems;
 			}
 		}
@@ -875,7 +874,7 @@ namespace MixLogic.ColorSearch.Models
 			public Equin.ApplicationFramework.BindingListView<Ingredient> BindingListItems
 			{
 				get{
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Ingredient>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Ingredient>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -925,7 +924,7 @@ namespace MixLogic.ColorSearch.Models
 		public Equin.ApplicationFramework.BindingListView<UsageResults_RegionNamesSelect> BindingListItems
 		{
 			get{
-				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UsageResults_RegionNamesSelect>(Property.Items);
+				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UsageResults_RegionNamesSelect>(Items);
 				return Property.BindingListItems;
 			}
 		}
@@ -974,7 +973,7 @@ namespace MixLogic.ColorSearch.Models
 		public Equin.ApplicationFramework.BindingListView<Variants_SolidsSelect> BindingListItems
 		{
 			get{
-				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Variants_SolidsSelect>(Property.Items);
+				if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Variants_SolidsSelect>(Items);
 				return Property.BindingListItems;
 			}
 		}
