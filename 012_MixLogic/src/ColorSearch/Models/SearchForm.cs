@@ -181,16 +181,15 @@ namespace MixLogic.ColorSearch.Models
         }
 
         /// <summary>
-        /// The view is built over Property.Items directly rather than through the Items getter, so
-        /// if Items has never been read the view is constructed over a null list; read Items first
-        /// to be sure it exists.
+        /// The view is built over the list returned by the Items getter, so the list is created
+        /// first if Items has never been read.
         /// </summary>
         public Equin.ApplicationFramework.BindingListView<SearchForm> BindingListItems
         {
             get
             {
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchForm>(Property.Items);
+                    Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchForm>(Items);
                 return Property.BindingListItems;
             }
         }
