@@ -576,7 +576,7 @@ namespace MixLogic.ColorSearch.Views
 
             // A status of "Lab Verified" locks the status cell. A null status is treated as not
             // verified.
-            if (e.ColumnIndex == colColorStatus.Index)
+            if (e.ColumnIndex == colColorStatus.Index && e.RowIndex >= 0)
             {
                 if (dgvUsageResults[colColorStatus.Index, e.RowIndex].Value == null ||
                     dgvUsageResults[colColorStatus.Index, e.RowIndex].Value.ToString() != "Lab Verified")
@@ -592,7 +592,7 @@ namespace MixLogic.ColorSearch.Views
 
             // The chip is editable only when the row has a paint system, because the chip lookup
             // is keyed on it, and only while the status is not "Lab Verified".
-            if (e.ColumnIndex == colColorChip.Index)
+            if (e.ColumnIndex == colColorChip.Index && e.RowIndex >= 0)
             {
                 if (!String.IsNullOrEmpty(dgvUsageResults[colPaintSystem.Index, e.RowIndex].Value?.ToString()) &&
                     dgvUsageResults[colColorStatus.Index, e.RowIndex].Value?.ToString() != "Lab Verified")
