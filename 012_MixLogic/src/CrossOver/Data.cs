@@ -430,6 +430,7 @@ namespace MixLogic.CrossOver
             }
 
             vwSearchAllProducts toner = GetCompleteProduct(r.ProductNumber_01);
+            decimal tonerDensity = toner != null && toner.Density.HasValue ? toner.Density.Value : 1m;
 
             // Calculate Acom Testbase
             if (Ratio_01 == 0m)
@@ -441,8 +442,8 @@ namespace MixLogic.CrossOver
                 switch (r.QuantitativeMeasure_01)
                 {
                     case "Weight":
-                        // toner.Density.Value throws if the toner was not found or has no density.
-                        decimal SpecificGravity = toner.Density.Value;
+                        // A toner that was not found or has no density is taken as density 1.
+                        decimal SpecificGravity = tonerDensity;
                         Ratio_01 = Ratio_01 / SpecificGravity;
                         break;
                     default: // do nothing
@@ -554,14 +555,14 @@ namespace MixLogic.CrossOver
             decimal act_final = act;
 
             decimal ogw = 1.0m;
-            decimal acomponent_density = toner.Density.Value;
+            decimal acomponent_density = tonerDensity;
             // quantityperbase is the A part's share of total volume: 4 / 5.5 = 0.727 in the
             // example above. quart_grams is that share in grams for density 1.2, which gives about
             // 872.7 g.
             decimal quantityperbase = Ratio_01 / act_final * ogw;
             decimal quart_grams = acomponent_density * quantityperbase * 1000.0m;
             // This reduces to quantityperbase, the A volume in litres.
-            decimal quart_liters = quart_grams / (toner.Density.Value * 1000.0m);
+            decimal quart_liters = quart_grams / (tonerDensity * 1000.0m);
 
             foreach (RTSIngredient rtsingredient in rts)
             {
@@ -627,9 +628,9 @@ namespace MixLogic.CrossOver
             ingredients.Add(new MixLogic.ColorSearch.Models.Variants.Ingredient()
             {
                 ReferenceGramWeight = quart_grams,
-                Density = toner.Density.Value,
+                Density = tonerDensity,
                 Grams = quart_grams,
-                Product = toner.ProductNumber,
+                Product = toner != null ? toner.ProductNumber : r.ProductNumber_01,
                 IsSprayableComponent = false
             });
             foreach (RTSIngredient rtsingredient in rts)
@@ -703,7 +704,7 @@ namespace MixLogic.CrossOver
             {
                 TotalGrams += i.Grams;
                 var product = GetCompleteProduct(v.UsageResult.PaintSystemNumber, i.Product);
-                if (product != null)
+                if (product != null && product.Density.HasValue)
                     TotalLiters += (i.Grams / (product.Density.Value * 1000m));
             }
             decimal density = 0m;
@@ -802,7 +803,7 @@ namespace MixLogic.CrossOver
             {
                 TotalGrams += i.Grams;
                 var product = GetCompleteProduct(v.UsageResult.PaintSystemNumber, i.Product);
-                if (product != null)
+                if (product != null && product.Density.HasValue)
                     TotalLiters += (i.Grams / (product.Density.Value * 1000m));
             }
             decimal density = 0m;
@@ -1018,10 +1019,9 @@ namespace MixLogic.CrossOver
                         {
                             // Total-mix percent by weight: ratio × A grams, e.g. 0.10 × 872.7 g =
                             // 87.3 g, turned back into litres here and into grams again below.
-                            // This uses the raw SpecificGravity, so a product without a density
-                            // divides by zero.
+                            // This uses the adjusted specific gravity, with 1 in place of 0.
                             decimal grams = quart_grams * rtsingredient.RatioAmount;
-                            ActualQuantity = grams / (rtsingredient.SpecificGravity * 1000m);
+                            ActualQuantity = grams / (specificgravity * 1000m);
                         }
                         else
                         {
@@ -1142,7 +1142,12 @@ namespace MixLogic.CrossOver
                     selectparams.RepairOrderNumber = RepairOrderSettings.NextRepairOrderNumber;
                     var jobs = UserData.Manager.Job.Select(selectparams);
                     if (jobs != null && jobs.Count > 0)
-                        IncrementRepairOrderNumber(RepairOrderSettings.NextRepairOrderNumber);
+                    {
+                        string current = RepairOrderSettings.NextRepairOrderNumber;
+                        IncrementRepairOrderNumber(current);
+                        if (string.Compare(current, RepairOrderSettings.NextRepairOrderNumber, true) == 0)
+                            break;
+                    }
                     else
                         break;
                 }
@@ -1629,7 +1634,7 @@ namespace MixLogic.CrossOver
                             }
                         }
                     }
-                    if (measure is SettingsClasses.Measure)
+                    if (measure is SettingsClasses.Measure && vmi.SellingUnit.HasValue && vmi.Density.HasValue)
                         quantity = (vmi.SellingUnit.Value) * (measure.ConversionToBase) * ((vmi.Density.Value) * 1000m);
 
                     decimal GramPrice = 0m;
@@ -1858,7 +1863,7 @@ namespace MixLogic.CrossOver
                     TargetGrams = Grams,
                     TargetLiters = Grams / (ing.Density * 1000m),
                     PricePerGram = pr.GramPrice,
-                    CostPerGram = pr.GramPrice,
+                    CostPerGram = pr.GramCost,
                     IsSprayableComponent = IsSprayableComponent,
                 };
             ml.MixCost = ml.CostPerGram * ml.TargetGrams;
@@ -1934,8 +1939,8 @@ namespace MixLogic.CrossOver
                 });
                 comment_sequence++;
             }
-            // Totals are summed here, from the grams as they were passed in, before the one-litre
-            // and default-amount rescaling below.
+            // Totals are summed here, from the grams as they were passed in, and recalculated
+            // after the one-litre and default-amount rescaling below.
             AddPriceInformation(mx);
 
             // Scale to one litre in total: each line's litres are divided by the sum. For example,
@@ -1952,6 +1957,7 @@ namespace MixLogic.CrossOver
                 }
             }
             UpdateIngredientAmounts(mx);
+            mx.ReCalculateCostAndPrice(false);
 
             // The copy is sized separately, so mx keeps its default amount. Sprayable lines are
             // removed so that the suffix prices the color alone.
@@ -2323,8 +2329,8 @@ namespace MixLogic.CrossOver
         }
 
         /// <summary>
-        /// Builds a primer or clear mix straight from its ratio rule. Unlike the color Create_Mix,
-        /// totals are summed after resizing, and no price suffix is set.
+        /// Builds a primer or clear mix straight from its ratio rule. Totals are summed after
+        /// resizing, and no price suffix is set.
         /// </summary>
         public static UserData.Manager.Mix Create_Mix(MixLogic.PrimersClears.Models.PrimerSearchRatioSelector ratioformula, string PriceRegionName, bool OnlyWaterExempt, string AssignedTo)
         {
