@@ -52,6 +52,8 @@ namespace MixLogic.CustomColor.Data
             var lootSelect = UserData.Manager.Ingredient.Select(new UserData.Manager.Ingredient.SelectParams());
 
             UserData.Manager.BeginTransaction.Invoke();
+            try
+            {
 
             foreach (var item in lst.Items)
             {
@@ -134,7 +136,11 @@ namespace MixLogic.CustomColor.Data
                 }
             }
 
-            UserData.Manager.EndTransaction.Invoke();
+            }
+            finally
+            {
+                UserData.Manager.EndTransaction.Invoke();
+            }
         }
 
         static int CompareCustomToner(Models.EditCustomToner a, Models.EditCustomToner b)
