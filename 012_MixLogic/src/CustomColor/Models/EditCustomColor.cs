@@ -247,7 +247,7 @@ namespace MixLogic.CustomColor.Models
 				// The view is created once over the list present at that time and is reused
 				// afterwards.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor>(Items);
 				return Property.BindingListItems;
 			}
 		}
