@@ -196,9 +196,8 @@ namespace MixLogic.CustomColor.Models
     {
       get
       {
-        // Wraps Property.Items directly; if Items was never read it is still null here, so read
-        // Items first.
-        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<EditCustomColor_Application>(Property.Items);
+        // Wraps the list returned by Items, which creates it on first access.
+        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<EditCustomColor_Application>(Items);
         return Property.BindingListItems;
       }
     }
