@@ -97,7 +97,7 @@ namespace MixLogic.CustomColor.Models
 				// The view is created once and cached. Later additions to the same list show
 				// through it, but a different list never replaces it.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor_Comment>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor_Comment>(Items);
 				return Property.BindingListItems;
 			}
 		}
