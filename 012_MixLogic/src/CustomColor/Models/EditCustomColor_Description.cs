@@ -68,8 +68,8 @@ namespace MixLogic.CustomColor.Models
     {
       get
       {
-        // Built over Property.Items as it stands, which is null unless Items was read earlier.
-        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<EditCustomColor_Description>(Property.Items);
+        // Built over Items, which creates the list when it does not exist yet.
+        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<EditCustomColor_Description>(Items);
         return Property.BindingListItems;
       }
     }
