@@ -257,6 +257,8 @@ namespace MixLogic.CustomColor.UData
 					}
 				tonerindex += 1;
 			}
+			if (CustomColor.Ingredients.Count > tonerindex)
+				CustomColor.Ingredients.RemoveRange(tonerindex, CustomColor.Ingredients.Count - tonerindex);
 
 			// Snapshot of the ingredient list taken before any translation, restored after the
 			// paint system is remapped.
