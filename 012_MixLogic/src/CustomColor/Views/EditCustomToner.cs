@@ -34,7 +34,7 @@ namespace MixLogic.CustomColor.Views
         /// </summary>
         public bool DeleteSelectedRow()
         {
-            if (SelectedRow != null)
+            if (SelectedRow != null && SelectedRow.DataGridView == dgvCustomToners)
             {
                 // Uses the row's current index, so SelectedRow must still belong to this grid.
                 dgvCustomToners.Rows.RemoveAt(SelectedRow.Index);
