@@ -131,10 +131,9 @@ namespace MixLogic.CustomMix.Models
         {
             get
             {
-                // Wraps the list returned by Property.Items directly, so it can be null here if
-                // Items has never been read; callers fill Items first, which creates it.
+                // Wraps the list returned by Items, which creates it if it has never been read.
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<SelectScale>(Property.Items);
+                    Property.BindingListItems = new BindingListView<SelectScale>(Items);
 
                 return (Property.BindingListItems);
             }
