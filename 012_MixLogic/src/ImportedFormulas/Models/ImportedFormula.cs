@@ -42,7 +42,7 @@ namespace MixLogic.ImportedFormulas.Models
             get
             {
                 // The view is built once and cached over the same list instance, not over a copy.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ImportedFormula>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ImportedFormula>(Items);
                 return Property.BindingListItems;
             }
         }
