@@ -26,7 +26,7 @@ namespace MixLogic.ImportedFormulas.Models
             get
             {
                 // The view wraps the same Items list and is cached after its first creation.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ImportedFormulaIngredient>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ImportedFormulaIngredient>(Items);
                 return Property.BindingListItems;
             }
         }
