@@ -20,7 +20,7 @@ namespace MixLogic.ImportedFormulas.Models
             get
             {
                 // The view over Items is created once and then reused.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectCriteria>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectCriteria>(Items);
                 return Property.BindingListItems;
             }
         }
