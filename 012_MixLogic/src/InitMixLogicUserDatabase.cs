@@ -183,15 +183,23 @@ namespace MixLogic
                 // Keeps a timestamped backup, for example MXUserDataV9.20240105093007.db, before
                 // the file is renamed by copy and changed.
                 fiVersions[indx].CopyTo(string.Format(@"{0}\{1}.{2}{3}{4}{5}{6}{7}.db", diUserDatabaseFolder.FullName, fiVersions[indx].Name.Replace(fiVersions[indx].Extension, ""), rightNow.Year, rightNow.Month.ToString().PadLeft(2, '0'), rightNow.Day.ToString().PadLeft(2, '0'), rightNow.Hour.ToString().PadLeft(2, '0'), rightNow.Minute.ToString().PadLeft(2, '0'), rightNow.Second.ToString().PadLeft(2, '0')));
-                // The copy is taken to the next higher version's path before the upgrade runs, so
-                // a failed upgrade leaves a file already named as the newer version.
+                // The copy is taken to the next higher version's path before the upgrade runs; if
+                // the upgrade fails, that copy is removed and the older file is kept.
                 fiVersions[indx].CopyTo(fiVersions[indx - 1].FullName);
-                System.Threading.Thread.Sleep(250);
-                fiVersions[indx].Delete();
                 System.Threading.Thread.Sleep(250);
                 // upgradeFuncs[indx - 1] is the step that produces the schema of fiVersions[indx -
                 // 1].
-                upgradeFuncs[indx - 1](fiVersions[indx - 1]);
+                try
+                {
+                  upgradeFuncs[indx - 1](fiVersions[indx - 1]);
+                }
+                catch
+                {
+                  fiVersions[indx - 1].Delete();
+                  throw;
+                }
+                fiVersions[indx].Delete();
+                System.Threading.Thread.Sleep(250);
                 // FileInfo.Exists is cached, so every entry is refreshed before the next scan.
                 for (int delIndx = 0; delIndx < fiVersions.Count; delIndx++)
                   fiVersions[delIndx].Refresh();
