@@ -607,17 +607,17 @@ namespace MixLogic.Job.Controllers
                             SaveJob();
                             // Reprint label for existing repair order.
 
-                            if ((CurrentMix.MixStatus == Mix.eMixStatus.IncompleteWithTarget) ||
-                                (CurrentMix.MixStatus == Mix.eMixStatus.Complete))
+                            if ((m.MixStatus == Mix.eMixStatus.IncompleteWithTarget) ||
+                                (m.MixStatus == Mix.eMixStatus.Complete))
                             {
-                                MixLogic.Reports.LabelPrinter.PrintMixLabel(CurrentMix, true, UISettings.CanViewMixPrice);
+                                MixLogic.Reports.LabelPrinter.PrintMixLabel(m, true, UISettings.CanViewMixPrice);
                             }
                         }
                     }
                     else if (status.ExtraStatusInformation.ContainsKey("CHANGERTS"))
                     {
                         //This keeps us mixing in the first flow after selecting a Ratio To Strength
-                        status = new MixLogic.ColorSearch.Controllers.ColorSearchRatioSelector().Run(WorkFlow.MakeRTS, CurrentMix);
+                        status = new MixLogic.ColorSearch.Controllers.ColorSearchRatioSelector().Run(WorkFlow.MakeRTS, m);
 
                         if (status.WorkFlowStatus == ControllerStatus.eStatus.TaskOk)
                         {
@@ -936,8 +936,11 @@ namespace MixLogic.Job.Controllers
                     break;
 
                 case EditJobView.DeleteActionId:            // Delete
-                    ((Job)Model).Mixs.Remove(CurrentMix);
-                    MixesToDelete.Add(CurrentMix);
+                    if (CurrentMix != null)
+                    {
+                        ((Job)Model).Mixs.Remove(CurrentMix);
+                        MixesToDelete.Add(CurrentMix);
+                    }
                     SaveJob();
                     Status.WorkFlowStatus = ControllerStatus.eStatus.Finished;
                     JobModified = true;
@@ -980,18 +983,18 @@ namespace MixLogic.Job.Controllers
                         if (Status.WorkFlowStatus == ControllerStatus.eStatus.TaskOk)
                         {
                             ((Job)Model).Mixs.Add(m);
-                            // The scale result is written into CurrentMix, not into the new copy
-                            // m.
-                            MixLogic.CrossOver.Data.UpdateEditJobMix(CurrentMix, (MixLogic.ManualMix.Models.Mix)Status.Result);
+                            // The scale result is written into the new copy m, not into
+                            // CurrentMix.
+                            MixLogic.CrossOver.Data.UpdateEditJobMix(m, (MixLogic.ManualMix.Models.Mix)Status.Result);
                             // Save the change so far.   
                             SaveJob();
                             Status.WorkFlowStatus = ControllerStatus.eStatus.Finished;
                             JobModified = true;
                             // Print new label.
-                            if ((CurrentMix.MixStatus == Mix.eMixStatus.IncompleteWithTarget) ||
-                                (CurrentMix.MixStatus == Mix.eMixStatus.Complete))
+                            if ((m.MixStatus == Mix.eMixStatus.IncompleteWithTarget) ||
+                                (m.MixStatus == Mix.eMixStatus.Complete))
                             {
-                                MixLogic.Reports.LabelPrinter.PrintMixLabel(CurrentMix, true, UISettings.CanViewMixPrice);
+                                MixLogic.Reports.LabelPrinter.PrintMixLabel(m, true, UISettings.CanViewMixPrice);
                             }
                         }
                     }
