@@ -285,7 +285,7 @@ namespace MixLogic.LORRETORLogic
                             else
                             {
                                 //clean out different ones - User Operator error.
-                                foreach (FileInfo existing in RecentHistoryDir.GetFiles("CF_*"))
+                                foreach (FileInfo existing in RecentHistoryDir.GetFiles(string.Format("CF_{0}_*", fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length))))
                                 {
                                     if (string.Compare(existing.Name, basename, true) != 0)
                                     {
@@ -297,6 +297,12 @@ namespace MixLogic.LORRETORLogic
                         catch(System.IO.IOException)
                         {
 
+                        }
+                        catch (XmlException)
+                        {
+                        }
+                        catch (NullReferenceException)
+                        {
                         }
                     }
                 }
