@@ -64,7 +64,7 @@ namespace MixLogic.ManageCustomPaintSystems.Models
                 {
                         get
                         {
-                                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PaintSystem>(Property.Items);
+                                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PaintSystem>(Items);
                                 return Property.BindingListItems;
                         }
                 }
