@@ -223,7 +223,7 @@ namespace MixLogic.ManageCustomPaintSystems.Models
                 {
                         get
                         {
-                                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Product>(Property.Items);
+                                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Product>(Items);
                                 return Property.BindingListItems;
                         }
                 }
