@@ -224,15 +224,14 @@ namespace MixLogic.ManualMix.Models
                 }
             }
             /// <summary>
-            /// Created on first access over the same list as Items; it reads Property.Items
-            /// directly, so Items should be read first, otherwise the view wraps a null list.
+            /// Created on first access over the same list as Items, which it creates if needed.
             /// </summary>
             public BindingListView<Ingredient> BindingListItems
             {
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<Ingredient>(Property.Items);
+                        Property.BindingListItems = new BindingListView<Ingredient>(Items);
                     return Property.BindingListItems;
                 }
             }            
@@ -287,9 +286,10 @@ namespace MixLogic.ManualMix.Models
         {
             public List<Mix> Items = null;
             /// <summary>
-            /// Unlike the ingredient version this field is not marked NonSerialized, so serializing
-            /// a Mix after the view is created also serializes the view.
+            /// BindingListView cannot be serialized, so it is left out and rebuilt on first
+            /// access after deserialization.
             /// </summary>
+            [NonSerialized]
             public BindingListView<Mix> BindingListItems = null;
 
             public int DatabaseId = 0;
@@ -309,15 +309,14 @@ namespace MixLogic.ManualMix.Models
             }
         }
         /// <summary>
-        /// Lazily created over Items; it reads the field directly, so Items must be read first or
-        /// the view is built over null.
+        /// Lazily created over Items, which it creates if needed.
         /// </summary>
         public BindingListView<Mix> BindingListItems
         {
             get
             {
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<Mix>(Property.Items);
+                    Property.BindingListItems = new BindingListView<Mix>(Items);
                 return Property.BindingListItems;
             }
         }
