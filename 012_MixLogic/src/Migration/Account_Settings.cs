@@ -216,9 +216,9 @@ namespace MixLogic.Migration
 
 
                         // Here "_lst" is removed with nothing in its place, while the four loads
-                        // below put "_" in its place and then add another "_". Table
-                        // "Account_lstSettings" gives "Account_Settings_..." here and
-                        // "Account__Settings__..." below.
+                        // below put "_" in its place. Table "Account_lstSettings" gives
+                        // "AccountSettings_..._lstProductFamilyMemberFilterList.tsv" here and
+                        // "Account_Settings_..." below.
                         string ChildFileName00 = string.Format("{0}_{1}_{2}", tablename.Replace("_lst", ""), item.COL_45_GUID.Replace("-", ""), "lstProductFamilyMemberFilterList.tsv");
                         // A row whose filter list file is missing keeps an empty list.
                         if (System.IO.File.Exists(ChildFileName00))
