@@ -351,13 +351,21 @@ namespace MixLogic.Migration
                                     fs.Write(buffer, bs, recieved - bs);
                                 }
 
-                                if (total <= 0)
+                                if (readtotal == true && total <= 0)
                                 {
                                     this.UpdateStatus((string)(trx)"Download complete...");
                                     break;
                                 }
 
                             } // while read stream
+
+                            if (readtotal == false || total > 0)
+                            {
+                                this.UpdateStatus((string)(trx)"Download ended before the complete file was received.");
+                                fs.Close();
+                                File.Delete(filename);
+                                return false;
+                            }
                         }// using filestream
 
                     }// using NetworkStream
