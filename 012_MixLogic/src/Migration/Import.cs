@@ -215,7 +215,7 @@ namespace MixLogic.Migration
                     // ignoring case, so running the import again adds no duplicate scales.
                     foreach(UserData.Manager.Scale scale in UserData.Manager.Scale.Select(nbr))
                     {
-                        if(string.Compare(scale.Communications, Communications, true) == 0)
+                        if(string.Compare(scale.Params, Communications.ToUpper().Replace("COM", ""), true) == 0)
                         {
                             Exists = true;
 
