@@ -188,7 +188,7 @@ namespace MixLogic.Migration
             FileInfo file = new FileInfo(filename);
             // Strips the extension text from the full path to form the base name for linked child
             // files. This record type has no child file, so the value is not used further here.
-            string datafilename = file.FullName.Replace(file.Extension, string.Empty);
+            string datafilename = file.Extension.Length == 0 ? file.FullName : file.FullName.Replace(file.Extension, string.Empty);
             using (StreamReader reader = new StreamReader(filename))
             {
                 // The header line is discarded without being checked, so column order depends only
@@ -313,7 +313,7 @@ namespace MixLogic.Migration
             FileInfo file = new FileInfo(filename);
             // Base path without the extension. It is computed as in Load but not used, because
             // this record has no child file.
-            string datafilename = file.FullName.Replace(file.Extension, string.Empty);
+            string datafilename = file.Extension.Length == 0 ? file.FullName : file.FullName.Replace(file.Extension, string.Empty);
             using (StreamReader reader = new StreamReader(filename))
             {
                 // Skips the header line. A file with only a header gives an empty list, and a file
