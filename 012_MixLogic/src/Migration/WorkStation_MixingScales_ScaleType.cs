@@ -135,7 +135,7 @@ namespace MixLogic.Migration
                         Item.COL_14_RecordType = cols[14];
                         // For list files, "_lst" is removed entirely rather than replaced with
                         // "_". For example, "C:\exp\Ws_lstScaleType.tsv" with GUID "ab-cd" gives
-                        // "C:\exp\Ws_ScaleType_abcd_lstPrecision.tsv". Replace affects every
+                        // "C:\exp\WsScaleType_abcd_lstPrecision.tsv". Replace affects every
                         // "_lst" in the whole path, including folder names.
                         string filename_Precision_ = string.Format("{0}_{1}_lstPrecision.tsv", flatfilename.Replace("_lst", ""), Item.COL_05_GUID.Replace("-", ""));
                         if (File.Exists(filename_Precision_))
