@@ -157,15 +157,16 @@ namespace MixLogic.MixHistory.Controllers
                             {
                                 // Moving the mix changes the cost of both jobs, so the target job
                                 // and then the former job are recalculated and saved.
+                                var FormerJobId = _Mix.JobId;
                                 _Mix.Job = TheTargetJob;
                                 _Mix.Commit();
 
                                 Job.Data.EditJob.SetJobCost(TheTargetJob);
                                 TheTargetJob.Commit();
 
-                                // Reloaded through the mix JobId, which after the commit above
-                                // points at the new job.
-                                _Job = UserData.Manager.Job.SelectOne(_Mix.JobId); //requery job
+                                // Reloaded through the JobId the mix had before the move, so
+                                // the former job is recalculated.
+                                _Job = UserData.Manager.Job.SelectOne(FormerJobId); //requery job
                                 Job.Data.EditJob.SetJobCost(_Job);
                                 _Job.Commit();
 
