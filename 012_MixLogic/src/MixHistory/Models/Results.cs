@@ -223,9 +223,9 @@ namespace MixLogic.MixHistory.Models
     {
       get
       {
-        // Built over Property.Items, not the Items getter, so if Items was never read the field is
-        // still null when this view is made.
-        if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<MixLogic.MixHistory.Models.Results>(this.Property.Items);
+        // Built over the Items getter, so the list exists even if Items was never read before this
+        // view is made.
+        if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<MixLogic.MixHistory.Models.Results>(this.Items);
         return this.Property.BindingListItems;
       }
     } // BindingListItems
