@@ -231,9 +231,8 @@ namespace MixLogic.MixHistory.Models
     {
       get
       {
-        // Built from Property.Items directly, which stays null until the Items getter has run at
-        // least once.
-        if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<Search>(this.Property.Items);
+        // Built from the Items getter, which creates the list when it is still null.
+        if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<Search>(this.Items);
         return this.Property.BindingListItems;
       }
     } // BindingListItems
