@@ -49,7 +49,7 @@ namespace MixLogic.Notification.Models
         /// <summary>
         /// Created once and then kept. It wraps the list held in Items.
         /// </summary>
-        public BindingListView<MixLogic.Notification.Models.Message> BindingListItems { get { if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<MixLogic.Notification.Models.Message>(this.Property.Items); return this.Property.BindingListItems; } }
+        public BindingListView<MixLogic.Notification.Models.Message> BindingListItems { get { if (this.Property.BindingListItems == null) this.Property.BindingListItems = new BindingListView<MixLogic.Notification.Models.Message>(this.Items); return this.Property.BindingListItems; } }
 
         public Message()
         {
