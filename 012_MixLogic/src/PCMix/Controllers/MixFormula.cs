@@ -131,7 +131,10 @@ namespace MixLogic.PCMix.Controllers
                         using (StreamReader Reader = new StreamReader(MixingReturnCodeFile))
                         {
                             string Line = Reader.ReadLine();
-                            int.TryParse(Line, out ExitCode);
+                            if (!int.TryParse(Line, out ExitCode))
+                            {
+                                ExitCode = -1;
+                            }
                         }
 
                         //Clean up.
