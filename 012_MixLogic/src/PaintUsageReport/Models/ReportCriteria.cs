@@ -174,9 +174,9 @@ namespace MixLogic.PaintUsageReport.Models
         {
             get
             {
-                // The view is built from Property.Items directly, not from the Items getter. If
-                // Items has never been read, the list passed in is null.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ReportCriteria>(Property.Items);
+                // The view is built from the Items getter, so the inner list exists before the
+                // view wraps it.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ReportCriteria>(Items);
                 return Property.BindingListItems;
             }
         }
