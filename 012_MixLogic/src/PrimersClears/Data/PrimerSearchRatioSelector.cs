@@ -140,9 +140,8 @@ namespace MixLogic.PrimersClears.Data
                         synSets.Remove(value);
                     }
 
-                    // This lookup is dereferenced directly, so an additive whose product is not
-                    // found throws here.
-                    string ProductDescription = MixLogicData.Manager.vwSearchAllProducts.SelectFirst(ProductNumber: proportionBaseRatioVwSearchRatioAdditives1.ProductNumber).ProductDescription;
+                    // An additive whose product is not found gets no description.
+                    string ProductDescription = MixLogicData.Manager.vwSearchAllProducts.SelectFirst(ProductNumber: proportionBaseRatioVwSearchRatioAdditives1.ProductNumber)?.ProductDescription;
                     var additive = new Models.PrimerSearchRatioSelector.Additive()
                     {
                         BaseRatioNumber = proportionBaseRatioVwSearchRatioAdditives1.BaseRatioNumber ?? 0,
