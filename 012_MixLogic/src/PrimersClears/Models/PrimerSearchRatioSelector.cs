@@ -463,16 +463,15 @@ namespace MixLogic.PrimersClears.Models
         }
 
         /// <summary>
-        /// The view wraps Property.Items directly rather than the Items getter. If it is read
-        /// before Items has ever been read, the underlying list is still null when the view is
-        /// built. Once created, the view is cached and is not rebuilt if Items is later replaced.
+        /// The view wraps the list returned by the Items getter, so the list is created first if
+        /// needed. Once created, the view is cached and is not rebuilt if Items is later replaced.
         /// </summary>
         public BindingListView<PrimerSearchRatioSelector> BindingListItems
         {
             get
             {
                 if ((this.Property.BindingListItems == null))
-                    this.Property.BindingListItems = new BindingListView<PrimerSearchRatioSelector>(this.Property.Items);
+                    this.Property.BindingListItems = new BindingListView<PrimerSearchRatioSelector>(this.Items);
 
                 return this.Property.BindingListItems;
             }
@@ -667,15 +666,15 @@ namespace MixLogic.PrimersClears.Models
             }
 
             /// <summary>
-            /// Built over Property.Items, which is null if Items has not been read first. The view
-            /// is cached after it is first created.
+            /// Built over the list returned by the Items getter, which creates it if needed. The
+            /// view is cached after it is first created.
             /// </summary>
             public BindingListView<Additive> BindingListItems
             {
                 get
                 {
                     if ((this.Property.BindingListItems == null))
-                        this.Property.BindingListItems = new BindingListView<Additive>(this.Property.Items);
+                        this.Property.BindingListItems = new BindingListView<Additive>(this.Items);
 
                     return this.Property.BindingListItems;
                 }
@@ -715,10 +714,11 @@ namespace MixLogic.PrimersClears.Models
         {
             public List<PrimerSearchRatioSelector> Items;
             /// <summary>
-            /// Unlike the field in Additive.Properties, this view is not marked NonSerialized.
-            /// Serializing an instance whose BindingListItems has been created therefore also tries
-            /// to serialize the view object.
+            /// Like the field in Additive.Properties, this view is excluded from serialization.
+            /// After deserializing, this field is null, and the getter rebuilds the view on next
+            /// access.
             /// </summary>
+            [NonSerialized()]
             public BindingListView<PrimerSearchRatioSelector> BindingListItems;
 
             public string Ratio = string.Empty;
