@@ -137,7 +137,7 @@ namespace MixLogic.PrimersClears.Models
         }
 
         /// <summary>
-        /// Wraps Property.Items directly, which is null unless Items was read first. The view is
+        /// Wraps the list returned by Items, creating it if needed. The view is
         /// cached once created.
         /// </summary>
         public BindingListView<MixLogic.PrimersClears.Models.SelectProduct> BindingListItems
@@ -145,7 +145,7 @@ namespace MixLogic.PrimersClears.Models
             get
             {
                 if ((this.Property.BindingListItems == null))
-                    this.Property.BindingListItems = new BindingListView<MixLogic.PrimersClears.Models.SelectProduct>(this.Property.Items);
+                    this.Property.BindingListItems = new BindingListView<MixLogic.PrimersClears.Models.SelectProduct>(this.Items);
 
                 return this.Property.BindingListItems;
             }
