@@ -51,7 +51,7 @@ namespace MixLogic.PrimersClears.Models
         }
 
         /// <summary>
-        /// Wraps Property.Items directly, which is null unless Items has been read first. The view
+        /// Wraps the Items list, which is created first if needed. The view
         /// is cached once created.
         /// </summary>
         public BindingListView<SelectProductCategory> BindingListItems
@@ -59,7 +59,7 @@ namespace MixLogic.PrimersClears.Models
             get
             {
                 if ((this.Property.BindingListItems == null))
-                    this.Property.BindingListItems = new BindingListView<SelectProductCategory>(this.Property.Items);
+                    this.Property.BindingListItems = new BindingListView<SelectProductCategory>(this.Items);
 
                 return this.Property.BindingListItems;
             }
