@@ -91,8 +91,8 @@ namespace MixLogic
 
                 // Server Config calls
                 ApplicationIntegration.ServerConfigure.Requests.SetServerInformation = new SetServerInformation(Integration.ServerInformationChanged);
-                // Settings saves call StartPMANetScale again, so every save can launch more
-                // ScaleQueue.exe processes for the same scales.
+                // Settings saves call StartPMANetScale again; a scale whose ScaleQueue.exe
+                // process is still running with the same arguments is not launched twice.
                 ApplicationIntegration.ServerConfigure.Requests.CloseDatabaseConnection = new CloseDatabaseConnections(Integration.CloseDatabaseConnection);
 
                 // Loads the brand plug-in (023) beside the program, as the host shell does; it registers
@@ -284,9 +284,11 @@ namespace MixLogic
         /// <summary>
         /// Launches one ScaleQueue.exe per scale on this workstation whose model contains
         /// "pma.net", in any case. Nothing is launched in command-line automation mode or when
-        /// ScaleQueue.exe is not in the working directory. No check prevents a duplicate launch
-        /// when this is called again.
+        /// ScaleQueue.exe is not in the working directory. A scale whose queue process, started
+        /// with the same arguments, is still running is skipped when this is called again.
         /// </summary>
+        private static readonly Dictionary<string, System.Diagnostics.Process> ScaleQueueProcesses = new Dictionary<string, System.Diagnostics.Process>();
+
         private static void StartPMANetScale()
         {
             // When not in command mode, start the scale queue for each PMA.NET scale of this workstation.
@@ -318,7 +320,11 @@ namespace MixLogic
                                 // Arguments are passed in this fixed order: executable path,
                                 // mixing folder, brand, port, model, brand configuration. Each is
                                 // quoted so paths containing spaces survive.
-                                System.Diagnostics.Process.Start("ScaleQueue.exe", String.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"  \"{4}\" \"{5}\"", AppPath, MixingFolder, BrandName, Port, sc.Model, ConfigurationSettings.Configuration.BrandConfiguration));
+                                string args = String.Format("\"{0}\" \"{1}\" \"{2}\" \"{3}\"  \"{4}\" \"{5}\"", AppPath, MixingFolder, BrandName, Port, sc.Model, ConfigurationSettings.Configuration.BrandConfiguration);
+                                System.Diagnostics.Process running;
+                                if (ScaleQueueProcesses.TryGetValue(args, out running) && running != null && !running.HasExited)
+                                    continue;
+                                ScaleQueueProcesses[args] = System.Diagnostics.Process.Start("ScaleQueue.exe", args);
                             }
                             catch (Exception EX)
                             {
@@ -419,7 +425,7 @@ namespace MixLogic
                 else
                 {
                     // Waits up to about 31 seconds for the update folder's MX.db to appear. Failed
-                    // copies are retried without the one-second sleep.
+                    // copies are retried after a one-second sleep.
                     int loops = 0;
                     while (loops <= 30)
                     {
@@ -436,6 +442,7 @@ namespace MixLogic
                             }
                             catch
                             {
+                                System.Threading.Thread.Sleep(1000);
                                 loops++; continue; //try again..
                             }
                             break; //got it..
