@@ -209,11 +209,14 @@ namespace MixLogic.Reports
                         case "density":
                             // Weight comes from ActualWeightOfMix, which is assumed to be in
                             // grams. The volume in liters is multiplied by 1000, so the result is
-                            // g per ml, e.g. 1200 g / (1 L × 1000) = 1.20. A zero volume throws
-                            // DivideByZeroException.
+                            // g per ml, e.g. 1200 g / (1 L × 1000) = 1.20. A zero volume leaves
+                            // the field empty.
                             decimal a = qi.Formula.ActualWeightOfMix();
                             decimal v = (qi.Formula.CurrentVolumeofMix(UOM.CreateOneLiter().Measure).Units) * (decimal)1000.00;
-                            tmp = ((decimal.Divide(a, v)).ToString("F2"));
+                            if (v != 0.0M)
+                            {
+                                tmp = ((decimal.Divide(a, v)).ToString("F2"));
+                            }
                             break;
                         case "mixweight":
                             tmp = qi.Formula.ActualWeightOfMix().ToString("F1");
