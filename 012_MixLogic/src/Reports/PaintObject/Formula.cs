@@ -202,7 +202,8 @@ namespace MixLogic.Reports.PaintObject
 					TotalExempt = Clr.ActualGrams;
 					// SG * 1000 is grams per liter, so this term is the ingredient's volume in
 					// liters.
-					TotalVolume += (Clr.ActualGrams / (Clr.SpecificGravity * 1000.0M));
+					if (Clr.SpecificGravity != 0.0M)
+						TotalVolume += (Clr.ActualGrams / (Clr.SpecificGravity * 1000.0M));
 					TotalMassExempt += Clr.WeightPercentAcetone / 100.0M * TotalExempt;
 					TotalMassExempt += Clr.WeightPercentPctbf / 100.0M * TotalExempt;
 					TotalMassExempt += Clr.WeightPercentMA / 100.0M * TotalExempt;
@@ -334,7 +335,7 @@ namespace MixLogic.Reports.PaintObject
 
 			// Rescale the colorant percentages so they sum to exactly 100. For example, 30 and 20
 			// become 60 and 40. Later steps assume this sum.
-			Multiplier = 100.0M / WeightPctSum;
+			Multiplier = WeightPctSum != 0.0M ? 100.0M / WeightPctSum : 1.0M;
 			foreach (FormulaColorant entry in this.Colorants)
 			{
 				entry.WeightPct *= Multiplier;
@@ -390,6 +391,7 @@ namespace MixLogic.Reports.PaintObject
 					{
 						{
 							SpecGrav = entry.SpecificGravity;
+							if (SpecGrav == 0) SpecGrav = 1;
 							ColorBalanceWeight += (entry.RatioAmount / SpecGrav);
 						}
 					}
@@ -527,7 +529,7 @@ namespace MixLogic.Reports.PaintObject
 						{
 							// Weight percentages are taken off the product grams, not the mix
 							// volume.
-							Grams = (entry.RatioAmount * TotalGrams * SpecGrav) / 1000.0M;
+							Grams = (entry.RatioAmount * TotalGrams) / SpecGrav / 1000.0M;
 						}
 						else
 						{
@@ -869,6 +871,8 @@ namespace MixLogic.Reports.PaintObject
 			}
 			foreach (var RTS in this.Ratio.RTSIngredients)
 			{
+				if (RTS.SpecificGravity == 0.0M)
+					continue;
 				var IngGramsPerLiter = RTS.VOC_GetGramsPerLiter(LessExempt, this.OnlyWaterExempt);
 				var IngVolumeLiters = RTS.ActualGrams / (RTS.SpecificGravity * 1000.0M) * RTS.VOC_GetVolumeOfVOC(LessExempt, this.OnlyWaterExempt);
 				// RTS ingredients with no VOC are left out of both sums, so they do not dilute the
