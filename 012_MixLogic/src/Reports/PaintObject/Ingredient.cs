@@ -157,14 +157,11 @@ namespace MixLogic.Reports.PaintObject
 
         /// <summary>
         /// Despite the local name, every term here is in pounds: each exempt percentage is applied
-        /// to the non-solid pounds.
+        /// to the total pounds of the ingredient.
         /// </summary>
         public decimal VOC_GetTotalMassExemptPounds()
         {
-            // Calculate total grams
-            decimal totalGram = this.ActualGrams - (this.ActualGrams * (this.WeightPercentSolidMaterial / 100));
-
-            decimal totalPounds = totalGram / GramsPerPound;
+            decimal totalPounds = this.ActualGrams / GramsPerPound;
 
             decimal grams = 0;
             grams += ((this.WeightPercentAcetone / 100) * totalPounds);
