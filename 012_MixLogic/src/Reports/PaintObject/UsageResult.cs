@@ -28,6 +28,7 @@ namespace MixLogic.Reports.PaintObject
             this.YearFirstUsed = YearFirstUsed;
             this.YearLastUsed = YearLastUsed;
             this.KindOfVariation = KindOfVariation;
+            this.MixLogicCode = MixLogicCode;
         }
     }
 }
