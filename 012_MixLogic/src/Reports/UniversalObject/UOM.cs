@@ -111,15 +111,20 @@ namespace MixLogic.Reports.UniversalObject
             {
                 foreach (SettingsClasses.Measure m in (List<SettingsClasses.Measure>)MixLogic.Properties.Settings.Default.Measures)
                 {
-                    // There is no break after a match, so each matching entry converts again from
-                    // the already converted value. The name is matched on name, singular or
+                    // The first matching entry of the requested type is used and the loop stops.
+                    // The name is matched on name, singular or
                     // singular abbreviation. No match leaves the units unchanged.
                     if ((String.Compare(name, m.Name, true) == 0) || (String.Compare(name, m.Singular, true) == 0) || (String.Compare(name, m.AbbreviationSingular, true) == 0))
                     {
+                        if ((mt != string.Empty) && (String.Compare(m.TypeOfMeasure, mt, true) != 0))
+                            continue;
+
                         decimal orig = this.Units * this.Measure.ConversionToBase;
                         decimal newUnits = orig / m.ConversionToBase;
 
                         this.Units = newUnits;
+                        this.Measure = Measure.CreateMeasure(m);
+                        break;
                     }
                 }
             }
