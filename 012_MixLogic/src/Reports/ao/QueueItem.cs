@@ -26,7 +26,7 @@ namespace MixLogic.Reports.ao
         public UOM Amount { get; set; }
         public string MixProduct { get; set; }
         /// <summary>
-        /// MixProduct is accepted but never stored, so the property stays null.
+        /// Builds a queue item, storing every value passed in, including MixProduct.
         /// </summary>
         public QueueItem(Formula Formula, string PaintSystemNumber, string MixLogicCode, DateTime LastMixedDate, int MixNumber, 
                 string BillingNumber, string MixType, string BrandName, string MixStatus, UOM Amount, 
@@ -48,6 +48,7 @@ namespace MixLogic.Reports.ao
             this.Amount = Amount;
             this.Usage = UsageResult;
             this.AmountPoured = AmountPoured;
+            this.MixProduct = MixProduct;
         }
     }
 }
