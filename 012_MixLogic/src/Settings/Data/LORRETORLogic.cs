@@ -88,9 +88,9 @@ namespace MixLogic.Settings.Data
         {
             string Value = string.Empty;
 
-            // The five-field form is only written when AdditionalFolder is set; otherwise
-            // BSMShopID is not saved and comes back empty.
-            if (!string.IsNullOrEmpty(AdditionalFolder))
+            // The five-field form is only written when AdditionalFolder or BSMShopID is set;
+            // otherwise the shorter three-field form is written.
+            if (!string.IsNullOrEmpty(AdditionalFolder) || !string.IsNullOrEmpty(BSMShopID))
             {
                 // The file order is user, password, export, additional, shop id, which is not the
                 // order of the parameters.
