@@ -81,9 +81,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Built over Property.Items, which stays null until the Items getter has been read
-                // once.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Defaults>(Property.Items);
+                // Built over Items, whose getter creates the list if it is still null.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Defaults>(Items);
                 return Property.BindingListItems;
             }
         }
