@@ -80,8 +80,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Created over Property.Items, which is still null if Items has not yet been read.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<LabelPrinter>(Property.Items);
+                // Created over Items, which creates the list if it has not yet been read.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<LabelPrinter>(Items);
                 return Property.BindingListItems;
             }
         }
@@ -95,10 +95,10 @@ namespace MixLogic.Settings.Models
         {
 			public List<LabelPrinter> Items;
 			/// <summary>
-			/// Unlike the other models, this field has no NonSerialized mark, so serializing a
-			/// LabelPrinter also tries to serialize the view along with the list.
+			/// Marked NonSerialized, so serializing a LabelPrinter stores only the list; the view
+			/// is created again on first read.
 			/// </summary>
-			public BindingListView<LabelPrinter> BindingListItems;
+			[NonSerialized] public BindingListView<LabelPrinter> BindingListItems;
 
             public int DatabaseId = 0;
             public bool Selected = false;
