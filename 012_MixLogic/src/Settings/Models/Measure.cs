@@ -51,9 +51,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Built over Property.Items, not the Items getter, so if Items has never been read
-                // the list is still null when the view is created.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Measure>(Property.Items);
+                // Built over the Items getter, so the list exists before the view is created.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Measure>(Items);
                 return Property.BindingListItems;
             }
         }
