@@ -51,9 +51,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Wraps Property.Items itself; if Items has not been read yet, that field is still
-                // null when the view is made.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PaintSystems>(Property.Items);
+                // Wraps the list returned by Items, which creates it first if it has not been read yet.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PaintSystems>(Items);
                 return Property.BindingListItems;
             }
         }
