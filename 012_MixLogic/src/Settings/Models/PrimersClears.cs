@@ -51,9 +51,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Wraps Property.Items directly; read Items first so the view is built over a real
-                // list rather than null.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PrimersClears>(Property.Items);
+                // Wraps the list returned by Items, which creates it first if it has not been read yet.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PrimersClears>(Items);
                 return Property.BindingListItems;
             }
         }
