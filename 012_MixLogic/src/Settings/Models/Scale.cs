@@ -110,9 +110,8 @@ namespace MixLogic.Settings.Models
         {
             get
             {
-                // Built over Property.Items, which remains null until the Items getter has been
-                // called.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Scale>(Property.Items);
+                // Built over the list returned by the Items getter, which creates it when needed.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Scale>(Items);
                 return Property.BindingListItems;
             }
         }
@@ -127,10 +126,10 @@ namespace MixLogic.Settings.Models
         {
 			public List<Scale> Items;
 			/// <summary>
-			/// Not marked NonSerialized, so the view is included when a Scale is serialized, unlike
+			/// Marked NonSerialized, so the view is left out when a Scale is serialized, as in
 			/// Measure, PrimersClears, Defaults and PaintSystems.
 			/// </summary>
-			public BindingListView<Scale> BindingListItems;
+			[NonSerialized] public BindingListView<Scale> BindingListItems;
 
             public int DatabaseId = 0;
             public string ScaleOptionId = string.Empty;
