@@ -194,11 +194,12 @@ namespace MixLogic
             }
             if (!string.IsNullOrEmpty(file))
             {
+                int current = Get_DefaultSolids(sps);
                 using (StreamWriter writer = new StreamWriter(file, false))
                 {
                     // The file holds the numeric index, not the string, e.g. "High Solids" for the
                     // solvent system is written as 2.
-                    writer.WriteLine(Get_DefaultSolids(sps));
+                    writer.WriteLine(current);
                 }
             }
         }
@@ -662,13 +663,14 @@ namespace MixLogic
             }
             set
             {
-                // The getter returns this same list object, so a caller passing that list back
-                // would get it cleared before it is enumerated.
+                // The getter returns this same list object, so the items are copied before the
+                // list is cleared.
+                List<string> items = new List<string>(value);
                 m_SelectedMeasures.Clear();
                 using (StreamWriter writer =
                     new StreamWriter(FilesAndFolders.Settings_SelectedMeasuresFile, false))
                 {
-                    foreach (string item in value)
+                    foreach (string item in items)
                     {
                         writer.WriteLine(item);
                         m_SelectedMeasures.Add(item);
@@ -727,11 +729,12 @@ namespace MixLogic
             }
             set
             {
+                List<string> items = new List<string>(value);
                 m_SelectedPaintSystems.Clear();
                 using (StreamWriter writer =
                     new StreamWriter(FilesAndFolders.Settings_SelectedPaintSystemsFile, false))
                 {
-                    foreach (string item in value)
+                    foreach (string item in items)
                     {
                         writer.WriteLine(item);
                         m_SelectedPaintSystems.Add(item);
