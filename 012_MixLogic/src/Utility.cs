@@ -84,9 +84,9 @@ namespace MixLogic
                             // Only the first occurrence of each character is compared, and every
                             // copy of the separator taken as grouping is removed.
                             if (commaPos < decimalPos)
-                                num = num.Replace(",", "");
+                                num = num.Replace(",", "").Replace(".", currentDecimalSeparator);
                             else
-                                num = num.Replace(".", "");
+                                num = num.Replace(".", "").Replace(",", currentDecimalSeparator);
                         }
                     }
                     decimal.TryParse(num.Trim(), System.Globalization.NumberStyles.AllowDecimalPoint, Thread.CurrentThread.CurrentCulture.NumberFormat, out result);
