@@ -95,9 +95,13 @@ namespace ScaleManager
         {
             Int32 returnValue = 0;
             StringBuilder sb = new StringBuilder(256);
-            // Only the status code comes back; the text read into sb is dropped.
+            // A negative status code comes back as it is; otherwise the text read into sb is returned.
             returnValue = NativeMethods.scale_read(this.handle, sb, 256);
-            return returnValue.ToString();
+            if (returnValue < 0)
+            {
+                return returnValue.ToString();
+            }
+            return sb.ToString();
         }
 
 
