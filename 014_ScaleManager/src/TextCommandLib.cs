@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace ScaleManager
 {
@@ -121,7 +122,7 @@ namespace ScaleManager
                 if (fields.Length == 4 && fields[0] == "W")
                 {
                     decimal w = 0;
-                    if (!Decimal.TryParse(fields[2], out w)) { continue; } //WEIGHT ERROR.. sometimes the return does not contain any data in the 3rd position
+                    if (!Decimal.TryParse(fields[2], NumberStyles.Number, CultureInfo.InvariantCulture, out w)) { continue; } //WEIGHT ERROR.. sometimes the return does not contain any data in the 3rd position
                     if (seconds != -1)
                     {
                         // When a stability test was asked for, only replies flagged "S" are
@@ -167,7 +168,7 @@ namespace ScaleManager
         public string PresetWeight(decimal val)
         {
             // The value is sent with one decimal place, for example 2.25 becomes "2.3".
-            string command = "TP;W;" + val.ToString("F1");
+            string command = "TP;W;" + val.ToString("F1", CultureInfo.InvariantCulture);
             return EC.Command(command);
         }
         public decimal TrueWeight()
