@@ -249,7 +249,7 @@ namespace ScaleMixing
             get
             {
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<Ingredient>(Property.Items);
+                    Property.BindingListItems = new BindingListView<Ingredient>(Items);
 
                 return Property.BindingListItems;
             }
