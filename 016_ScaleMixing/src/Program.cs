@@ -219,8 +219,9 @@ namespace ScaleMixing
             }
             catch (Exception ex)
             {
-                // Errors are only shown in a message box. The exit code is not set here.
+                // Errors are shown in a message box and the exit code is set to -1.
                 MessageBox.Show(ex.Message);
+                Environment.ExitCode = -1;
             }
         }
     }
