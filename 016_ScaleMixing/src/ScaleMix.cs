@@ -292,6 +292,10 @@ namespace ScaleMixing
                         }
 
                         WaitOnBool(ref DoTareWeight);
+                        // The scale loop shows the display again after the tare. It is not waited for:
+                        // this runs inside OnShown, where a Next that closes the form during a wait
+                        // leaves Application.Run running.
+                        ShowDisplay = true;
                         found = true;
                         break;
                     }
@@ -321,7 +325,8 @@ namespace ScaleMixing
              
                     // If parsing fails, lw stays 0 and the label shows 0.0. LastWeightDisplayed is
                     // left unchanged, so the next call tries again.
-                    lblWeight.Text = lw.ToString("F1");
+                    using (new SoftwareCulture())
+                        lblWeight.Text = lw.ToString("F1");
 
                     WeighBar.DisplayRange = WeighBarLastNGrams;
                     WeighBar.LowRange = WeighBarLastNGrams * .98M;
@@ -768,7 +773,7 @@ namespace ScaleMixing
             this.isFirstIngredient = false;
             // Searches forward from the row after the current one. Earlier rows still below
             // tolerance are not revisited here. If nothing is found, the mix finishes with OK.
-            for (; i < dgView.Rows.Count; i++)
+            for (i = Math.Max(i, 0); i < dgView.Rows.Count; i++)
             {
                 if (Ingredients.Items[i].Actual < Ingredients.Items[i].LowTolerance)
                 {
