@@ -65,6 +65,7 @@ namespace CustomMixing
 			AT.BindingSource1.DataMember = "BindingListItems";
 			AT.OnSelectionChanged += new SelectionChangedEventHandler(AT_OnSelectionChanged);
 			bool NewToner = false;
+			SelectedToner = null;
 
 			if (AT.ShowDialog(this) == DialogResult.OK)
 			{
