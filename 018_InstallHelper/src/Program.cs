@@ -36,17 +36,16 @@ namespace Install_Helper
                         //check if zip name is download.zip, we don't need to unzip it
                         if (string.Compare(file.Name, "Download.zip", true) != 0)
                         {
-                            // Replace removes every occurrence of the extension text in the full
-                            // path, not only the trailing one, so a folder name containing ".zip"
-                            // changes the checked path.
-                            if (Directory.Exists(file.FullName.Replace(file.Extension, "")))
+                            // The old unpacked folder is named after the archive without its
+                            // extension and sits in the target folder.
+                            var unpacked_directory = Path.Combine(target_directory, Path.GetFileNameWithoutExtension(file.Name));
+                            if (Directory.Exists(unpacked_directory))
                             {
-                                Directory.Delete(file.FullName.Replace(file.Extension, ""), true);
+                                Directory.Delete(unpacked_directory, true);
                             }
 
                             // Extracts into the helper's own folder, not the source folder. The
-                            // folder deleted above sits beside the archive in the source folder,
-                            // so the two match only when the helper runs from the source folder.
+                            // folder deleted above sits in that same target folder.
                             new EasyUnzipFile(file.FullName, target_directory, null, null);
                         }
                     }
