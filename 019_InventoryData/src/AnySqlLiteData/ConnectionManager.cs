@@ -13,9 +13,9 @@ namespace AnySqlLiteData
 		public ConnectionManager(SQLiteConnection conn)
 		{
             th = Thread.CurrentThread;
-            // Only threads without a name get a watcher, so named threads keep their connection
-            // open.
-            if (String.IsNullOrEmpty(th.Name) && String.Compare(th.Name, "MainApplicationThread", true) != 0)
+            // Every thread except the main application thread gets a watcher, so only the main
+            // thread keeps its connection open.
+            if (String.Compare(th.Name, "MainApplicationThread", true) != 0)
             {
                 this.conn = conn;
                 new Thread(new ThreadStart(ManageConnection)).Start();
