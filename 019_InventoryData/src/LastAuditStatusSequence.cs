@@ -30,7 +30,7 @@ namespace InventoryData
             {
                 if (Property.BindingListItems == null)
                     Property.BindingListItems =
-                        new BindingListView<LastAuditStatusSequence>(Property.Items);
+                        new BindingListView<LastAuditStatusSequence>(Items);
 
                 return Property.BindingListItems;
             }
