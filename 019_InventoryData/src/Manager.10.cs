@@ -320,7 +320,7 @@ WHERE
                 get
                 {
                     if (this.Property.BindingListItems == null)
-                        this.Property.BindingListItems = new BindingListView<SearchBarCodes>(this.Property.Items);
+                        this.Property.BindingListItems = new BindingListView<SearchBarCodes>(this.Items);
                     return this.Property.BindingListItems;
                 }
             }
