@@ -14,7 +14,7 @@ namespace InventoryData
 {
     public partial class Manager {
 
-        public class SearchEmployees : MVC.Model, ISearchEmployees { public List<SearchEmployees> Items { get { if (Property.Items == null) Property.Items = new List<SearchEmployees>(); return Property.Items; } } public BindingListView<SearchEmployees> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchEmployees>(Property.Items); return Property.BindingListItems; } } 
+        public class SearchEmployees : MVC.Model, ISearchEmployees { public List<SearchEmployees> Items { get { if (Property.Items == null) Property.Items = new List<SearchEmployees>(); return Property.Items; } } public BindingListView<SearchEmployees> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchEmployees>(Items); return Property.BindingListItems; } } 
             private Properties Property = new Properties(); [Serializable] private class Properties {[NonSerialized] public List<SearchEmployees> Items; [NonSerialized] public BindingListView<SearchEmployees> BindingListItems; public Int32 fkCompanyId; public Int32 EmployeeId; public String fEmployeeNumber = string.Empty; public String fContactFirstName = string.Empty; public String fContactLastName = string.Empty; public String fLoginName = string.Empty; public String fLoginPassword = string.Empty; public String fEmployeeStatusDescription = string.Empty; public String fEmployeeTypeDescription = string.Empty;}
             public int fkCompanyId { get { return Property.fkCompanyId; } set { Property.fkCompanyId = value; } }
             public int EmployeeId { get { return Property.EmployeeId; } set { Property.EmployeeId = value; } }
@@ -139,7 +139,7 @@ WHERE
         }
 
 
-        public partial class SearchInventoryItems : MVC.Model, ISearchInventoryItems { public List<SearchInventoryItems> Items { get { if (Property.Items == null) Property.Items = new List<SearchInventoryItems>(); return Property.Items; } } public BindingListView<SearchInventoryItems> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchInventoryItems>(Property.Items); return Property.BindingListItems; } } 
+        public partial class SearchInventoryItems : MVC.Model, ISearchInventoryItems { public List<SearchInventoryItems> Items { get { if (Property.Items == null) Property.Items = new List<SearchInventoryItems>(); return Property.Items; } } public BindingListView<SearchInventoryItems> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchInventoryItems>(Items); return Property.BindingListItems; } } 
             public Int32? VendorId { get { return Property.VendorId; } set { Property.VendorId = value; } }
             public int ProductId { get { return Property.ProductId; } set { Property.ProductId = value; } }
             public int InventoryItemId { get { return Property.InventoryItemId; } set { Property.InventoryItemId = value; } }
