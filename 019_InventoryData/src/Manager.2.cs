@@ -39,7 +39,7 @@ namespace InventoryData
                 {
                     // The view wraps the Items list itself, so changes to Items show up through
                     // this view.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeSetting>((System.Collections.IList)Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeSetting>((System.Collections.IList)Items);
                     return Property.BindingListItems;
                 }
             }
@@ -294,6 +294,7 @@ namespace InventoryData
                         current = current.Next;
                     }
                     //Set Properties
+                    current.IsNewRecord = false;
                     current.Property.EmployeeSettingId = (int)o[0];
                     current.Property.fkEmployeeId = (int)o[1];
                     current.Property.fSettingName = (string)o[2];
@@ -495,7 +496,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeStatus>((System.Collections.IList)Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeStatus>((System.Collections.IList)Items);
                     return Property.BindingListItems;
                 }
             }
@@ -758,6 +759,7 @@ WHERE
                         current = current.Next;
                     }
                     //Set Properties
+                    current.IsNewRecord = false;
                     current.Property.EmployeeStatusId = (int)o[0];
                     current.Property.fkCreatedByAccountId = (int)o[1];
                     current.Property.fEmployeeStatusDescription = (string)o[2];
