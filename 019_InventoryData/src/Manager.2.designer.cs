@@ -32,7 +32,7 @@ namespace InventoryData
           get
           {
             if (Property.BindingListItems == null)
-              Property.BindingListItems = new BindingListView<glVendorContacts_tblContactInformation>(Property.Items);
+              Property.BindingListItems = new BindingListView<glVendorContacts_tblContactInformation>(Items);
             return Property.BindingListItems;
           }
         }
