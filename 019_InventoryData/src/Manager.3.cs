@@ -108,7 +108,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeType>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeType>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -167,7 +167,7 @@ WHERE
 
                     // An account without a key sets the foreign key to 0, which the getter and
                     // Commit treat as no account.
-                    if (value.AccountId != null)
+                    if (value != null && value.AccountId != null)
                     {
                         if (fkCreatedByAccountId != value.AccountId) NeedsCommit = true;
                         this.fkCreatedByAccountId = (int)value.AccountId;
@@ -391,6 +391,7 @@ WHERE
                         last.Next = new tblEmployeeType();
                         last = last.Next;
                     }
+                        last.IsNewRecord = false;
                         last.Property.EmployeeTypeId = (int?)row[0];
                         last.Property.fkCreatedByAccountId = (int)row[1];
                         last.Property.fEmployeeTypeDescription = (string)row[2];
@@ -977,7 +978,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblInventoryItem>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblInventoryItem>(Items);
                     return Property.BindingListItems;
                 }
             }
