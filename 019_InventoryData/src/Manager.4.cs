@@ -281,6 +281,7 @@ namespace InventoryData
                         f.Next = new tblInventoryItem();
                         f = f.Next;
                     }
+                    f.IsNewRecord = false;
                     // Nullable casts are used only for j[3], j[34] and j[36]. A null in any other
                     // column throws.
                     f.Property.InventoryItemId = (int) j[0];
