@@ -379,7 +379,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblInventoryTracking>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblInventoryTracking>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -694,6 +694,7 @@ WHERE
                         Item = Item.Next;
 
                     }
+                    Item.IsNewRecord = false;
 
                     Item.Property.ITrackingId = (int)fields[0];
                     Item.Property.fkEmployeeId = (int)fields[1];
@@ -1195,7 +1196,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblJob>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblJob>(Items);
                     return Property.BindingListItems;
                 }
             }
