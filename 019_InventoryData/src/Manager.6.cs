@@ -168,6 +168,7 @@ namespace InventoryData {
 						last.Next = new Manager.tblVendorProductListProducts();
 						last = last.Next;
 					}
+					last.IsNewRecord = false;
 					last.Property.VendorProductListProductsId = (int)row[0];
 					last.Property.fkVendorProductListId = (int)row[1];
 					last.Property.fkProductId = (int)row[2];
@@ -245,6 +246,7 @@ namespace InventoryData {
 				if (!IsNewRecord && !NeedsCommit) return;
 				NeedsCommit = false;
 				Committing = true;
+				try {
 				if (fPurchaseUnitOfMeasure is null) fPurchaseUnitOfMeasure = string.Empty;
 				if (fPurchaseUnitOfMeasure != null && fPurchaseUnitOfMeasure.Length > 50) fPurchaseUnitOfMeasure = fPurchaseUnitOfMeasure.Substring(0, 50);
 				if (fSellUnitOfMeasure is null) fSellUnitOfMeasure = string.Empty;
@@ -274,7 +276,12 @@ namespace InventoryData {
 					Property.VendorProductListProductsId = Manager.tblVendorProductListProducts.Insert(fkVendorProductListId, fkProductId, fReferenceCost, fReferencePrice, fMinimumPurchaseQuantity, fPurchaseUnitOfMeasure, fMinimumSellQuantity, fSellUnitOfMeasure, fNumberOfSellUnitsPerPurchaseUnit);
 					IsNewRecord = false;
 				}
-				Committing = false;
+				} catch {
+					NeedsCommit = true;
+					throw;
+				} finally {
+					Committing = false;
+				}
 			}
 			private static System.Type[] ColumnTypes = {typeof(int), typeof(int), typeof(int), typeof(decimal), typeof(decimal), typeof(decimal), typeof(string), typeof(decimal), typeof(string), typeof(decimal), };
 		}
@@ -322,7 +329,7 @@ WHERE
 			}
 			public Equin.ApplicationFramework.BindingListView<Manager.glAccountPrimaryCompany_tblCompany> BindingListItems {
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.glAccountPrimaryCompany_tblCompany>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.glAccountPrimaryCompany_tblCompany>(Items);
 					return Property.BindingListItems;
 				}
 			}
