@@ -55,7 +55,7 @@ namespace InventoryData
             /// <summary>
             /// Provides a bindable view over the underlying collection of items.
             /// </summary>
-            public Equin.ApplicationFramework.BindingListView<glAvailableVendorContacts_tblContactInformation> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glAvailableVendorContacts_tblContactInformation>(Property.Items); return Property.BindingListItems; } }
+            public Equin.ApplicationFramework.BindingListView<glAvailableVendorContacts_tblContactInformation> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glAvailableVendorContacts_tblContactInformation>(Items); return Property.BindingListItems; } }
             #endregion
             #region Supporting Properties
             /// <summary>
