@@ -650,9 +650,9 @@ namespace InventoryData
             /// </summary>
             public BindingListView<QOHTracking> BindingListItems
             {
-                // Wraps Property.Items directly; if Items has not been read yet, that list is
-                // still null here.
-                get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<QOHTracking>(Property.Items); return Property.BindingListItems; }
+                // Wraps the Items list; reading Items creates that list first if it is still
+                // null here.
+                get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<QOHTracking>(Items); return Property.BindingListItems; }
             }
             #endregion
 
