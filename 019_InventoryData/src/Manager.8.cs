@@ -160,7 +160,7 @@ WHERE
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glInventoryItems_tblInventoryItem>(Property.Items);
+                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glInventoryItems_tblInventoryItem>(Items);
                     return Property.BindingListItems;
                 }
             }
