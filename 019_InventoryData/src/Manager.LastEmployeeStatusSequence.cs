@@ -74,7 +74,7 @@ namespace InventoryData
                 get
                 {
                     // The view wraps Property.Items as it stands at this moment.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastEmployeeStatusSequence>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastEmployeeStatusSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
