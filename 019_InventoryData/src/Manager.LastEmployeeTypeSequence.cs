@@ -72,8 +72,8 @@ namespace InventoryData
                 // The view is built once and cached, so it is not rebuilt on later reads.
                 get
                 {
-                    // The view wraps Property.Items as it stands at this moment.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastEmployeeTypeSequence>(Property.Items);
+                    // The view wraps the Items list as it stands at this moment.
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastEmployeeTypeSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
