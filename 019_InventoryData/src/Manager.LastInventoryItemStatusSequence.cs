@@ -73,7 +73,7 @@ namespace InventoryData
                 get
                 {
                     // The view wraps Property.Items as it stands at this moment.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastInventoryItemStatusSequence>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastInventoryItemStatusSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
