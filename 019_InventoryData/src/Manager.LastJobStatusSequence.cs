@@ -72,8 +72,8 @@ namespace InventoryData
                 // The view is built once and cached, so it is not rebuilt on later reads.
                 get
                 {
-                    // The view wraps Property.Items as it stands at this moment.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastJobStatusSequence>(Property.Items);
+                    // The view wraps Items as it stands at this moment.
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<LastJobStatusSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
