@@ -18,10 +18,9 @@ namespace InventoryData
 			/// </summary>
 			public List<SearchSelectedProductLists> Items { get { if (Property.Items == null)Property.Items = new List<SearchSelectedProductLists>(); return Property.Items; }}
 			/// <summary>
-			/// Wraps Property.Items as it is on first access. If Items has never been read, that
-			/// list is still null.
+			/// Wraps Items on first access, creating that list if it has never been read.
 			/// </summary>
-			public BindingListView<SearchSelectedProductLists> BindingListItems { get { if (this.Property.BindingListItems == null)this.Property.BindingListItems = new BindingListView<SearchSelectedProductLists>(this.Property.Items); return this.Property.BindingListItems; } }
+			public BindingListView<SearchSelectedProductLists> BindingListItems { get { if (this.Property.BindingListItems == null)this.Property.BindingListItems = new BindingListView<SearchSelectedProductLists>(this.Items); return this.Property.BindingListItems; } }
 			public Int32 fkCompanyId
 			{
 				get	{ return this.Property.fkCompanyId; }
