@@ -105,12 +105,12 @@ namespace InventoryData {
 			}
 			/// <summary>
 			/// Created on first read over the Items backing list so the user interface can sort and
-			/// filter the same records. Read Items first so the backing list already exists when
+			/// filter the same records. It reads Items, so the backing list already exists when
 			/// the view is built.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<glSelectedVendorContacts_tblContactInformation> BindingListItems {
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glSelectedVendorContacts_tblContactInformation>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glSelectedVendorContacts_tblContactInformation>(Items);
 					return Property.BindingListItems;
 				}
 			}
