@@ -48,11 +48,11 @@ namespace InventoryData {
 			}
 			/// <summary>
 			/// Built over the Items backing list so the user interface views the same records.
-			/// Items must be created before this view is first read.
+			/// Items is created first when this view is first read.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<glSelectedVendorProductLists_tblVendorProductList> BindingListItems {
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glSelectedVendorProductLists_tblVendorProductList>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glSelectedVendorProductLists_tblVendorProductList>(Items);
 					return Property.BindingListItems;
 				}
 			}
