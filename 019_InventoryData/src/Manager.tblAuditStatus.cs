@@ -106,6 +106,8 @@ namespace InventoryData
                 // Committing suppresses NeedsCommit flag
                 // and any other operations invoked on this object while committing
                 Committing = true;
+                try
+                {
 
                 // Fix any null values to default ones
                 if (fAuditStatusDescription == null)
@@ -163,6 +165,13 @@ namespace InventoryData
                         // Each child commit stops early when that child has nothing to save.
                         c.Commit();
                     }
+                }
+                }
+                catch
+                {
+                    Committing = false;
+                    NeedsCommit = true;
+                    throw;
                 }
                 // Resume normal NeedsCommit behaviour
                 Committing = false;
