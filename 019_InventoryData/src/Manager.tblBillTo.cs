@@ -109,10 +109,9 @@ WHERE
             {
                 get
                 {
-                    // This wraps Property.Items directly, so it stays null until Items has been
-                    // read once. Read Items first, or this wraps null.
+                    // This wraps the list from Items, which creates it if needed.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblBillTo>(Property.Items);
+                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblBillTo>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -539,8 +538,8 @@ WHERE
                 tblBillTo f = null;
                 tblBillTo n = null;
 
-                // Unlike Select, this loop does not clear IsNewRecord, so committing these objects
-                // inserts new rows instead of updating.
+                // As in Select, this loop clears IsNewRecord, so committing these objects
+                // updates the existing rows.
                 foreach (var o in result)
                 {
                     if (n == null)
@@ -553,6 +552,9 @@ WHERE
                         n.Next = new tblBillTo();
                         n = n.Next;
                     }
+
+                    // This is an existing record
+                    n.IsNewRecord = false;
 
                     // Populate with values defined by query
                     n.Property.BillToId = (int)o[0];
@@ -712,13 +714,15 @@ WHERE
                 // Get out if we don't need to commit
                 if (!IsNewRecord && !NeedsCommit)
                     return;
-                // The flag is cleared before saving; if a write throws, the changes are no longer
-                // marked as pending.
+                // The flag is cleared before saving; if a write throws, it is set again so the
+                // changes stay marked as pending.
                 NeedsCommit = false;
 
                 // Committing suppresses NeedsCommit flag
                 // and any other operations invoked on this object while committing
                 Committing = true;
+                try
+                {
 
                 // Fix any null values to default ones
                 if (fBillToName == null)
@@ -790,8 +794,17 @@ WHERE
                         c.Commit();
                     }
                 }
-                // Resume normal NeedsCommit behaviour
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    // Resume normal NeedsCommit behaviour
+                    Committing = false;
+                }
             }
 
         #region Do not modify the following
