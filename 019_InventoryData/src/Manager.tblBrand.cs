@@ -97,10 +97,9 @@ WHERE
             {
                 get
                 {
-                    // This wraps Property.Items, which is null until Items has been read at least
-                    // once.
+                    // This wraps Items, which creates the list if it does not exist yet.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblBrand>(Property.Items);
+                        Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblBrand>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -387,7 +386,7 @@ WHERE
                 tblBrand f = null;
                 tblBrand n = null;
 
-                // IsNewRecord is not cleared here, so committing these objects inserts rows.
+                // Rows loaded here are existing records, so committing them updates rows.
                 foreach (var o in result)
                 {
                     if (n == null)
@@ -400,6 +399,9 @@ WHERE
                         n.Next = new tblBrand();
                         n = n.Next;
                     }
+
+                    // This is an existing record
+                    n.IsNewRecord = false;
 
                     // Populate with values defined by query
                     n.Property.BrandId = (int)o[0];
