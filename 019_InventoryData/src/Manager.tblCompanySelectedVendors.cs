@@ -115,6 +115,8 @@ namespace InventoryData
                 // at the re-entry guard.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // A relation already loaded is always committed and its id copied, so the foreign
                 // key follows any id assigned during that commit.
@@ -163,8 +165,16 @@ namespace InventoryData
                     Property.CompanySelectedVendorsId = Insert(this.fkCreatedByAccountId, this.fkCompanyId, this.fkVendorId);
                     IsNewRecord = false;
                 }
-
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
