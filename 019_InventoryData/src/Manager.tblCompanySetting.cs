@@ -158,7 +158,7 @@ WHERE
                 {
                     // Wraps the same list that Items returns, so changes through either are seen
                     // by both.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblCompanySetting>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblCompanySetting>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -324,8 +324,8 @@ WHERE
                 tblCompanySetting first = null;
                 tblCompanySetting last = null;
 
-                // Records built here keep IsNewRecord true, so committing one inserts a new row
-                // rather than updating.
+                // Records built here are marked as stored, so committing one updates its row
+                // rather than inserting.
                 foreach (Object[] objects in objs)
                 {
                     if (last == null)
@@ -339,6 +339,7 @@ WHERE
                         last = last.Next;
                     }
 
+                    last.IsNewRecord = false;
                     last.Property.CompanySettingId = (int?)objects[0];
                     last.Property.fkCompanyId = (int)objects[1];
                     last.Property.fSettingName = (String)objects[2];
@@ -451,6 +452,8 @@ WHERE
 
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // Text is cut to 50 characters before writing; for example a 60-character name
                 // keeps only its first 50.
@@ -482,8 +485,16 @@ WHERE
                     Property.CompanySettingId = Insert(this.fkCompanyId, this.fSettingName, this.fSettingValue);
                     IsNewRecord = false;
                 }
-
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
