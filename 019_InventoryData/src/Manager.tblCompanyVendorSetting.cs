@@ -121,7 +121,7 @@ WHERE
                 get
                 {
                     // Wraps the list behind Items, so both views share the same contents.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblCompanyVendorSetting>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblCompanyVendorSetting>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -343,7 +343,7 @@ WHERE
                 tblCompanyVendorSetting first = null;
                 tblCompanyVendorSetting last = null;
 
-                // These records keep IsNewRecord true, so a Commit on one inserts a new row.
+                // These records are marked as stored, so a Commit on one updates its row.
                 foreach (Object[] objects in objs)
                 {
                     if (last == null)
@@ -356,6 +356,8 @@ WHERE
                         last.Next = new tblCompanyVendorSetting();
                         last = last.Next;
                     }
+
+                    last.IsNewRecord = false;
 
                     last.Property.CompanyVendorSettingId = (int?)objects[0];
                     last.Property.fkCompanyId = (int)objects[1];
