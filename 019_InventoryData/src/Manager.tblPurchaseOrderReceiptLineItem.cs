@@ -510,8 +510,8 @@ WHERE
 						last.Next = new tblPurchaseOrderReceiptLineItem();
 						last = last.Next;
 					}
-										// IsNewRecord is not cleared here, so committing one of
-										// these rows inserts a new copy instead of updating.
+					// Loaded rows are existing records, so a later Commit updates them.
+					last.IsNewRecord = false;
 										last.Property.PurchaseOrderReceiptLineItemId = (int)o[0]; 
 					last.Property.fkPurchaseOrderReceiptId = (int)o[1]; 
 					last.Property.fkPurchaseOrderLineItemId = (int)o[2]; 
@@ -628,6 +628,8 @@ WHERE
 				// to commit again.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 
 				if (Relation.fkPurchaseOrderReceipt != null)
 				{
@@ -671,9 +673,17 @@ WHERE
 					Property.PurchaseOrderReceiptLineItemId = Insert(fkPurchaseOrderReceiptId, fkPurchaseOrderLineItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fCostEach, fTotalCost, fTaxable, fSequence);
 					IsNewRecord = false;
 				}
-				// If any step above throws, Committing stays true and later Commit calls on this
-				// object do nothing.
-				Committing = false;
+				}
+				catch
+				{
+					// If any step above throws, the record stays pending so a later Commit can retry.
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			#endregion
 		}
