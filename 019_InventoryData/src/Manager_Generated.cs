@@ -533,6 +533,8 @@ typeof(Boolean),
 			// returns at the Committing check.
 			NeedsCommit = false;
 			Committing = true;
+			try
+			{
 
 			// Only relations already loaded are committed here. The key is then copied from the
 			// related record after its own save.
@@ -609,9 +611,15 @@ typeof(Boolean),
 				);
 				IsNewRecord = false;
 			}
-			// Not reset if a query above throws, so a failed Commit leaves later calls on this
-			// object returning early.
+			// Reset whether or not a query above throws, so a failed Commit can be retried.
 			Committing = false;
+			}
+			catch
+			{
+				NeedsCommit = true;
+				Committing = false;
+				throw;
+			}
 
 		}
 
@@ -740,7 +748,7 @@ WHERE
 			get
 			{
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<tblAuditStatus>(Property.Items);
+					Property.BindingListItems = new BindingListView<tblAuditStatus>(Items);
 				return Property.BindingListItems;
 			}
 		}
