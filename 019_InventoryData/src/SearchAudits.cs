@@ -108,14 +108,14 @@ WHERE
 			#endregion Items
 			#region BindingListItems
 			/// <summary>
-			/// The view wraps Property.Items directly, not the Items getter. If Items has not been
-			/// read yet, the view is built over null. Once created, the view is cached and keeps
+			/// The view wraps the list returned by the Items getter, which creates it if it has not
+			/// been read yet. Once created, the view is cached and keeps
 			/// pointing at the list it was built over.
 			/// </summary>
 			public BindingListView<SearchAudits> BindingListItems {
 				get {
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new BindingListView<SearchAudits>(Property.Items);
+						Property.BindingListItems = new BindingListView<SearchAudits>(Items);
 					return Property.BindingListItems;
 				}
 			}
