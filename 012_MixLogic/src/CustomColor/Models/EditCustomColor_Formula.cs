@@ -319,10 +319,9 @@ namespace MixLogic.CustomColor.Models
 		{ // Use this for access to DataGridView, since it is supposed to be better (we do not like it)
 			get
 			{
-				// The view is built only once, over whatever list Property.Items holds at that
-				// moment.
+				// The view is built only once, over the list the Items getter returns.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor_Formula>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor_Formula>(Items);
 				return Property.BindingListItems;
 			}
 		}
