@@ -127,9 +127,9 @@ namespace MixLogic.CustomColor.Models
 		{ // Use this for access to DataGridView, since it is supposed to be better (we do not like it)
 			get
 			{
-				// The view wraps Property.Items as it stands on first access and is then reused.
+				// The view wraps the Items list on first access and is then reused.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor_Ingredient>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor_Ingredient>(Items);
 				return Property.BindingListItems;
 			}
 		}
