@@ -86,7 +86,7 @@ namespace MixLogic.CustomColor.Models
 			{
 				// The view is created once and bound to the list instance present at that time.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor_PaintSystems>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor_PaintSystems>(Items);
 				return Property.BindingListItems;
 			}
 		}
