@@ -113,9 +113,9 @@ namespace MixLogic.CustomColor.Models
 		{ // Use this for access to DataGridView, since it is supposed to be better (we do not like it)
 			get
 			{
-				// The view is cached after first creation over the current Property.Items.
+				// The view is cached after first creation over the current Items.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomColor_Toners>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomColor_Toners>(Items);
 				return Property.BindingListItems;
 			}
 		}
