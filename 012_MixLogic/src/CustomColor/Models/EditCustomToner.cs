@@ -226,7 +226,7 @@ namespace MixLogic.CustomColor.Models
 				// The view is cached after first creation and wraps the list instance held at that
 				// time.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<EditCustomToner>(Property.Items);
+					Property.BindingListItems = new BindingListView<EditCustomToner>(Items);
 				return Property.BindingListItems;
 			}
 		}
