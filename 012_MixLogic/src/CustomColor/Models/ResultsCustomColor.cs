@@ -396,10 +396,10 @@ namespace MixLogic.CustomColor.Models
 		{ // Use this for access to DataGridView, since it is supposed to be better (we do not like it)
 			get
 			{
-				// The view is built once over Property.Items at first access and then reused for
-				// sorting and filtering in the grid.
+				// The view is built once over Items at first access and then reused for sorting and
+				// filtering in the grid.
 				if (Property.BindingListItems == null)
-					Property.BindingListItems = new BindingListView<ResultsCustomColor>(Property.Items);
+					Property.BindingListItems = new BindingListView<ResultsCustomColor>(Items);
 				return Property.BindingListItems;
 			}
 		}
