@@ -212,15 +212,14 @@ namespace MixLogic.CustomColor.Models
         }
 
         /// <summary>
-        /// Built over Property.Items, which is still null if Items has never been read. Read Items
-        /// first, or set DataSource afterwards as the controllers do.
+        /// Built over the list the Items getter returns, which creates it if needed.
         /// </summary>
         public BindingListView<SearchCustomColor> BindingListItems
         {
             get
             {
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<SearchCustomColor>(Property.Items);
+                    Property.BindingListItems = new BindingListView<SearchCustomColor>(Items);
                 return Property.BindingListItems;
             }
         }
