@@ -72,7 +72,7 @@ namespace MixLogic.CustomMix.Models
         {
             get
             {
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<MixingToner>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<MixingToner>(Items);
                 return Property.BindingListItems;
             }
         }
