@@ -60,7 +60,7 @@ namespace MixLogic.CustomMix.Models
         {
             get
             {
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectPaintSystem>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectPaintSystem>(Items);
                 return Property.BindingListItems;
             }
         }
