@@ -47,7 +47,7 @@ namespace MixLogic.EnterPassword.Models
         {
             get
             {
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Password>(Property.Items);
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Password>(Items);
                 return Property.BindingListItems;
             }
         }
