@@ -69,10 +69,9 @@ namespace MixLogic.GreyShades.Models
         {
             get
             {
-                // Built once over Property.Items as it stands. Read Items first, because this
-                // getter never creates the list.
+                // Built once over the list the Items getter returns.
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<SelectColorCode>(Property.Items);
+                    Property.BindingListItems = new BindingListView<SelectColorCode>(Items);
                 return Property.BindingListItems;
             }
         }
