@@ -68,9 +68,8 @@ namespace MixLogic.Job.Models
         {
             get
             {
-                // Passes the backing field, which is null if Items has never been read, so reading
-                // Items first guarantees a list exists to wrap.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<EstimatedAndActualOunces>(Property.Items);
+                // Passes the list the Items getter returns, which creates it if needed.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<EstimatedAndActualOunces>(Items);
                 return Property.BindingListItems;
             }
         }
