@@ -48,9 +48,8 @@ namespace MixLogic.Job.Models
         {
             get
             {
-                // Built over the backing list, which the Items getter must already have created
-                // for the view to wrap a real list.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<JobPaintInformation>(Property.Items);
+                // Built over the backing list, which the Items getter creates if needed.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<JobPaintInformation>(Items);
                 return Property.BindingListItems;
             }
         }
