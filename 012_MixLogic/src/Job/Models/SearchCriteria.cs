@@ -48,9 +48,8 @@ namespace MixLogic.Job.Models
         {
             get
             {
-                // Wraps the backing list, so Items should be read first to make sure that list
-                // exists.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchCriteria>(Property.Items);
+                // Wraps the backing list, which the Items getter creates if needed.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchCriteria>(Items);
                 return Property.BindingListItems;
             }
         }
