@@ -73,8 +73,8 @@ namespace MixLogic.Job.Models
             get
             {
                 // Wraps the backing list, so adding rows through Items is what makes them appear
-                // in this view; read Items first so that list exists.
-                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectJob>(Property.Items);
+                // in this view.
+                if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SelectJob>(Items);
                 return Property.BindingListItems;
             }
         }
