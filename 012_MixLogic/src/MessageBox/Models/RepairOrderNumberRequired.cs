@@ -37,15 +37,15 @@ namespace MixLogic.MessageBox.Models
             }
         }
         /// <summary>
-        /// Built once over Property.Items, read directly and so possibly null before Items is first
-        /// read; after deserialization it is rebuilt on demand because the field is not serialized.
+        /// Built once over the list the Items getter returns; after deserialization it is rebuilt
+        /// on demand because the field is not serialized.
         /// </summary>
         public BindingListView<RepairOrderNumberRequired> BindingListItems
         {
             get
             {
                 if (Property.BindingListItems == null)
-                    Property.BindingListItems = new BindingListView<RepairOrderNumberRequired>(Property.Items);
+                    Property.BindingListItems = new BindingListView<RepairOrderNumberRequired>(Items);
                 
                 return Property.BindingListItems;
             }
