@@ -361,6 +361,20 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Delete_in_the_editor_of_a_job_without_mixes_saves_the_job()
+        {
+            StartMixLogic();
+            Job job = new Job { JobStatus = Job.eJobStatus.Open, RepairOrderNumber = "T-650", CreateDate = DateTime.Now };
+
+            // No mix to pick: Delete deletes nothing and saves the job (Drive fails on an exception in the step).
+            Drive(() => new MixLogic.Job.Controllers.EditJob().RunEditJob(MixLogic.WorkFlow.EditJob, job),
+                On<MixLogic.Job.Views.SimpleEditJob>(MixLogic.Job.Actions.EditJob.DeleteMix),
+                On<MixLogic.Job.Views.SimpleEditJob>(s => s.Close()));
+
+            Assert.Empty(Job.SelectOne(job.JobId.Value).Mixs);
+        }
+
+        [Fact]
         public void In_the_trial_a_colour_added_in_the_editor_is_stored_on_that_job()
         {
             StartMixLogic();
