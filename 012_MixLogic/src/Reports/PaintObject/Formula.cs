@@ -217,7 +217,8 @@ namespace MixLogic.Reports.PaintObject
 				Weight = this.Ratio.ProductIngredient.ActualGrams - (this.Ratio.ProductIngredient.ActualGrams * ((this.Ratio.ProductIngredient.WeightPercentSolidMaterial / 100.0M)));
 				TotalSolvent += Weight;
 				TotalExempt = this.Ratio.ProductIngredient.ActualGrams;
-				TotalVolume += (this.Ratio.ProductIngredient.ActualGrams / (this.Ratio.ProductIngredient.SpecificGravity * 1000.0M));
+				if (this.Ratio.ProductIngredient.SpecificGravity != 0.0M)
+					TotalVolume += (this.Ratio.ProductIngredient.ActualGrams / (this.Ratio.ProductIngredient.SpecificGravity * 1000.0M));
 				TotalMassExempt += this.Ratio.ProductIngredient.WeightPercentAcetone / 100.0M * TotalExempt;
 				TotalMassExempt += this.Ratio.ProductIngredient.WeightPercentPctbf / 100.0M * TotalExempt;
 				TotalMassExempt += this.Ratio.ProductIngredient.WeightPercentMA / 100.0M * TotalExempt;
@@ -355,6 +356,7 @@ namespace MixLogic.Reports.PaintObject
 				if (this.Ratio.ProductIngredient.ByWeight)
 				{
 					SpecGrav = this.Ratio.ProductIngredient.SpecificGravity;
+					if (SpecGrav == 0) SpecGrav = 1;
 					// A by-weight product ratio becomes volume parts by dividing by specific
 					// gravity. For example, 120 / 1.2 = 100.
 					ProdWeight = ProdWeight / SpecGrav;
