@@ -100,6 +100,26 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void LorretorPageKeepsAShopIdTypedWithoutABsmFolder()
+        {
+            var page = new MixLogic.Settings.Views.LORRETORLogic();
+            page.LoadSettings();
+            Field<TextBox>(page, "txtBSMShopID").Text = "7";
+            Assert.True(page.VerifySettings());
+            page.SaveSettings();
+            try
+            {
+                var again = new MixLogic.Settings.Views.LORRETORLogic();
+                again.LoadSettings();
+                Assert.Equal("7", Field<TextBox>(again, "txtBSMShopID").Text);
+            }
+            finally
+            {
+                MixLogic.Settings.Data.LORRETORLogic.Save(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+            }
+        }
+
+        [Fact]
         public void PreferencesPageLetsAMistypedMixAmountGoSoItsOwnCheckAnswers()
         {
             var page = new MixLogic.Settings.Views.Preferences();
