@@ -321,9 +321,9 @@ namespace InventoryData
 				{
 					if (Property.BindingListItems == null)
 					{
-						// The view wraps Property.Items directly, not the Items accessor. If Items
-						// has never been read, the field is still null when the view is created.
-						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductPurchaseHistory>(Property.Items);
+						// The view wraps the list from the Items accessor, which creates it if Items
+						// has never been read.
+						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductPurchaseHistory>(Items);
 					}
 					return Property.BindingListItems;
 				}
@@ -607,7 +607,7 @@ WHERE
 				{
 					if (Property.BindingListItems == null)
 					{
-						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductUsage>(Property.Items);
+						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductUsage>(Items);
 					}
 					return Property.BindingListItems;
 				}
