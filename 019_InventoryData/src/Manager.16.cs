@@ -312,9 +312,9 @@ namespace InventoryData
 			{
 				get
 				{
-					// The view wraps Property.Items itself, not the Items property. If this getter
-					// runs before Items has been read, the view is built over null.
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchPurchaseOrderNumbers>(Property.Items);
+					// The view wraps the list from the Items property, which creates it if this
+					// getter runs before Items has been read.
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchPurchaseOrderNumbers>(Items);
 					return Property.BindingListItems;
 				}
 			}
