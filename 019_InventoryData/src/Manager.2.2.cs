@@ -40,7 +40,7 @@ namespace InventoryData
             /// <summary>
             /// Provides a bindable view over the underlying collection of items.
             /// </summary>
-            public Equin.ApplicationFramework.BindingListView<glAvailableVendorProductLists_tblVendorProductList> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glAvailableVendorProductLists_tblVendorProductList>(Property.Items); return Property.BindingListItems; } }
+            public Equin.ApplicationFramework.BindingListView<glAvailableVendorProductLists_tblVendorProductList> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glAvailableVendorProductLists_tblVendorProductList>(Items); return Property.BindingListItems; } }
             #endregion
             #region Supporting Properties
             /// <summary>
