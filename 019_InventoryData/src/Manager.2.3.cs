@@ -24,15 +24,14 @@ namespace InventoryData
                 }
             }
             /// <summary>
-            /// The view wraps Property.Items directly rather than the Items getter. If the list was
-            /// never created, the view is built over null. Reading Items first ensures the view
-            /// shares that same list.
+            /// The view wraps the list from the Items getter, which creates it if it was never
+            /// created, so the view shares that same list.
             /// </summary>
             public Equin.ApplicationFramework.BindingListView<SearchPurchaseOrderItems> BindingListItems
             {
                 get
                 {
-                    if (Property.BindingListItems == null) { Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchPurchaseOrderItems>(Property.Items); }
+                    if (Property.BindingListItems == null) { Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchPurchaseOrderItems>(Items); }
                     return Property.BindingListItems;
                 }
             }
