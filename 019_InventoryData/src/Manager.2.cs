@@ -383,6 +383,8 @@ namespace InventoryData
                 NeedsCommit = false;
                 // This guard stops a commit that runs back into this object from looping.
                 Committing = true;
+                try
+                {
                 // Setting name and value are cut to 50 characters to fit the columns. For example,
                 // a 70-character value keeps its first 50 characters. Null becomes empty text.
                 if (fSettingName == null) fSettingName = string.Empty;
@@ -413,7 +415,16 @@ namespace InventoryData
                     Property.EmployeeSettingId = Insert(fkEmployeeId, fSettingName, fSettingValue);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
 
             /// <summary>
@@ -884,6 +895,8 @@ WHERE
                 // This guard stops re-entry. A commit that runs back into this object, for example
                 // through a related record, returns at the first line instead of looping.
                 Committing = true;
+                try
+                {
                 // The database column is assumed to hold 50 characters, so longer text is cut to
                 // fit. For example, a 60-character description is stored as its first 50
                 // characters. Null is stored as empty text.
@@ -927,7 +940,16 @@ WHERE
                         item.Commit();
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
 
             /// <summary>
