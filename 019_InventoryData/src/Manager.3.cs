@@ -556,6 +556,8 @@ WHERE
                 // it as clean and busy.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 // If There are validations (such as max length) then we can do that here
                 // via the property
                 if(fEmployeeTypeDescription == null) fEmployeeTypeDescription = string.Empty;
@@ -606,7 +608,16 @@ WHERE
                         models.Commit();
                     }
                 }
-                Committing =false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
 			#region Properties
