@@ -139,6 +139,8 @@ namespace InventoryData
                 NeedsCommit = false;
 
                 Committing = true;
+                try
+                {
 
         // The column is written as an empty string rather than NULL. Text longer than 50
         // characters is cut to its first 50; for example, 60 characters keep only characters 0 to
@@ -189,9 +191,18 @@ namespace InventoryData
                 }
 
 
-                // Released only after every related write succeeds. If a write throws, the flag
-                // stays set and later commits return early.
-                Committing = false;
+                // Released whether or not every related write succeeds. If a write throws, the
+                // changes stay pending for a later commit.
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
 
             }
 
@@ -976,6 +987,8 @@ WHERE
                 NeedsCommit = false;
 
                 Committing = true;
+                try
+                {
 
                 // The transaction number is stored as empty rather than NULL and cut to 50
                 // characters.
@@ -1027,9 +1040,18 @@ WHERE
 
 
 
-                // Released only after all writes. An exception before this point leaves later
-                // commits returning early.
-                Committing = false;
+                // Released after all writes, and also when one throws, so later commits still
+                // run.
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
 
             }
 
