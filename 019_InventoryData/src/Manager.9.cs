@@ -17,12 +17,10 @@ namespace InventoryData
             {
                 get
                 {
-                    // Created once on first read over Property.Items and then cached, so later
-                    // changes to Items are not re-wrapped here. Property.Items is never set by any
-                    // code in this class, so the view is built over whatever that field holds at
-                    // first access.
+                    // Created once on first read over the Items list and then cached, so later
+                    // changes to Items are not re-wrapped here.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<LastProductStatusSequence>(Property.Items);
+                        Property.BindingListItems = new BindingListView<LastProductStatusSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -257,10 +255,10 @@ namespace InventoryData
             {
                 get
                 {
-                    // Reads the Property.Items field directly, not the Items getter. If Items has
-                    // not been read first, this wraps a null list.
+                    // Reads the Items getter, which creates the list if Items has not been read
+                    // first.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<LastPurchaseOrderStatusSequence>(Property.Items);
+                        Property.BindingListItems = new BindingListView<LastPurchaseOrderStatusSequence>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -474,7 +472,7 @@ WHERE
                 get
                 {
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<rptMaterialUsage>(Property.Items);
+                        Property.BindingListItems = new BindingListView<rptMaterialUsage>(Items);
                     return Property.BindingListItems;
                 }
             }
