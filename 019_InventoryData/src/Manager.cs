@@ -119,7 +119,7 @@ namespace InventoryData
         public partial class tblAccount : MVC.Model, ItblAccount
         {
             public List<tblAccount> Items { get { if (Property.Items == null) Property.Items = new List<tblAccount>(); return Property.Items; } }
-            public BindingListView<tblAccount> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblAccount>(Property.Items); return Property.BindingListItems; } }
+            public BindingListView<tblAccount> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<tblAccount>(Items); return Property.BindingListItems; } }
             public int? AccountId
             {
                 get { return Property.AccountId; }
