@@ -239,6 +239,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCreatedByAccount != null)
                 {
                     fkCreatedByAccount.Commit();
@@ -256,7 +258,16 @@ WHERE
                     Property.AlternateProductId = (int?)Insert(fkCreatedByAccountId, fkOriginalProductId, fkAlternateProductId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
