@@ -458,6 +458,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCompany != null)
                 {
                     fkCompany.Commit();
@@ -485,7 +487,16 @@ WHERE
                     Property.AuditId = (int?)Insert(fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalCountValue, fTotalVariance, fCompletedById, fUnPostById, fDateUnPost);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
