@@ -68,6 +68,8 @@ namespace InventoryData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCreatedByAccount != null)
                 {
                     fkCreatedByAccount.Commit();
@@ -105,7 +107,16 @@ namespace InventoryData
                     Property.CompanyAvailableVendorContactsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorContactId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
