@@ -264,6 +264,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCreatedByAccount != null)
                 {
                     fkCreatedByAccount.Commit();
@@ -301,7 +303,16 @@ WHERE
                     Property.CompanyAvailableVendorProductListsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorProductListId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
