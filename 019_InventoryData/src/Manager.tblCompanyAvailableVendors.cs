@@ -257,6 +257,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCreatedByAccount != null)
                 {
                     fkCreatedByAccount.Commit();
@@ -294,7 +296,16 @@ WHERE
                     Property.CompanyAvailableVendorsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
