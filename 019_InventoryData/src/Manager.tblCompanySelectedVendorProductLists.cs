@@ -219,6 +219,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCompany != null)
                 {
                     fkCompany.Commit();
@@ -246,7 +248,16 @@ WHERE
                     Property.CompanySelectedVendorProductListsId = (int?)Insert(fkCompanyId, fkVendorProductListId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
