@@ -609,6 +609,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fNote == null) fNote = String.Empty;
                 if (fContactTitle == null) fContactTitle = String.Empty;
                 if (fContactJobTitle == null) fContactJobTitle = String.Empty;
@@ -642,7 +644,16 @@ WHERE
                     Property.ContactInformationId = (int?)Insert(fkCreatedByAccountId, fNote, fContactTitle, fContactJobTitle, fContactFirstName, fContactLastName, fAddress1, fAddress2, fCity, fState, fCountry, fPostalCode, fBusinessPhoneNumber, fBusinessPhoneExtension, fMobilePhoneNumber, fFaxPhoneNumber, fEmailAddress);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
