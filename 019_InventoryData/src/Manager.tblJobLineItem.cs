@@ -386,6 +386,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkJob != null)
                 {
                     fkJob.Commit();
@@ -423,7 +425,16 @@ WHERE
                     Property.JobLineItemId = (int?)Insert(fkJobId, fkEmployeeId, fkInventoryItemId, fCostEach, fPriceEach, fQuantity, fDateTimeStamp, fSequence);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
