@@ -232,6 +232,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fOptionType == null) fOptionType = String.Empty;
                 if (fOptionText == null) fOptionText = String.Empty;
                 if (Relation.fkCompany != null)
@@ -251,7 +253,16 @@ WHERE
                     Property.OptionTextId = (int?)Insert(fOptionType, fOptionText, fSortOrder, fkCompanyId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
