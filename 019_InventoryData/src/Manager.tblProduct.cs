@@ -383,6 +383,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fPartNumber == null) fPartNumber = String.Empty;
                 if (fBarcode == null) fBarcode = String.Empty;
                 if (fProductDescription == null) fProductDescription = String.Empty;
@@ -423,7 +425,16 @@ WHERE
                     Property.ProductId = (int?)Insert(fkCreatedByAccountId, fkBrandId, fkProductCategoryId, fPartNumber, fBarcode, fProductDescription);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
