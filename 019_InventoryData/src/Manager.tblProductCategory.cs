@@ -252,6 +252,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fProductCategoryDescription == null) fProductCategoryDescription = String.Empty;
                 if (Relation.fkCreatedByAccount != null)
                 {
@@ -270,7 +272,16 @@ WHERE
                     Property.ProductCategoryId = (int?)Insert(fkCreatedByAccountId, fProductCategoryDescription);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
