@@ -183,6 +183,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkProduct != null)
                 {
                     fkProduct.Commit();
@@ -200,7 +202,16 @@ WHERE
                     Property.ProductCategoryFolderProductId = (int?)Insert(fkProductCategoryFolderId, fkProductId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
