@@ -239,6 +239,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fProductStatusDescription == null) fProductStatusDescription = String.Empty;
                 if (Relation.fkCreatedByAccount != null)
                 {
@@ -257,7 +259,16 @@ WHERE
                     Property.ProductStatusId = (int?)Insert(fkCreatedByAccountId, fProductStatusDescription, fSequence);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
