@@ -896,6 +896,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fPurchaseOrderNumber == null) fPurchaseOrderNumber = String.Empty;
                 if (fVendorDescription == null) fVendorDescription = String.Empty;
                 if (fMessage == null) fMessage = String.Empty;
@@ -944,7 +946,16 @@ WHERE
                     Property.PurchaseOrderId = (int?)Insert(fkCompanyId, fkVendorId, fkBillToId, fkEmployeeId, fkPurchaseOrderStatusId, fPurchaseOrderNumber, fVendorDescription, fMessage, fDateCreated, fDateSubmitted, fDateClosed, fDateLastReceipt, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalItemCount, fTotalLineItemCount, fEDIMethod, fEDIParameter, fEDIPayloadID, fEDIOrderID, fEDIMessage, fEDIWebOrderId, fShipper, fShipperTrackingNumber);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
