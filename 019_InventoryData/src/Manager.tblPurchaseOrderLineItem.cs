@@ -481,6 +481,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fPartNumber == null) fPartNumber = String.Empty;
                 if (fDescription == null) fDescription = String.Empty;
                 if (fShipper == null) fShipper = String.Empty;
@@ -512,7 +514,16 @@ WHERE
                     Property.PurchaseOrderLineItemId = (int?)Insert(fkPurchaseOrderId, fkInventoryItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fSequence, fCostEach, fTaxable, fPartNumber, fDescription, fShipper, fShipperTrackingNumber);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
