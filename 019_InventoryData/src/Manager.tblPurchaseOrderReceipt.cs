@@ -550,6 +550,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fInvoiceNumber == null) fInvoiceNumber = String.Empty;
                 if (Relation.fkPurchaseOrder != null)
                 {
@@ -578,7 +580,16 @@ WHERE
                     Property.PurchaseOrderReceiptId = (int?)Insert(fkPurchaseOrderId, fkEmployeeId, fInvoiceNumber, fDateReceived, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalLineItemCount, fTotalItemCount);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
