@@ -258,6 +258,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fPurchaseOrderStatusDescription == null) fPurchaseOrderStatusDescription = String.Empty;
                 if (Relation.fkCreatedByAccount != null)
                 {
@@ -276,7 +278,16 @@ WHERE
                     Property.PurchaseOrderStatusId = (int?)Insert(fkCreatedByAccountId, fPurchaseOrderStatusDescription, fSequence);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
