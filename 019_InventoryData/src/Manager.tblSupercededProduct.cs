@@ -218,6 +218,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (Relation.fkCreatedByAccount != null)
                 {
                     fkCreatedByAccount.Commit();
@@ -235,7 +237,16 @@ WHERE
                     Property.SupercededProductId = (int?)Insert(fkCreatedByAccountId, fkOldProductId, fkNewProductId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
