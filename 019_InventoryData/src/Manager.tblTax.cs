@@ -398,6 +398,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fTaxPurpose == null) fTaxPurpose = String.Empty;
                 if (Relation.fkCompany != null)
                 {
@@ -421,7 +423,16 @@ WHERE
                     Property.TaxId = (int?)Insert(fkCompanyId, fTaxPurpose, fTaxRate, fkInventoryItemId, fCustomTaxRate, fFreight, fLoss, fAdditional, fExtraDiscount, fModifiedBy, fDateModified);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
