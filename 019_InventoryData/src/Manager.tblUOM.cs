@@ -302,6 +302,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fAbbreviation == null) fAbbreviation = String.Empty;
                 if (fDescription == null) fDescription = String.Empty;
                 if (fPluralDescription == null) fPluralDescription = String.Empty;
@@ -318,7 +320,16 @@ WHERE
                     Property.UOMId = (int?)Insert(fkCreatedByAccountId, fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
