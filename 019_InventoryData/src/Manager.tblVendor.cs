@@ -240,6 +240,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fVendorName == null) fVendorName = String.Empty;
                 if (Relation.fkCreatedByAccount != null)
                 {
@@ -258,7 +260,16 @@ WHERE
                     Property.VendorId = (int?)Insert(fkCreatedByAccountId, fVendorName);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
