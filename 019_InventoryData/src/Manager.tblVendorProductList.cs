@@ -276,6 +276,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fVendorProductListDescription == null) fVendorProductListDescription = String.Empty;
                 if (Relation.fkCreatedByAccount != null)
                 {
@@ -304,7 +306,16 @@ WHERE
                     Property.VendorProductListId = (int?)Insert(fkCreatedByAccountId, fkVendorId, fVendorProductListDescription);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
