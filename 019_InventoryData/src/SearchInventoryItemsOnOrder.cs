@@ -30,7 +30,7 @@ namespace InventoryData
 				get
 				{
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new BindingListView<SearchInventoryItemsOnOrder>(Property.Items);
+						Property.BindingListItems = new BindingListView<SearchInventoryItemsOnOrder>(Items);
 					return Property.BindingListItems;
 				}
 			}
