@@ -73,9 +73,8 @@ WHERE
       {
         get
         {
-          // Wraps whatever Property.Items refers to at the first read. Reading Items first makes
-          // sure that is a list.
-          if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchJobNumber>(Property.Items);
+          // Wraps the list from Items at the first read; Items creates it if needed.
+          if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchJobNumber>(Items);
           return Property.BindingListItems;
         }
       }//end BindingListItems
