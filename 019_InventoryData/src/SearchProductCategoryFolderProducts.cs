@@ -112,9 +112,8 @@ WHERE
       {
         get
         {
-          // Wraps whatever Property.Items refers to at the first read. Read Items first so that it
-          // is a list.
-          if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchProductCategoryFolderProducts>(Property.Items);
+          // Wraps the list from Items at the first read; Items creates it if needed.
+          if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchProductCategoryFolderProducts>(Items);
           return Property.BindingListItems;
         }
       }//end BindingListItems
