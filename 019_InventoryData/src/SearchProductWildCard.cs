@@ -23,8 +23,8 @@ namespace InventoryData
       }
 
       /// <summary>
-      /// The view wraps Property.Items directly, not the Items getter; if nothing has read Items
-      /// first, the backing list is still null when the view is built.
+      /// The view wraps the list from the Items getter, which creates it if nothing has read
+      /// Items first.
       /// </summary>
       public Equin.ApplicationFramework.BindingListView<SearchProductWildCard> BindingListItems
       {
@@ -33,7 +33,7 @@ namespace InventoryData
           // Built once and cached, so replacing Property.Items later leaves the view bound to the
           // earlier list.
           if (Property.BindingListItems == null)
-            Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductWildCard>(Property.Items);
+            Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<SearchProductWildCard>(Items);
           return Property.BindingListItems;
         }
       }
