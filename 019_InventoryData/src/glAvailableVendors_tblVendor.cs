@@ -71,16 +71,14 @@ WHERE
 			}
 
 			/// <summary>
-			/// The view wraps the list held at its creation; reading this first makes Items create
-			/// the list through Property.Items being assigned here only if it already exists,
-			/// otherwise the view wraps null.
+			/// The view wraps the list from Items, which creates it if it does not exist yet.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glAvailableVendors_tblVendor> BindingListItems
 			{
 				get
 				{
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glAvailableVendors_tblVendor>(Property.Items);
+						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glAvailableVendors_tblVendor>(Items);
 					return Property.BindingListItems;
 				}
 			}
