@@ -107,15 +107,14 @@ WHERE
 			}
 
 			/// <summary>
-			/// The view is built over whatever Property.Items holds at that moment, so reading
-			/// Items first ensures it wraps a real list.
+			/// The view is built over the list from Items, which creates it if needed.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glCompany_tblContactInformation> BindingListItems
 			{
 				get
 				{
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glCompany_tblContactInformation>(Property.Items);
+						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InventoryData.Manager.glCompany_tblContactInformation>(Items);
 					return Property.BindingListItems;
 				}
 			}
