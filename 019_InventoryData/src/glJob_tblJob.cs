@@ -27,15 +27,15 @@ namespace InventoryData
 			}
 
 			/// <summary>
-			/// Wraps Property.Items directly instead of the Items getter. If Items has never been
-			/// read, the list is null at this point.
+			/// Wraps the list from the Items getter, which creates it if Items has never been
+			/// read.
 			/// </summary>
 			public Equin.ApplicationFramework.BindingListView<glJob_tblJob> BindingListItems
 			{
 				get
 				{
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glJob_tblJob>(Property.Items);
+						Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<glJob_tblJob>(Items);
 					return Property.BindingListItems;
 				}
 			}
