@@ -140,15 +140,15 @@ WHERE
 				}
 			}
 			/// <summary>
-			/// The view wraps Property.Items directly, not the Items getter. If Items has not been
-			/// read first, the view is built over null.
+			/// The view wraps the list from the Items getter, which creates it if Items has not
+			/// been read first.
 			/// </summary>
 			public BindingListView<glPurchaseOrders_tblPurchaseOrder> BindingListItems
 			{
 				get
 				{
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new BindingListView<glPurchaseOrders_tblPurchaseOrder>(Property.Items);
+						Property.BindingListItems = new BindingListView<glPurchaseOrders_tblPurchaseOrder>(Items);
 					return Property.BindingListItems;
 				}
 			}
