@@ -45,7 +45,7 @@ namespace InventoryData
           get
           {
             if (Property.BindingListItems == null)
-              Property.BindingListItems = new BindingListView<glSelectedVendors_tblVendor>(Property.Items);
+              Property.BindingListItems = new BindingListView<glSelectedVendors_tblVendor>(Items);
             return Property.BindingListItems;
           }
         }
