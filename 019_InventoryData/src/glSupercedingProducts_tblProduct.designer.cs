@@ -50,7 +50,7 @@ namespace InventoryData
           get
           {
             if (Property.BindingListItems == null)
-              Property.BindingListItems = new BindingListView<glSupercedingProducts_tblProduct>(Property.Items);
+              Property.BindingListItems = new BindingListView<glSupercedingProducts_tblProduct>(Items);
             return Property.BindingListItems;
           }
         }
