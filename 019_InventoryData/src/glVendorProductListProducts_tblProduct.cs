@@ -74,7 +74,7 @@ namespace InventoryData
             {
                 if (Property.BindingListItems == null)
                     Property.BindingListItems =
-                        new BindingListView<glVendorProductListProducts_tblProduct>(Property.Items);
+                        new BindingListView<glVendorProductListProducts_tblProduct>(Items);
 
                 return Property.BindingListItems;
             }
