@@ -153,6 +153,8 @@ namespace InventoryData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fAccountDescription == null) fAccountDescription = String.Empty;
                 if (fAccountNumber == null) fAccountNumber = String.Empty;
                 if (fLoginPassword == null) fLoginPassword = String.Empty;
@@ -221,7 +223,16 @@ namespace InventoryData
                     foreach (var c in Relation.tblVendorProductLists) { c.fkCreatedByAccountId = (int)AccountId; c.Commit(); }
                 if (Relation.tblVendors != null)
                     foreach (var c in Relation.tblVendors) { c.fkCreatedByAccountId = (int)AccountId; c.Commit(); }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
