@@ -131,6 +131,8 @@ namespace InventoryData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 // The description column is not null and holds up to 50 characters, so null
                 // becomes empty and longer text is cut. For example, a 60-character description is
                 // saved as its first 50 characters.
@@ -171,9 +173,18 @@ namespace InventoryData
                     }
                 }
                 
-                // If any commit above throws, this flag stays set and later Commit calls return at
-                // once.
-                Committing = false;
+                // If any commit above throws, this flag is reset and the changes stay pending, so a
+                // later Commit retries.
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
 
 
