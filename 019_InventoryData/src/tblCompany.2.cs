@@ -454,10 +454,11 @@ namespace InventoryData
         /// </summary>
         NeedsCommit = false;
         // The flag is set before the related records are committed. Children that lead back to
-        // this company then return early instead of recursing forever. It is only cleared at the
-        // end of this method, so an exception in between leaves it set and blocks any later Commit
-        // on this object.
+        // this company then return early instead of recursing forever. It is cleared at the end
+        // of this method, also when an exception is thrown there.
         Committing  = true;
+        try
+        {
 
         /// <summary>
         /// Force string params to not be null otherwise the SQL query will not perform.
@@ -745,8 +746,17 @@ namespace InventoryData
           } //  End foreach.
         } //  End if.
 
-        // This is only reached when every child commit succeeds.
-        Committing = false;
+        // Also reached when a commit above throws; the changes then stay pending.
+        }
+        catch
+        {
+          NeedsCommit = true;
+          throw;
+        }
+        finally
+        {
+          Committing = false;
+        }
       }
 
       /// <summary>
