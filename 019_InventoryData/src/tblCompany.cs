@@ -118,10 +118,9 @@ WHERE
             {
                 get
                 {
-                    // Property.Items is read directly here, so if Items has not been touched yet,
-                    // the view wraps a null list.
+                    // Items creates the list here if it has not been touched yet.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<tblCompany>(Property.Items);
+                        Property.BindingListItems = new BindingListView<tblCompany>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -769,8 +768,7 @@ WHERE
                         next.Next = new tblCompany();
                         next = next.Next;
                     }
-                    // IsNewRecord is not cleared here, unlike in the other Select methods. Records
-                    // from this method are inserted rather than updated when committed.
+                    next.IsNewRecord = false;
                     next.Property.CompanyId = (Int32?)(Int32)columns[0];
                     next.Property.fkCreatedByAccountId = (Int32)columns[1];
                     next.Property.fkContactInformationId = (Int32)columns[2];
