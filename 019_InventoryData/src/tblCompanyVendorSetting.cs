@@ -54,6 +54,8 @@ namespace InventoryData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fSettingName == null) fSettingName = String.Empty;
                 if (fSettingValue == null) fSettingValue = String.Empty;
                 if (Relation.fkCompany != null)
@@ -83,7 +85,16 @@ namespace InventoryData
                     Property.CompanyVendorSettingId = (int?)Insert(fkCompanyId, fkVendorId, fSettingName, fSettingValue);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
