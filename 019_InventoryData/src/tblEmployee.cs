@@ -440,6 +440,8 @@ WHERE
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fEmployeeNumber == null) fEmployeeNumber = String.Empty;
                 if (fLoginName == null) fLoginName = String.Empty;
                 if (fLoginPassword == null) fLoginPassword = String.Empty;
@@ -490,7 +492,16 @@ WHERE
                     Property.EmployeeId = (int?)Insert(fkCompanyId, fkContactInformationId, fkEmployeeStatusId, fkEmployeeTypeId, fEmployeeNumber, fLoginName, fLoginPassword);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
