@@ -104,6 +104,8 @@ namespace InventoryData
 				// early and does not save twice.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 	
 				#region Make sure strings do not exceed max length
 				// Null strings become empty and long ones are cut to 50 characters. A 60-character
@@ -231,9 +233,18 @@ namespace InventoryData
 					}
 				#endregion
 	
-				// If a commit above throws, this line never runs, and later calls to Commit return
-				// at once.
-				Committing = false;
+				// If a commit above throws, the flag is still reset and the changes stay pending,
+				// so a later Commit retries.
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			#endregion
 	
