@@ -95,10 +95,9 @@ WHERE
 			{
 				get 
 				{
-					// The view wraps the Items list as it stands. If Items has not been created
-					// yet, the list passed in is null.
+					// The view wraps the Items list as it stands, creating it if needed.
 					if (Property.BindingListItems == null)
-						Property.BindingListItems = new BindingListView<tblInventoryItemStatus>(Property.Items);
+						Property.BindingListItems = new BindingListView<tblInventoryItemStatus>(Items);
 					return Property.BindingListItems; 
 				}
 			}
@@ -351,8 +350,7 @@ WHERE
 						last.Next = new tblInventoryItemStatus();
 						last = last.Next;
 					}
-					// This method never clears IsNewRecord. A record it returns will be inserted
-					// again on commit rather than updated.
+					last.IsNewRecord = false;
 					last.Property.InventoryItemStatusId = (int)r[0];
 					last.Property.fkCreatedByAccountId = (int)r[1];
 					last.Property.fInventoryItemStatusDescription = (string)r[2];
