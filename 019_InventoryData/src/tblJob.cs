@@ -392,6 +392,8 @@ namespace InventoryData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (fJobNumber == null) fJobNumber = String.Empty;
                 if (fJobDescription == null) fJobDescription = String.Empty;
                 if (Relation.fkCompany != null)
@@ -431,7 +433,16 @@ namespace InventoryData
                     Property.JobId = (int?)Insert(fkCompanyId, fkEmployeeId, fkJobStatusId, fJobNumber, fJobDescription, fDateCreated, fDateClosed, fTaxRate, fTotalTaxes, fTotalPrice, fGrandTotal, fTotalCost, fLorretorId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
