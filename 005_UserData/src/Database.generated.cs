@@ -464,7 +464,7 @@ public BindingListView<AuditMixIngredient> BindingListItems
 {
 get
 {
-if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditMixIngredient>(Property.Items);
+if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditMixIngredient>(Items);
 return Property.BindingListItems;
 }
 }
@@ -494,6 +494,7 @@ return Property.MixIngredientId;
 set
 {
 if (Property.MixIngredientId != value) NeedsCommit = true;
+if (Relation.MixIngredient != null && Relation.MixIngredient.MixIngredientId.GetValueOrDefault() != value) Relation.MixIngredient = null;
 Property.MixIngredientId = value;
 OnPropertyChanged("MixIngredientId");
 }
@@ -578,8 +579,8 @@ public MixIngredient MixIngredient
 {
 get
 {
-// The MixIngredient is loaded on first read and then cached. The cache is kept even if
-// MixIngredientId is changed later.
+// The MixIngredient is loaded on first read and then cached. The cache is dropped when
+// MixIngredientId is later changed to a different id.
 if (Relation.MixIngredient != null) return Relation.MixIngredient;
 else
 {
@@ -777,6 +778,8 @@ public void Commit()
 if (Committing) return; if (!NeedsCommit && Relation.MixIngredient != null) { if (Relation.MixIngredient.NeedsCommit) { NeedsCommit = true;}}if (IsNewRecord == false && NeedsCommit == false) return;
 NeedsCommit = false;
 Committing = true;
+try
+{
      // Text columns are saved as at most 50 characters and never as null. For example, a
      // 70-character MixerName keeps only its first 50 characters.
      if (this.ActionResult == null) this.ActionResult = string.Empty;
@@ -822,7 +825,16 @@ this.Property.AuditMixIngredientId = Insert(
 );
 IsNewRecord = false;
 }
+}
+catch
+{
+NeedsCommit = true;
+throw;
+}
+finally
+{
 Committing = false;
+}
 
 }
 /// <summary>
