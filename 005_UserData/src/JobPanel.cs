@@ -511,6 +511,8 @@ WHERE
 				if (!IsNewRecord && !NeedsCommit) return;
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				if (Relation.Job != null)
 				{
 					Job.Commit();
@@ -571,7 +573,16 @@ WHERE
 						job_panel_template.Commit();
 					}
 				}
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			#endregion
 			#region Properties
