@@ -209,6 +209,7 @@ public partial class Manager
 
       // A new record always commits, even when unchanged, so it gets inserted.
       if(IsNewRecord == false && NeedsCommit == false) return; NeedsCommit = false; Committing = true;
+      try {
       // The relation is saved first so its key exists before this row refers to it; the cast
       // throws if it still has no key.
       if(Relation.JobPanel != null) { this.JobPanel.Commit(); JobPanelId = (int)this.JobPanel.JobPanelId; }
@@ -216,7 +217,8 @@ public partial class Manager
       if(Relation.Template != null) { this.Template.Commit(); TemplateId = (int)this.Template.TemplateId; }
         else if(TemplateId == 0 && this.Template != null) { this.Template.Commit(); TemplateId = (int)this.Template.TemplateId; }
       if(IsNewRecord == false) { Update(JobPanelTemplateId, JobPanelId, TemplateId); } else
-      { Property.JobPanelTemplateId = Insert( JobPanelId, TemplateId); IsNewRecord = false; } Committing = false;
+      { Property.JobPanelTemplateId = Insert( JobPanelId, TemplateId); IsNewRecord = false; }
+      } catch { NeedsCommit = true; throw; } finally { Committing = false; }
     }
     /// <summary>
     /// Column order matches the select list: JobPanelTemplateId, JobPanelId, TemplateId.
