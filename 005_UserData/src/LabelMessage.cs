@@ -142,14 +142,16 @@ public partial class Manager
     public void Commit()
     {
       if(Committing) return;
-      // Clears the flags before writing, so if the write throws, Committing stays true and later
-      // commits return at once.
+      // Clears the flags before writing; if the write throws, the record is marked dirty again and
+      // Committing is cleared, so a later commit retries.
       if(IsNewRecord == false && NeedsCommit == false) return; NeedsCommit = false; Committing = true;
+      try {
       // Null becomes empty, and text longer than 200 characters is cut; for example 250 characters
       // keep the first 200. The setter also raises change events.
       if(Message == null) Message = string.Empty; if(Message != null && Message.Length > 200) Message = Message.Substring(0,200);
       if(IsNewRecord == false) { Update(LabelMessageId, Message); } else
-      { Property.LabelMessageId = Insert( Message); IsNewRecord = false; } Committing = false;
+      { Property.LabelMessageId = Insert( Message); IsNewRecord = false; }
+      } catch { NeedsCommit = true; throw; } finally { Committing = false; }
     }
     /// <summary>
     /// Order matches the select list: LabelMessageId, Message.
