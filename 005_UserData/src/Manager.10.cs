@@ -1018,7 +1018,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<RegionalSettings>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<RegionalSettings>(Items);
                     return Property.BindingListItems;
                 }
             }
