@@ -56,11 +56,12 @@ namespace UserData
                 // always written, even when NeedsCommit is false.
                 if (IsNewRecord == false && NeedsCommit == false) return; // we are committed
 
-                // The flag is cleared before the write, so a write that throws leaves the record
-                // marked clean. Committing also stays true after a throw, so every later Commit
-                // returns at once.
+                // The flag is cleared before the write; a write that throws marks the record dirty
+                // again and clears Committing, so a later Commit retries.
                 this.NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (PriceRegion == null) PriceRegion = string.Empty;
                 // PriceRegion is cut to 50 characters so the stored value fits the column length
                 // assumed here. For example, a 60-character name keeps only its first 50.
@@ -86,7 +87,16 @@ namespace UserData
                     // id that was just returned.
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    this.NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             
         }
@@ -919,7 +929,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SuggestedQuantity>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SuggestedQuantity>(Items);
                     return Property.BindingListItems;
                 }
             }
