@@ -610,7 +610,7 @@ WHERE
 			{
 				get
 				{
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<TemplateProduct>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<TemplateProduct>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -949,6 +949,8 @@ WHERE
 				if (!IsNewRecord && !NeedsCommit) return;
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 
 				#region NullDisplayMembersReplacements
 
@@ -1002,7 +1004,11 @@ WHERE
 
 				#endregion
 
+				}
+				finally
+				{
 				Committing = false;
+				}
 			}
 
 			#endregion
@@ -1308,6 +1314,8 @@ WHERE
 				if (!IsNewRecord && !NeedsCommit) return;
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 
 				#region NullDisplayMembersReplacements
 
@@ -1361,7 +1369,11 @@ WHERE
 
 				#endregion
 
+				}
+				finally
+				{
 				Committing = false;
+				}
 			}
 
 			#endregion
