@@ -251,9 +251,8 @@ if (start != null) return start;
 return null;
 }
 /// <summary>
-/// The query must return the five columns in the order of ColumnTypes. Unlike the other Select
-/// methods, this one leaves IsNewRecord set, so committing a returned record inserts a new row and
-/// does not update the one it came from.
+/// The query must return the five columns in the order of ColumnTypes. As in the other Select
+/// methods, returned records count as stored, so committing one updates the row it came from.
 /// </summary>
 public static List<AuditMix> SelectWithQuery(String query, Int32?  AuditMixId = null, DateTime? AuditDate = null, int? MixId = null, String ActionResult = null, String MixerName = null)
 {
@@ -272,6 +271,7 @@ else
 cursor.Next = new AuditMix();
 cursor = cursor.Next;
 }
+cursor.IsNewRecord = false;
 cursor.Property.AuditMixId = (Int32?  )record[0];
 cursor.Property.AuditDate = (DateTime)record[1];
 cursor.Property.MixId = (int)record[2];
@@ -686,8 +686,8 @@ if (start != null) return start;
 return null;
 }
 /// <summary>
-/// Records returned here keep IsNewRecord set, so committing one inserts a copy instead of updating
-/// the row it was read from. The query must return the seven columns in the order of ColumnTypes.
+/// Records returned here count as stored, so committing one updates the row it was read from. The
+/// query must return the seven columns in the order of ColumnTypes.
 /// </summary>
 public static List<AuditMixIngredient> SelectWithQuery(String query, Int32?  AuditMixIngredientId = null, int? MixIngredientId = null, decimal? TargetGrams = null, decimal? ActualGrams = null, String ActionResult = null, String MixerName = null, DateTime? AuditDate = null)
 {
@@ -706,6 +706,7 @@ else
 cursor.Next = new AuditMixIngredient();
 cursor = cursor.Next;
 }
+cursor.IsNewRecord = false;
 cursor.Property.AuditMixIngredientId = (Int32?  )record[0];
 cursor.Property.MixIngredientId = (int)record[1];
 cursor.Property.TargetGrams = (decimal)record[2];
