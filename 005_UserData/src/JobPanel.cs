@@ -369,8 +369,7 @@ WHERE
 			}
 			/// <summary>
 			/// Runs a caller-supplied query, which must return the four columns in ColumnTypes
-			/// order. The items keep IsNewRecord true, so their Commit inserts new rows instead of
-			/// updating these.
+			/// order. The items count as stored rows, so their Commit updates these.
 			/// </summary>
 			public static List<JobPanel> SelectWithQuery(string query, System.Int32? JobPanelId = null, System.Int32? JobId = null, System.Int32? PanelId = null, System.Int32? PanelOperationId = null)
 			{
@@ -389,6 +388,7 @@ WHERE
 						item.Next = new JobPanel();
 						item = item.Next;
 					}
+					item.IsNewRecord = false;
 					item.Property.JobPanelId = (int?)query_row[0];
 					item.Property.JobId = (int)query_row[1];
 					item.Property.PanelId = (int)query_row[2];
