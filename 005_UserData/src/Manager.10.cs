@@ -664,8 +664,8 @@ WHERE
 
             /// <summary>
             /// The query must select the same nine columns in the same order as SelectQuery, or the
-            /// casts below fail. Records built here keep IsNewRecord true, so committing one
-            /// inserts a copy instead of updating the row.
+            /// casts below fail. Records built here count as stored, so committing one updates
+            /// the row.
             /// </summary>
             public static List<ProductUsage> SelectWithQuery(string query,
             int? ProductUsageId = null,
@@ -708,6 +708,7 @@ WHERE
                         current.Next = new ProductUsage();
                         current = current.Next;
                     }
+                    current.IsNewRecord = false;
 					current.Property.ProductUsageId = (int?)(int)result[0];
 					current.Property.ProductId = (int)result[1];
 					current.Property.MixId = (int)result[2];
@@ -1255,8 +1256,7 @@ WHERE
 			,bool? VOCOnlyWaterExempt = null
 		)
         {
-            // Records built here keep IsNewRecord true, so committing one inserts a new row
-            // instead of updating.
+            // Records built here count as stored, so committing one updates its row.
             var results = Manager.Select(
                 query
                 ,ColumnTypes
@@ -1280,6 +1280,7 @@ WHERE
                     current.Next = new RegionalSettings();
                     current = current.Next;
                 }
+                    current.IsNewRecord = false;
 					current.Property.RegionalSettingsId = (int?)(int)result[0];
 					current.Property.PriceRegion = (string)result[1];
 					current.Property.VOCOnlyWaterExempt = (bool)result[2];
