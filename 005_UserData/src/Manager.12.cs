@@ -849,6 +849,7 @@ WHERE
 						cur.Next = new TemplateProduct();
 						cur = cur.Next;
 					}
+					cur.IsNewRecord = false;
 					cur.Property.TemplateProductId = (int)o[0];
 					cur.Property.TemplateId = (int)o[1];
 					cur.Property.ProductId = (int)o[2];
@@ -1211,6 +1212,7 @@ WHERE
 						cur.Next = new SuggestedQuantity();
 						cur = cur.Next;
 					}
+					cur.IsNewRecord = false;
 					cur.Property.SuggestedQuantityId = (int)o[0];
 					cur.Property.ProductType = (string)o[1];
 					cur.Property.QuantitySuggested = (decimal)o[2];
