@@ -452,7 +452,7 @@ DELETE FROM [MixComment] WHERE
             {
                 List<object[]> rows = Manager.Select(query, ColumnTypes, new object[] { MixCommentId, MixId, Sequence, Comment });
 
-                return ToList(ReadRows(rows, false));
+                return ToList(ReadRows(rows, true));
             }
 
             public static MixComment SelectOne(int MixCommentId)
