@@ -392,7 +392,7 @@ namespace UserData
    public static System.Collections.Generic.List<CustomColor> SelectWithQuery(string query, System.Nullable<System.Int32> CustomColorId = null, string ColorDescription = null, string Layer = null, string LayerDescription = null, string Customer = null, string SprayoutCardNumber = null, string Notes = null, string PaintSystemNumber = null, string PaintSystemDescription = null, string Make = null, string Model = null, string OEMCode_1 = null, string OEMCode_2 = null, string FormulaNumber = null, string FormulaPrefix = null, string FormulaSuffix = null, string ApplicationLocation = null, System.Nullable<System.DateTime> RevisionDate = null, bool IsDeleted = false)
    {
     System.Collections.Generic.List<object[]> rows = Manager.Select(query, ColumnTypes, new object[] { CustomColorId, ColorDescription, Layer, LayerDescription, Customer, SprayoutCardNumber, Notes, PaintSystemNumber, PaintSystemDescription, Make, Model, OEMCode_1, OEMCode_2, FormulaNumber, FormulaPrefix, FormulaSuffix, ApplicationLocation, RevisionDate, IsDeleted });
-    return ToList(ReadRows(rows, false));
+    return ToList(ReadRows(rows, true));
    }
    /// <summary>
    /// Builds a singly linked chain through Next in row order and returns its head. An empty row
@@ -409,8 +409,7 @@ namespace UserData
      if (last == null) first = item;
      else last.Next = item;
      last = item;
-     // Only Select and SelectFirst pass true here. Rows loaded through SelectWithQuery keep
-     // IsNewRecord true even though they came from the database.
+     // Select, SelectFirst and SelectWithQuery pass true here: their rows came from the database.
      if (markExisting) item.IsNewRecord = false;
      // The id is unboxed with a plain int cast, so column 0 must never be NULL and must come back
      // as a 32-bit integer. The other string columns may be NULL because a reference cast lets
