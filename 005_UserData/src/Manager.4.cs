@@ -159,11 +159,11 @@ namespace UserData {
 				// related record returns at once instead of writing twice.
 				if (Committing) return;
 				if ((!IsNewRecord)&&(!NeedsCommit)) return;
-				// The flag is cleared before the write, so an exception from Update or Insert
-				// leaves NeedsCommit false and Committing true; after that, every later Commit on
-				// this instance returns early.
+				// The flag is cleared before the write; an exception from Update or Insert marks
+				// the record dirty again and clears Committing, so a later Commit retries.
 				NeedsCommit = false;
 				Committing = true;
+				try {
 				// Null text becomes empty and anything longer than 50 characters is cut to its
 				// first 50, e.g. a 60-character Make is saved as characters 0 to 49; the trimmed
 				// value is also written back to the object.
@@ -185,7 +185,12 @@ namespace UserData {
 					Property.CustomColorApplicationId = Insert(Make, Model, OEMCode, ColorDescription, StartYear, EndYear, Usage, ColorFamily, VehicleInfo, Customer, AlternateOEMCode, ApplicationLocation);
 					IsNewRecord = false;
 				}
-				Committing = false;
+				} catch {
+					NeedsCommit = true;
+					throw;
+				} finally {
+					Committing = false;
+				}
 			}
             
             public static List<CustomColorApplication> SelectForExport() {
@@ -593,6 +598,7 @@ WHERE
 				if ((!IsNewRecord)&&(!NeedsCommit)) return;
 				NeedsCommit = false;
 				Committing = true;
+				try {
 				// Comment is limited to 100 characters; a 130-character comment is saved as its
 				// first 100.
 				if (Comment == null) Comment = string.Empty; if (Comment != null) if (Comment.Length > 100) Comment = Comment.Substring(0, 100);
@@ -621,7 +627,12 @@ WHERE
 					Property.CustomColorCommentId = Insert(CustomColorId, Sequence, Comment);
 					IsNewRecord = false;
 				}
-				Committing = false;
+				} catch {
+					NeedsCommit = true;
+					throw;
+				} finally {
+					Committing = false;
+				}
 			}
 		}
 
