@@ -45,9 +45,8 @@ namespace UserData
                 {
                     get
                     {
-                        // Wraps the list held at the time of the first call; if Items has not been
-                        // read yet, the list is null when the view is made, so read Items first.
-                        if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Vehicle>(Property.Items);
+                        // Wraps the list from the Items getter, which creates it when needed.
+                        if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<Vehicle>(Items);
                         return Property.BindingListItems;
                     }
                 }
@@ -887,10 +886,12 @@ WHERE
 	                        }
 	                    }
 	                }
-	                // Cleared before saving, so a failed save leaves the row marked as clean.
+	                // Cleared before saving; a failed save marks the row dirty again.
 	                if (!IsNewRecord && !NeedsCommit) return;
 					NeedsCommit = false;
 		            Committing = true;
+		            try
+		            {
 		// Nulls become empty strings and text is cut to the column widths, for example a 60
 		// character VIN keeps its first 50; Year is held to 4 characters and Notes to 150. Going
 		// through the properties sets NeedsCommit again, because the stored text changes.
@@ -943,9 +944,17 @@ WHERE
 	                        x.Commit();
 	                    }
 	                }
-		            // Not reset if a save throws, so later Commit calls on this instance return at
-		            // once.
-		            Committing = false;
+		            }
+		            catch
+		            {
+		                NeedsCommit = true;
+		                throw;
+		            }
+		            finally
+		            {
+		                // Reset even if a save throws, so later Commit calls on this instance run.
+		                Committing = false;
+		            }
 		        }
             
             #endregion Commit
