@@ -40,7 +40,7 @@ namespace UserData
 			public Equin.ApplicationFramework.BindingListView<SearchCustomColorCustomer> BindingListItems
 			{
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorCustomer>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorCustomer>(Items);
 					return Property.BindingListItems;
 				}
 			}
