@@ -40,7 +40,7 @@ namespace UserData
 			public Equin.ApplicationFramework.BindingListView<SearchCustomColorDescription> BindingListItems
 			{
 				get {
-					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorDescription>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<Manager.SearchCustomColorDescription>(Items);
 					return Property.BindingListItems;
 				}
 			}
