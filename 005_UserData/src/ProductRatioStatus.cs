@@ -148,10 +148,9 @@ namespace UserData
 				List<object[]> list = Manager.Select(query, ColumnTypes, new object [] {
 				ProductRatioStatusId,ProductNumber,ProductDescription,IsActive});
 				ProductRatioStatus f = null, last = null;
-				// Unlike the other select methods, this loop leaves IsNewRecord at its initial
-				// true for the rows it reads.
 				foreach (object[] record in list) {
 					if (last == null) f = last = new ProductRatioStatus(); else last = last.Next = new ProductRatioStatus();
+					last.IsNewRecord = false;
 					last.Property.ProductRatioStatusId = (int)record[0];
 					last.Property.ProductNumber = (string)record[1];
 					last.Property.ProductDescription = (string)record[2];
