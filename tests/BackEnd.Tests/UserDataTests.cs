@@ -101,5 +101,29 @@ namespace BackEnd.Tests
             ApplicationToColor.Insert(colour.CustomColorId.Value, application.CustomColorApplicationId.Value);
             return colour.CustomColorId.Value;
         }
+
+        [Fact]
+        public void SavesThatFailedWhileTheDatabaseWasClosedAreMadeByTheNextCommit()
+        {
+            new Job { RepairOrderNumber = "RO-2", Status = "Open" }.Commit();
+            Job stored = Job.SelectFirst(RepairOrderNumber: "RO-2");
+            stored.Status = "Closed";
+            Job job = new Job { RepairOrderNumber = "RO-7", Status = "Open" };
+            job.Mixs.Add(new Mix { ColorDescription = "Taffeta White", PaintSystemNumber = "PS1", MixAmount = 0.5m });
+            job.Commit();
+            Mix mix = Mix.SelectOne(job.Mixs[0].MixId.Value);
+            mix.ColorDescription = "Taffeta White Pearl";
+
+            // The database is away for one save of each, then back.
+            SQLiteServerLayer.CloseConnections();
+            Assert.ThrowsAny<Exception>(() => stored.Commit());
+            Assert.ThrowsAny<Exception>(() => mix.Commit());
+            SQLiteServerLayer.SetupHandlers(Path.Combine(folder, "MXUserDataV12.db"));
+            stored.Commit();
+            mix.Commit();
+
+            Assert.Equal(Job.eJobStatus.Closed, Job.SelectOne(stored.JobId.Value).JobStatus);
+            Assert.Equal("Taffeta White Pearl", Mix.SelectOne(mix.MixId.Value).ColorDescription);
+        }
     }
 }
