@@ -1,5 +1,6 @@
 using System.IO;
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Net.Sockets;
 using System.Security.Cryptography;
@@ -815,14 +816,12 @@ namespace ScaleManager
         public string TonerBarShow(decimal offset, decimal sensitivity, int left, int top, int width,
                                     decimal lowerLimit, decimal target, decimal upperLimit, bool log)
         {
-            // The "N2" format uses the current culture, so group and decimal separators depend on
-            // locale.
-            string sI = "DG;W;" + offset.ToString("N2") + ";" +
-                        sensitivity.ToString("N2") + ";" +
+            string sI = "DG;W;" + offset.ToString("N2", CultureInfo.InvariantCulture) + ";" +
+                        sensitivity.ToString("N2", CultureInfo.InvariantCulture) + ";" +
                         left + ";" + top + ";" + width + ";" +
-                        lowerLimit.ToString("N2") + ";" +
-                        target.ToString("N2") + ";" +
-                        upperLimit.ToString("N2") + ";" +
+                        lowerLimit.ToString("N2", CultureInfo.InvariantCulture) + ";" +
+                        target.ToString("N2", CultureInfo.InvariantCulture) + ";" +
+                        upperLimit.ToString("N2", CultureInfo.InvariantCulture) + ";" +
                         ((log) ? "1" : "0");
             return EC.Command(sI);
         }
@@ -849,7 +848,7 @@ namespace ScaleManager
                 {
                     decimal n;
 
-                    if (!decimal.TryParse(response[2], out n))
+                    if (!decimal.TryParse(response[2], NumberStyles.Number, CultureInfo.InvariantCulture, out n))
                     {
                         continue;
                     }
@@ -885,7 +884,7 @@ namespace ScaleManager
             // throws.
             if (split[0] == "TP")
             {
-                return decimal.Parse(split[1]);
+                return decimal.Parse(split[1], CultureInfo.InvariantCulture);
             }
 
             return 0.0M;
@@ -900,7 +899,7 @@ namespace ScaleManager
         public string PresetWeight(decimal val)
         {
             // The preset is sent with one decimal place, so 12.34 is sent as 12.3.
-            string sI = "TP;W;" + val.ToString("F1");
+            string sI = "TP;W;" + val.ToString("F1", CultureInfo.InvariantCulture);
             return EC.Command(sI);
         }
 
