@@ -156,7 +156,7 @@ namespace ScaleManager
             // other reply gives zero tare.
             if (fields[0] == command.Substring(0, 2))
             {
-                return Decimal.Parse(fields[1]);
+                return Decimal.Parse(fields[1], CultureInfo.InvariantCulture);
             }
             return Decimal.Zero;
         }
