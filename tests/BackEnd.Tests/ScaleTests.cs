@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -125,6 +126,39 @@ namespace BackEnd.Tests
             string[] report = Walk("COM7", "PMA.NET", "key 0\nkey 124\nkey 119\nkey 119\nkey 119\npour 50\nkey 119\n" +
                 "key 119\nkey 0\npour 96.6\nkey 119\nkey 124\nkey 119\nkey 119\nkey 0\npour 24\nkey 119\nkey 119\n");
             Assert.Equal(new[] { "501", "100\t96.6\t96.60", "200\t24.0\t24.0" }, report);
+        }
+
+        [Fact]
+        public void BothTerminalCommandSetsReadAndPresetWeightsUnderACommaCulture()
+        {
+            // The terminal speaks with a point: 80.4 g poured, a 20.5 g preset, the true weight read back as the
+            // ScaleQueue controllers do before presetting the next target.
+            string terminal = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COM10");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                File.WriteAllText(terminal + ".in", "pour 80.4\n");
+                var text = new ScaleManager.TextCommandLib();
+                text.Open(terminal);
+                text.ReadKeyCode(1);
+                text.PresetWeight(20.5M);
+                Assert.Equal(80.4M, text.TrueWeight());
+                text.Close();
+
+                var graphic = new ScaleManager.CommandLib();
+                graphic.Open(terminal);
+                graphic.ReadKeyCode(1);
+                graphic.PresetWeight(20.5M);
+                Assert.Equal(80.4M, graphic.TrueWeight());
+                graphic.Close();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                File.Delete(terminal + ".in");
+                File.Delete(terminal + ".out");
+            }
         }
 
         [Fact]
