@@ -168,6 +168,20 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void AJobFileThatCannotBeReadEndsTheRunAsFailed()
+        {
+            // MixLogic applies the job file's results only on exit code 0. The error is shown first, in a message
+            // box with no title (so not one Click finds on top).
+            string missing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Assert.NotEqual(0, Finish(StartScaleMixing(24, missing), () =>
+            {
+                string ok = null;
+                WaitFor(() => (ok = X("xdotool", "search --onlyvisible --name \"^OK$\"").LastOrDefault()) != null);
+                X("xdotool", $"mousemove --window {ok} 5 5 click 1");
+            }));
+        }
+
         // Clicks the button that shows text (each button is its own X window) in the window on top, as a person would.
         // Xvfb has no window manager, so the window shown last is on top; a button of that name elsewhere on the
         // screen (a window of this test process that it closed but never took off the screen) is not clicked.
