@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -55,6 +56,25 @@ namespace BackEnd.Tests
             Assert.Equal("new program", File.ReadAllText(Path.Combine(helperFolder, "MixLogic.ini")));
             Assert.Equal("new data", File.ReadAllText(Path.Combine(helperFolder, "Data", "MX.txt")));
             Assert.False(File.Exists(Path.Combine(helperFolder, "Downloaded.txt")));
+        }
+
+        [Fact]
+        public void AnArchivesOldFolderBesideTheHelperIsReplacedAndTheSourceFolderKept()
+        {
+            string source = Temp();
+            Zip(Path.Combine(source, "Data.zip"), "Data/MX.txt", "new data");
+            Directory.CreateDirectory(Path.Combine(source, "Data"));
+            File.WriteAllText(Path.Combine(source, "Data", "Kept.txt"), "not the helper's");
+            string helperFolder = CopyHelper();
+            Directory.CreateDirectory(Path.Combine(helperFolder, "Data"));
+            File.WriteAllText(Path.Combine(helperFolder, "Data", "Old.txt"), "old release only");
+
+            // Run as a process: the helper loaded here already knows the folder of the first copy it was loaded from.
+            using (Process helper = Process.Start(new ProcessStartInfo("mono", $"\"{Path.Combine(helperFolder, "InstallHelper.exe")}\" unzip \"{source}\"") { UseShellExecute = false }))
+                helper.WaitForExit();
+
+            Assert.Equal(new[] { "MX.txt" }, Array.ConvertAll(Directory.GetFiles(Path.Combine(helperFolder, "Data")), Path.GetFileName));
+            Assert.True(File.Exists(Path.Combine(source, "Data", "Kept.txt")));
         }
 
         [Fact]
