@@ -1343,9 +1343,8 @@ WHERE
             {
                 get
                 {
-                    // This wraps Property.Items as it is at that moment, so Items should be read
-                    // first to make sure the list exists.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CustomPaintSystem>(Property.Items);
+                    // This wraps the Items list, which is created first if needed.
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<CustomPaintSystem>(Items);
                     return Property.BindingListItems;
                 }
             }
