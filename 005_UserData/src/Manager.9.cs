@@ -551,10 +551,9 @@ WHERE
             #region Public Interface
             public List<PanelOperation> Items { get { if (Property.Items == null) Property.Items = new List<PanelOperation>(); return Property.Items; } }
             /// <summary>
-            /// The view wraps Property.Items directly, without going through Items. If Items has
-            /// never been read, the view is created over a null list.
+            /// The view wraps the list that Items returns, which is created first if needed.
             /// </summary>
-            public BindingListView<PanelOperation> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PanelOperation>(Property.Items); return Property.BindingListItems; } }
+            public BindingListView<PanelOperation> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PanelOperation>(Items); return Property.BindingListItems; } }
             public int? PanelOperationId
             {
                 get { return Property.PanelOperationId; }
@@ -911,10 +910,9 @@ WHERE
             #region Public Interface
             public List<PanelSelector> Items { get { if (Property.Items == null) Property.Items = new List<PanelSelector>(); return Property.Items; } }
             /// <summary>
-            /// The view wraps the raw Items backing field. Read Items first, or the view is created
-            /// over null.
+            /// The view wraps the list that Items returns, which is created first if needed.
             /// </summary>
-            public BindingListView<PanelSelector> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PanelSelector>(Property.Items); return Property.BindingListItems; } }
+            public BindingListView<PanelSelector> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<PanelSelector>(Items); return Property.BindingListItems; } }
             public int? PanelSelectorId
             {
                 get { return Property.PanelSelectorId; }
