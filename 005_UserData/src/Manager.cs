@@ -167,7 +167,7 @@ namespace UserData
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ApplicationToColor>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<ApplicationToColor>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -544,7 +544,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditJob>(Property.Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<AuditJob>(Items);
                     return Property.BindingListItems;
                 }
             }
