@@ -115,6 +115,7 @@ namespace UserData
                         curr.Next = new Panel();
                         curr = curr.Next;
                     }
+                    curr.IsNewRecord = false;
                     curr.Property.PanelId = (int)row[0];
                     curr.Property.PanelCode = (string)row[1];
                     curr.Property.PanelDescription = (string)row[2];
