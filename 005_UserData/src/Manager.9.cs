@@ -203,8 +203,8 @@ namespace UserData
             public void Commit()
             {
                 // Committing guards against re-entry when a child's Commit reaches back to this
-                // parent. It is only reset at the end, so an exception thrown by Update or Insert
-                // leaves it set, and every later Commit on this instance then returns at once.
+                // parent. It is reset even when Update or Insert throws, so a later Commit on this
+                // instance runs again.
                 if (Committing) return;
                 if (NeedsCommit == false)
                 {
@@ -230,6 +230,8 @@ namespace UserData
                 // successful commit.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // Columns are written as at most 50 characters and never null. Null becomes an
                 // empty string, and longer values are cut, so a 60-character code is stored as its
@@ -263,7 +265,16 @@ namespace UserData
                         c.Commit();
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
         }
@@ -622,6 +633,8 @@ WHERE
                 if (IsNewRecord == false && NeedsCommit == false) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 if (OperationDescription == null) OperationDescription = string.Empty;
                 // OperationDescription is limited to 50 characters, to match the other text
@@ -645,7 +658,16 @@ WHERE
                         c.Commit();
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
         }
@@ -977,6 +999,8 @@ WHERE
                 if (IsNewRecord == false && NeedsCommit == false) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // VehicleType and BodyStyle are each stored as non-null and at most 50 characters
                 // long.
@@ -1002,7 +1026,16 @@ WHERE
                         c.Commit();
                     }
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
         }
