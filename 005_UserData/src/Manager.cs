@@ -436,6 +436,8 @@ namespace UserData
                 }
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 if (!IsNewRecord)
                 {
@@ -446,7 +448,16 @@ namespace UserData
                     Property.ApplicationToColorId = Insert(CustomColorId, CustomColorApplicationId);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
             #region ___________________________________________________________DB Queries
@@ -934,6 +945,8 @@ WHERE
                 }
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 // Fix length violations in string properties
                 if (ActionResult == null) ActionResult = string.Empty;
                 if (ActionResult != null && ActionResult.Length > 50) ActionResult = ActionResult.Substring(0, 50);
@@ -963,7 +976,16 @@ WHERE
                     Property.AuditJobId = Insert(AuditDate, JobId, ActionResult, UserName);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion
             #region ___________________________________________________________DB Queries
