@@ -586,6 +586,8 @@ WHERE
 		if (!IsNewRecord && !NeedsCommit) return;
 		NeedsCommit = false;
 		Committing = true;
+		try
+		{
 		// Null text becomes empty and longer text is cut to 50 characters before saving. For
 		// example, a 60-character company name is stored as its first 50 characters. These
 		// assignments go through the property setters, so change events fire for them.
@@ -669,9 +671,16 @@ WHERE
 				oneManagerJob.Commit();
 			}
 		}
-		// Not reset if an exception is thrown above. In that case later Commit calls on this
-		// object return at once.
-		Committing = false;
+		}
+		catch
+		{
+			NeedsCommit = true;
+			throw;
+		}
+		finally
+		{
+			Committing = false;
+		}
 	}
 
 	/// <summary>
