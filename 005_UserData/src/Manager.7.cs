@@ -553,6 +553,7 @@ namespace UserData
             String FaxNumber = null,
             String EmailAddress = null)
             {
+                int deleted = 0;
                 #region Delete foreign objects.
                 // When an id is given, its jobs are removed directly through the job's InsuranceId
                 // filter.
@@ -565,8 +566,7 @@ namespace UserData
                 {
                     // Without an id, the matching insurer ids are looked up first. Each one is
                     // passed back in here, which removes that insurer's jobs and then that
-                    // insurer. After this, the delete below usually finds no rows left, so the
-                    // count it returns can be zero even though rows were removed.
+                    // insurer. Their counts are added to that of the delete below.
                     List<object[]> rows = Manager.Select(IdsQuery,
                     new Type[] { typeof(int) },
                     new object[] {
@@ -590,13 +590,13 @@ namespace UserData
                     foreach (object[] row in rows)
                     {
                         int insuranceId = (int)row[0];
-                        Delete(InsuranceId: insuranceId);
+                        deleted += Delete(InsuranceId: insuranceId);
                     }
                 }
                 #endregion Delete foreign objects.
 
                 #region Delete this object.
-                return Manager.Delete(DeleteQuery,
+                return deleted + Manager.Delete(DeleteQuery,
                 new object[] {
                     InsuranceId,
                     CompanyName,
