@@ -161,11 +161,11 @@ namespace UserData
             /// Deleting by id first removes the JobPanel rows that reference this panel, then the
             /// panel row itself. Without an id, the matching ids are looked up and each one is
             /// deleted through this method, so every matched panel gets its JobPanels removed
-            /// before the final bulk DELETE. That DELETE then finds nothing left to remove, so its
-            /// return value is the affected-row count for the id branch only.
+            /// before the final bulk DELETE. The rows removed by those calls are added to its count.
             /// </summary>
             public static int Delete(int? PanelId = null, string PanelCode = null, string PanelDescription = null)
             {
+                int deleted = 0;
                 if (PanelId.HasValue)
                 {
                     JobPanel.Delete(PanelId: PanelId);
@@ -179,10 +179,10 @@ namespace UserData
                     foreach (object[] row in result)
                     {
                         int pkey_PanelId = (int)row[0];
-                        Panel.Delete(PanelId: pkey_PanelId);
+                        deleted += Panel.Delete(PanelId: pkey_PanelId);
                     }
                 }
-                return Manager.Delete(DeleteQuery, PanelId, PanelCode, PanelDescription);
+                return deleted + Manager.Delete(DeleteQuery, PanelId, PanelCode, PanelDescription);
             }
             public static int Insert(string PanelCode = null, string PanelDescription = null)
             {
@@ -535,6 +535,7 @@ WHERE
             /// </summary>
             public static int Delete(int? PanelOperationId = null, string OperationDescription = null)
             {
+                int deleted = 0;
                 if (PanelOperationId.HasValue)
                 {
                     JobPanel.Delete(PanelOperationId: PanelOperationId);
@@ -545,10 +546,10 @@ WHERE
                     foreach (object[] row in result)
                     {
                         int pkey_PanelOperationId = (int)row[0];
-                        PanelOperation.Delete(PanelOperationId: pkey_PanelOperationId);
+                        deleted += PanelOperation.Delete(PanelOperationId: pkey_PanelOperationId);
                     }
                 }
-                return Manager.Delete(DeleteQuery, PanelOperationId, OperationDescription);
+                return deleted + Manager.Delete(DeleteQuery, PanelOperationId, OperationDescription);
             }
             public static int Insert(string OperationDescription = null)
             {
@@ -905,6 +906,7 @@ WHERE
             /// </summary>
             public static int Delete(int? PanelSelectorId = null, string VehicleType = null, string BodyStyle = null)
             {
+                int deleted = 0;
                 if (PanelSelectorId.HasValue)
                 {
                     Job.Delete(PanelSelectorId: PanelSelectorId);
@@ -915,10 +917,10 @@ WHERE
                     foreach (object[] row in result)
                     {
                         int pkey_PanelSelectorId = (int)row[0];
-                        PanelSelector.Delete(PanelSelectorId: pkey_PanelSelectorId);
+                        deleted += PanelSelector.Delete(PanelSelectorId: pkey_PanelSelectorId);
                     }
                 }
-                return Manager.Delete(DeleteQuery, PanelSelectorId, VehicleType, BodyStyle);
+                return deleted + Manager.Delete(DeleteQuery, PanelSelectorId, VehicleType, BodyStyle);
             }
             public static int Insert(string VehicleType = null, string BodyStyle = null)
             {
