@@ -597,6 +597,7 @@ WHERE
             /// </summary>
             public static int Delete(int? ProductId = null, string Barcode = null, string Category = null, string Brand = null, string ProductNumber = null, string ProductDescription = null, decimal? GramCost = null, decimal? GramPrice = null)
             {
+                int deleted = 0;
                 // With a known id, the linked mix ingredients, usages and template products are
                 // deleted first, so the product row is never removed while rows still refer to it.
                 if (ProductId != null)
@@ -618,15 +619,14 @@ WHERE
                     foreach(object[] Row in Rows)
                     {
                         int Id = (int)Row[0];
-                        // That recursive call also deletes the product row itself, so the final
-                        // delete below may find no rows left for it.
-                        Delete(Id);
+                        // That recursive call also deletes the product row itself, so its count is
+                        // added to the final delete's.
+                        deleted += Delete(Id);
                     }
                 }
 
-                // The return value is the count reported by this last delete only. Rows already
-                // removed by the recursive calls are not counted here.
-                return Manager.Delete(DeleteQuery, new object[]{ProductId, Barcode, Category, Brand, ProductNumber, ProductDescription, GramCost, GramPrice});
+                // Rows already removed by the recursive calls are added to this last delete's count.
+                return deleted + Manager.Delete(DeleteQuery, new object[]{ProductId, Barcode, Category, Brand, ProductNumber, ProductDescription, GramCost, GramPrice});
             }
 
             public static int Insert(string Barcode = null, string Category = null, string Brand = null, string ProductNumber = null, string ProductDescription = null, decimal? GramCost = null, decimal? GramPrice = null)
