@@ -436,11 +436,12 @@ WHERE
 
 	/// <summary>
 	/// Deletes the matching contacts together with their jobs, and the jobs are always removed
-	/// before their contact. The return value is the row count of the last DELETE only. Rows
-	/// removed by the recursive calls are not counted in it.
+	/// before their contact. The return value counts the rows removed by the recursive calls
+	/// too.
 	/// </summary>
 	public static int Delete(Int32? BillToId=null, String CompanyName=null, String BillingProfile=null, String Title=null, String ContactFirstName=null, String ContactLastName=null, String AddressLine1=null, String AddressLine2=null, String PostalCode=null, String City=null, String State=null, String Country=null, String PrimaryPhone=null, String SecondaryPhone=null, String FaxNumber=null, String EmailAddress=null)
 	{
+		int deleted = 0;
 
 		// With an id, the jobs for that one contact are deleted directly. The BillToId position in
 		// the Job.Delete argument list must stay aligned with Job.Delete's own parameter order.
@@ -456,13 +457,13 @@ WHERE
 			{
 				Int32 Id = (Int32)Result_[0];
 				// This call takes the id branch, so the recursion always stops after one level.
-				Delete(Id, null,null,null,null,null,null,null,null,null,null,null,null,null,null,null);
+				deleted += Delete(Id, null,null,null,null,null,null,null,null,null,null,null,null,null,null,null);
 			}
 
 		}
 		// In the id case this removes the contact itself. In the filter case the matching rows are
-		// normally already gone, so the count is usually 0.
-		return
+		// normally already gone, and the recursive calls' counts are added.
+		return deleted +
 				Manager.Delete(DeleteQuery, new object[]{BillToId, CompanyName, BillingProfile, Title, ContactFirstName, ContactLastName, AddressLine1, AddressLine2, PostalCode, City, State, Country, PrimaryPhone, SecondaryPhone, FaxNumber, EmailAddress});
 	}
 
