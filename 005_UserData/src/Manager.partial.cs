@@ -904,6 +904,7 @@ namespace UserData
         decimal? TotalPrice = null,
         string AssignedTo = null )
       {
+        int deleted = 0;
         // [DELETE_CHILD_ITEMS_BEGIN( Remote Properties )]
         if( JobId != null )
         {
@@ -930,13 +931,13 @@ namespace UserData
             int id0 = (int)ids[i][0];
             // Only the id is passed here, so this call removes that one job and its children
             // whatever the outer filter was.
-            Delete( id0, default(DateTime?),  default(DateTime?),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(decimal?),  default(decimal?),  default(decimal?),  default(decimal?),  default(int?),  default(int?),  default(int?),  default(int?),  default(int?),  default(string),  default(decimal?),  default(decimal?),  default(string));
+            deleted += Delete( id0, default(DateTime?),  default(DateTime?),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(string),  default(decimal?),  default(decimal?),  default(decimal?),  default(decimal?),  default(int?),  default(int?),  default(int?),  default(int?),  default(int?),  default(string),  default(decimal?),  default(decimal?),  default(string));
           }
         }
         // [DELETE_CHILD_ITEMS_END]
 
 
-        return Manager.Delete(DeleteQuery, new object[] { JobId, CreateDate, CloseDate, RepairOrderNumber, OwnerClaim, Status, EMSType, EstimateID, InvoiceId, CreatedBy, LastModifiedBy, RefinishHours, RepairHours, PaymentAmount, Allowance, VehicleId, OwnerId, InsuranceId, BillToId, PanelSelectorId, JobDescription, TotalCost, TotalPrice, AssignedTo });
+        return deleted + Manager.Delete(DeleteQuery, new object[] { JobId, CreateDate, CloseDate, RepairOrderNumber, OwnerClaim, Status, EMSType, EstimateID, InvoiceId, CreatedBy, LastModifiedBy, RefinishHours, RepairHours, PaymentAmount, Allowance, VehicleId, OwnerId, InsuranceId, BillToId, PanelSelectorId, JobDescription, TotalCost, TotalPrice, AssignedTo });
       } // public static int Delete(...)
 
       /// <summary>
