@@ -750,6 +750,7 @@ namespace UserData
         , decimal? ReferenceGramWeight = null
       )
       {
+        int deleted = 0;
         // When the key is given, the audit rows of that MixIngredient are deleted first. They are
         // removed before the row that owns them.
         if (MixIngredientId != null)
@@ -801,21 +802,21 @@ namespace UserData
         
           // Each matched id goes back through this method with only the key set. Each one
           // therefore takes the branch above and loses its audit rows plus its own row. The counts
-          // returned by these inner calls are not added to the result.
+          // returned by these inner calls are added to the result.
           foreach(object[] rec in idrecs)
           {
             // IdsQuery yields a single int column, which matches the one-element Type array above.
             int Id = (int)rec[0];
-            Delete(
+            deleted += Delete(
               MixIngredientId: Id
               );
           }
         }
 
-        // The final delete uses the same 29 parameters as the selection. The value returned is
-        // only the count from this call. In the by-parameter path, rows already removed by the
-        // inner calls are gone before this runs.
-        return UserData.Manager.Delete(DeleteQuery, new object[] 
+        // The final delete uses the same 29 parameters as the selection. In the by-parameter
+        // path, rows already removed by the inner calls are gone before this runs and are
+        // counted above.
+        return deleted + UserData.Manager.Delete(DeleteQuery, new object[] 
           {
             MixIngredientId
             , MixId
