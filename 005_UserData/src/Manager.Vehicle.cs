@@ -789,6 +789,7 @@ WHERE
 		            string ColorCode = null,
 		            string Notes = null)
 	            {
+                    int deleted = 0;
                     if (VehicleId != null)
                     {
                         Job.Delete(VehicleId:VehicleId);
@@ -804,12 +805,11 @@ WHERE
                             int RowId = (int)(id[0]);
                             // Each call removes that vehicle's jobs and row, so the closing delete
                             // below finds the matching rows already gone.
-                            Delete(VehicleId: RowId);
+                            deleted += Delete(VehicleId: RowId);
                         }
                     }
-                    // Returns the count of rows removed by this statement only; vehicles already
-                    // removed in the loop above are not counted.
-                    return Manager.Delete(
+                    // Vehicles already removed in the loop above are added to this statement's count.
+                    return deleted + Manager.Delete(
 		                    DeleteQuery,
 		                    VehicleId, VIN, Year, Type, Make, Model, Description, License, State, Mileage, ColorDescription, ColorFamily, ColorCode, Notes);
 		            }
