@@ -479,17 +479,16 @@ namespace UserData
 			/// </summary>
 			public decimal VOC_GetTotalMassExemptPounds()
 			{
-				// Grams that are not solid. Example: 200 g at 40% solids leaves 120 g.
-				decimal dblNonSolidGrams = ActualGrams - (ActualGrams * (Ingredient.WeightPercentSolidMaterial / 100M));
-				// Converted to pounds with 453.59237 g per pound, so 120 g is about 0.2646 lb.
-				decimal dblNonSolidpounds = dblNonSolidGrams / GramsPerPound;
+				// The exempt shares are of the total weight, converted to pounds with 453.59237 g per
+				// pound, so 200 g is about 0.4409 lb.
+				decimal dblPounds = ActualGrams / GramsPerPound;
 
 				decimal dblTotalexemptVOCPounds = 0.0M;
-				dblTotalexemptVOCPounds += (Ingredient.WeightPercentAcetone / 100M) * dblNonSolidpounds;
-				dblTotalexemptVOCPounds += (Ingredient.WeightPercentPctbf / 100M) * dblNonSolidpounds;
-				dblTotalexemptVOCPounds += (Ingredient.WeightPercentMa / 100M) * dblNonSolidpounds;
-				dblTotalexemptVOCPounds += (Ingredient.WeightPercentTba / 100M) * dblNonSolidpounds;
-				dblTotalexemptVOCPounds += (Ingredient.WeightPercentWater / 100M) * dblNonSolidpounds;
+				dblTotalexemptVOCPounds += (Ingredient.WeightPercentAcetone / 100M) * dblPounds;
+				dblTotalexemptVOCPounds += (Ingredient.WeightPercentPctbf / 100M) * dblPounds;
+				dblTotalexemptVOCPounds += (Ingredient.WeightPercentMa / 100M) * dblPounds;
+				dblTotalexemptVOCPounds += (Ingredient.WeightPercentTba / 100M) * dblPounds;
+				dblTotalexemptVOCPounds += (Ingredient.WeightPercentWater / 100M) * dblPounds;
 
 				return dblTotalexemptVOCPounds;
 			}
