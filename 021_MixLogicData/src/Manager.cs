@@ -124,7 +124,7 @@ WHERE
       get {
         // The view wraps the current Items list. Replacing Property.Items later does not redirect
         // a view that was already created.
-        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InternalNote>(Property.Items);
+        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<InternalNote>(Items);
         return Property.BindingListItems; 
       }
     }
@@ -295,9 +295,9 @@ WHERE
           Last.Next = new InternalNote();
           Last = Last.Next;
         }
-        // Unlike the other readers, this one leaves IsNewRecord at true, so calling Commit on a
-        // returned object inserts a new row instead of updating the one that was read. The
+        // Rows come from the database, so Commit updates them, as in the other readers. The
         // supplied query must return the four columns in SelectQuery's order so these casts hold.
+        Last.IsNewRecord = false;
         Last.Property.InternalNoteId = (Int32?)Row[0];
         Last.Property.FormulasId = (Int32)Row[1];
         Last.Property.Note = (String)Row[2];
@@ -379,10 +379,10 @@ WHERE
       if (!IsNewRecord && !NeedsCommit) return;
       // NeedsCommit is cleared before the write, so the Note normalisation below, which sets it to
       // true again through the setter, does not leave the record marked dirty. If the write
-      // throws, the record stays marked clean and Committing stays true, so later calls return
-      // without writing.
+      // throws, the record is marked dirty again and Committing is cleared, so a later call retries.
       NeedsCommit = false;
       Committing = true;
+      try {
       if (Note == null) Note = String.Empty;
 
       // Strings longer than 50 characters are cut to their first 50 before the write, e.g. a
@@ -398,7 +398,12 @@ WHERE
         Property.InternalNoteId = Insert(FormulasId, Note, Sequence);
         IsNewRecord = false;
       }
-      Committing = false;
+      } catch {
+        NeedsCommit = true;
+        throw;
+      } finally {
+        Committing = false;
+      }
     }
   }
 
@@ -507,7 +512,7 @@ WHERE
 
     public Equin.ApplicationFramework.BindingListView<PaintSystems> BindingListItems {
       get {
-        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<PaintSystems>(Property.Items);
+        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<PaintSystems>(Items);
         return Property.BindingListItems; 
       }
     }
@@ -671,8 +676,7 @@ WHERE
           Last.Next = new PaintSystems();
           Last = Last.Next;
         }
-        // IsNewRecord stays true here, as in InternalNote.SelectWithQuery, so Commit inserts a new
-        // row.
+        Last.IsNewRecord = false;
         Last.Property.PaintSystemsId = (Int32?)Row[0];
         Last.Property.PaintSystemNumber = (String)Row[1];
         Last.Property.PaintSystemShortDescription = (String)Row[2];
@@ -748,6 +752,7 @@ WHERE
       // Cleared before the trims below, which go through the setters and set it again.
       NeedsCommit = false;
       Committing = true;
+      try {
       // Number and long description are stored as empty rather than null. The short description
       // may stay null.
       if (PaintSystemNumber == null) PaintSystemNumber = String.Empty;
@@ -766,7 +771,12 @@ WHERE
         Property.PaintSystemsId = Insert(PaintSystemNumber, PaintSystemShortDescription, PaintSystemDescription, IsSelectable);
         IsNewRecord = false;
       }
-      Committing = false;
+      } catch {
+        NeedsCommit = true;
+        throw;
+      } finally {
+        Committing = false;
+      }
     }
   }
 
@@ -909,7 +919,7 @@ WHERE
 
     public Equin.ApplicationFramework.BindingListView<ProductPrices> BindingListItems {
       get {
-        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<ProductPrices>(Property.Items);
+        if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<ProductPrices>(Items);
         return Property.BindingListItems; 
       }
     }
