@@ -366,6 +366,8 @@ namespace MixLogicData
 				// Set before the setters and the write, so a PropertyChanged handler that calls
 				// Commit during this call returns at the first check instead of writing twice.
 				Committing = true;
+				try
+				{
 				
 				//Perform string field truncation.
 				if( Make == null ) Make = string.Empty;
@@ -384,7 +386,16 @@ namespace MixLogicData
 					Update(Make);
 				}
 				
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 
 			#endregion
@@ -475,10 +486,9 @@ WHERE
 			{
 				get
 				{
-					// Wraps whatever Property.Items holds on first access, and keeps that view
-					// afterwards. Reading Items first ensures a list exists to wrap; replacing the
-					// list later does not change the view.
-					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctMakeModel>(Property.Items);
+					// Wraps the list from the Items getter, which creates it when needed, and keeps
+					// that view afterwards; replacing the list later does not change the view.
+					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctMakeModel>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -852,6 +862,8 @@ WHERE
 				// to true.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				
 				//Perform string field truncation.
 				if( Make == null ) Make = string.Empty;
@@ -871,7 +883,16 @@ WHERE
 					Update(Make, Model);
 				}
 				
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 
 			#endregion
@@ -953,7 +974,7 @@ WHERE
 				get
 				{
 					// The view wraps the list present on first access and is then kept.
-					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctModel>(Property.Items);
+					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctModel>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -1277,6 +1298,8 @@ WHERE
 				if( !IsNewRecord && !NeedsCommit ) return;
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				
 				//Perform string field truncation.
 				if( Model == null ) Model = string.Empty;
@@ -1292,7 +1315,16 @@ WHERE
 					Update(Model);
 				}
 				
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 
 			#endregion
@@ -1374,7 +1406,7 @@ WHERE
 				get
 				{
 					// The view wraps the list present on first access.
-					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctNavigatorNumber>(Property.Items);
+					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctNavigatorNumber>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -1700,6 +1732,8 @@ WHERE
 				if( !IsNewRecord && !NeedsCommit ) return;
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				
 				//Perform string field truncation.
 				if( NavigatorNumber == null ) NavigatorNumber = string.Empty;
@@ -1715,7 +1749,16 @@ WHERE
 					Update(NavigatorNumber);
 				}
 				
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 
 			#endregion
@@ -1793,7 +1836,7 @@ WHERE
 				get
 				{
 					// The view wraps the list present on first access.
-					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctOwnerColorCode>(Property.Items);
+					if( Property.BindingListItems == null ) Property.BindingListItems = new BindingListView<Manager.vwDistinctOwnerColorCode>(Items);
 					return Property.BindingListItems;
 				}
 			}
