@@ -164,6 +164,8 @@ namespace MixLogicData
 				// row can still be marked dirty after a successful save.
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				// Truncate string properties to fit the maximum length allowed in the database
 				if (OwnerColorCode == null) OwnerColorCode = string.Empty;
 				// The null check is already satisfied by the line above. A 60-character code is
@@ -173,8 +175,7 @@ namespace MixLogicData
 
 
 				// IsNewRecord is set to false only after Insert returns. If Insert throws, the
-				// record stays new, and Committing stays true, so every later Commit on this
-				// instance returns at once.
+				// record stays new and dirty, and Committing is cleared, so a later Commit retries.
 				if (IsNewRecord)
 				{
 					Insert(OwnerColorCode);
@@ -185,7 +186,16 @@ namespace MixLogicData
 					Update(OwnerColorCode);
 				}
 
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 
 			#region ColumnTypes definition
@@ -288,10 +298,8 @@ namespace MixLogicData
 			{
 				get
 				{
-					// The view wraps Property.Items as it stands at this point. If Items has never
-					// been read, that field is still null here, because the Items getter is not
-					// called.
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctOwnerColorCode_1>(Property.Items);
+					// The view wraps the list from the Items getter, which creates it when needed.
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctOwnerColorCode_1>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -513,6 +521,8 @@ namespace MixLogicData
 				
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				// Truncate string properties to fit the maximum length allowed in the database
 				if (OwnerColorCode_1 == null) OwnerColorCode_1 = string.Empty;
 				if (OwnerColorCode_1 != null && OwnerColorCode_1.Length > 50) OwnerColorCode_1 = OwnerColorCode_1.Substring(0, 50);
@@ -528,7 +538,16 @@ namespace MixLogicData
 					Update(OwnerColorCode_1);
 				}
 
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			
 			#region ColumnTypes definition
@@ -620,7 +639,7 @@ namespace MixLogicData
 			{
 				get
 				{
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctOwnerColorCode_2>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctOwnerColorCode_2>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -823,6 +842,8 @@ namespace MixLogicData
 				
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				// Truncate string properties to fit the maximum length allowed in the database
 				if (OwnerColorCode_2 == null) OwnerColorCode_2 = string.Empty;
 				if (OwnerColorCode_2 != null && OwnerColorCode_2.Length > 50) OwnerColorCode_2 = OwnerColorCode_2.Substring(0, 50);
@@ -838,7 +859,16 @@ namespace MixLogicData
 					Update(OwnerColorCode_2);
 				}
 
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			
 			#region ColumnTypes definition
@@ -930,7 +960,7 @@ namespace MixLogicData
 			{
 				get
 				{
-					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctPosition>(Property.Items);
+					if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<vwDistinctPosition>(Items);
 					return Property.BindingListItems;
 				}
 			}
@@ -1133,6 +1163,8 @@ namespace MixLogicData
 				
 				NeedsCommit = false;
 				Committing = true;
+				try
+				{
 				// Truncate string properties to fit the maximum length allowed in the database
 				if (Position == null) Position = string.Empty;
 				if (Position != null && Position.Length > 50) Position = Position.Substring(0, 50);
@@ -1148,7 +1180,16 @@ namespace MixLogicData
 					Update(Position);
 				}
 
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
 			}
 			
 			#region ColumnTypes definition
