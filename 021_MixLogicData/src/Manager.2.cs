@@ -551,6 +551,8 @@ namespace MixLogicData
                 NeedsCommit = false;
 
                 Committing = true;
+                try
+                {
 
                 // RegionName, MarketingItemNumber, Description, MonetaryCurrency and
                 // SellingUnitOfMeasure are stored as empty strings rather than null.
@@ -610,8 +612,16 @@ namespace MixLogicData
                     IsNewRecord = false;
                 }
 
-                // Reached only when Update or Insert returns normally.
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
 
@@ -626,15 +636,14 @@ namespace MixLogicData
             public List<Products> Items { get { if (Property.Items == null) Property.Items = new List<Products>(); return Property.Items; } } 
 
             /// <summary>
-            /// Built on first access over whatever list Property.Items holds at that moment, and
-            /// cached afterwards.
+            /// Built on first access over the list from Items, and cached afterwards.
             /// </summary>
             public BindingListView<Products> BindingListItems 
             { 
                 get 
                 { 
                     if (Property.BindingListItems == null) 
-                        Property.BindingListItems = new BindingListView<Products>(Property.Items);
+                        Property.BindingListItems = new BindingListView<Products>(Items);
                     return Property.BindingListItems;
                 }               
             }
