@@ -146,6 +146,7 @@ namespace MixLogicData
                     // The indexes and casts follow ColumnTypes position by position. Reordering
                     // either one, or the columns of the query, would cast the wrong column or fail
                     // the cast.
+                    item.IsNewRecord = false;
                     item.Property.BaseRatioNumber = (int?)r[0];
                     item.Property.StandardDescription = (string)r[1];
                     item.Property.ComputationRule_01 = (string)r[2];
@@ -322,6 +323,8 @@ namespace MixLogicData
                 // flag the record again instead of being lost.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
 
                 // Text is cut to the lengths used here: 50 characters for descriptions and product
                 // numbers, 100 for rules and measures. For example, a 120-character
@@ -362,7 +365,16 @@ namespace MixLogicData
                     Update(BaseRatioNumber, StandardDescription, ComputationRule_01, ProportionalMeasure_01, QuantitativeMeasure_01, ToleranceOverPercent_01, ToleranceUnderPercent_01, Ratio_01, ProductNumber_01, ComputationRule_02, ProportionalMeasure_02, QuantitativeMeasure_02, ToleranceOverPercent_02, ToleranceUnderPercent_02, Ratio_02, ProductNumber_02, ComputationRule_03, ProportionalMeasure_03, QuantitativeMeasure_03, ToleranceOverPercent_03, ToleranceUnderPercent_03, Ratio_03, ProductNumber_03, ComputationRule_04, ProportionalMeasure_04, QuantitativeMeasure_04, ToleranceOverPercent_04, ToleranceUnderPercent_04, Ratio_04, ProductNumber_04, CombinationNumber);
                 }
 
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
 
 
@@ -507,7 +519,7 @@ WHERE
             /// The view is built over Property.Items and cached, so it shows the contents of that
             /// list.
             /// </summary>
-            public Equin.ApplicationFramework.BindingListView<vwSearchRatioAdditives> BindingListItems => Property.BindingListItems ?? (Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<vwSearchRatioAdditives>(Property.Items));
+            public Equin.ApplicationFramework.BindingListView<vwSearchRatioAdditives> BindingListItems => Property.BindingListItems ?? (Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<vwSearchRatioAdditives>(Items));
         }
 
 
