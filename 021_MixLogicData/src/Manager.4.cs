@@ -437,9 +437,7 @@ namespace MixLogicData
 					if (current == null) { first = new vwSearchAllProducts(); current = first; }
 					else { current.Next = new vwSearchAllProducts(); current = current.Next; }
 				
-					// This method does not clear IsNewRecord, unlike the other select methods.
-					// Calling Commit on a row from this method therefore goes down the insert
-					// path.
+					current.IsNewRecord = false;
 					current.Property.PaintSystemNumber = (string)da[0];
 					current.Property.PaintSystemShortDescription = (string)da[1];
 					current.Property.PaintSystemDescription = (string)da[2];
@@ -657,9 +655,8 @@ namespace MixLogicData
 
             public void Commit()
             {
-            	// Guards against re-entry while a write is in progress. The flag is cleared only
-            	// at the end of this method, so an exception thrown by Insert or Update leaves it
-            	// set and every later Commit on this instance returns without doing anything.
+            	// Guards against re-entry while a write is in progress. The flag is cleared when
+            	// this method ends, even if Insert or Update throws.
             	if (Committing) return;
             	// Commit does nothing for a loaded row that has no pending change; a new record is
             	// always written, even when no property setter has run.
@@ -671,6 +668,8 @@ namespace MixLogicData
 				NeedsCommit = false;
 				
 				Committing = true;
+				try
+				{
 
                 // validations
                 if (PaintSystemNumber == null) PaintSystemNumber = string.Empty;
@@ -707,8 +706,16 @@ namespace MixLogicData
                     Update(PaintSystemNumber, PaintSystemShortDescription, PaintSystemDescription, ProductCategoryNumber, ProductCategoryDescription, ProductNumber, ProductDescription, ProductShortDescription, Density, VOCDry, VOCDryME, VOCTotal, VOCTotalME, WeightPercentWater, WeightPercentSolidMaterial, WeightPercentSolvent, ContainsAluminum, WeightPercentAcetone, WeightPercentPctbf, WeightPercentTba, WeightPercentMa);
                 }
 				
-				// This line is only reached when the write does not throw.
-				Committing = false;
+				}
+				catch
+				{
+					NeedsCommit = true;
+					throw;
+				}
+				finally
+				{
+					Committing = false;
+				}
             }
 			#endregion
  
