@@ -239,10 +239,8 @@ namespace MixLogicData
             {
                 get
                 {
-                    // The wrapped list is read straight from the field. If Items has never been
-                    // read, this passes null to the view constructor.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<vwSearchAllProducts>(Property.Items);
+                        Property.BindingListItems = new BindingListView<vwSearchAllProducts>(Items);
                     return Property.BindingListItems;
                 }
             }
