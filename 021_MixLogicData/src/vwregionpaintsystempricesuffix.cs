@@ -39,10 +39,8 @@ namespace MixLogicData
             {
                 get
                 {
-                    // The field is read directly. If Items has not been read first, the view is
-                    // constructed over a null list.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<vwRegionPaintSystemPriceSuffix>(Property.Items);
+                        Property.BindingListItems = new BindingListView<vwRegionPaintSystemPriceSuffix>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -445,6 +443,7 @@ namespace MixLogicData
                         last.Next = new vwRegionPaintSystemPriceSuffix();
                         last = last.Next;
                     }
+                    last.IsNewRecord = false;
                     last.Property.vwRegionPaintSystemPriceSuffixId = (int?)row[0];
                     last.Property.RegionName = (string)row[1];
                     last.Property.PaintSystemNumber = (string)row[2];
@@ -640,6 +639,8 @@ namespace MixLogicData
                 // commit finishes.
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 #region Text handling
                 // Null becomes "", so the null check just after it always passes. A 60-character
                 // value keeps its first 50 characters. A value of exactly 50 is left as is.
@@ -705,7 +706,16 @@ Margin
                     IsNewRecord = false;
                 }
 
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
             #endregion Commit
 
