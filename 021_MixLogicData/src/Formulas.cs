@@ -172,6 +172,7 @@ namespace MixLogicData
                   last.Next = new Manager.Formulas();
                   last = last.Next;
                }
+               last.IsNewRecord = false;
                // FormulasId is read as a nullable int even though its column type is int.
                last.Property.FormulasId = (int?)values[0];
                last.Property.PaintSystemNumber = (string)values[1];
@@ -370,6 +371,8 @@ namespace MixLogicData
             // it again and are picked up by the next Commit.
             NeedsCommit = false;
             Committing = true;
+            try
+            {
             // simulate MAX length for database
             if (PaintSystemNumber == null) PaintSystemNumber = string.Empty;
             // Strings longer than the column limit are cut rather than rejected. For example, a
@@ -410,7 +413,16 @@ namespace MixLogicData
                // updates this row instead of adding another.
                IsNewRecord = false;
             }
-            Committing = false;
+            }
+            catch
+            {
+               NeedsCommit = true;
+               throw;
+            }
+            finally
+            {
+               Committing = false;
+            }
          }
          #endregion
 
