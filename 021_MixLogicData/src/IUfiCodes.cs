@@ -91,10 +91,11 @@ namespace MixLogicData
           return;
         if (!IsNewRecord && !NeedsCommit)
           return;
-        // Cleared before the write, so a failing write still leaves the record marked clean, and
-        // Committing stays true.
+        // Cleared before the write; a failing write marks the record dirty again and clears
+        // Committing.
         NeedsCommit = false;
         Committing = true;
+        try {
         if (Brand == null)
           Brand = string.Empty;
         if (Brand != null && Brand.Length > 100)
@@ -118,7 +119,12 @@ namespace MixLogicData
           Property.UfiCodesId = Insert(Brand, ProductNumber, ProductDescription, UfiCode);
           IsNewRecord = false;
         }
-        Committing = false;
+        } catch {
+          NeedsCommit = true;
+          throw;
+        } finally {
+          Committing = false;
+        }
       }
     }
   }
