@@ -195,8 +195,7 @@ WHERE
             current.Next = new SpectroDataUpdate();
             current = current.Next;
           }
-          // IsNewRecord is left true here, so committing one of these records runs an insert
-          // rather than an update.
+          current.IsNewRecord = false;
           current.Property.DataUpdate = (DateTime)record[0];
         }
         result = new List<SpectroDataUpdate>();
@@ -249,17 +248,23 @@ WHERE
           return;
         if (!IsNewRecord && !NeedsCommit)
           return;
-        // Cleared before the write, so a failing insert or update still leaves the record marked
-        // clean, and Committing stays true.
+        // Cleared before the write; a failing insert or update marks the record dirty again and
+        // clears Committing.
         NeedsCommit = false;
         Committing = true;
+        try {
         if (IsNewRecord) {
           Insert(DataUpdate);
           IsNewRecord = false;
         } else {
           Update(DataUpdate);
         }
-        Committing = false;
+        } catch {
+          NeedsCommit = true;
+          throw;
+        } finally {
+          Committing = false;
+        }
       }
       /// <summary>
       /// Column types for the single DateTime column read by the select methods.
