@@ -212,6 +212,7 @@ WHERE
                     last.Next = new ColorsSW();
                     last = last.Next;
                 }
+                last.IsNewRecord = false;
                 last.Property.ColorId = (int)arr[0];
                 last.Property.ColorCode = (string)arr[1];
                 last.Property.ColorName = (string)arr[2];
@@ -515,10 +516,12 @@ WHERE
             // events that could call Commit again.
             if (Committing) return;
             if (!IsNewRecord && !NeedsCommit) return;
-            // The dirty flag is cleared before the write. If the write throws, the record stays
-            // marked clean and Committing stays true, so later Commit calls return early.
+            // The dirty flag is cleared before the write. If the write throws, the record is
+            // marked dirty again and Committing is cleared, so a later Commit retries.
             NeedsCommit = false;
             Committing = true;
+            try
+            {
             // Nulls are stored as empty strings. These assignments go through the setters, which
             // raise change events.
             if (ColorCode == null) ColorCode = string.Empty;
@@ -535,7 +538,16 @@ WHERE
                 Property.ColorsSWId = Insert(ColorId, ColorCode, ColorName);
                 IsNewRecord = false;
                 }
-            Committing = false;
+            }
+            catch
+            {
+                NeedsCommit = true;
+                throw;
+            }
+            finally
+            {
+                Committing = false;
+            }
         }
         #endregion
     }
