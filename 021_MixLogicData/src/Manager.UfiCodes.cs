@@ -207,6 +207,7 @@ WHERE
                     last.Next = new UfiCodes();
                     last = last.Next;
                 }
+                last.IsNewRecord = false;
                 last.Property.UfiCodesId = (int)arr[0];
                 last.Property.Brand = (string)arr[1];
                 last.Property.ProductNumber = (string)arr[2];
