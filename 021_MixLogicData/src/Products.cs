@@ -119,6 +119,8 @@ namespace MixLogicData
                 if (!IsNewRecord && !NeedsCommit) return;
                 NeedsCommit = false;
                 Committing = true;
+                try
+                {
                 if (!IsNewRecord)
                 {
                     Update(ProductsId, ProductNumber, ProductDescription, ProductShortDescription, Density, VOCDry, VOCDryME, VOCTotal, VOCTotalME, WeightPercentWater, WeightPercentSolidMaterial, WeightPercentSolvent, ContainsAluminum, WeightPercentAcetone, WeightPercentPctbf, WeightPercentTba, WeightPercentMa);
@@ -128,7 +130,16 @@ namespace MixLogicData
                     Property.ProductsId = Insert(ProductNumber, ProductDescription, ProductShortDescription, Density, VOCDry, VOCDryME, VOCTotal, VOCTotalME, WeightPercentWater, WeightPercentSolidMaterial, WeightPercentSolvent, ContainsAluminum, WeightPercentAcetone, WeightPercentPctbf, WeightPercentTba, WeightPercentMa);
                     IsNewRecord = false;
                 }
-                Committing = false;
+                }
+                catch
+                {
+                    NeedsCommit = true;
+                    throw;
+                }
+                finally
+                {
+                    Committing = false;
+                }
             }
         }
     }
