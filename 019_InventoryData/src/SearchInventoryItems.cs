@@ -587,6 +587,7 @@ namespace InventoryData
 				int? fModifiedById = null;
 				bool? fModifiedByAudit = null;
 				long? fDateModified = null;
+				bool? fDispensingItem = null;
 
 				// Formatting with "{0}" only passes SelectQuery through unchanged. The filtering
 				// comes from the argument array.
@@ -637,10 +638,10 @@ namespace InventoryData
 						, fModifiedById
 						, fModifiedByAudit
 						, fDateModified
+						, fDispensingItem
 					});
 
-				// Same linking as the other selects. fDispensingItem is not read here, so it keeps
-				// its default of false.
+				// Same linking and mapping as the other selects.
 				SearchInventoryItems root = null;
 				SearchInventoryItems obj = null;
 				foreach(object[] row in loader)
@@ -697,6 +698,7 @@ namespace InventoryData
 					obj.Property.fModifiedById = (int?)row[39];
 					obj.Property.fModifiedByAudit = (bool)row[40];
 					obj.Property.fDateModified = (long?)row[41];
+					obj.Property.fDispensingItem = (bool)row[42];
 				}
 				// Flattens the chain in the order of the rows; no rows gives an empty list.
 				var ret = new List<SearchInventoryItems>();
