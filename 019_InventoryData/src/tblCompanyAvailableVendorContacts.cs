@@ -112,13 +112,13 @@ WHERE
       /// </summary>
       public BindingListView<tblCompanyAvailableVendorContacts> BindingListItems
       {
-        // This binds to Property.Items directly, not through the Items getter. If Items has not
-        // been read yet, the view is built over a null list.
+        // This binds through the Items getter, so the view is built over the same list that Items
+        // returns.
         get
         {
           //  Make sure this container is exposed and updated with Items.
           if( Property.BindingListItems == null )
-            Property.BindingListItems = new BindingListView<tblCompanyAvailableVendorContacts>( Property.Items );
+            Property.BindingListItems = new BindingListView<tblCompanyAvailableVendorContacts>( Items );
           return Property.BindingListItems;
         }
       } //  End of BindingListItems.
