@@ -21,10 +21,11 @@ namespace InventoryData
             public int fkCompanyId
             {
                 get { return Property.fkCompanyId; }
-                // Same pattern as every scalar property below. NeedsCommit is only ever raised
+                // Same pattern as every scalar property below, except that a cached company whose
+                // id no longer matches the key is dropped. NeedsCommit is only ever raised
                 // here, never cleared, so setting a field back to its old value leaves the record
                 // dirty. The change notice fires even when nothing changed.
-                set { if (Property.fkCompanyId != value) NeedsCommit = true; Property.fkCompanyId = value; this.OnPropertyChanged("fkCompanyId"); }
+                set { if (Property.fkCompanyId != value) NeedsCommit = true; Property.fkCompanyId = value; if (Relation.fkCompany != null && (Relation.fkCompany.CompanyId ?? 0) != value) Relation.fkCompany = null; this.OnPropertyChanged("fkCompanyId"); }
             }
             public int fkProductId
             {
