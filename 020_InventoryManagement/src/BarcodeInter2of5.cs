@@ -136,9 +136,12 @@ namespace InventoryManagement {
             string encodedBarcode = startCode;
 
             if( ValidateBarcode( barcode ) ) {
+                if( (barcode.Length % 2) != 0 ) {
+                    barcode = "0" + barcode;
+                }
                 for( int i = 0; i < barcode.Length; i += 2 ) {
-                    // A final odd digit is looked up as one digit. For example "5" becomes index
-                    // 5, so it is read as "05".
+                    // An odd length is padded with a leading zero above, so every lookup is a
+                    // full pair of digits.
                     encodedBarcode += GetTwoDigitCode( barcode.Substring( i, (barcode.Length - i) > 1 ? 2 : 1 ) );
                 }
                 encodedBarcode += stopCode;
