@@ -337,8 +337,8 @@ namespace InventoryManagement.InventoryReports
             var postedAuditDate = latestPostedAudit?.fDateClosed;
             var itemModifiedDate = item.fDateModified;
 
-            // When the item has a modified date but no posted audit exists, the status stays
-            // empty.
+            // When the item has a modified date but no posted audit exists, the status is the
+            // modified date with "A" or "M".
             if (itemModifiedDate != null)
             {
                 if (postedAuditDate != null)
@@ -352,6 +352,8 @@ namespace InventoryManagement.InventoryReports
                     status = dateDiff > 0 ? String.Format("{0} C", new DateTime(postedAuditDate.Value).ToShortDateString()) :
                         String.Format("{0} {1}", new DateTime(itemModifiedDate.Value).ToShortDateString(), item.fModifiedByAudit ? "A" : "M");
                 }
+                else
+                    status = String.Format("{0} {1}", new DateTime(itemModifiedDate.Value).ToShortDateString(), item.fModifiedByAudit ? "A" : "M");
             }
             else
             {
