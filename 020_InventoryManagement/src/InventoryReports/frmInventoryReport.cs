@@ -50,8 +50,10 @@ namespace InventoryManagement.InventoryReports
 				case "pdf": exportType = ".pdf"; break;
 				case "word": exportType = ".doc"; break;
 				case "excelopenxml": exportType = ".xlsx"; break;
-				// Any other extension is used as its name is given, without lowercasing.
-				default: exportType = string.Format(".{0}", e.Extension.Name); break;
+				case "wordopenxml": exportType = ".docx"; break;
+				case "image": exportType = ".tif"; break;
+				// Any other extension is used as its name is given, lowercased.
+				default: exportType = string.Format(".{0}", e.Extension.Name.ToLower()); break;
 			}
 
 			DateTime dt = DateTime.Now;
