@@ -104,7 +104,7 @@ namespace InventoryManagement.Reports
             if (this.cbActiveOnly.Checked)
                 criteria.Add("active");
 
-            if (this.cbInactiveOnly.Checked)
+            if (this.cbInactiveOnly.Checked && inventoryOnly)
                 criteria.Add("inactive");
 
             if(this.cbHideHeaderRow.Checked)
