@@ -153,7 +153,7 @@ namespace InventoryManagement.Reports
             else if (this.rbUseSpecificDateRange.Checked)
             {
                 dtEnd = new DateTime(this.dtFrom.Value.Year, this.dtFrom.Value.Month, this.dtFrom.Value.Day);
-                dtToday = new DateTime(this.dtTo.Value.Year, this.dtTo.Value.Month, this.dtTo.Value.Day);
+                dtToday = new DateTime(this.dtTo.Value.Year, this.dtTo.Value.Month, this.dtTo.Value.Day, 23, 59, 59);
             }
 
             // Checking both boxes, or neither, leaves jobStatus null.
