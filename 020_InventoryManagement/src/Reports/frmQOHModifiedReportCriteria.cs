@@ -41,6 +41,7 @@ namespace InventoryManagement.Reports
 			public int? EmployeeId;
 			public int? InventoryItemId;
 			public List<int> InventoryItemIds;
+			public bool FilterByPart;
 			public DateTime dtStart;
 			public DateTime dtEnd;
 
@@ -148,6 +149,7 @@ namespace InventoryManagement.Reports
 
 			if (uiPartNumber.TextValue.Trim().Length > 0)
 			{
+				sc.FilterByPart = true;
 				foreach (InventoryData.Manager.SearchInventoryItems sii in CompanyData.SearchInventoryItems(null, uiPartNumber.TextValue.Trim(), null, null, true, null))
 				{
 					sc.InventoryItemIds.Add(sii.InventoryItemId);
@@ -338,8 +340,8 @@ namespace InventoryManagement.Reports
 				if (sc.EmployeeId != null)
 					trackQuery = trackQuery.Where(tracks => tracks.fkEmployeeId == sc.EmployeeId);
 
-				// An empty list means no part filter is applied.
-				if (sc.InventoryItemIds.Count > 0)
+				// The part filter applies only when a part number was entered.
+				if (sc.FilterByPart)
 					trackQuery = trackQuery.Where(tracks => sc.InventoryItemIds.Contains(tracks.fkInventoryItemId));
 
 				foreach (var trackRecord in trackQuery.ToList())
