@@ -256,6 +256,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         public PageSettings GetPageSettings() { return pageSettings; }
+        public void SetPageSettings(PageSettings settings) { pageSettings.Landscape = settings.Landscape; }
 
         public void RefreshReport()
         {

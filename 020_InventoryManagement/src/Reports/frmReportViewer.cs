@@ -54,10 +54,12 @@ namespace InventoryManagement.Reports
                 rptViewer.ShowExportButton = saveVisibility;
                 // Email is offered only when export is, through the same flag.
                 btnEmail.Visible = saveVisibility;
+                var pageSettings = this.rptViewer.GetPageSettings();
                 if (setLandscape)
-                    this.rptViewer.GetPageSettings().Landscape = true;
+                    pageSettings.Landscape = true;
                 else
-                    this.rptViewer.GetPageSettings().Landscape = false;
+                    pageSettings.Landscape = false;
+                this.rptViewer.SetPageSettings(pageSettings);
             }
         }
 
