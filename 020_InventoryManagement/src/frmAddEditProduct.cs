@@ -786,7 +786,7 @@ namespace InventoryManagement
                             // The child barcode is the parent barcode plus the first character of
                             // the dispensing unit. For example, 0123 with EA gives 0123E. A parent
                             // without a barcode gives the child none.
-                            if (!String.IsNullOrEmpty(item.fBarcode))
+                            if (!String.IsNullOrEmpty(item.fBarcode) && !String.IsNullOrEmpty(item.fDispensingUnitOfMeasure))
                             { autoBarcode = item.fBarcode + item.fDispensingUnitOfMeasure[0]; }
                             
                             // The child is priced per single unit: a parent cost of 48.00 over 12
@@ -882,13 +882,13 @@ namespace InventoryManagement
                             }
                             if (this.InvTableCache != null)
                             {
-                                validationMsg = this.checkCachedBarcode(inv.Barcode, item.fPartNumber);
-                                if (!String.IsNullOrEmpty(validationMsg)) { isvalid = false; }
+                                string cachedMsg = this.checkCachedBarcode(inv.Barcode, item.fPartNumber);
+                                if (!String.IsNullOrEmpty(cachedMsg)) { validationMsg = cachedMsg; isvalid = false; }
                             }
                             if (isvalid)
                             {
                                 tblProductAlternateBarcode.Insert(this.InventoryItem.ProductId, inv.Barcode, item.fPartNumber, item.fProductDescription, inv.Quantity, this.InventoryItem.InventoryItemId);
-                                this.ProductBarcodes.AcceptChanges();
+                                inv.AcceptChanges();
                             }
                         }
                         continue;
@@ -912,14 +912,14 @@ namespace InventoryManagement
                             }
                             if (this.InvTableCache != null)
                             {
-                                validationMsg = this.checkCachedBarcode(inv.Barcode, item.fPartNumber);
-                                if (!String.IsNullOrEmpty(validationMsg)) { isvalid = false; }
+                                string cachedMsg = this.checkCachedBarcode(inv.Barcode, item.fPartNumber);
+                                if (!String.IsNullOrEmpty(cachedMsg)) { validationMsg = cachedMsg; isvalid = false; }
                             }
                         }
                         if (isvalid)
                         {
                             tblProductAlternateBarcode.Update(inv.Id, this.InventoryItem.ProductId, inv.Barcode, inv.PartNumber, inv.Description, inv.Quantity, this.InventoryItem.InventoryItemId);
-                            this.ProductBarcodes.AcceptChanges();
+                            inv.AcceptChanges();
                         }
                     }
                 }
