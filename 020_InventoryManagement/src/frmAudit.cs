@@ -1251,6 +1251,9 @@ namespace InventoryManagement
             BeginTransaction();
             var allRows = new List<dsInventoryAudit.AuditLineItemsRow>();
             var allRowsTracking = new List<tblAuditLineItem>();
+            decimal sumVarianceCost = 0;
+            decimal sumQOHValue = 0;
+            decimal sumCountValue = 0;
             // The rows are collected into a list before processing. Every row, including those
             // marked Deleted, is then handled once.
             foreach (dsInventoryAudit.AuditLineItemsRow row in dtAuditLines.Rows)
@@ -1286,6 +1289,9 @@ namespace InventoryManagement
                     item.fSequence = rowNumber;
                     item.fManual = row.fManual;
                     item.fDispensingItem = row.fDispensingItem;
+                    sumVarianceCost += row.fVarianceCost;
+                    sumQOHValue += row.fOldQOHValue;
+                    sumCountValue += row.fCountValue == -1 ? 0 : row.fCountValue;
                     allRowsTracking.Add(item);                    
                     rowNumber++;
                 }
@@ -1295,9 +1301,9 @@ namespace InventoryManagement
                 }
             }
 
-            audit.fTotalVariance = this.totalVarianceCost;
-            audit.fTotalOldQOH = this.totalQOHValue;
-            audit.fTotalCountValue = this.totalCountValue;
+            audit.fTotalVariance = sumVarianceCost;
+            audit.fTotalOldQOH = sumQOHValue;
+            audit.fTotalCountValue = sumCountValue;
 
             // On a save as Posted, on-hand quantities are changed inside the same transaction that
             // commits the audit and its lines.
@@ -2081,6 +2087,7 @@ namespace InventoryManagement
             if (e.KeyCode == Keys.Delete)
             {
                 DataGridView grid = sender as DataGridView;
+                if (grid.CurrentCell == null) return;
                 var colIndex = grid.CurrentCell.ColumnIndex;
                 var rowIndex = grid.CurrentCell.RowIndex;
                 if (colIndex == prdCount.Index)
