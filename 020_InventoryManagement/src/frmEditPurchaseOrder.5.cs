@@ -259,9 +259,8 @@ namespace InventoryManagement
             if (tciShipTo != null)
             {
                 ShipToInfo.AppendLine(tciShipTo.fAddress1);
-                // Calling ToString on fAddress2 throws if the value is null. A blank second
-                // address line is skipped.
-                if (tciShipTo.fAddress2.ToString().Length > 0)
+                // A null or blank second address line is skipped.
+                if (!string.IsNullOrEmpty(tciShipTo.fAddress2))
                 {
                     ShipToInfo.AppendLine(tciShipTo.fAddress2);
                 }
@@ -278,7 +277,7 @@ namespace InventoryManagement
                 if (tciBillTo != null)
                 {
                     BillToInfo.AppendLine(tciBillTo.fAddress1);
-                    if (tciBillTo.fAddress2.ToString().Length > 0)
+                    if (!string.IsNullOrEmpty(tciBillTo.fAddress2))
                     {
                         BillToInfo.AppendLine(tciBillTo.fAddress2);
                     }
