@@ -184,7 +184,7 @@ namespace InventoryManagement {
 		}
 
 		private void dgvLineItems_CellClick(object sender, DataGridViewCellEventArgs e) {
-			if(e.ColumnIndex == 0) {
+			if(e.ColumnIndex == 0 && e.RowIndex >= 0) {
 				dgvLineItems.Rows.RemoveAt(e.RowIndex);
 			}
 		}
