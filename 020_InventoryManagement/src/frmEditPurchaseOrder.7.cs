@@ -122,6 +122,10 @@ namespace InventoryManagement
                                 // The buffer is emptied so the next scan starts blank.
                                 Main.mScanData.Length = 0;
                             }
+                            else if (KeyCode == (Int32)Keys.ShiftKey)
+                            {
+                                Main.mScanShiftDown = true;
+                            }
                             else
                             { //Add a letter to the string
                                 //Convert the char
@@ -136,6 +140,8 @@ namespace InventoryManagement
                     }
                     #endregion
                 }
+                if (msg.Msg == WM_KEYUP && msg.WParam.ToInt32() == (Int32)Keys.ShiftKey)
+                    Main.mScanShiftDown = false;
                 // While a prefix or scan is in progress, key-up and character messages are
                 // swallowed so scanned text does not reach the focused control.
                 if (Main.mScanning || Main.mInScanPrefix)
@@ -145,7 +151,7 @@ namespace InventoryManagement
                         return true;
                     }
                 }
-                return false;
+                return Filtered;
             }
             #endregion
         }
