@@ -349,7 +349,7 @@ namespace InventoryManagement
                 }
 
                 string selectedVendor = string.Empty;
-                if (ddSearchVendor.SelectedIndex != 0)
+                if (ddSearchBrand.SelectedIndex != 0 || ddSearchVendor.SelectedIndex != 0)
                 {
                     selectedVendor = ddSearchVendor.TextValue;
                 }
@@ -485,7 +485,7 @@ namespace InventoryManagement
         private void dgvSearchProducts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Row index -1 is the header row, which never adds.
-            if (cbSingleClick.Checked && e.RowIndex >= 0)
+            if (!cbSingleClick.Checked && e.RowIndex >= 0)
             {
                 AddLineItems();
             }
@@ -725,7 +725,7 @@ namespace InventoryManagement
 
             // Any brand other than "All Brands" lists only the vendors that stock it, with no "All
             // Vendors" entry. "All Brands" lists every selected vendor after that entry.
-            if (selected != "All Brands")
+            if (ddSearchBrand.SelectedIndex != 0)
             {
                 List<tblBrand> brands = tblBrand.Select(new tblBrand.SelectParams
                 {
@@ -796,6 +796,17 @@ namespace InventoryManagement
             //Find the sort order
             SortOrder oSortOrder = getSortOrder(e.ColumnIndex);
 
+            List<SearchInventoryItems> filtered = dgvSearchProducts.DataSource as List<SearchInventoryItems>;
+            if (filtered != null)
+            {
+                Func<SearchInventoryItems, object> key = x => strColumnName == "fPartNumber"
+                    ? Regex.Replace(x.fPartNumber, @"\d\d+", (n => n.Value.PadLeft(20, '0')))
+                    : typeof(SearchInventoryItems).GetProperty(strColumnName).GetValue(x, null);
+                dgvSearchProducts.DataSource = (oSortOrder == SortOrder.Ascending ? filtered.OrderBy(key) : filtered.OrderByDescending(key)).ToList();
+                dgvSearchProducts.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = oSortOrder;
+                return;
+            }
+
             if (oSortOrder == SortOrder.Ascending)
             {
                 if (strColumnName == "fPartNumber")
@@ -865,6 +876,11 @@ namespace InventoryManagement
             // While the quantity box has focus, Enter triggers Add Selected instead of the form's
             // default Search button.
             Form.ActiveForm.AcceptButton = btnAddProduct;
+        }
+
+        private void uiQuantityToAdd_Leave(object sender, EventArgs e)
+        {
+            AcceptButton = btnSearch;
         }
 
         #endregion Event Handler(s)
@@ -1076,6 +1092,7 @@ namespace InventoryManagement
             this.uiQuantityToAdd.TextValue = "10,000.00";
             this.uiQuantityToAdd.UseSystemPasswordChar = false;
             this.uiQuantityToAdd.Enter += new System.EventHandler(this.uiQuantityToAdd_Enter);
+            this.uiQuantityToAdd.Leave += new System.EventHandler(this.uiQuantityToAdd_Leave);
             // 
             // pnlTop
             // 
