@@ -876,7 +876,7 @@ namespace InventoryManagement {
                         }
                         if (tblItem == null) {
                             tblItem = new INVDATA.tblJobLineItem {
-                                fkEmployee = Session.LoginEmployee
+                                fkEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1)
                             };
                         }
                         tblItem.fkInventoryItem = InventoryItem;
@@ -922,7 +922,7 @@ namespace InventoryManagement {
                         };
                         tblTracking.fChange = System.Decimal.Round(tblTracking.fEndQOH - tblTracking.fBeginQOH, 2);
                         tblTracking.fDateTimeStamp = DateTime.Now.Ticks;
-                        tblTracking.fkEmployeeId = (int)Session.LoginEmployee.EmployeeId;
+                        tblTracking.fkEmployeeId = (int)(Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1)).EmployeeId;
                         tblTracking.fTransactionNumber = string.Format("Job: {0}", EditJob.fJobNumber);
                         tblTracking.Commit();
                     }
@@ -1158,6 +1158,9 @@ namespace InventoryManagement {
                             // scan starts empty.
                             Main.mScanData.Length = 0;
                         }
+                        else if (KEY_Pressed == (int)Keys.ShiftKey) {
+                            Main.mScanShiftDown = true;
+                        }
                         else                // Retrieve Bar Code Data
                         {
                             string str = KEY_Pressed >= (int)Keys.D0 && KEY_Pressed <= (int)Keys.D9 ? ((char)KEY_Pressed).ToString() : Main.mScanKeyConverter.ConvertToString(KEY_Pressed);
@@ -1169,6 +1172,9 @@ namespace InventoryManagement {
                             Main.mScanData.Append(str);
                         }
                     }
+                }
+                if (msg.Msg == WM_KEYUP && msg.WParam.ToInt32() == (int)Keys.ShiftKey) {
+                    Main.mScanShiftDown = false;
                 }
                 if (Handled) {
                     return true;
@@ -1282,9 +1288,9 @@ namespace InventoryManagement {
             if (e.RowIndex >= 0 && e.RowIndex < dgvLineItems.Rows.Count) {
 
                 dsJobLineItems.JobLineItemsRow crow = null;
-                dsJobLineItems.JobLineItemsRow crow2 = LineItems.JobLineItems[e.RowIndex];
+                dsJobLineItems.JobLineItemsRow crow2 = ((DataRowView)dgvLineItems.Rows[e.RowIndex].DataBoundItem).Row as dsJobLineItems.JobLineItemsRow;
                 if (e.RowIndex > 0)
-                    crow = LineItems.JobLineItems[e.RowIndex - 1];
+                    crow = ((DataRowView)dgvLineItems.Rows[e.RowIndex - 1].DataBoundItem).Row as dsJobLineItems.JobLineItemsRow;
 
                 bool ts = e.RowIndex > 0 && !crow.fDateTimeStamp.Equals(crow2.fDateTimeStamp);
                 bool lt = crow2.fBrandDescription.Equals("***");
