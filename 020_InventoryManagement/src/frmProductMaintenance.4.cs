@@ -133,8 +133,8 @@ namespace InventoryManagement
                     }
                 }
                 // Index 1 picks the first vendor found. When the brand has no active items, only
-                // "All Vendors" is in the list and this throws.
-                ddSearchVendor.SelectedIndex = 1;
+                // "All Vendors" is in the list and it is selected instead.
+                ddSearchVendor.SelectedIndex = ddSearchVendor.Items.Count > 1 ? 1 : 0;
             }
             else
             {
