@@ -313,9 +313,10 @@ namespace InventoryManagement
 					// be written.
 					decimal QuantityOnHand = accountInventoryItem.fQuantityOnHand;
 
-					// Average cost is reset to zero on every save, whatever value was stored
-					// before.
-					accountInventoryItem.fAverageCost = decimal.Zero;
+					// Average cost starts at zero for a newly added item; an existing item keeps
+					// the value stored before.
+					if ( InventoryItem.RowState == DataRowState.Added )
+						accountInventoryItem.fAverageCost = decimal.Zero;
 					accountInventoryItem.fCostCalculationMethod = InventoryItem.fCostCalculationMethod;
 					accountInventoryItem.fMaximumQuantityOnHandAllowed = InventoryItem.fMaximumQuantityOnHandAllowed;
 					accountInventoryItem.fMinimumPurchaseQuantity = InventoryItem.fMinimumPurchaseQuantity;
@@ -372,6 +373,12 @@ namespace InventoryManagement
 						};
 						ApplicationIntegration.ProductPricing.Requests.UpdatePrice.Invoke(pi);
 					}
+					if ( QuantityOnHand != accountInventoryItem.fQuantityOnHand )
+					{
+						accountInventoryItem.fDateModified = DateTime.Now.Ticks;
+						accountInventoryItem.fModifiedById = Session.LoginEmployee.EmployeeId;
+						accountInventoryItem.fModifiedByAudit = false;
+					}
 					// Commit happens before the tracking block because the tracking row reads
 					// InventoryItemId.Value, which a newly added item only has once it has been
 					// committed.
@@ -382,10 +389,6 @@ namespace InventoryManagement
 					// nonzero entered quantity produces a tracking row.
 					if ( QuantityOnHand != accountInventoryItem.fQuantityOnHand )
 					{
-						accountInventoryItem.fDateModified = DateTime.Now.Ticks;
-						accountInventoryItem.fModifiedById = Session.LoginEmployee.EmployeeId;
-						accountInventoryItem.fModifiedByAudit = false;
-
 						InventoryData.Manager.tblInventoryTracking tracking = new InventoryData.Manager.tblInventoryTracking();
 						tracking.fkInventoryItemId = accountInventoryItem.InventoryItemId.Value;
 						tracking.fBeginQOH = QuantityOnHand;
