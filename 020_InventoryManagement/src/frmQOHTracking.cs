@@ -319,7 +319,7 @@ namespace InventoryManagement
                 }
 
                 string vendor = String.Empty;
-                if (ddSearchVendor.SelectedIndex != 0)
+                if (ddSearchVendor.SelectedIndex != 0 || ddSearchBrand.SelectedIndex != 0)
                 {
                     vendor = ddSearchVendor.TextValue;
                 }
