@@ -84,7 +84,7 @@ namespace InventoryManagement {
             }
             else {
                 int index = lbReports.SelectedIndex;
-                if(OtherReports != null && OtherReports.Count > index) {
+                if(OtherReports != null && index >= 0 && OtherReports.Count > index) {
                     lblInformation.Text = OtherReports[index].ReportDescription;
                 }
             }
