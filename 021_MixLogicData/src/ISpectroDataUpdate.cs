@@ -49,12 +49,11 @@ VALUES
 
 ";
       /// <summary>
-      /// The WHERE clause is empty, so this statement has no row condition as written.
+      /// The table has no id column, so this statement sets the date on every row.
       /// </summary>
       internal const string UpdateQuery = @"
 UPDATE [SpectroDataUpdate] SET
 [DataUpdate] = {0}
-WHERE
 
 ";
       internal const string SelectQuery = @"
@@ -79,10 +78,9 @@ WHERE
       public BindingListView<SpectroDataUpdate> BindingListItems
       {
         get {
-          // Wraps Items directly, so edits to Items appear in the view. Items must be read first,
-          // or the view is built over null.
+          // Wraps Items directly, so edits to Items appear in the view.
           if (Property.BindingListItems == null)
-            Property.BindingListItems = new BindingListView<SpectroDataUpdate>((IList)Property.Items);
+            Property.BindingListItems = new BindingListView<SpectroDataUpdate>((IList)Items);
           return Property.BindingListItems;
         }
       }
