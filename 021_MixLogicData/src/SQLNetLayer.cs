@@ -6,6 +6,7 @@ using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace MixLogicData
 {
@@ -146,9 +147,9 @@ namespace MixLogicData
                 break;
               case "Decimal":
 
-                // Unlike the SQLite layer, this parses in the thread's current culture, so under a
-                // comma-decimal locale "1.5" does not read as 1.5.
-                if (Decimal.TryParse(rowstrings[i], out decimalValue))
+                // Like the SQLite layer, this parses in the invariant culture, so under a
+                // comma-decimal locale "1.5" still reads as 1.5.
+                if (Decimal.TryParse(rowstrings[i], NumberStyles.Number, CultureInfo.InvariantCulture, out decimalValue))
                 {
                   objrow[i] = decimalValue;
                 }
@@ -295,9 +296,15 @@ namespace MixLogicData
     {
       // Calling this without begintransaction on the same thread throws, because the list is then
       // null.
-      NetworkQuery(QueryType.Transaction, String.Join("\r\n", TransactionQueries.ToArray()));
-      SQLNetLayer.TransactionQueries = null;
-      SQLNetLayer.InTransaction = false;
+      try
+      {
+        NetworkQuery(QueryType.Transaction, String.Join("\r\n", TransactionQueries.ToArray()));
+      }
+      finally
+      {
+        SQLNetLayer.TransactionQueries = null;
+        SQLNetLayer.InTransaction = false;
+      }
       
 
     }
