@@ -570,7 +570,8 @@ Group By Position";
                 {
                     // Index 0 is RecordCount and index 1 is ColumnValue, following the order of
                     // the SELECT list.
-                    t.Add((string)result[1], (int)result[0]);
+                    if (result[1] != null)
+                        t.Add((string)result[1], (int)result[0]);
                 }
                 return t;
             }
