@@ -32,11 +32,11 @@ namespace InventoryData
             {
                 get
                 {
-                    // The view is created once, over the list held in Property.Items. Reading
-                    // Items first ensures there is a list to wrap. Later changes to that same list
-                    // are what the view presents to bound controls.
+                    // The view is created once, over the list from Items, which creates it if
+                    // needed. Later changes to that same list are what the view presents to bound
+                    // controls.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<SearchPurchaseOrders>((IList)Property.Items);
+                        Property.BindingListItems = new BindingListView<SearchPurchaseOrders>((IList)Items);
                     return Property.BindingListItems;
                 }
             }
