@@ -140,6 +140,25 @@ namespace BackEnd.Tests
             });
         }
 
+        [Fact]
+        public void A_draft_saved_while_a_filter_shows_one_line_keeps_the_totals_of_all_its_lines()
+        {
+            RunOnSeededDatabase((first, second) =>
+            {
+                // A brand audit: the first product counted 1 (on hand 5, cost 2), then only the uncounted line shown, and saved.
+                InventoryManagement.frmAudit audit = new InventoryManagement.frmAudit(null, new System.Collections.Generic.List<string> { "Acme" }, new System.Collections.Generic.List<string>(), new System.Collections.Generic.List<string> { "pos", "neg", "0" });
+                audit.Show();
+                Application.DoEvents();
+                audit.ScanDataReceived("111");
+                ((TELDENO.ucDdl)audit.GetType().GetField("uiQOH", Any).GetValue(audit)).SelectedIndex = 3;
+                Click(audit, "btnSearch_Click");
+                Click(audit, "btnSave_Click");
+                Manager.SearchAudits saved = Manager.SearchAudits.Select(new Manager.SearchAudits.SelectParams()).Single();
+                Assert.Equal(16m, saved.fTotalOldQOH);
+                Assert.Equal(-8m, saved.fTotalVariance);
+            });
+        }
+
         static Manager.tblInventoryItem NewItem(Manager.tblAccount account, int companyId, string part, string barcode, decimal qoh)
         {
             Manager.tblBrand brand = Manager.tblBrand.Select(new Manager.tblBrand.SelectParams()).FirstOrDefault();

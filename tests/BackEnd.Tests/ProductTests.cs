@@ -133,6 +133,47 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void Two_alternate_barcodes_added_to_a_product_are_both_saved()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "products-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("ProductTests", Template, folder);
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += Answer;
+            try
+            {
+                user.Start();
+                Seed();
+                Form products = (Form)Activator.CreateInstance(App.GetType("InventoryManagement.frmProductMaintenance"), true);
+                products.Show();
+                Application.DoEvents();
+                answers["frmAddEditProduct"] = f => FillProduct(f, "PX-400");
+                Click(products, "tsbAddNewProduct");
+                Save(products);
+                int? id = Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { fBarcode = "0123456789" }).Single().InventoryItemId;
+
+                // Edit: two alternate barcodes entered in the grid, then Save.
+                Select(products, id);
+                answers["frmAddEditProduct"] = f =>
+                {
+                    var barcodes = ((InventoryManagement.dsProductAlternateBarcode)Field(f, "ProductBarcodes")).ProductBarcode;
+                    barcodes.AddProductBarcodeRow("7770001", "PX-400", "Primer", 6m, 0);
+                    barcodes.AddProductBarcodeRow("7770002", "PX-400", "Primer", 12m, 0);
+                    f.BeginInvoke(new Action(((Button)Field(f, "btnSave")).PerformClick));
+                };
+                Click(products, "tspEditProduct");
+
+                Assert.Equal(new[] { "7770001", "7770002" }, Manager.tblProductAlternateBarcode.Select(new Manager.tblProductAlternateBarcode.SelectParams { fkInventoryItemId = id }).Select(b => b.fBarcode).OrderBy(b => b));
+                products.Close();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         // The first run's company prompt, then the login Program makes.
         void Seed()
         {
