@@ -498,7 +498,7 @@ namespace InventoryManagement
       if (ContactInformation != null)
       {
         ShipToInfo.AppendLine(ContactInformation.fAddress1);
-        if (ContactInformation.fAddress2.ToString().Length > 0)
+        if (!String.IsNullOrEmpty(ContactInformation.fAddress2))
           ShipToInfo.AppendLine(ContactInformation.fAddress2);
         ShipToInfo.AppendLine(Utility.CreateCityStateZipCountry(ContactInformation.fCity, ContactInformation.fState, ContactInformation.fPostalCode, ContactInformation.fCountry));
         ShipToInfo.AppendLine(String.Format("{0}", ContactInformation.fBusinessPhoneNumber));
@@ -512,7 +512,7 @@ namespace InventoryManagement
         if (BillToContactInformation != null)
         {
           BillToInfo.AppendLine(BillToContactInformation.fAddress1);
-          if (BillToContactInformation.fAddress2.ToString().Length > 0)
+          if (!String.IsNullOrEmpty(BillToContactInformation.fAddress2))
             BillToInfo.AppendLine(BillToContactInformation.fAddress2);
           BillToInfo.AppendLine(Utility.CreateCityStateZipCountry(BillToContactInformation.fCity, BillToContactInformation.fState, BillToContactInformation.fPostalCode, BillToContactInformation.fCountry));
           BillToInfo.AppendLine(String.Format("{0}", BillToContactInformation.fBusinessPhoneNumber));
