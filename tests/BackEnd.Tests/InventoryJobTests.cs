@@ -137,6 +137,33 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_job_saved_with_no_employee_logged_in_lowers_QOH_and_credits_the_first_employee()
+        {
+            string folder = Seed();
+            try
+            {
+                Timer user = Answer();
+                Manager.tblInventoryItem toner = Item("T100", 10m);
+                Manager.tblEmployee first = (Manager.tblEmployee)SessionProperty("LoginEmployee").GetValue(null);
+                SessionProperty("LoginEmployee").SetValue(null, null);
+                InventoryManagement.frmJob job = new InventoryManagement.frmJob();
+                job.Show();
+                Application.DoEvents();
+                job.AddLineItem(2m, (int)toner.InventoryItemId);
+                Field<TELDENO.ucLbl>(job, "uiDescription").TextValue = "Hood";
+                Invoke(job, "btnSave_Click");
+                user.Dispose();
+
+                Assert.Equal(8m, Manager.tblInventoryItem.SelectOne((int)toner.InventoryItemId).fQuantityOnHand);
+                Assert.Equal(first.EmployeeId, Manager.tblInventoryTracking.Select(new Manager.tblInventoryTracking.SelectParams()).Single().fkEmployeeId);
+            }
+            finally
+            {
+                End(folder);
+            }
+        }
+
+        [Fact]
         public void The_job_list_shows_vehicle_and_owner_of_the_open_MixLogic_job_with_the_same_number()
         {
             string folder = Seed();
