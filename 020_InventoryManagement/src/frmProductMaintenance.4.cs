@@ -92,7 +92,7 @@ namespace InventoryManagement
             // For a specific brand, the vendor list holds only vendors of active, non-deleted
             // items of that brand's products. Only the first brand matching the description is
             // used.
-            if (brandDescription != "All Brands")
+            if (ddSearchBrand.SelectedIndex != 0)
             {
                 List<tblBrand> listTblBrand = tblBrand.Select(new tblBrand.SelectParams
                 {
