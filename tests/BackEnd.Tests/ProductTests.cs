@@ -174,6 +174,47 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void A_new_QOH_keeps_the_stored_average_cost_and_saves_when_and_by_whom_it_changed()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "products-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("ProductTests", Template, folder);
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += Answer;
+            try
+            {
+                user.Start();
+                Seed();
+                Form products = (Form)Activator.CreateInstance(App.GetType("InventoryManagement.frmProductMaintenance"), true);
+                products.Show();
+                Application.DoEvents();
+                answers["frmAddEditProduct"] = f => FillProduct(f, "PX-400");
+                Click(products, "tsbAddNewProduct");
+                Save(products);
+                Manager.tblInventoryItem stored = Manager.tblInventoryItem.SelectOne(Manager.SearchInventoryItems.Select(new Manager.SearchInventoryItems.SelectParams { fBarcode = "0123456789" }).Single().InventoryItemId);
+                stored.fAverageCost = 11.25m;
+                stored.Commit();
+
+                Select(products, stored.InventoryItemId);
+                answers["frmEnterQuantity"] = f => { Prop(f, "Quantity", 7m); f.DialogResult = DialogResult.OK; };
+                Click(products, "tsbSetQuantityOnHand");
+                Save(products);
+
+                Manager.tblInventoryItem item = Manager.tblInventoryItem.SelectOne(stored.InventoryItemId.Value);
+                Assert.Equal(7m, item.fQuantityOnHand);
+                Assert.Equal(11.25m, item.fAverageCost);
+                Assert.NotNull(item.fDateModified);
+                Assert.Equal(Manager.tblEmployee.Select(new Manager.tblEmployee.SelectParams()).Single().EmployeeId, item.fModifiedById);
+                products.Close();
+            }
+            finally
+            {
+                user.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         // The first run's company prompt, then the login Program makes.
         void Seed()
         {
