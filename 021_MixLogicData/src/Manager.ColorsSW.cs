@@ -394,7 +394,7 @@ WHERE
                 // never rebuilt.
                 if (Property.BindingListItems == null)
                     Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<ColorsSW>(
-                      Property.Items as System.Collections.IList);
+                      Items as System.Collections.IList);
                 return Property.BindingListItems;
             }
         }
@@ -426,11 +426,7 @@ WHERE
             {
                 if (Property.ColorId != value) NeedsCommit = true;
                 Property.ColorId = value;
-                // Same rule as for ColorsSWId: a null ColorId flags the record as new, and a
-                // non-null one flags it as stored. This affects whether Commit inserts or updates,
-                // even though ColorId is not the key.
-                if (value == null) IsNewRecord = true;
-                else IsNewRecord = false;
+                // ColorId is not the key, so it does not change whether Commit inserts or updates.
                 OnPropertyChanged("ColorId");
             }
         }
