@@ -303,7 +303,7 @@ WHERE
             {
                 if (Property.BindingListItems == null)
                     Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UfiCodes>(
-                      Property.Items as System.Collections.IList);
+                      Items as System.Collections.IList);
                 return Property.BindingListItems;
             }
         }
