@@ -266,6 +266,7 @@ namespace MixLogicData
 						last = last.Next;
 					}
 
+					last.IsNewRecord = false;
 					last.Property.Make = (string)Row[0];
 
 				}
@@ -761,6 +762,7 @@ WHERE
 						last = last.Next;
 					}
 
+					last.IsNewRecord = false;
 					last.Property.Make = (string)Row[0];
 					last.Property.Model = (string)Row[1];
 
@@ -1209,6 +1211,7 @@ WHERE
 						last = last.Next;
 					}
 
+					last.IsNewRecord = false;
 					last.Property.Model = (string)Row[0];
 
 				}
@@ -1643,6 +1646,7 @@ WHERE
 						last = last.Next;
 					}
 
+					last.IsNewRecord = false;
 					last.Property.NavigatorNumber = (string)Row[0];
 
 				}
