@@ -56,8 +56,7 @@ namespace MixLogicData
 
 			/// <summary>
 			/// The caller supplies the SQL text. The single parameter is bound to {0}, and column 0
-			/// of each row is read as a string. Unlike SelectFirst, IsNewRecord is left true, so
-			/// committing a returned record inserts it again.
+			/// of each row is read as a string. As in SelectFirst, each record is marked as stored.
 			/// </summary>
 			public static List<vwDistinctOwnerColorCode> SelectWithQuery(string query, 
 				string OwnerColorCode = null				)
@@ -82,6 +81,7 @@ namespace MixLogicData
 						last = last.Next;
 					}
 					
+					last.IsNewRecord = false;
 					last.Property.OwnerColorCode = (string)row[0];
 				}
 
@@ -450,6 +450,7 @@ namespace MixLogicData
 						last = last.Next;
 					}
 					
+					last.IsNewRecord = false;
 					last.Property.OwnerColorCode_1 = (string)row[0];
 				}
 
@@ -776,6 +777,7 @@ namespace MixLogicData
 						last = last.Next;
 					}
 					
+					last.IsNewRecord = false;
 					last.Property.OwnerColorCode_2 = (string)row[0];
 				}
 
@@ -1097,6 +1099,7 @@ namespace MixLogicData
 						last = last.Next;
 					}
 					
+					last.IsNewRecord = false;
 					last.Property.Position = (string)row[0];
 				}
 
