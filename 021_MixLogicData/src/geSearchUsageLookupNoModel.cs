@@ -587,7 +587,8 @@ Group By Position";
                 System.Collections.Generic.List<Object[]> units = Select(geColorDescriptionQuery, ColumnTypes, Make, ColorDescription, OwnerColorCode, OwnerColorCode_1, OwnerColorCode_2, OwnerColorCode_3, OwnerColorCode_4, OwnerColorCode_5, YearMinimum, YearMaximum, MainMixLogicCode, RelatedMixLogicCode, Position);
                 foreach (Object[] result in units)
                 {
-                    t.Add((string)result[1], (int)result[0]);
+                    if (result[1] != null)
+                        t.Add((string)result[1], (int)result[0]);
                 }
                 return t;
             }
@@ -603,7 +604,8 @@ Group By Position";
                 System.Collections.Generic.List<Object[]> units = Select(geOwnerColorCodeQuery, ColumnTypes, Make, ColorDescription, OwnerColorCode, OwnerColorCode_1, OwnerColorCode_2, OwnerColorCode_3, OwnerColorCode_4, OwnerColorCode_5, YearMinimum, YearMaximum, MainMixLogicCode, RelatedMixLogicCode, Position);
                 foreach (Object[] result in units)
                 {
-                    t.Add((string)result[1], (int)result[0]);
+                    if (result[1] != null)
+                        t.Add((string)result[1], (int)result[0]);
                 }
                 return t;
             }
