@@ -54,7 +54,8 @@ namespace MixLogicData
                     // Column 0 is the id and column 1 is the code, as fixed by ColumnTypes (int,
                     // string). Reordering the query's columns breaks these casts with
                     // InvalidCastException.
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -99,7 +100,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -144,7 +146,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -189,7 +192,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -234,7 +238,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -280,7 +285,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -326,7 +332,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -372,7 +379,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -418,7 +426,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
@@ -464,7 +473,8 @@ namespace MixLogicData
                 });
                 foreach (object[] arr in list)
                 {
-                    dictionary.Add((string)arr[1], (int)arr[0]);
+                    if (arr[1] != null)
+                        dictionary.Add((string)arr[1], (int)arr[0]);
                 }
                 return dictionary;
             }
