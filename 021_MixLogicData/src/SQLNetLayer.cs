@@ -169,7 +169,7 @@ namespace MixLogicData
                 }
                 else if (columntype[i] == typeof(decimal?))
                 {
-                  if (Decimal.TryParse(rowstrings[i], out decimalValue))
+                  if (Decimal.TryParse(rowstrings[i], NumberStyles.Number, CultureInfo.InvariantCulture, out decimalValue))
                   {
                     objrow[i] = decimalValue;
                   }
