@@ -2284,6 +2284,10 @@ namespace InventoryManagement
                                 Main.ScanDataReceived(Main.mScanData.ToString());
                                 Main.mScanData.Length = 0;
                             }
+                            else if (KeyCode == (int)Keys.ShiftKey)
+                            {
+                                Main.mScanShiftDown = true;
+                            }
                             else
                             {
                                 var key = KeyCode >= (int)Keys.D0 && KeyCode <= (int)Keys.D9 ? ((char)KeyCode).ToString() : Main.mScanKeyConverter.ConvertToString(KeyCode);
@@ -2298,6 +2302,8 @@ namespace InventoryManagement
                         }                        
                     }
                 }
+                if (msg.Msg == WM_KEYUP && msg.WParam.ToInt32() == (int)Keys.ShiftKey)
+                    Main.mScanShiftDown = false;
                 if (handled)
                     return true;
 
