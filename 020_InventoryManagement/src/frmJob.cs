@@ -819,6 +819,9 @@ namespace InventoryManagement {
             decimal jobPrice = 0;
             List<INVDATA.tblJobLineItem> NewJobLineItems = new List<INVDATA.tblJobLineItem>();
 
+            // Lines and tracking records are credited to the logged-in employee, or without one to
+            // the first employee of company 1, as AddLineItem does.
+            INVDATA.tblEmployee JobEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1);
             int SequenceCounter = 0;
             foreach (dsJobLineItems.JobLineItemsRow jobLineItem in LineItems.JobLineItems.Rows) {
                 int fkInventoryItemId = 0;
@@ -876,7 +879,7 @@ namespace InventoryManagement {
                         }
                         if (tblItem == null) {
                             tblItem = new INVDATA.tblJobLineItem {
-                                fkEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1)
+                                fkEmployee = JobEmployee
                             };
                         }
                         tblItem.fkInventoryItem = InventoryItem;
@@ -922,7 +925,7 @@ namespace InventoryManagement {
                         };
                         tblTracking.fChange = System.Decimal.Round(tblTracking.fEndQOH - tblTracking.fBeginQOH, 2);
                         tblTracking.fDateTimeStamp = DateTime.Now.Ticks;
-                        tblTracking.fkEmployeeId = (int)(Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1)).EmployeeId;
+                        tblTracking.fkEmployeeId = (int)JobEmployee.EmployeeId;
                         tblTracking.fTransactionNumber = string.Format("Job: {0}", EditJob.fJobNumber);
                         tblTracking.Commit();
                     }
