@@ -598,7 +598,7 @@ WHERE
 				public System.Int32 PanelId = default(System.Int32);
 				public System.Int32 PanelOperationId = default(System.Int32);
 			}
-			// SelectParams: repeat of the one in JobPanel.2.cs
+			// SelectParams: repeat of the one in JobPanel.NestedTypes.cs
 			private static System.Type[] ColumnTypes = new System.Type[]{typeof(System.Int32),typeof(System.Int32),typeof(System.Int32),typeof(System.Int32),};
 			#endregion
 		}

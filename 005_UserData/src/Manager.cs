@@ -128,7 +128,7 @@ namespace UserData
         }
 
 
-        // The delegate types: repeats of those in Manager.2.3.cs
+        // The delegate types: repeats of those in Manager.Interfaces.cs
         public static BeginTransactionHandler BeginTransaction = null;
 
         public static EndTransactionHandler EndTransaction = null;

@@ -1187,7 +1187,7 @@ WHERE
 
 		public partial class SuggestedQuantity : Model, ISuggestedQuantity
 		{
-			// Properties and Relations: repeats of those in Manager.11.cs
+			// Properties and Relations: repeats of those in Manager.ScaleAndSuggestedQuantity.cs
 
 			#region DatabaseGeneratedInstanceRetrievalMethods
 

@@ -8,7 +8,7 @@ namespace UserData {
 
 	public partial class Manager {
 
-		// ISearchCustomApplicationColor: repeat of the one in Manager.2.3.cs
+		// ISearchCustomApplicationColor: repeat of the one in Manager.Interfaces.cs
 
 		public partial class SearchCustomApplicationColor : MVC.Model, ISearchCustomApplicationColor {
 
