@@ -701,27 +701,27 @@ namespace UserData
                 // mix goes down one path or the other.
                 if (Ingredient.UseVOCGramsPerLiterRate)
                 {
-                    QUEdetail vocsprayed = new QUEdetail();
+                    VOCDetail vocsprayed = new VOCDetail();
                     foreach (MixIngredient mi in MixIngredients)
                     {
-                        QUEBase qb = new QUEBase();
-                        qb.QUEactual = (UseActual ? mi.ActualGrams : mi.TargetGrams);
-                        qb.QUEingre = mi.Product.ProductNumber;
-                        qb.QUEratioindex = 0;
+                        VOCBase qb = new VOCBase();
+                        qb.Actual = (UseActual ? mi.ActualGrams : mi.TargetGrams);
+                        qb.Ingredient = mi.Product.ProductNumber;
+                        qb.RatioIndex = 0;
                         // Density is in g/mL, so times 1000 gives g/L, and times 3.78541 gives
                         // grams per gallon. For example, a density of 1.2 gives 4542.49 g/gal.
-                        qb.QUEunitspergal = (mi.Ingredient.Density * 1000) * 3.78541M;
+                        qb.UnitsPerGallon = (mi.Ingredient.Density * 1000) * 3.78541M;
                         // Grams per litre become pounds per gallon: multiply by litres per gallon,
                         // then divide by grams per pound. For example, 420 g/L works out to about
                         // 3.505 lb/gal.
-                        qb.QUEvocex_gal = mi.Ingredient.VOCGramsPerLiterRateExempt * 3.78541M / 453.59237M;
-                        qb.QUEvoc_gal = mi.Ingredient.VOCGramsPerLiterRate * 3.78541M / 453.59237M;
-                        vocsprayed.QUEbases.Add(qb);
+                        qb.VOCExemptPerGallon = mi.Ingredient.VOCGramsPerLiterRateExempt * 3.78541M / 453.59237M;
+                        qb.VOCPerGallon = mi.Ingredient.VOCGramsPerLiterRate * 3.78541M / 453.59237M;
+                        vocsprayed.Bases.Add(qb);
                     }
                     // The -1 and the ratio index of 0 are passed through unchanged to
-                    // QUEcalcVOCgen. The result is in pounds per gallon, so the next line turns it
+                    // CalcVOC. The result is in pounds per gallon, so the next line turns it
                     // back into g/L.
-                    decimal mixedrategxl = QUEdetail.QUEcalcVOCgen(vocsprayed, -1, LessExempt);
+                    decimal mixedrategxl = VOCDetail.CalcVOC(vocsprayed, -1, LessExempt);
                     // This is the inverse of the per-gallon conversion above, so both branches
                     // return grams per litre.
                     return mixedrategxl * 453.59237M / 3.78541M;

@@ -7,65 +7,65 @@ namespace UserData
   /// One ingredient in the VOC calculation. It holds the actual amount, units per gallon, and VOC
   /// with and without exempts per gallon.
   /// </summary>
-  public class QUEBase
+  public class VOCBase
   {
-    public string QUEingre = string.Empty;
-    public int QUEratioindex = 0;
-    public decimal QUEunitspergal = 0.0M;
-    public decimal QUEactual = 0.0M;
-    public decimal QUEvocex_gal = 0.0M;
-    public decimal QUEvoc_gal = 0.0M;
+    public string Ingredient = string.Empty;
+    public int RatioIndex = 0;
+    public decimal UnitsPerGallon = 0.0M;
+    public decimal Actual = 0.0M;
+    public decimal VOCExemptPerGallon = 0.0M;
+    public decimal VOCPerGallon = 0.0M;
   }
 
-  public class QUEdetail
+  public class VOCDetail
   {
-    public List<QUEBase> QUEbases = new List<QUEBase>();
+    public List<VOCBase> Bases = new List<VOCBase>();
 
     /// <summary>
     /// Returns the volume-weighted VOC of the bases. It returns 0 when the total volume is not
     /// positive.
     /// </summary>
-    public static decimal QUEcalcVOCgen(QUEdetail que, int iRatioIndex, bool bCalcLessExempts)
+    public static decimal CalcVOC(VOCDetail detail, int iRatioIndex, bool bCalcLessExempts)
     {
       int i;
       decimal dCur, evocval;
       decimal VOC = 0.0M;
       decimal QTOT = 0.0M;
 
-      for (i = 0; i < que.QUEbases.Count; i++)
+      for (i = 0; i < detail.Bases.Count; i++)
       {
         // A negative ratio index includes every base. Otherwise only bases with that index are
         // counted.
         if( iRatioIndex >= 0)
         { 
-          if (que.QUEbases[i].QUEratioindex != iRatioIndex) continue;
+          if (detail.Bases[i].RatioIndex != iRatioIndex) continue;
         }
 
         // A zero units-per-gallon value makes the whole result 0, even if other bases were already
         // summed.
-        if (que.QUEbases[i].QUEunitspergal == 0.0M) { VOC = 0.0M; break; } // if error
+        if (detail.Bases[i].UnitsPerGallon == 0.0M) { VOC = 0.0M; break; } // if error
 
-        dCur = que.QUEbases[i].QUEactual / que.QUEbases[i].QUEunitspergal;
+        dCur = detail.Bases[i].Actual / detail.Bases[i].UnitsPerGallon;
 
         QTOT += dCur;
 
         // calc voc less exempts
         if (bCalcLessExempts == true)
         {
-          if (que.QUEbases[i].QUEvocex_gal > 0.0M)
+          if (detail.Bases[i].VOCExemptPerGallon > 0.0M)
           {
-            if (que.QUEbases[i].QUEvocex_gal > que.QUEbases[i].QUEvoc_gal)
+            if (detail.Bases[i].VOCExemptPerGallon > detail.Bases[i].VOCPerGallon)
             {
               // Example: with voc 300 and vocex 500, 0.4 of the base volume is removed from the
               // total as exempt.
-              evocval = 1.0M - ((que.QUEbases[i].QUEvoc_gal) / (que.QUEbases[i].QUEvocex_gal));
+              evocval = 1.0M - ((detail.Bases[i].VOCPerGallon) / (detail.Bases[i].VOCExemptPerGallon));
 
               QTOT = QTOT - (dCur * evocval);
             }
           }
         }
 
-        VOC += (dCur * que.QUEbases[i].QUEvoc_gal);
+        VOC += (dCur * detail.Bases[i].VOCPerGallon);
       }
 
       // Example: 1 gal at 300 plus 1 gal at 500 over 2 gal gives 400.
