@@ -710,12 +710,12 @@ namespace UserData
                         qb.RatioIndex = 0;
                         // Density is in g/mL, so times 1000 gives g/L, and times 3.78541 gives
                         // grams per gallon. For example, a density of 1.2 gives 4542.49 g/gal.
-                        qb.UnitsPerGallon = (mi.Ingredient.Density * 1000) * 3.78541M;
+                        qb.UnitsPerGallon = (mi.Ingredient.Density * 1000) * LitersPerGallon;
                         // Grams per litre become pounds per gallon: multiply by litres per gallon,
                         // then divide by grams per pound. For example, 420 g/L works out to about
                         // 3.505 lb/gal.
-                        qb.VOCExemptPerGallon = mi.Ingredient.VOCGramsPerLiterRateExempt * 3.78541M / 453.59237M;
-                        qb.VOCPerGallon = mi.Ingredient.VOCGramsPerLiterRate * 3.78541M / 453.59237M;
+                        qb.VOCExemptPerGallon = mi.Ingredient.VOCGramsPerLiterRateExempt * LitersPerGallon / GramsPerPound;
+                        qb.VOCPerGallon = mi.Ingredient.VOCGramsPerLiterRate * LitersPerGallon / GramsPerPound;
                         vocsprayed.Bases.Add(qb);
                     }
                     // The -1 and the ratio index of 0 are passed through unchanged to
@@ -724,7 +724,7 @@ namespace UserData
                     decimal mixedrategxl = VOCDetail.CalcVOC(vocsprayed, -1, LessExempt);
                     // This is the inverse of the per-gallon conversion above, so both branches
                     // return grams per litre.
-                    return mixedrategxl * 453.59237M / 3.78541M;
+                    return mixedrategxl * GramsPerPound / LitersPerGallon;
                 }
                 else
                 {
@@ -770,7 +770,7 @@ namespace UserData
                     // The rate path is called with less-exempt off and water-only on, then
                     // converted from g/L to lb/gal. The result matches the unit of the
                     // weight-percent path below.
-                    return VOC_TotalMixedRateGramsPerLiter(false, true, UseActualGrams) * 3.78541M / 453.59237M;
+                    return VOC_TotalMixedRateGramsPerLiter(false, true, UseActualGrams) * LitersPerGallon / GramsPerPound;
                 }
                 else
                 {
@@ -780,8 +780,6 @@ namespace UserData
                     decimal TotalExemptGrams = 0.0M;
                     decimal Grams;
                     decimal Mass;
-                    decimal ConversionFactor;
-                    decimal LbsPerGal;
                     decimal Exempt;
                     // Determine total mix material
                     foreach (MixIngredient mi in this.MixIngredients)
@@ -821,12 +819,9 @@ namespace UserData
                         }
                         else
                         {
-                            ConversionFactor = 3.78541M;      // L/Gal
-                            LbsPerGal = 453.59237M;                          // g/lb
                             // Net solvent grams per litre are converted to lb/gal. For example,
                             // 300 g net over 1 L gives about 2.503 lb/gal.
-                            decimal ret = ((TotalMaterial - TotalExemptGrams) / TotalLiters) * ConversionFactor / LbsPerGal;
-                            return ret;
+                            return ((TotalMaterial - TotalExemptGrams) / TotalLiters) * LitersPerGallon / GramsPerPound;
                         }
                     }
                     else
@@ -844,7 +839,7 @@ namespace UserData
                 {
                     // The pounds-per-gallon result is derived from the g/L figure. Any unit other
                     // than GramsPerLiter gets the converted value.
-                    return VOC_TotalMixedRateGramsPerLiter(LessExempt, OnlyWaterExempt, UseActual) * 3.78541M / 453.59237M;
+                    return VOC_TotalMixedRateGramsPerLiter(LessExempt, OnlyWaterExempt, UseActual) * LitersPerGallon / GramsPerPound;
                 }
             }
 
@@ -869,7 +864,7 @@ namespace UserData
                             TotalVol += vol;
                         }
                     }
-                    return TotalVol / 3.78541M;
+                    return TotalVol / LitersPerGallon;
                 }
             }
 
@@ -887,7 +882,7 @@ namespace UserData
                         TotalVol += vol;
                     }
                 }
-                return TotalVol / 3.78541M;
+                return TotalVol / LitersPerGallon;
             }
 
             public decimal VOC_AComponentMixedRateLbsPerGallon(bool LessExempt, bool OnlyWaterExempt)
@@ -910,8 +905,7 @@ namespace UserData
                 {
                     // The volume-weighted g/L average is converted to lb/gal. A colour part with
                     // no VOC volume returns 0.
-                    decimal ret = ((TotalGrams / TotalVolume) * 3.78541M / 453.59237M);
-                    return ret;
+                    return (TotalGrams / TotalVolume) * LitersPerGallon / GramsPerPound;
                 }
             }
 
@@ -949,10 +943,7 @@ namespace UserData
                         return 0.0M;
                     else
                     {
-                        decimal ConversionFactor = 3.78541M;      // L/Gal
-                        decimal LbsPerGal = 453.59237M;                          // g/lb
-                        decimal ret = ((TotalMaterial - TotalExemptGrams) / TotalLiters) * ConversionFactor / LbsPerGal;
-                        return ret;
+                        return ((TotalMaterial - TotalExemptGrams) / TotalLiters) * LitersPerGallon / GramsPerPound;
                     }
                 }
                 else
@@ -971,7 +962,7 @@ namespace UserData
                 }
                 // Non-solid grams are converted to pounds. For example, 907.18 g becomes about 2
                 // lb.
-                return TotalMaterial / 453.59237M;
+                return TotalMaterial / GramsPerPound;
             }
 
             public decimal VOC_GetMassExemptForAComponentPounds()
@@ -993,7 +984,7 @@ namespace UserData
                 }
                 // The exempt total here does not include the 2 percent product-number allowance
                 // used for the whole mix.
-                return TotalExemptGrams / 453.59237M;
+                return TotalExemptGrams / GramsPerPound;
             }
 
             #endregion
