@@ -184,19 +184,19 @@ namespace UserData
                     SelectQuery,
                     ColumnTypes,
                     new object[] {
-                        (int)IngredientId,
-                        (string)null,
-                        (string)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null,
-                        (decimal?)null
+                        IngredientId,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null,
+                        null
                             });
 
                 Ingredient item = null;

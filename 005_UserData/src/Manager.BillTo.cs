@@ -257,7 +257,7 @@ WHERE
 			// INSERT.
 			Current_.IsNewRecord = false;
 	//Generated from Table_Properties_cs.cst v 3.4.4
-			Current_.Property.BillToId = (Int32?)(Int32)Result_[0];
+			Current_.Property.BillToId = (Int32)Result_[0];
 			Current_.Property.CompanyName = (String)Result_[1];
 			Current_.Property.BillingProfile = (String)Result_[2];
 			Current_.Property.Title = (String)Result_[3];
@@ -311,7 +311,7 @@ WHERE
 			}
 			Current_.IsNewRecord = false;
 	//Generated from Table_Properties_cs.cst v 3.4.4
-			Current_.Property.BillToId = (Int32?)(Int32)Result_[0];
+			Current_.Property.BillToId = (Int32)Result_[0];
 			Current_.Property.CompanyName = (String)Result_[1];
 			Current_.Property.BillingProfile = (String)Result_[2];
 			Current_.Property.Title = (String)Result_[3];
@@ -363,7 +363,7 @@ WHERE
 			}
 			Current_.IsNewRecord = false;
 	//Generated from Table_Properties_cs.cst v 3.4.4
-			Current_.Property.BillToId = (Int32?)(Int32)Result_[0];
+			Current_.Property.BillToId = (Int32)Result_[0];
 			Current_.Property.CompanyName = (String)Result_[1];
 			Current_.Property.BillingProfile = (String)Result_[2];
 			Current_.Property.Title = (String)Result_[3];
@@ -412,7 +412,7 @@ WHERE
 			}
 			Current_.IsNewRecord = false;
 	//Generated from Table_Properties_cs.cst v 3.4.4
-			Current_.Property.BillToId = (Int32?)(Int32)Result_[0];
+			Current_.Property.BillToId = (Int32)Result_[0];
 			Current_.Property.CompanyName = (String)Result_[1];
 			Current_.Property.BillingProfile = (String)Result_[2];
 			Current_.Property.Title = (String)Result_[3];

@@ -166,7 +166,7 @@ namespace UserData
           this.NeedsCommit = true;
           // The cast to object forces a reference null check, bypassing any == overload on the
           // type.
-          if( (object)value != null && value.VehicleId != null )
+          if( value != null && value.VehicleId != null )
             this.VehicleId = (int)value.VehicleId;
           else
             throw new Exception("Assignment of Null Foreign Key");
@@ -180,7 +180,7 @@ namespace UserData
         set
         {
           this.NeedsCommit = true;
-          if( (object)value != null && value.OwnerId != null )
+          if( value != null && value.OwnerId != null )
             this.OwnerId = (int)value.OwnerId;
           else
             throw new Exception("Assignment of Null Foreign Key");
@@ -195,7 +195,7 @@ namespace UserData
         set
         {
           this.NeedsCommit = true;
-          if( (object)value != null && value.InsuranceId != null )
+          if( value != null && value.InsuranceId != null )
             this.InsuranceId = (int)value.InsuranceId;
           else
             throw new Exception("Assignment of Null Foreign Key");
@@ -209,7 +209,7 @@ namespace UserData
         set
         {
           this.NeedsCommit = true;
-          if( (object)value != null && value.BillToId != null )
+          if( value != null && value.BillToId != null )
             this.BillToId = (int)value.BillToId;
           else
             throw new Exception("Assignment of Null Foreign Key");
@@ -224,7 +224,7 @@ namespace UserData
         set
         {
           this.NeedsCommit = true;
-          if( (object)value != null && value.PanelSelectorId != null )
+          if( value != null && value.PanelSelectorId != null )
             this.PanelSelectorId = (int)value.PanelSelectorId;
           else
             throw new Exception("Assignment of Null Foreign Key");
@@ -320,7 +320,7 @@ namespace UserData
       {
         get
         {
-          if( (object)this.Relation.Vehicle != null )
+          if( this.Relation.Vehicle != null )
             return this.Relation.Vehicle;
           if( this.VehicleId != 0 )
             this.Relation.Vehicle = Vehicle.SelectOne(this.VehicleId);
@@ -334,7 +334,7 @@ namespace UserData
         {
           // Reference comparison: assigning a different object flags a commit even when it carries
           // the same id.
-          if( (object)this.Relation.Vehicle != (object)value )
+          if( this.Relation.Vehicle != value )
             this.NeedsCommit = true;
           this.Relation.Vehicle = value;
           if( value.VehicleId != null )
@@ -354,7 +354,7 @@ namespace UserData
       {
         get
         {
-          if( (object)this.Relation.Owner != null )
+          if( this.Relation.Owner != null )
             return this.Relation.Owner;
           if( this.OwnerId != 0 )
             this.Relation.Owner = Owner.SelectOne(this.OwnerId);
@@ -365,7 +365,7 @@ namespace UserData
         // The value must not be null. An owner with no id sets OwnerId to 0.
         set
         {
-          if( (object)this.Relation.Owner != (object)value )
+          if( this.Relation.Owner != value )
             this.NeedsCommit = true;
           this.Relation.Owner = value;
           if( value.OwnerId != null )
@@ -386,7 +386,7 @@ namespace UserData
       {
         get
         {
-          if( (object)this.Relation.Insurance != null )
+          if( this.Relation.Insurance != null )
             return this.Relation.Insurance;
           if( this.InsuranceId != 0 )
             this.Relation.Insurance = Insurance.SelectOne(this.InsuranceId);
@@ -397,7 +397,7 @@ namespace UserData
         // The value must not be null. An insurer with no id sets InsuranceId to 0.
         set
         {
-          if( (object)this.Relation.Insurance != (object)value )
+          if( this.Relation.Insurance != value )
             this.NeedsCommit = true;
           this.Relation.Insurance = value;
           if( value.InsuranceId != null )
@@ -417,7 +417,7 @@ namespace UserData
       {
         get
         {
-          if( (object)this.Relation.BillTo != null )
+          if( this.Relation.BillTo != null )
             return this.Relation.BillTo;
           if( this.BillToId != 0 )
             this.Relation.BillTo = BillTo.SelectOne(this.BillToId);
@@ -428,7 +428,7 @@ namespace UserData
         // The value must not be null. A bill-to with no id sets BillToId to 0.
         set
         {
-          if( (object)this.Relation.BillTo != (object)value )
+          if( this.Relation.BillTo != value )
             this.NeedsCommit = true;
           this.Relation.BillTo = value;
           if( value.BillToId != null )
@@ -449,7 +449,7 @@ namespace UserData
       {
         get
         {
-          if( (object)this.Relation.PanelSelector != null )
+          if( this.Relation.PanelSelector != null )
             return this.Relation.PanelSelector;
           if( this.PanelSelectorId != 0 )
             this.Relation.PanelSelector = PanelSelector.SelectOne(this.PanelSelectorId);
@@ -460,7 +460,7 @@ namespace UserData
         // The value must not be null. A selector with no id sets PanelSelectorId to 0.
         set
         {
-          if( (object)this.Relation.PanelSelector != (object)value )
+          if( this.Relation.PanelSelector != value )
             this.NeedsCommit = true;
           this.Relation.PanelSelector = value;
           if( value.PanelSelectorId != null )
@@ -595,7 +595,7 @@ namespace UserData
         // the row order returned by the query.
         foreach( object[] fields in records )
         {
-          if( (object)last == null )
+          if( last == null )
           {
             first = new Job();
             last = first;
@@ -641,7 +641,7 @@ namespace UserData
 
         List<Job> retList = new List<Job>();
 
-        while( (object)first != null )
+        while( first != null )
         {
           // NeedsCommit starts true on every new Job, so it is cleared here to mark freshly loaded
           // rows as matching the database.
@@ -691,7 +691,7 @@ namespace UserData
 
         foreach( object[] fields in records )
         {
-          if( (object)last == null )
+          if( last == null )
           {
             first = new Job();
             last = first;
@@ -728,9 +728,9 @@ namespace UserData
           last.Property.AssignedTo = (string)fields[23];
         } // for each record returned from Select method
 
-        if( (object)first != null )
+        if( first != null )
           first.NeedsCommit = false;
-        if( (object)first != null )
+        if( first != null )
           return first;
         else
           return null;
@@ -774,7 +774,7 @@ namespace UserData
 
         foreach( object[] fields in records )
         {
-          if( (object)last == null )
+          if( last == null )
           {
             first = new Job();
             last = first;
@@ -813,7 +813,7 @@ namespace UserData
 
         List<Job> retList = new List<Job>();
 
-        while( (object)first != null )
+        while( first != null )
         {
           first.NeedsCommit = false;
           retList.Add(first);
@@ -836,7 +836,7 @@ namespace UserData
 
         foreach( object[] fields in records )
         {
-          if( (object)last == null )
+          if( last == null )
           {
             first = new Job();
             last = first;
@@ -874,7 +874,7 @@ namespace UserData
         } // for each record returned from Select method
 
         // Only the returned object has NeedsCommit cleared.
-        if( (object)first != null ) first.NeedsCommit = false;
+        if( first != null ) first.NeedsCommit = false;
         return first;
       }
 

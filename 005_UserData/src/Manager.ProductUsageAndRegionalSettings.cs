@@ -163,18 +163,18 @@ WHERE
                 [field: NonSerialized()]
                 public BindingListView<ProductUsage> BindingListItems;
 
-                public int? ProductUsageId = (int?)null;
-                public int ProductId = (int)0;
-                public int MixId = (int)0;
-                public int JobId = (int)0;
-                public decimal Grams = (decimal)0.0M;
+                public int? ProductUsageId = null;
+                public int ProductId = 0;
+                public int MixId = 0;
+                public int JobId = 0;
+                public decimal Grams = 0.0M;
                 /// <summary>
                 /// A record built with the parameterless constructor carries the time of
                 /// construction as its MixDate until it is set or loaded.
                 /// </summary>
                 public DateTime MixDate = DateTime.Now;
-                public decimal Cost = (decimal)0.0M;
-                public decimal Price = (decimal)0.0M;
+                public decimal Cost = 0.0M;
+                public decimal Price = 0.0M;
                 public string UsageCategory = string.Empty;
             }
 
@@ -384,8 +384,8 @@ WHERE
             {
                 get
                 {
-                    if (Relation.Product != null) return (Product)Relation.Product;
-                    if (ProductId != (int)0)
+                    if (Relation.Product != null) return Relation.Product;
+                    if (ProductId != 0)
                     {
                         Relation.Product = Product.SelectOne(ProductId);
                     }
@@ -393,7 +393,7 @@ WHERE
                     {
                         Relation.Product = new Product();
                     }
-                    return (Product)Relation.Product;
+                    return Relation.Product;
                 }
                 set
                 {
@@ -409,7 +409,7 @@ WHERE
                     }
                     else
                     {
-                        ProductId = (int)0;
+                        ProductId = 0;
                     }
                 }
             }
@@ -422,8 +422,8 @@ WHERE
             {
                 get
                 {
-                    if (Relation.Mix != null) return (Mix)Relation.Mix;
-                    if (MixId != (int)0)
+                    if (Relation.Mix != null) return Relation.Mix;
+                    if (MixId != 0)
                     {
                         Relation.Mix = Mix.SelectOne(MixId);
                     }
@@ -431,7 +431,7 @@ WHERE
                     {
                         Relation.Mix = new Mix();
                     }
-                    return (Mix)Relation.Mix;
+                    return Relation.Mix;
                 }
                 set
                 {
@@ -444,7 +444,7 @@ WHERE
                     }
                     else
                     {
-                        MixId = (int)0;
+                        MixId = 0;
                     }
                 }
             }
@@ -457,8 +457,8 @@ WHERE
             {
                 get
                 {
-                    if (Relation.Job != null) return (Job)Relation.Job;
-                    if (JobId != (int)0)
+                    if (Relation.Job != null) return Relation.Job;
+                    if (JobId != 0)
                     {
                         Relation.Job = Job.SelectOne(JobId);
                     }
@@ -466,7 +466,7 @@ WHERE
                     {
                         Relation.Job = new Job();
                     }
-                    return (Job)Relation.Job;
+                    return Relation.Job;
                 }
                 set
                 {
@@ -479,7 +479,7 @@ WHERE
                     }
                     else
                     {
-                        JobId = (int)0;
+                        JobId = 0;
                     }
                 }
             }
@@ -494,13 +494,13 @@ WHERE
             /// construction.
             /// </summary>
             public ProductUsage(
-            int ProductId = (int)0,
-            int MixId = (int)0,
-            int JobId = (int)0,
-            decimal Grams = (decimal)0.0M,
+            int ProductId = 0,
+            int MixId = 0,
+            int JobId = 0,
+            decimal Grams = 0.0M,
             DateTime? MixDate = null,
-            decimal Cost = (decimal)0.0M,
-            decimal Price = (decimal)0.0M,
+            decimal Cost = 0.0M,
+            decimal Price = 0.0M,
             string UsageCategory = ""
             )
             {
@@ -579,7 +579,7 @@ WHERE
                     // Loaded rows are marked as existing so Commit updates them. Writing through
                     // Property bypasses the setters, so no change events fire while loading.
                     current.IsNewRecord = false;
-					current.Property.ProductUsageId = (int?)(int)result[0];
+					current.Property.ProductUsageId = (int)result[0];
 					current.Property.ProductId = (int)result[1];
 					current.Property.MixId = (int)result[2];
 					current.Property.JobId = (int)result[3];
@@ -647,7 +647,7 @@ WHERE
                         current = current.Next;
                     }
                     current.IsNewRecord = false;
-					current.Property.ProductUsageId = (int?)(int)result[0];
+					current.Property.ProductUsageId = (int)result[0];
 					current.Property.ProductId = (int)result[1];
 					current.Property.MixId = (int)result[2];
 					current.Property.JobId = (int)result[3];
@@ -709,7 +709,7 @@ WHERE
                         current = current.Next;
                     }
                     current.IsNewRecord = false;
-					current.Property.ProductUsageId = (int?)(int)result[0];
+					current.Property.ProductUsageId = (int)result[0];
 					current.Property.ProductId = (int)result[1];
 					current.Property.MixId = (int)result[2];
 					current.Property.JobId = (int)result[3];
@@ -767,7 +767,7 @@ WHERE
                         current = current.Next;
                     }
                     current.IsNewRecord = false;
-					current.Property.ProductUsageId = (int?)(int)result[0];
+					current.Property.ProductUsageId = (int)result[0];
 					current.Property.ProductId = (int)result[1];
 					current.Property.MixId = (int)result[2];
 					current.Property.JobId = (int)result[3];
@@ -889,21 +889,21 @@ WHERE
                 {
                     if (Relation.Product != null)
                     {
-                        if (((Product)Relation.Product).NeedsCommit)
+                        if ((Relation.Product).NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
                     }
                     if (Relation.Mix != null)
                     {
-                        if (((Mix)Relation.Mix).NeedsCommit)
+                        if ((Relation.Mix).NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
                     }
                     if (Relation.Job != null)
                     {
-                        if (((Job)Relation.Job).NeedsCommit)
+                        if ((Relation.Job).NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
@@ -930,7 +930,7 @@ WHERE
                     Product.Commit();
                     ProductId = (int)Product.ProductId;
                 }
-                else if (ProductId == (int)0 && Product != null)
+                else if (ProductId == 0 && Product != null)
                 {
                     Product.Commit();
                     ProductId = (int)Product.ProductId;
@@ -940,7 +940,7 @@ WHERE
                     Mix.Commit();
                     MixId = (int)Mix.MixId;
                 }
-                else if (MixId == (int)0 && Mix != null)
+                else if (MixId == 0 && Mix != null)
                 {
                     Mix.Commit();
                     MixId = (int)Mix.MixId;
@@ -950,7 +950,7 @@ WHERE
                     Job.Commit();
                     JobId = (int)Job.JobId;
                 }
-                else if (JobId == (int)0 && Job != null)
+                else if (JobId == 0 && Job != null)
                 {
                     Job.Commit();
                     JobId = (int)Job.JobId;
@@ -973,7 +973,7 @@ WHERE
                 {
                     // The new id is written to Property directly, so no change event fires and
                     // NeedsCommit stays false after the insert.
-                    Property.ProductUsageId = (int?)Insert(
+                    Property.ProductUsageId = Insert(
                         ProductId
                         ,MixId
                         ,JobId
@@ -1142,8 +1142,8 @@ WHERE
 		/// Initializes a new instance with params for a new record.
 		/// </summary>
 			public RegionalSettings(
-				string PriceRegion = (string)""
-				, bool VOCOnlyWaterExempt = (bool)false
+				string PriceRegion = ""
+				, bool VOCOnlyWaterExempt = false
 			)
             {
 			Property.PriceRegion = PriceRegion;
@@ -1187,7 +1187,7 @@ WHERE
                 // Loaded rows are marked existing and written through Property so no change events
                 // fire; NeedsCommit is cleared after the loop.
                 current.IsNewRecord = false;
-					current.Property.RegionalSettingsId = (int?)(int)result[0];
+					current.Property.RegionalSettingsId = (int)result[0];
 					current.Property.PriceRegion = (string)result[1];
 					// VOCOnlyWaterExempt is cast straight to bool, so ColumnTypes must map this
 					// column to bool.
@@ -1238,7 +1238,7 @@ WHERE
                     current = current.Next;
                 }
                 current.IsNewRecord = false;
-					current.Property.RegionalSettingsId = (int?)(int)result[0];
+					current.Property.RegionalSettingsId = (int)result[0];
 					current.Property.PriceRegion = (string)result[1];
 					current.Property.VOCOnlyWaterExempt = (bool)result[2];
             }
@@ -1281,7 +1281,7 @@ WHERE
                     current = current.Next;
                 }
                     current.IsNewRecord = false;
-					current.Property.RegionalSettingsId = (int?)(int)result[0];
+					current.Property.RegionalSettingsId = (int)result[0];
 					current.Property.PriceRegion = (string)result[1];
 					current.Property.VOCOnlyWaterExempt = (bool)result[2];
             }
@@ -1324,7 +1324,7 @@ WHERE
                     current = current.Next;
                 }
                 current.IsNewRecord = false;
-					current.Property.RegionalSettingsId = (int?)(int)result[0];
+					current.Property.RegionalSettingsId = (int)result[0];
 					current.Property.PriceRegion = (string)result[1];
 					current.Property.VOCOnlyWaterExempt = (bool)result[2];
             }

@@ -1033,7 +1033,7 @@ WHERE
                        // A JobId of 0 counts as no job. In that case an empty Job is created and
                        // cached, and no database read is made.
                        if (JobId != default(int))
-                           Relation.Job = Job.SelectOne((int)JobId);
+                           Relation.Job = Job.SelectOne(JobId);
                        else
                            Relation.Job = new Job();
 

@@ -257,7 +257,7 @@ WHERE
 			/// </summary>
 			public BindingListView<UserData.Manager.SearchCustomApplicationColor> BindingListItems {
 				get {
-					 if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<UserData.Manager.SearchCustomApplicationColor>((System.Collections.IList) Items);
+					 if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<UserData.Manager.SearchCustomApplicationColor>(Items);
 					return Property.BindingListItems;  
 				}   
 			}

@@ -233,7 +233,7 @@ WHERE
             /// view sees later additions to that list. If this property is read first, the list
             /// is created through Items before the view is built.
             /// </summary>
-            public BindingListView<SearchMixHistory> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchMixHistory>((System.Collections.IList) Items); return Property.BindingListItems; } }
+            public BindingListView<SearchMixHistory> BindingListItems { get { if (Property.BindingListItems == null) Property.BindingListItems = new BindingListView<SearchMixHistory>(Items); return Property.BindingListItems; } }
             public int MixId { get { return Property.MixId; } set { Property.MixId = value; } }
             public int OwnerId { get { return Property.OwnerId; } set { Property.OwnerId = value; } }
             public string Owner_CompanyName { get { return Property.Owner_CompanyName; } set { Property.Owner_CompanyName = value; } }

@@ -9,7 +9,7 @@ namespace UserData {
 		public partial class Mix : MVC.Model, Manager.IMix {
 			// Mix (int JobId, string ColorDescription, string PaintSystemNumber, string PaintSystemDescription, string Make, string Model, string OEMCode, string Years, string ColorBookNumber, string StandardFormulaCode, string FormulaCode, string Position, string Notes, string CombinedDescription, string HeaderInformation, string Variant, string Layer, string Version, System.DateTime? RevisionDate, string Solids, string PriceSuffix, string Status, bool IsPrimerClear, decimal LiterAmount, decimal MixAmount, string UnitOfMeasure, decimal GramAmountWasted, decimal LiterAmountWasted, decimal MixCost, decimal MixPrice, decimal WasteCost, decimal CostPerGram, decimal PricePerGram, string RatioDescription, decimal VOCGramsPerLiterRate, decimal VOCGramsPerLiterRateExempt, decimal VOCSprayedGrams, decimal VOCLessExemptSprayedGrams, string MixedBy, System.DateTime? MixDate, string AssignedTo)
 			public Mix (
-				int JobId = (int)0,
+				int JobId = 0,
 				string ColorDescription = "",
 				string PaintSystemNumber = "",
 				string PaintSystemDescription = "",
@@ -32,21 +32,21 @@ namespace UserData {
 				string PriceSuffix = "",
 				string Status = "",
 				bool IsPrimerClear = false,
-				decimal LiterAmount = (decimal)0,
-				decimal MixAmount = (decimal)0,
+				decimal LiterAmount = 0,
+				decimal MixAmount = 0,
 				string UnitOfMeasure = "",
-				decimal GramAmountWasted = (decimal)0,
-				decimal LiterAmountWasted = (decimal)0,
-				decimal MixCost = (decimal)0,
-				decimal MixPrice = (decimal)0,
-				decimal WasteCost = (decimal)0,
-				decimal CostPerGram = (decimal)0,
-				decimal PricePerGram = (decimal)0,
+				decimal GramAmountWasted = 0,
+				decimal LiterAmountWasted = 0,
+				decimal MixCost = 0,
+				decimal MixPrice = 0,
+				decimal WasteCost = 0,
+				decimal CostPerGram = 0,
+				decimal PricePerGram = 0,
 				string RatioDescription = "",
-				decimal VOCGramsPerLiterRate = (decimal)0,
-				decimal VOCGramsPerLiterRateExempt = (decimal)0,
-				decimal VOCSprayedGrams = (decimal)0,
-				decimal VOCLessExemptSprayedGrams = (decimal)0,
+				decimal VOCGramsPerLiterRate = 0,
+				decimal VOCGramsPerLiterRateExempt = 0,
+				decimal VOCSprayedGrams = 0,
+				decimal VOCLessExemptSprayedGrams = 0,
 				string MixedBy = "",
 				System.DateTime? MixDate = null,
 				string AssignedTo = "")
@@ -179,35 +179,35 @@ namespace UserData {
 					// Text columns keep a database null as a null string here. This differs from
 					// the constructor, where an omitted string becomes an empty one, so loaded
 					// records can hold null text fields.
-					resultRowNext.Property.ColorDescription = row[2] == null ? (string)null : (string)row[2];
-					resultRowNext.Property.PaintSystemNumber = row[3] == null ? (string)null : (string)row[3];
-					resultRowNext.Property.PaintSystemDescription = row[4] == null ? (string)null : (string)row[4];
-					resultRowNext.Property.Make = row[5] == null ? (string)null : (string)row[5];
-					resultRowNext.Property.Model = row[6] == null ? (string)null : (string)row[6];
-					resultRowNext.Property.OEMCode = row[7] == null ? (string)null : (string)row[7];
-					resultRowNext.Property.Years = row[8] == null ? (string)null : (string)row[8];
-					resultRowNext.Property.ColorBookNumber = row[9] == null ? (string)null : (string)row[9];
-					resultRowNext.Property.StandardFormulaCode = row[10] == null ? (string)null : (string)row[10];
-					resultRowNext.Property.FormulaCode = row[11] == null ? (string)null : (string)row[11];
-					resultRowNext.Property.Position = row[12] == null ? (string)null : (string)row[12];
-					resultRowNext.Property.Notes = row[13] == null ? (string)null : (string)row[13];
-					resultRowNext.Property.CombinedDescription = row[14] == null ? (string)null : (string)row[14];
-					resultRowNext.Property.HeaderInformation = row[15] == null ? (string)null : (string)row[15];
-					resultRowNext.Property.Variant = row[16] == null ? (string)null : (string)row[16];
-					resultRowNext.Property.Layer = row[17] == null ? (string)null : (string)row[17];
-					resultRowNext.Property.Version = row[18] == null ? (string)null : (string)row[18];
+					resultRowNext.Property.ColorDescription = row[2] == null ? null : (string)row[2];
+					resultRowNext.Property.PaintSystemNumber = row[3] == null ? null : (string)row[3];
+					resultRowNext.Property.PaintSystemDescription = row[4] == null ? null : (string)row[4];
+					resultRowNext.Property.Make = row[5] == null ? null : (string)row[5];
+					resultRowNext.Property.Model = row[6] == null ? null : (string)row[6];
+					resultRowNext.Property.OEMCode = row[7] == null ? null : (string)row[7];
+					resultRowNext.Property.Years = row[8] == null ? null : (string)row[8];
+					resultRowNext.Property.ColorBookNumber = row[9] == null ? null : (string)row[9];
+					resultRowNext.Property.StandardFormulaCode = row[10] == null ? null : (string)row[10];
+					resultRowNext.Property.FormulaCode = row[11] == null ? null : (string)row[11];
+					resultRowNext.Property.Position = row[12] == null ? null : (string)row[12];
+					resultRowNext.Property.Notes = row[13] == null ? null : (string)row[13];
+					resultRowNext.Property.CombinedDescription = row[14] == null ? null : (string)row[14];
+					resultRowNext.Property.HeaderInformation = row[15] == null ? null : (string)row[15];
+					resultRowNext.Property.Variant = row[16] == null ? null : (string)row[16];
+					resultRowNext.Property.Layer = row[17] == null ? null : (string)row[17];
+					resultRowNext.Property.Version = row[18] == null ? null : (string)row[18];
 					// RevisionDate, IsPrimerClear and every decimal column are unboxed without a
 					// null check. A null in any of them throws and aborts the whole select. They
 					// must also come back as exactly DateTime, bool and decimal, because an
 					// unboxing cast does not convert from another numeric type.
 					resultRowNext.Property.RevisionDate = (System.DateTime)row[19];
-					resultRowNext.Property.Solids = row[20] == null ? (string)null : (string)row[20];
-					resultRowNext.Property.PriceSuffix = row[21] == null ? (string)null : (string)row[21];
-					resultRowNext.Property.Status = row[22] == null ? (string)null : (string)row[22];
+					resultRowNext.Property.Solids = row[20] == null ? null : (string)row[20];
+					resultRowNext.Property.PriceSuffix = row[21] == null ? null : (string)row[21];
+					resultRowNext.Property.Status = row[22] == null ? null : (string)row[22];
 					resultRowNext.Property.IsPrimerClear = (bool)row[23];
 					resultRowNext.Property.LiterAmount = (decimal)row[24];
 					resultRowNext.Property.MixAmount = (decimal)row[25];
-					resultRowNext.Property.UnitOfMeasure = row[26] == null ? (string)null : (string)row[26];
+					resultRowNext.Property.UnitOfMeasure = row[26] == null ? null : (string)row[26];
 					resultRowNext.Property.GramAmountWasted = (decimal)row[27];
 					resultRowNext.Property.LiterAmountWasted = (decimal)row[28];
 					resultRowNext.Property.MixCost = (decimal)row[29];
@@ -215,12 +215,12 @@ namespace UserData {
 					resultRowNext.Property.WasteCost = (decimal)row[31];
 					resultRowNext.Property.CostPerGram = (decimal)row[32];
 					resultRowNext.Property.PricePerGram = (decimal)row[33];
-					resultRowNext.Property.RatioDescription = row[34] == null ? (string)null : (string)row[34];
+					resultRowNext.Property.RatioDescription = row[34] == null ? null : (string)row[34];
 					resultRowNext.Property.VOCGramsPerLiterRate = (decimal)row[35];
 					resultRowNext.Property.VOCGramsPerLiterRateExempt = (decimal)row[36];
 					resultRowNext.Property.VOCSprayedGrams = (decimal)row[37];
 					resultRowNext.Property.VOCLessExemptSprayedGrams = (decimal)row[38];
-					resultRowNext.Property.MixedBy = row[39] == null ? (string)null : (string)row[39];
+					resultRowNext.Property.MixedBy = row[39] == null ? null : (string)row[39];
 					// MixDate is the only date that may be null when loaded, which matches the
 					// constructor leaving it null.
 					resultRowNext.Property.MixDate = row[40] == null ? null : (System.DateTime?)row[40];
@@ -259,31 +259,31 @@ namespace UserData {
 					resultRowNext.IsNewRecord = false;
 					resultRowNext.Property.MixId = (int)row[0];
 					resultRowNext.Property.JobId = (int)row[1];
-					resultRowNext.Property.ColorDescription = row[2] == null ? (string)null : (string)row[2];
-					resultRowNext.Property.PaintSystemNumber = row[3] == null ? (string)null : (string)row[3];
-					resultRowNext.Property.PaintSystemDescription = row[4] == null ? (string)null : (string)row[4];
-					resultRowNext.Property.Make = row[5] == null ? (string)null : (string)row[5];
-					resultRowNext.Property.Model = row[6] == null ? (string)null : (string)row[6];
-					resultRowNext.Property.OEMCode = row[7] == null ? (string)null : (string)row[7];
-					resultRowNext.Property.Years = row[8] == null ? (string)null : (string)row[8];
-					resultRowNext.Property.ColorBookNumber = row[9] == null ? (string)null : (string)row[9];
-					resultRowNext.Property.StandardFormulaCode = row[10] == null ? (string)null : (string)row[10];
-					resultRowNext.Property.FormulaCode = row[11] == null ? (string)null : (string)row[11];
-					resultRowNext.Property.Position = row[12] == null ? (string)null : (string)row[12];
-					resultRowNext.Property.Notes = row[13] == null ? (string)null : (string)row[13];
-					resultRowNext.Property.CombinedDescription = row[14] == null ? (string)null : (string)row[14];
-					resultRowNext.Property.HeaderInformation = row[15] == null ? (string)null : (string)row[15];
-					resultRowNext.Property.Variant = row[16] == null ? (string)null : (string)row[16];
-					resultRowNext.Property.Layer = row[17] == null ? (string)null : (string)row[17];
-					resultRowNext.Property.Version = row[18] == null ? (string)null : (string)row[18];
+					resultRowNext.Property.ColorDescription = row[2] == null ? null : (string)row[2];
+					resultRowNext.Property.PaintSystemNumber = row[3] == null ? null : (string)row[3];
+					resultRowNext.Property.PaintSystemDescription = row[4] == null ? null : (string)row[4];
+					resultRowNext.Property.Make = row[5] == null ? null : (string)row[5];
+					resultRowNext.Property.Model = row[6] == null ? null : (string)row[6];
+					resultRowNext.Property.OEMCode = row[7] == null ? null : (string)row[7];
+					resultRowNext.Property.Years = row[8] == null ? null : (string)row[8];
+					resultRowNext.Property.ColorBookNumber = row[9] == null ? null : (string)row[9];
+					resultRowNext.Property.StandardFormulaCode = row[10] == null ? null : (string)row[10];
+					resultRowNext.Property.FormulaCode = row[11] == null ? null : (string)row[11];
+					resultRowNext.Property.Position = row[12] == null ? null : (string)row[12];
+					resultRowNext.Property.Notes = row[13] == null ? null : (string)row[13];
+					resultRowNext.Property.CombinedDescription = row[14] == null ? null : (string)row[14];
+					resultRowNext.Property.HeaderInformation = row[15] == null ? null : (string)row[15];
+					resultRowNext.Property.Variant = row[16] == null ? null : (string)row[16];
+					resultRowNext.Property.Layer = row[17] == null ? null : (string)row[17];
+					resultRowNext.Property.Version = row[18] == null ? null : (string)row[18];
 					resultRowNext.Property.RevisionDate = (System.DateTime)row[19];
-					resultRowNext.Property.Solids = row[20] == null ? (string)null : (string)row[20];
-					resultRowNext.Property.PriceSuffix = row[21] == null ? (string)null : (string)row[21];
-					resultRowNext.Property.Status = row[22] == null ? (string)null : (string)row[22];
+					resultRowNext.Property.Solids = row[20] == null ? null : (string)row[20];
+					resultRowNext.Property.PriceSuffix = row[21] == null ? null : (string)row[21];
+					resultRowNext.Property.Status = row[22] == null ? null : (string)row[22];
 					resultRowNext.Property.IsPrimerClear = (bool)row[23];
 					resultRowNext.Property.LiterAmount = (decimal)row[24];
 					resultRowNext.Property.MixAmount = (decimal)row[25];
-					resultRowNext.Property.UnitOfMeasure = row[26] == null ? (string)null : (string)row[26];
+					resultRowNext.Property.UnitOfMeasure = row[26] == null ? null : (string)row[26];
 					resultRowNext.Property.GramAmountWasted = (decimal)row[27];
 					resultRowNext.Property.LiterAmountWasted = (decimal)row[28];
 					resultRowNext.Property.MixCost = (decimal)row[29];
@@ -291,12 +291,12 @@ namespace UserData {
 					resultRowNext.Property.WasteCost = (decimal)row[31];
 					resultRowNext.Property.CostPerGram = (decimal)row[32];
 					resultRowNext.Property.PricePerGram = (decimal)row[33];
-					resultRowNext.Property.RatioDescription = row[34] == null ? (string)null : (string)row[34];
+					resultRowNext.Property.RatioDescription = row[34] == null ? null : (string)row[34];
 					resultRowNext.Property.VOCGramsPerLiterRate = (decimal)row[35];
 					resultRowNext.Property.VOCGramsPerLiterRateExempt = (decimal)row[36];
 					resultRowNext.Property.VOCSprayedGrams = (decimal)row[37];
 					resultRowNext.Property.VOCLessExemptSprayedGrams = (decimal)row[38];
-					resultRowNext.Property.MixedBy = row[39] == null ? (string)null : (string)row[39];
+					resultRowNext.Property.MixedBy = row[39] == null ? null : (string)row[39];
 					resultRowNext.Property.MixDate = row[40] == null ? null : (System.DateTime?)row[40];
 					resultRowNext.Property.AssignedTo = row[41] == null ? null : (string)row[41];
 				};
@@ -331,31 +331,31 @@ namespace UserData {
 					resultRowNext.IsNewRecord = false;
 					resultRowNext.Property.MixId = (int)row[0];
 					resultRowNext.Property.JobId = (int)row[1];
-					resultRowNext.Property.ColorDescription = row[2] == null ? (string)null : (string)row[2];
-					resultRowNext.Property.PaintSystemNumber = row[3] == null ? (string)null : (string)row[3];
-					resultRowNext.Property.PaintSystemDescription = row[4] == null ? (string)null : (string)row[4];
-					resultRowNext.Property.Make = row[5] == null ? (string)null : (string)row[5];
-					resultRowNext.Property.Model = row[6] == null ? (string)null : (string)row[6];
-					resultRowNext.Property.OEMCode = row[7] == null ? (string)null : (string)row[7];
-					resultRowNext.Property.Years = row[8] == null ? (string)null : (string)row[8];
-					resultRowNext.Property.ColorBookNumber = row[9] == null ? (string)null : (string)row[9];
-					resultRowNext.Property.StandardFormulaCode = row[10] == null ? (string)null : (string)row[10];
-					resultRowNext.Property.FormulaCode = row[11] == null ? (string)null : (string)row[11];
-					resultRowNext.Property.Position = row[12] == null ? (string)null : (string)row[12];
-					resultRowNext.Property.Notes = row[13] == null ? (string)null : (string)row[13];
-					resultRowNext.Property.CombinedDescription = row[14] == null ? (string)null : (string)row[14];
-					resultRowNext.Property.HeaderInformation = row[15] == null ? (string)null : (string)row[15];
-					resultRowNext.Property.Variant = row[16] == null ? (string)null : (string)row[16];
-					resultRowNext.Property.Layer = row[17] == null ? (string)null : (string)row[17];
-					resultRowNext.Property.Version = row[18] == null ? (string)null : (string)row[18];
+					resultRowNext.Property.ColorDescription = row[2] == null ? null : (string)row[2];
+					resultRowNext.Property.PaintSystemNumber = row[3] == null ? null : (string)row[3];
+					resultRowNext.Property.PaintSystemDescription = row[4] == null ? null : (string)row[4];
+					resultRowNext.Property.Make = row[5] == null ? null : (string)row[5];
+					resultRowNext.Property.Model = row[6] == null ? null : (string)row[6];
+					resultRowNext.Property.OEMCode = row[7] == null ? null : (string)row[7];
+					resultRowNext.Property.Years = row[8] == null ? null : (string)row[8];
+					resultRowNext.Property.ColorBookNumber = row[9] == null ? null : (string)row[9];
+					resultRowNext.Property.StandardFormulaCode = row[10] == null ? null : (string)row[10];
+					resultRowNext.Property.FormulaCode = row[11] == null ? null : (string)row[11];
+					resultRowNext.Property.Position = row[12] == null ? null : (string)row[12];
+					resultRowNext.Property.Notes = row[13] == null ? null : (string)row[13];
+					resultRowNext.Property.CombinedDescription = row[14] == null ? null : (string)row[14];
+					resultRowNext.Property.HeaderInformation = row[15] == null ? null : (string)row[15];
+					resultRowNext.Property.Variant = row[16] == null ? null : (string)row[16];
+					resultRowNext.Property.Layer = row[17] == null ? null : (string)row[17];
+					resultRowNext.Property.Version = row[18] == null ? null : (string)row[18];
 					resultRowNext.Property.RevisionDate = (System.DateTime)row[19];
-					resultRowNext.Property.Solids = row[20] == null ? (string)null : (string)row[20];
-					resultRowNext.Property.PriceSuffix = row[21] == null ? (string)null : (string)row[21];
-					resultRowNext.Property.Status = row[22] == null ? (string)null : (string)row[22];
+					resultRowNext.Property.Solids = row[20] == null ? null : (string)row[20];
+					resultRowNext.Property.PriceSuffix = row[21] == null ? null : (string)row[21];
+					resultRowNext.Property.Status = row[22] == null ? null : (string)row[22];
 					resultRowNext.Property.IsPrimerClear = (bool)row[23];
 					resultRowNext.Property.LiterAmount = (decimal)row[24];
 					resultRowNext.Property.MixAmount = (decimal)row[25];
-					resultRowNext.Property.UnitOfMeasure = row[26] == null ? (string)null : (string)row[26];
+					resultRowNext.Property.UnitOfMeasure = row[26] == null ? null : (string)row[26];
 					resultRowNext.Property.GramAmountWasted = (decimal)row[27];
 					resultRowNext.Property.LiterAmountWasted = (decimal)row[28];
 					resultRowNext.Property.MixCost = (decimal)row[29];
@@ -363,12 +363,12 @@ namespace UserData {
 					resultRowNext.Property.WasteCost = (decimal)row[31];
 					resultRowNext.Property.CostPerGram = (decimal)row[32];
 					resultRowNext.Property.PricePerGram = (decimal)row[33];
-					resultRowNext.Property.RatioDescription = row[34] == null ? (string)null : (string)row[34];
+					resultRowNext.Property.RatioDescription = row[34] == null ? null : (string)row[34];
 					resultRowNext.Property.VOCGramsPerLiterRate = (decimal)row[35];
 					resultRowNext.Property.VOCGramsPerLiterRateExempt = (decimal)row[36];
 					resultRowNext.Property.VOCSprayedGrams = (decimal)row[37];
 					resultRowNext.Property.VOCLessExemptSprayedGrams = (decimal)row[38];
-					resultRowNext.Property.MixedBy = row[39] == null ? (string)null : (string)row[39];
+					resultRowNext.Property.MixedBy = row[39] == null ? null : (string)row[39];
 					resultRowNext.Property.MixDate = row[40] == null ? null : (System.DateTime?)row[40];
 					resultRowNext.Property.AssignedTo = row[41] == null ? null : (string)row[41];
 				};
@@ -407,31 +407,31 @@ namespace UserData {
 					resultRowNext.IsNewRecord = false;
 					resultRowNext.Property.MixId = (int)row[0];
 					resultRowNext.Property.JobId = (int)row[1];
-					resultRowNext.Property.ColorDescription = row[2] == null ? (string)null : (string)row[2];
-					resultRowNext.Property.PaintSystemNumber = row[3] == null ? (string)null : (string)row[3];
-					resultRowNext.Property.PaintSystemDescription = row[4] == null ? (string)null : (string)row[4];
-					resultRowNext.Property.Make = row[5] == null ? (string)null : (string)row[5];
-					resultRowNext.Property.Model = row[6] == null ? (string)null : (string)row[6];
-					resultRowNext.Property.OEMCode = row[7] == null ? (string)null : (string)row[7];
-					resultRowNext.Property.Years = row[8] == null ? (string)null : (string)row[8];
-					resultRowNext.Property.ColorBookNumber = row[9] == null ? (string)null : (string)row[9];
-					resultRowNext.Property.StandardFormulaCode = row[10] == null ? (string)null : (string)row[10];
-					resultRowNext.Property.FormulaCode = row[11] == null ? (string)null : (string)row[11];
-					resultRowNext.Property.Position = row[12] == null ? (string)null : (string)row[12];
-					resultRowNext.Property.Notes = row[13] == null ? (string)null : (string)row[13];
-					resultRowNext.Property.CombinedDescription = row[14] == null ? (string)null : (string)row[14];
-					resultRowNext.Property.HeaderInformation = row[15] == null ? (string)null : (string)row[15];
-					resultRowNext.Property.Variant = row[16] == null ? (string)null : (string)row[16];
-					resultRowNext.Property.Layer = row[17] == null ? (string)null : (string)row[17];
-					resultRowNext.Property.Version = row[18] == null ? (string)null : (string)row[18];
+					resultRowNext.Property.ColorDescription = row[2] == null ? null : (string)row[2];
+					resultRowNext.Property.PaintSystemNumber = row[3] == null ? null : (string)row[3];
+					resultRowNext.Property.PaintSystemDescription = row[4] == null ? null : (string)row[4];
+					resultRowNext.Property.Make = row[5] == null ? null : (string)row[5];
+					resultRowNext.Property.Model = row[6] == null ? null : (string)row[6];
+					resultRowNext.Property.OEMCode = row[7] == null ? null : (string)row[7];
+					resultRowNext.Property.Years = row[8] == null ? null : (string)row[8];
+					resultRowNext.Property.ColorBookNumber = row[9] == null ? null : (string)row[9];
+					resultRowNext.Property.StandardFormulaCode = row[10] == null ? null : (string)row[10];
+					resultRowNext.Property.FormulaCode = row[11] == null ? null : (string)row[11];
+					resultRowNext.Property.Position = row[12] == null ? null : (string)row[12];
+					resultRowNext.Property.Notes = row[13] == null ? null : (string)row[13];
+					resultRowNext.Property.CombinedDescription = row[14] == null ? null : (string)row[14];
+					resultRowNext.Property.HeaderInformation = row[15] == null ? null : (string)row[15];
+					resultRowNext.Property.Variant = row[16] == null ? null : (string)row[16];
+					resultRowNext.Property.Layer = row[17] == null ? null : (string)row[17];
+					resultRowNext.Property.Version = row[18] == null ? null : (string)row[18];
 					resultRowNext.Property.RevisionDate = (System.DateTime)row[19];
-					resultRowNext.Property.Solids = row[20] == null ? (string)null : (string)row[20];
-					resultRowNext.Property.PriceSuffix = row[21] == null ? (string)null : (string)row[21];
-					resultRowNext.Property.Status = row[22] == null ? (string)null : (string)row[22];
+					resultRowNext.Property.Solids = row[20] == null ? null : (string)row[20];
+					resultRowNext.Property.PriceSuffix = row[21] == null ? null : (string)row[21];
+					resultRowNext.Property.Status = row[22] == null ? null : (string)row[22];
 					resultRowNext.Property.IsPrimerClear = (bool)row[23];
 					resultRowNext.Property.LiterAmount = (decimal)row[24];
 					resultRowNext.Property.MixAmount = (decimal)row[25];
-					resultRowNext.Property.UnitOfMeasure = row[26] == null ? (string)null : (string)row[26];
+					resultRowNext.Property.UnitOfMeasure = row[26] == null ? null : (string)row[26];
 					resultRowNext.Property.GramAmountWasted = (decimal)row[27];
 					resultRowNext.Property.LiterAmountWasted = (decimal)row[28];
 					resultRowNext.Property.MixCost = (decimal)row[29];
@@ -439,12 +439,12 @@ namespace UserData {
 					resultRowNext.Property.WasteCost = (decimal)row[31];
 					resultRowNext.Property.CostPerGram = (decimal)row[32];
 					resultRowNext.Property.PricePerGram = (decimal)row[33];
-					resultRowNext.Property.RatioDescription = row[34] == null ? (string)null : (string)row[34];
+					resultRowNext.Property.RatioDescription = row[34] == null ? null : (string)row[34];
 					resultRowNext.Property.VOCGramsPerLiterRate = (decimal)row[35];
 					resultRowNext.Property.VOCGramsPerLiterRateExempt = (decimal)row[36];
 					resultRowNext.Property.VOCSprayedGrams = (decimal)row[37];
 					resultRowNext.Property.VOCLessExemptSprayedGrams = (decimal)row[38];
-					resultRowNext.Property.MixedBy = row[39] == null ? (string)null : (string)row[39];
+					resultRowNext.Property.MixedBy = row[39] == null ? null : (string)row[39];
 					resultRowNext.Property.MixDate = row[40] == null ? null : (System.DateTime?)row[40];
 					resultRowNext.Property.AssignedTo = row[41] == null ? null : (string)row[41];
 				};
