@@ -616,31 +616,31 @@ namespace UserData
                 }
                 else
                 {
-                    decimal x1 = WeightPercentWater / 100.0M;
-                    decimal x2 = WeightPercentAcetone / 100.0M;
-                    decimal x3 = WeightPercentPctbf / 100.0M;
-                    decimal x4 = WeightPercentSolidMaterial / 100.0M;
-                    decimal x5 = WeightPercentMa / 100.0M;
-                    decimal x6 = WeightPercentTba / 100.0M;
-                    decimal x7 = 0.0M;
+                    decimal fractionOfWater = WeightPercentWater / 100.0M;
+                    decimal fractionOfAcetone = WeightPercentAcetone / 100.0M;
+                    decimal fractionOfPcbtf = WeightPercentPctbf / 100.0M;
+                    decimal fractionOfSolids = WeightPercentSolidMaterial / 100.0M;
+                    decimal fractionOfMa = WeightPercentMa / 100.0M;
+                    decimal fractionOfTba = WeightPercentTba / 100.0M;
+                    decimal fractionOfPropylene = 0.0M;
 
                     // These two product numbers, matched ignoring case, are treated as holding 2%
                     // by weight of the propylene carbonate counted as exempt.
                     if (string.Compare(ProductNumber,"PCR-1463",true) == 0 || string.Compare(ProductNumber,"PCR-1464",true) == 0 )
                     {
-                        x7 = 0.02M;
+                        fractionOfPropylene = 0.02M;
                     }
 
                     // Density 1.2 gives 1200 for 1000 liters. At 20% water, the water volume is
                     // 0.2 × 1200 / 1000 = 0.24. At 10% acetone, the acetone volume is 120 / 791 ≈
                     // 0.152.
                     decimal weightOfThousandLiters = 1000.0M * Density;
-                    decimal volumeOfAcetone = x2 * weightOfThousandLiters / (SG_Acetone * 1000.0M);
-                    decimal volumeOfPcbtf = x3 * weightOfThousandLiters / (SG_PCBTF * 1000.0M);
-                    decimal volumeOfMa = x5 * weightOfThousandLiters / (SG_MA * 1000.0M);
-                    decimal volumeOfTba = x6 * weightOfThousandLiters / (SG_TBA * 1000.0M);
-                    decimal volumeOfWater = x1 * weightOfThousandLiters / (SG_Water * 1000.0M);
-                    decimal volumeOfPropylene = x7 * weightOfThousandLiters / (SG_PropyleneCarbonate * 1000.0M);
+                    decimal volumeOfAcetone = fractionOfAcetone * weightOfThousandLiters / (SG_Acetone * 1000.0M);
+                    decimal volumeOfPcbtf = fractionOfPcbtf * weightOfThousandLiters / (SG_PCBTF * 1000.0M);
+                    decimal volumeOfMa = fractionOfMa * weightOfThousandLiters / (SG_MA * 1000.0M);
+                    decimal volumeOfTba = fractionOfTba * weightOfThousandLiters / (SG_TBA * 1000.0M);
+                    decimal volumeOfWater = fractionOfWater * weightOfThousandLiters / (SG_Water * 1000.0M);
+                    decimal volumeOfPropylene = fractionOfPropylene * weightOfThousandLiters / (SG_PropyleneCarbonate * 1000.0M);
                     // This must stay equal to the divisor in the less-exempt branch of
                     // VOC_GetGramsPerLiter. With the figures above it is 1 − 0.24 − 0.152 ≈ 0.608.
                     decimal volumeOfTotal = 1.0M - volumeOfPropylene - volumeOfAcetone - volumeOfPcbtf - volumeOfMa - volumeOfTba - volumeOfWater;
@@ -687,42 +687,40 @@ namespace UserData
                 }
                 else
                 {
-                    decimal x1 = WeightPercentWater / 100.0M;
-                    decimal x2 = WeightPercentAcetone / 100.0M;
-                    decimal x3 = WeightPercentPctbf / 100.0M;
-                    decimal x4 = WeightPercentSolidMaterial / 100.0M;
-                    decimal x5 = WeightPercentMa / 100.0M;
-                    decimal x6 = WeightPercentTba / 100.0M;
-                    decimal x7 = 0.0M;
+                    decimal fractionOfWater = WeightPercentWater / 100.0M;
+                    decimal fractionOfAcetone = WeightPercentAcetone / 100.0M;
+                    decimal fractionOfPcbtf = WeightPercentPctbf / 100.0M;
+                    decimal fractionOfSolids = WeightPercentSolidMaterial / 100.0M;
+                    decimal fractionOfMa = WeightPercentMa / 100.0M;
+                    decimal fractionOfTba = WeightPercentTba / 100.0M;
+                    decimal fractionOfPropylene = 0.0M;
 
-                    if (string.Compare(ProductNumber, "PCR-1463", true) == 0) x7 = 0.02M;
-                    if (string.Compare(ProductNumber, "PCR-1464", true) == 0) x7 = 0.02M;
+                    if (string.Compare(ProductNumber, "PCR-1463", true) == 0) fractionOfPropylene = 0.02M;
+                    if (string.Compare(ProductNumber, "PCR-1464", true) == 0) fractionOfPropylene = 0.02M;
 
                     // The weight of 1000 liters, so density 1.2 gives 1200.
                     decimal weightOfThousandLiters = 1000.0M * Density;
                     // Everything that is not solid counts as volatile, so 40% solids leaves 0.6 ×
                     // 1200 = 720.
-                    decimal weightOfVsm = (1.0M - x4) * (weightOfThousandLiters);
-                    decimal weightOfAcetone = x2 * weightOfThousandLiters;
-                    decimal weightOfPcbtf = x3 * weightOfThousandLiters;
-                    decimal weightOfMa = x5 * weightOfThousandLiters;
-                    decimal weightOfTba = x6 * weightOfThousandLiters;
-                    decimal weightOfWater = x1 * weightOfThousandLiters;
-                    decimal weightOfPropylene = x7 * weightOfThousandLiters;
+                    decimal weightOfVsm = (1.0M - fractionOfSolids) * (weightOfThousandLiters);
+                    decimal weightOfAcetone = fractionOfAcetone * weightOfThousandLiters;
+                    decimal weightOfPcbtf = fractionOfPcbtf * weightOfThousandLiters;
+                    decimal weightOfMa = fractionOfMa * weightOfThousandLiters;
+                    decimal weightOfTba = fractionOfTba * weightOfThousandLiters;
+                    decimal weightOfWater = fractionOfWater * weightOfThousandLiters;
+                    decimal weightOfPropylene = fractionOfPropylene * weightOfThousandLiters;
 
                     // Without exemption, water is taken out of the weight but not out of the
                     // volume, giving 720 − 240 = 480 at 20% water.
                     if (!LessExempt)
                     {
-                        decimal final1 = (weightOfVsm - weightOfWater);
-                        return (final1);
+                        return (weightOfVsm - weightOfWater);
                     }
                     else if (OnlyWaterExempt)
                     {
                         // Divides by the volume left once water is removed: 480 / (1 − 240/1000) =
                         // 480 / 0.76 ≈ 631.6.
-                        decimal final2 = ((weightOfVsm - weightOfWater) / (1.0M - weightOfWater / (SG_Water * 1000.0M)));
-                        return (final2);
+                        return ((weightOfVsm - weightOfWater) / (1.0M - weightOfWater / (SG_Water * 1000.0M)));
                     }
                     else
                     {
@@ -733,9 +731,7 @@ namespace UserData
                         {
                             // Adding 10% acetone to the figures above gives (720 − 240 − 120) /
                             // 0.608 ≈ 591.8.
-                            decimal final3 = ((weightOfVsm - weightOfWater - weightOfPcbtf - weightOfAcetone - weightOfMa - weightOfTba - weightOfPropylene) / (1.0M - weightOfPropylene / (SG_PropyleneCarbonate * 1000.0M) - weightOfPcbtf / (SG_PCBTF * 1000.0M) - weightOfAcetone / (SG_Acetone * 1000.0M) - weightOfMa / (SG_MA * 1000.0M) - weightOfTba / (SG_TBA * 1000.0M) - weightOfWater / (SG_Water * 1000.0M)));
-
-                            return (final3);
+                            return ((weightOfVsm - weightOfWater - weightOfPcbtf - weightOfAcetone - weightOfMa - weightOfTba - weightOfPropylene) / (1.0M - weightOfPropylene / (SG_PropyleneCarbonate * 1000.0M) - weightOfPcbtf / (SG_PCBTF * 1000.0M) - weightOfAcetone / (SG_Acetone * 1000.0M) - weightOfMa / (SG_MA * 1000.0M) - weightOfTba / (SG_TBA * 1000.0M) - weightOfWater / (SG_Water * 1000.0M)));
                         }
                         catch
                         {
