@@ -672,16 +672,14 @@ namespace UserData
 
 					if (!LessExempt)
 					{
-						decimal value1 = dblLitersWithoutNonSolid - dblWaterPercentMass;
-						return value1;
+						return dblLitersWithoutNonSolid - dblWaterPercentMass;
 					}
 					else if (OnlyWaterExempt)
 					{
 						// Divides by one minus the water mass in kilograms per liter, taking the
 						// water volume out of the liter. Example: density 1.2 with 40% water gives
 						// 480 g/L water and a divisor of 0.52.
-						decimal value2 = (dblLitersWithoutNonSolid - dblWaterPercentMass) / (1.0M - dblWaterPercentMass / 1000.00M);
-						return value2;
+						return (dblLitersWithoutNonSolid - dblWaterPercentMass) / (1.0M - dblWaterPercentMass / 1000.00M);
 					}
 					else
 					{
@@ -691,8 +689,7 @@ namespace UserData
 							// its mass over 1000 times its specific gravity. If those volumes
 							// reach a full liter the divisor is zero, and the decimal division
 							// throws; the catch then returns zero.
-							decimal value3 = (dblLitersWithoutNonSolid - dblWaterPercentMass - dblTbaPercentMass - dblMaPercentMass - dblPcbtfPercentMass - dblAcetonePercentMass - dblPropyleneCarbonatePercentMass) / (1.0M - dblPropyleneCarbonatePercentMass / (1000.0M * SG_PropyleneCarbonate) - dblPcbtfPercentMass / (1000.0M * SG_PCBTF) - dblAcetonePercentMass / (1000.0M * SG_Acetone) - dblMaPercentMass / (1000.0M * SG_MA) - dblTbaPercentMass / (1000.0M * SG_TBA) - dblWaterPercentMass / (1000.0M * SG_Water));
-							return value3;
+							return (dblLitersWithoutNonSolid - dblWaterPercentMass - dblTbaPercentMass - dblMaPercentMass - dblPcbtfPercentMass - dblAcetonePercentMass - dblPropyleneCarbonatePercentMass) / (1.0M - dblPropyleneCarbonatePercentMass / (1000.0M * SG_PropyleneCarbonate) - dblPcbtfPercentMass / (1000.0M * SG_PCBTF) - dblAcetonePercentMass / (1000.0M * SG_Acetone) - dblMaPercentMass / (1000.0M * SG_MA) - dblTbaPercentMass / (1000.0M * SG_TBA) - dblWaterPercentMass / (1000.0M * SG_Water));
 						}
 						catch
 						{
