@@ -214,7 +214,7 @@ public BindingListView<glEmployee_tblContactInformation> BindingListItems
 get
 {
 if(Property.BindingListItems == null)
-Property.BindingListItems = new BindingListView<glEmployee_tblContactInformation>((IList)Items);
+Property.BindingListItems = new BindingListView<glEmployee_tblContactInformation>(Items);
 return Property.BindingListItems;
 }
 }

@@ -371,7 +371,7 @@ WHERE
 			/// which is the same as the parameterless constructor apart from what is passed in.
 			/// </summary>
 			public SearchProductPurchaseHistory(
-				long DateFrom = (long)0,
+				long DateFrom = 0,
 				string PartNumber = "",
 				decimal QuantityOrdered = 0,
 				decimal QuantityReceived = 0)
@@ -643,7 +643,7 @@ WHERE
 			{
 			}
 			public SearchProductUsage(
-				long DateFrom = (long)0,
+				long DateFrom = 0,
 				decimal Quantity = 0,
 				string PartNumber = "")
 			{

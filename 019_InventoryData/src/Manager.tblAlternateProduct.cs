@@ -255,7 +255,7 @@ WHERE
                     Update(AlternateProductId, fkCreatedByAccountId, fkOriginalProductId, fkAlternateProductId);
                 else
                 {
-                    Property.AlternateProductId = (int?)Insert(fkCreatedByAccountId, fkOriginalProductId, fkAlternateProductId);
+                    Property.AlternateProductId = Insert(fkCreatedByAccountId, fkOriginalProductId, fkAlternateProductId);
                     IsNewRecord = false;
                 }
                 }

@@ -484,7 +484,7 @@ WHERE
                     Update(AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalCountValue, fTotalVariance, fCompletedById, fUnPostById, fDateUnPost);
                 else
                 {
-                    Property.AuditId = (int?)Insert(fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalCountValue, fTotalVariance, fCompletedById, fUnPostById, fDateUnPost);
+                    Property.AuditId = Insert(fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalCountValue, fTotalVariance, fCompletedById, fUnPostById, fDateUnPost);
                     IsNewRecord = false;
                 }
                 }

@@ -104,7 +104,7 @@ namespace InventoryData
                     Update(CompanyAvailableVendorContactsId, fkCreatedByAccountId, fkCompanyId, fkVendorContactId);
                 else
                 {
-                    Property.CompanyAvailableVendorContactsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorContactId);
+                    Property.CompanyAvailableVendorContactsId = Insert(fkCreatedByAccountId, fkCompanyId, fkVendorContactId);
                     IsNewRecord = false;
                 }
                 }

@@ -300,7 +300,7 @@ WHERE
                     Update(CompanyAvailableVendorProductListsId, fkCreatedByAccountId, fkCompanyId, fkVendorProductListId);
                 else
                 {
-                    Property.CompanyAvailableVendorProductListsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorProductListId);
+                    Property.CompanyAvailableVendorProductListsId = Insert(fkCreatedByAccountId, fkCompanyId, fkVendorProductListId);
                     IsNewRecord = false;
                 }
                 }

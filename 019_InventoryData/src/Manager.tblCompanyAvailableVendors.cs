@@ -293,7 +293,7 @@ WHERE
                     Update(CompanyAvailableVendorsId, fkCreatedByAccountId, fkCompanyId, fkVendorId);
                 else
                 {
-                    Property.CompanyAvailableVendorsId = (int?)Insert(fkCreatedByAccountId, fkCompanyId, fkVendorId);
+                    Property.CompanyAvailableVendorsId = Insert(fkCreatedByAccountId, fkCompanyId, fkVendorId);
                     IsNewRecord = false;
                 }
                 }

@@ -245,7 +245,7 @@ WHERE
                     Update(CompanySelectedVendorContactsId, fkCompanyId, fkVendorContactId);
                 else
                 {
-                    Property.CompanySelectedVendorContactsId = (int?)Insert(fkCompanyId, fkVendorContactId);
+                    Property.CompanySelectedVendorContactsId = Insert(fkCompanyId, fkVendorContactId);
                     IsNewRecord = false;
                 }
                 }

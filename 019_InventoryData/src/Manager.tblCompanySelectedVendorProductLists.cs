@@ -245,7 +245,7 @@ WHERE
                     Update(CompanySelectedVendorProductListsId, fkCompanyId, fkVendorProductListId);
                 else
                 {
-                    Property.CompanySelectedVendorProductListsId = (int?)Insert(fkCompanyId, fkVendorProductListId);
+                    Property.CompanySelectedVendorProductListsId = Insert(fkCompanyId, fkVendorProductListId);
                     IsNewRecord = false;
                 }
                 }

@@ -125,7 +125,7 @@ namespace InventoryData
                    this.fkCreatedByAccount.Commit();
                    this.fkCreatedByAccountId = fkCreatedByAccount.AccountId.Value;
                 }
-                else if (fkCreatedByAccountId == 0 && (Object)fkCreatedByAccount != null)
+                else if (fkCreatedByAccountId == 0 && fkCreatedByAccount != null)
                 {
                    this.fkCreatedByAccount.Commit();
                    this.fkCreatedByAccountId = fkCreatedByAccount.AccountId.Value;
@@ -136,7 +136,7 @@ namespace InventoryData
                    this.fkCompany.Commit();
                    this.fkCompanyId = fkCompany.CompanyId.Value;
                 }
-                else if (fkCompanyId == 0 && (Object)fkCompany != null)
+                else if (fkCompanyId == 0 && fkCompany != null)
                 {
                    this.fkCompany.Commit();
                    this.fkCompanyId = fkCompany.CompanyId.Value;
@@ -147,7 +147,7 @@ namespace InventoryData
                    this.fkVendor.Commit();
                    this.fkVendorId = fkVendor.VendorId.Value;
                 }
-                else if (fkVendorId == 0 && (Object)fkVendor != null)
+                else if (fkVendorId == 0 && fkVendor != null)
                 {
                    this.fkVendor.Commit();
                    this.fkVendorId = fkVendor.VendorId.Value;

@@ -467,7 +467,7 @@ WHERE
                    this.fkCompany.Commit();
                    this.fkCompanyId = fkCompany.CompanyId.Value;
                 }
-                else if (fkCompanyId == 0 && (Object)fkCompany != null)
+                else if (fkCompanyId == 0 && fkCompany != null)
                 {
                    this.fkCompany.Commit();
                    this.fkCompanyId = fkCompany.CompanyId.Value;

@@ -39,7 +39,7 @@ namespace InventoryData
                 {
                     // The view wraps the Items list itself, so changes to Items show up through
                     // this view.
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeSetting>((System.Collections.IList)Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeSetting>(Items);
                     return Property.BindingListItems;
                 }
             }
@@ -507,7 +507,7 @@ WHERE
             {
                 get
                 {
-                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeStatus>((System.Collections.IList)Items);
+                    if (Property.BindingListItems == null) Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<tblEmployeeStatus>(Items);
                     return Property.BindingListItems;
                 }
             }

@@ -422,7 +422,7 @@ WHERE
                     Update(JobLineItemId, fkJobId, fkEmployeeId, fkInventoryItemId, fCostEach, fPriceEach, fQuantity, fDateTimeStamp, fSequence);
                 else
                 {
-                    Property.JobLineItemId = (int?)Insert(fkJobId, fkEmployeeId, fkInventoryItemId, fCostEach, fPriceEach, fQuantity, fDateTimeStamp, fSequence);
+                    Property.JobLineItemId = Insert(fkJobId, fkEmployeeId, fkInventoryItemId, fCostEach, fPriceEach, fQuantity, fDateTimeStamp, fSequence);
                     IsNewRecord = false;
                 }
                 }

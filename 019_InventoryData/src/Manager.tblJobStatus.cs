@@ -275,7 +275,7 @@ WHERE
                     Update(JobStatusId, fkCreatedByAccountId, fJobStatusDescription, fSequence);
                 else
                 {
-                    Property.JobStatusId = (int?)Insert(fkCreatedByAccountId, fJobStatusDescription, fSequence);
+                    Property.JobStatusId = Insert(fkCreatedByAccountId, fJobStatusDescription, fSequence);
                     IsNewRecord = false;
                 }
                 }

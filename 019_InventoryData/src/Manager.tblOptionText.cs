@@ -250,7 +250,7 @@ WHERE
                     Update(OptionTextId, fOptionType, fOptionText, fSortOrder, fkCompanyId);
                 else
                 {
-                    Property.OptionTextId = (int?)Insert(fOptionType, fOptionText, fSortOrder, fkCompanyId);
+                    Property.OptionTextId = Insert(fOptionType, fOptionText, fSortOrder, fkCompanyId);
                     IsNewRecord = false;
                 }
                 }

@@ -422,7 +422,7 @@ WHERE
                     Update(ProductId, fkCreatedByAccountId, fkBrandId, fkProductCategoryId, fPartNumber, fBarcode, fProductDescription);
                 else
                 {
-                    Property.ProductId = (int?)Insert(fkCreatedByAccountId, fkBrandId, fkProductCategoryId, fPartNumber, fBarcode, fProductDescription);
+                    Property.ProductId = Insert(fkCreatedByAccountId, fkBrandId, fkProductCategoryId, fPartNumber, fBarcode, fProductDescription);
                     IsNewRecord = false;
                 }
                 }

@@ -269,7 +269,7 @@ WHERE
                     Update(ProductCategoryId, fkCreatedByAccountId, fProductCategoryDescription);
                 else
                 {
-                    Property.ProductCategoryId = (int?)Insert(fkCreatedByAccountId, fProductCategoryDescription);
+                    Property.ProductCategoryId = Insert(fkCreatedByAccountId, fProductCategoryDescription);
                     IsNewRecord = false;
                 }
                 }

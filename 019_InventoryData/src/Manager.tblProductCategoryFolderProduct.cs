@@ -199,7 +199,7 @@ WHERE
                     Update(ProductCategoryFolderProductId, fkProductCategoryFolderId, fkProductId);
                 else
                 {
-                    Property.ProductCategoryFolderProductId = (int?)Insert(fkProductCategoryFolderId, fkProductId);
+                    Property.ProductCategoryFolderProductId = Insert(fkProductCategoryFolderId, fkProductId);
                     IsNewRecord = false;
                 }
                 }

@@ -260,7 +260,7 @@ WHERE
                     Update(ProductProductStatusId, fkCreatedByAccountId, fkProductId, fkProductStatusId);
                 else
                 {
-                    Property.ProductProductStatusId = (int?)Insert(fkCreatedByAccountId, fkProductId, fkProductStatusId);
+                    Property.ProductProductStatusId = Insert(fkCreatedByAccountId, fkProductId, fkProductStatusId);
                     IsNewRecord = false;
                 }
                 }

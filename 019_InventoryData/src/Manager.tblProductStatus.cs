@@ -256,7 +256,7 @@ WHERE
                     Update(ProductStatusId, fkCreatedByAccountId, fProductStatusDescription, fSequence);
                 else
                 {
-                    Property.ProductStatusId = (int?)Insert(fkCreatedByAccountId, fProductStatusDescription, fSequence);
+                    Property.ProductStatusId = Insert(fkCreatedByAccountId, fProductStatusDescription, fSequence);
                     IsNewRecord = false;
                 }
                 }

@@ -943,7 +943,7 @@ WHERE
                     Update(PurchaseOrderId, fkCompanyId, fkVendorId, fkBillToId, fkEmployeeId, fkPurchaseOrderStatusId, fPurchaseOrderNumber, fVendorDescription, fMessage, fDateCreated, fDateSubmitted, fDateClosed, fDateLastReceipt, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalItemCount, fTotalLineItemCount, fEDIMethod, fEDIParameter, fEDIPayloadID, fEDIOrderID, fEDIMessage, fEDIWebOrderId, fShipper, fShipperTrackingNumber);
                 else
                 {
-                    Property.PurchaseOrderId = (int?)Insert(fkCompanyId, fkVendorId, fkBillToId, fkEmployeeId, fkPurchaseOrderStatusId, fPurchaseOrderNumber, fVendorDescription, fMessage, fDateCreated, fDateSubmitted, fDateClosed, fDateLastReceipt, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalItemCount, fTotalLineItemCount, fEDIMethod, fEDIParameter, fEDIPayloadID, fEDIOrderID, fEDIMessage, fEDIWebOrderId, fShipper, fShipperTrackingNumber);
+                    Property.PurchaseOrderId = Insert(fkCompanyId, fkVendorId, fkBillToId, fkEmployeeId, fkPurchaseOrderStatusId, fPurchaseOrderNumber, fVendorDescription, fMessage, fDateCreated, fDateSubmitted, fDateClosed, fDateLastReceipt, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalItemCount, fTotalLineItemCount, fEDIMethod, fEDIParameter, fEDIPayloadID, fEDIOrderID, fEDIMessage, fEDIWebOrderId, fShipper, fShipperTrackingNumber);
                     IsNewRecord = false;
                 }
                 }

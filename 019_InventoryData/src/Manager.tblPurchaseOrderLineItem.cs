@@ -511,7 +511,7 @@ WHERE
                     Update(PurchaseOrderLineItemId, fkPurchaseOrderId, fkInventoryItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fSequence, fCostEach, fTaxable, fPartNumber, fDescription, fShipper, fShipperTrackingNumber);
                 else
                 {
-                    Property.PurchaseOrderLineItemId = (int?)Insert(fkPurchaseOrderId, fkInventoryItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fSequence, fCostEach, fTaxable, fPartNumber, fDescription, fShipper, fShipperTrackingNumber);
+                    Property.PurchaseOrderLineItemId = Insert(fkPurchaseOrderId, fkInventoryItemId, fQuantityOrdered, fQuantityReceived, fQuantityBackOrdered, fSequence, fCostEach, fTaxable, fPartNumber, fDescription, fShipper, fShipperTrackingNumber);
                     IsNewRecord = false;
                 }
                 }

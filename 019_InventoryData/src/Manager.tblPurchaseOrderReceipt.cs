@@ -577,7 +577,7 @@ WHERE
                     Update(PurchaseOrderReceiptId, fkPurchaseOrderId, fkEmployeeId, fInvoiceNumber, fDateReceived, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalLineItemCount, fTotalItemCount);
                 else
                 {
-                    Property.PurchaseOrderReceiptId = (int?)Insert(fkPurchaseOrderId, fkEmployeeId, fInvoiceNumber, fDateReceived, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalLineItemCount, fTotalItemCount);
+                    Property.PurchaseOrderReceiptId = Insert(fkPurchaseOrderId, fkEmployeeId, fInvoiceNumber, fDateReceived, fTotalCost, fTaxRate, fTotalTaxes, fGrandTotal, fTotalReceived, fTotalBackOrdered, fTotalCancelled, fTotalLineItemCount, fTotalItemCount);
                     IsNewRecord = false;
                 }
                 }

@@ -275,7 +275,7 @@ WHERE
                     Update(PurchaseOrderStatusId, fkCreatedByAccountId, fPurchaseOrderStatusDescription, fSequence);
                 else
                 {
-                    Property.PurchaseOrderStatusId = (int?)Insert(fkCreatedByAccountId, fPurchaseOrderStatusDescription, fSequence);
+                    Property.PurchaseOrderStatusId = Insert(fkCreatedByAccountId, fPurchaseOrderStatusDescription, fSequence);
                     IsNewRecord = false;
                 }
                 }

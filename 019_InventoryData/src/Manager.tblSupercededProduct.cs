@@ -234,7 +234,7 @@ WHERE
                     Update(SupercededProductId, fkCreatedByAccountId, fkOldProductId, fkNewProductId);
                 else
                 {
-                    Property.SupercededProductId = (int?)Insert(fkCreatedByAccountId, fkOldProductId, fkNewProductId);
+                    Property.SupercededProductId = Insert(fkCreatedByAccountId, fkOldProductId, fkNewProductId);
                     IsNewRecord = false;
                 }
                 }

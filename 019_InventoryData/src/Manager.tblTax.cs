@@ -420,7 +420,7 @@ WHERE
                     Update(TaxId, fkCompanyId, fTaxPurpose, fTaxRate, fkInventoryItemId, fCustomTaxRate, fFreight, fLoss, fAdditional, fExtraDiscount, fModifiedBy, fDateModified);
                 else
                 {
-                    Property.TaxId = (int?)Insert(fkCompanyId, fTaxPurpose, fTaxRate, fkInventoryItemId, fCustomTaxRate, fFreight, fLoss, fAdditional, fExtraDiscount, fModifiedBy, fDateModified);
+                    Property.TaxId = Insert(fkCompanyId, fTaxPurpose, fTaxRate, fkInventoryItemId, fCustomTaxRate, fFreight, fLoss, fAdditional, fExtraDiscount, fModifiedBy, fDateModified);
                     IsNewRecord = false;
                 }
                 }

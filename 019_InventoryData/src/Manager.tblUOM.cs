@@ -317,7 +317,7 @@ WHERE
                     Update(UOMId, fkCreatedByAccountId, fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder);
                 else
                 {
-                    Property.UOMId = (int?)Insert(fkCreatedByAccountId, fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder);
+                    Property.UOMId = Insert(fkCreatedByAccountId, fAbbreviation, fDescription, fPluralDescription, fConversionFactor, fMeasurementType, fSortOrder);
                     IsNewRecord = false;
                 }
                 }

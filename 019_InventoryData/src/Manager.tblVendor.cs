@@ -257,7 +257,7 @@ WHERE
                     Update(VendorId, fkCreatedByAccountId, fVendorName);
                 else
                 {
-                    Property.VendorId = (int?)Insert(fkCreatedByAccountId, fVendorName);
+                    Property.VendorId = Insert(fkCreatedByAccountId, fVendorName);
                     IsNewRecord = false;
                 }
                 }

@@ -334,7 +334,7 @@ WHERE
                     Update(VendorContactId, fkCreatedByAccountId, fkVendorId, fkContactInformationId);
                 else
                 {
-                    Property.VendorContactId = (int?)Insert(fkCreatedByAccountId, fkVendorId, fkContactInformationId);
+                    Property.VendorContactId = Insert(fkCreatedByAccountId, fkVendorId, fkContactInformationId);
                     IsNewRecord = false;
                 }
                 }

@@ -303,7 +303,7 @@ WHERE
                     Update(VendorProductListId, fkCreatedByAccountId, fkVendorId, fVendorProductListDescription);
                 else
                 {
-                    Property.VendorProductListId = (int?)Insert(fkCreatedByAccountId, fkVendorId, fVendorProductListDescription);
+                    Property.VendorProductListId = Insert(fkCreatedByAccountId, fkVendorId, fVendorProductListDescription);
                     IsNewRecord = false;
                 }
                 }

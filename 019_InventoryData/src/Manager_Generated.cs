@@ -116,7 +116,7 @@ typeof(Boolean),
 				if (Relation.fkInventoryItem != value)
 					NeedsCommit = true;
 				Relation.fkInventoryItem = value;
-				if ((Int32?)value.InventoryItemId != null)
+				if (value.InventoryItemId != null)
 				{
 					if (this.fkInventoryItemId != (Int32)value.InventoryItemId)
 						NeedsCommit = true;
@@ -124,7 +124,7 @@ typeof(Boolean),
 				}
 				else
 				{
-					this.fkInventoryItemId = (Int32)0;
+					this.fkInventoryItemId = 0;
 				}
 			}
 		}
@@ -541,32 +541,32 @@ typeof(Boolean),
 			if (Relation.fkAudit != null)
 			{
 				fkAudit.Commit();
-				this.fkAuditId = (Int32)(Int32?)fkAudit.AuditId;
+				this.fkAuditId = (Int32)fkAudit.AuditId;
 			}
 			else if (this.fkAuditId == 0 && fkAudit != null)
 			{
 				fkAudit.Commit();
-				this.fkAuditId = (Int32)(Int32?)fkAudit.AuditId;
+				this.fkAuditId = (Int32)fkAudit.AuditId;
 			}
 			if (Relation.fkEmployee != null)
 			{
 				fkEmployee.Commit();
-				this.fkEmployeeId = (Int32)(Int32?)fkEmployee.EmployeeId;
+				this.fkEmployeeId = (Int32)fkEmployee.EmployeeId;
 			}
 			else if (this.fkEmployeeId == 0 && fkEmployee != null)
 			{
 				fkEmployee.Commit();
-				this.fkEmployeeId = (Int32)(Int32?)fkEmployee.EmployeeId;
+				this.fkEmployeeId = (Int32)fkEmployee.EmployeeId;
 			}
 			if (Relation.fkInventoryItem != null)
 			{
 				fkInventoryItem.Commit();
-				this.fkInventoryItemId = (Int32)(Int32?)fkInventoryItem.InventoryItemId;
+				this.fkInventoryItemId = (Int32)fkInventoryItem.InventoryItemId;
 			}
 			else if (this.fkInventoryItemId == 0 && fkInventoryItem != null)
 			{
 				fkInventoryItem.Commit();
-				this.fkInventoryItemId = (Int32)(Int32?)fkInventoryItem.InventoryItemId;
+				this.fkInventoryItemId = (Int32)fkInventoryItem.InventoryItemId;
 			}
 
 			if (IsNewRecord == false)
@@ -880,7 +880,7 @@ WHERE
 				if (Relation.fkCreatedByAccount != value)
 					NeedsCommit = true;
 				Relation.fkCreatedByAccount = value;
-				if ((Int32?)value.AccountId != null)
+				if (value.AccountId != null)
 				{
 					if (this.fkCreatedByAccountId != (Int32)value.AccountId)
 						NeedsCommit = true;
@@ -888,7 +888,7 @@ WHERE
 				}
 				else
 				{
-					this.fkCreatedByAccountId = (Int32)0;
+					this.fkCreatedByAccountId = 0;
 				}
 			}
 		}

@@ -36,7 +36,7 @@ namespace InventoryData
                     // needed. Later changes to that same list are what the view presents to bound
                     // controls.
                     if (Property.BindingListItems == null)
-                        Property.BindingListItems = new BindingListView<SearchPurchaseOrders>((IList)Items);
+                        Property.BindingListItems = new BindingListView<SearchPurchaseOrders>(Items);
                     return Property.BindingListItems;
                 }
             }

@@ -172,7 +172,7 @@ namespace InventoryData
                     Update(AccountId, fkCreatedByAccountId, fkPrimaryCompanyId, fAccountDescription, fAccountNumber, fLoginPassword, fActive);
                 else
                 {
-                    Property.AccountId = (int?)Insert(fkCreatedByAccountId, fkPrimaryCompanyId, fAccountDescription, fAccountNumber, fLoginPassword, fActive);
+                    Property.AccountId = Insert(fkCreatedByAccountId, fkPrimaryCompanyId, fAccountDescription, fAccountNumber, fLoginPassword, fActive);
                     IsNewRecord = false;
                 }
                 if (Relation.tblAccounts != null)

@@ -159,7 +159,7 @@ namespace InventoryData
                 {
                     // For a new row, the value returned by Insert is stored as the brand's key.
                     // Later updates and the products' fkBrandId depend on it.
-                    Property.BrandId = (Int32?)Insert(fkCreatedByAccountId, fBrandDescription);
+                    Property.BrandId = Insert(fkCreatedByAccountId, fBrandDescription);
                     IsNewRecord = false;
                 }
                 // Products are saved after the brand so each one can take the brand's id, which

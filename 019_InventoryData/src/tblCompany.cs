@@ -676,7 +676,7 @@ WHERE
                     next.IsNewRecord = false;
                     // The cast through Int32 fails if a row's key is not an Int32. ColumnTypes
                     // declares the key column as Int32.
-                    next.Property.CompanyId = (Int32?)(Int32)columns[0];
+                    next.Property.CompanyId = (Int32)columns[0];
                     next.Property.fkCreatedByAccountId = (Int32)columns[1];
                     next.Property.fkContactInformationId = (Int32)columns[2];
                     next.Property.fCompanyName = (String)columns[3];
@@ -723,7 +723,7 @@ WHERE
                         next = next.Next;
                     }
                     next.IsNewRecord = false;
-                    next.Property.CompanyId = (Int32?)(Int32)columns[0];
+                    next.Property.CompanyId = (Int32)columns[0];
                     next.Property.fkCreatedByAccountId = (Int32)columns[1];
                     next.Property.fkContactInformationId = (Int32)columns[2];
                     next.Property.fCompanyName = (String)columns[3];
@@ -769,7 +769,7 @@ WHERE
                         next = next.Next;
                     }
                     next.IsNewRecord = false;
-                    next.Property.CompanyId = (Int32?)(Int32)columns[0];
+                    next.Property.CompanyId = (Int32)columns[0];
                     next.Property.fkCreatedByAccountId = (Int32)columns[1];
                     next.Property.fkContactInformationId = (Int32)columns[2];
                     next.Property.fCompanyName = (String)columns[3];
@@ -814,7 +814,7 @@ WHERE
                         next = next.Next;
                     }
                     next.IsNewRecord = false;
-                    next.Property.CompanyId = (Int32?)(Int32)columns[0];
+                    next.Property.CompanyId = (Int32)columns[0];
                     next.Property.fkCreatedByAccountId = (Int32)columns[1];
                     next.Property.fkContactInformationId = (Int32)columns[2];
                     next.Property.fCompanyName = (String)columns[3];

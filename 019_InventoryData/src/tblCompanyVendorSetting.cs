@@ -82,7 +82,7 @@ namespace InventoryData
                     Update(CompanyVendorSettingId, fkCompanyId, fkVendorId, fSettingName, fSettingValue);
                 else
                 {
-                    Property.CompanyVendorSettingId = (int?)Insert(fkCompanyId, fkVendorId, fSettingName, fSettingValue);
+                    Property.CompanyVendorSettingId = Insert(fkCompanyId, fkVendorId, fSettingName, fSettingValue);
                     IsNewRecord = false;
                 }
                 }

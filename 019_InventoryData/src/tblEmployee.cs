@@ -489,7 +489,7 @@ WHERE
                     Update(EmployeeId, fkCompanyId, fkContactInformationId, fkEmployeeStatusId, fkEmployeeTypeId, fEmployeeNumber, fLoginName, fLoginPassword);
                 else
                 {
-                    Property.EmployeeId = (int?)Insert(fkCompanyId, fkContactInformationId, fkEmployeeStatusId, fkEmployeeTypeId, fEmployeeNumber, fLoginName, fLoginPassword);
+                    Property.EmployeeId = Insert(fkCompanyId, fkContactInformationId, fkEmployeeStatusId, fkEmployeeTypeId, fEmployeeNumber, fLoginName, fLoginPassword);
                     IsNewRecord = false;
                 }
                 }

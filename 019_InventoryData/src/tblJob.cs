@@ -430,7 +430,7 @@ namespace InventoryData
                     Update(JobId, fkCompanyId, fkEmployeeId, fkJobStatusId, fJobNumber, fJobDescription, fDateCreated, fDateClosed, fTaxRate, fTotalTaxes, fTotalPrice, fGrandTotal, fTotalCost, fLorretorId);
                 else
                 {
-                    Property.JobId = (int?)Insert(fkCompanyId, fkEmployeeId, fkJobStatusId, fJobNumber, fJobDescription, fDateCreated, fDateClosed, fTaxRate, fTotalTaxes, fTotalPrice, fGrandTotal, fTotalCost, fLorretorId);
+                    Property.JobId = Insert(fkCompanyId, fkEmployeeId, fkJobStatusId, fJobNumber, fJobDescription, fDateCreated, fDateClosed, fTaxRate, fTotalTaxes, fTotalPrice, fGrandTotal, fTotalCost, fLorretorId);
                     IsNewRecord = false;
                 }
                 }
