@@ -28,7 +28,7 @@ public static string Encode(string p)
 		bool Encoded = false;
 
 		//special character control.
-		if ( (Int32)c < 48 || c > 122 )
+		if ( c < 48 || c > 122 )
 			{
 			A.Append("%" + ((Int32) c).ToString("x2"));
 			Encoded = true;
