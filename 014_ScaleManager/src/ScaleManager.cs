@@ -60,8 +60,8 @@ namespace ScaleManager
             // The count is of leading blanks. The text is shifted right by that many "X" widths so
             // padding made of spaces keeps its place under a proportional font. Inversion still
             // covers the whole length, spaces included.
-            var nonblanks = text.Length - (text.TrimStart()).Length;
-            DrawText(x + (nonblanks * GetFontWidth(font)), y, text, font);
+            var leadingBlanks = text.Length - (text.TrimStart()).Length;
+            DrawText(x + (leadingBlanks * GetFontWidth(font)), y, text, font);
             if (invert)
             {
                 InvertText(x, y, text.Length, font);
