@@ -13,9 +13,7 @@ public class trx
 	}
 	public override string ToString()
 	{
-		string returned = Translation.Translator.CurrentTranslator.GetTrx(english);
-
-		return returned;
+		return Translation.Translator.CurrentTranslator.GetTrx(english);
 	}
 
 	public static implicit operator trx(string s)

@@ -160,7 +160,6 @@ namespace Translation
             Languages.Sort();
         }
 
-        // Bug Fix 6114:OmniEdge conversion
         // Conversion from 3.4 to OmniEdge: The Tones and Chips screen was showing the wrong 
         // text for required headers(Section 2, 2.5, and Section 3)
         readonly string[,] MATRIXEDGE_REPLACE_KEYS = {
@@ -178,7 +177,7 @@ namespace Translation
 			if (english == null) return null;
             string text;
 
-            // Bug Fix 6114:OmniEdge conversion
+            // OmniEdge conversion
             if (Configuration.BrandConfiguration == Configuration.eBrandConfiguration.OmniEdge)
 			{
                 // For the OmniEdge brand the label is swapped first, so the brand's wording is
