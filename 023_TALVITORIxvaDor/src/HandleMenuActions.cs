@@ -108,8 +108,7 @@ namespace TALVITOR.IxvaDor
         private static IntPtr SearchForWindow()
         {
             // Looks for a dialog-class window titled "Spectro".
-            IntPtr hwnd = WindowSearcher.SearchForWindow("#32770", "Spectro");
-            return hwnd;
+            return WindowSearcher.SearchForWindow("#32770", "Spectro");
         }
         private static void LaunchSpectro()
         {
