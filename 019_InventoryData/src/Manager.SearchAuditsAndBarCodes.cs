@@ -29,9 +29,9 @@ namespace InventoryData
                 // Swapping two entries silently filters on the wrong column instead of failing.
                 var results = Manager.Select(query, ColumnTypes, new Object[] { fAuditStatusDescription, fContactFirstName, fContactLastName, AuditId, fkCompanyId, fkEmployeeId, fkAuditStatusId, fDateCreated, fDateClosed, fTotalOldQOH, fTotalVariance, fTotalCountValue, fCompletedById, fUnPostById, fDateUnPost });
 
-                // tmp keeps the head of the chain built through Next, and aSearchAudits is its
-                // tail. Only tmp is walked afterwards, so the head must never be reassigned.
-                SearchAudits tmp = null, aSearchAudits = null;
+                // head keeps the start of the chain built through Next, and aSearchAudits is its
+                // tail. Only head is walked afterwards, so the head must never be reassigned.
+                SearchAudits head = null, aSearchAudits = null;
 
                 foreach (var result in results)
                 {
@@ -39,8 +39,8 @@ namespace InventoryData
                     // which keeps the rows in the order the reader returned them.
                     if (aSearchAudits == null)
                     {
-                        tmp = new SearchAudits();
-                        aSearchAudits = tmp;
+                        head = new SearchAudits();
+                        aSearchAudits = head;
                     }
                     else
                     {
@@ -70,13 +70,13 @@ namespace InventoryData
                     aSearchAudits.Property.fDateUnPost = (long?)result[14];
                 }
 
-                // Flattens the Next chain into a list for data binding. With no rows tmp stays
+                // Flattens the Next chain into a list for data binding. With no rows head stays
                 // null, and an empty list is returned, never null.
                 var retval = new List<SearchAudits>();
-                while (tmp != null)
+                while (head != null)
                 {
-                    retval.Add(tmp);
-                    tmp = tmp.Next;
+                    retval.Add(head);
+                    head = head.Next;
                 }
 
                 return retval;
@@ -95,14 +95,14 @@ namespace InventoryData
                 // status.
                 var results = Manager.Select(SelectAuditDateQuery, ItemColumnTypes, new Object[] { dt.Ticks, itemId, auditStatus});
 
-                SearchAudits tmp = null, aSearchAudits = null;
+                SearchAudits head = null, aSearchAudits = null;
 
                 foreach (var result in results)
                 {
                     if (aSearchAudits == null)
                     {
-                        tmp = new SearchAudits();
-                        aSearchAudits = tmp;
+                        head = new SearchAudits();
+                        aSearchAudits = head;
                     }
                     else
                     {
@@ -117,10 +117,10 @@ namespace InventoryData
 
                 // Same flattening as above; no rows gives an empty list.
                 var retval = new List<SearchAudits>();
-                while (tmp != null)
+                while (head != null)
                 {
-                    retval.Add(tmp);
-                    tmp = tmp.Next;
+                    retval.Add(head);
+                    head = head.Next;
                 }
 
                 return retval;
@@ -568,15 +568,15 @@ WHERE
 
                 var results = Manager.Select(SelectQuery, ColumnTypes, new Object[] { fBrandDescription, fPartNumber, fProductDescription, fBarcode, fAlternateBarCode, fQuantityRepresented, InventoryItemId, fMyCost, fQuantityOnHand, fDeleted, ProductId, fPurchaseUnitOfMeasure, fSellUnitOfMeasure, fNumberOfSellUnitsPerPurchaseUnit, fCaseQuantity });
 
-                // tmp is the head of the Next chain and aSearchBarCodes is the tail.
-                SearchBarCodes tmp = null, aSearchBarCodes = null;
+                // head is the start of the Next chain and aSearchBarCodes is the tail.
+                SearchBarCodes head = null, aSearchBarCodes = null;
 
                 foreach (var result in results)
                 {
                     if (aSearchBarCodes == null)
                     {
-                        tmp = new SearchBarCodes();
-                        aSearchBarCodes = tmp;
+                        head = new SearchBarCodes();
+                        aSearchBarCodes = head;
                     }
                     else
                     {
@@ -605,10 +605,10 @@ WHERE
 
                 // Walks the chain from the head so the list keeps row order.
                 var retval = new List<SearchBarCodes>();
-                while (tmp != null)
+                while (head != null)
                 {
-                    retval.Add(tmp);
-                    tmp = tmp.Next;
+                    retval.Add(head);
+                    head = head.Next;
                 }
 
                 return retval;
@@ -624,14 +624,14 @@ WHERE
             {
                 var results = Manager.Select(SelectQuery, ColumnTypes, new Object[] { fBrandDescription, fPartNumber, fProductDescription, fBarcode, fAlternateBarCode, fQuantityRepresented, InventoryItemId, fMyCost, fQuantityOnHand, fDeleted, ProductId, fPurchaseUnitOfMeasure, fSellUnitOfMeasure, fNumberOfSellUnitsPerPurchaseUnit, fCaseQuantity });
 
-                SearchBarCodes tmp = null, aSearchBarCodes = null;
+                SearchBarCodes head = null, aSearchBarCodes = null;
 
                 foreach (var result in results)
                 {
                     if (aSearchBarCodes == null)
                     {
-                        tmp = new SearchBarCodes();
-                        aSearchBarCodes = tmp;
+                        head = new SearchBarCodes();
+                        aSearchBarCodes = head;
                     }
                     else
                     {
@@ -656,8 +656,8 @@ WHERE
                     aSearchBarCodes.Property.fCaseQuantity = (decimal?)result[14];
                 }
 
-                // tmp is the first row's object, so later rows can be reached through Next.
-                return tmp;
+                // head is the first row's object, so later rows can be reached through Next.
+                return head;
             }
 
             #region SelectWithQuery(string query, string fBrandDescription = null, string fPartNumber = null, string fProductDescription = null, string fBarcode = null, string fAlternateBarCode = null, decimal? fQuantityRepresented = null, int? InventoryItemId = null, decimal? fMyCost = null, decimal? fQuantityOnHand = null, bool? fDeleted = null, int? ProductId = null, string fPurchaseUnitOfMeasure = null, string fSellUnitOfMeasure = null, decimal? fNumberOfSellUnitsPerPurchaseUnit = null, decimal? fCaseQuantity = null)
@@ -671,14 +671,14 @@ WHERE
             {
                 var results = Manager.Select(query, ColumnTypes, new Object[] { fBrandDescription, fPartNumber, fProductDescription, fBarcode, fAlternateBarCode, fQuantityRepresented, InventoryItemId, fMyCost, fQuantityOnHand, fDeleted, ProductId, fPurchaseUnitOfMeasure, fSellUnitOfMeasure, fNumberOfSellUnitsPerPurchaseUnit, fCaseQuantity });
 
-                SearchBarCodes tmp = null, aSearchBarCodes = null;
+                SearchBarCodes head = null, aSearchBarCodes = null;
 
                 foreach (var result in results)
                 {
                     if (aSearchBarCodes == null)
                     {
-                        tmp = new SearchBarCodes();
-                        aSearchBarCodes = tmp;
+                        head = new SearchBarCodes();
+                        aSearchBarCodes = head;
                     }
                     else
                     {
@@ -705,10 +705,10 @@ WHERE
 
                 // With no rows the chain is empty, and the method returns an empty list.
                 var retval = new List<SearchBarCodes>();
-                while (tmp != null)
+                while (head != null)
                 {
-                    retval.Add(tmp);
-                    tmp = tmp.Next;
+                    retval.Add(head);
+                    head = head.Next;
                 }
 
                 return retval;
