@@ -16,7 +16,7 @@ namespace InventoryData
         /// by index, so adding or moving a column means changing this array, the casts and the
         /// argument arrays together.
         /// </summary>
-        private static new Type[] ColumnTypes = new Type[] {
+        private static Type[] ColumnTypes = new Type[] {
                typeof(int)
               ,typeof(int)
               ,typeof(int)

@@ -18,7 +18,7 @@ namespace InventoryData
         /// description. Readers cast by index, so this array, the query and the casts must change
         /// together.
         /// </summary>
-        private static new Type[] ColumnTypes = new Type[] {
+        private static Type[] ColumnTypes = new Type[] {
                typeof(int)
               ,typeof(int)
               ,typeof(int)
