@@ -71,8 +71,7 @@ namespace InventoryData
 			using (SqlCommand command = new SqlCommand(query, conn))
 			{
                 command.CommandTimeout = 0;
-				int returnedvalue = command.ExecuteNonQuery();
-				return returnedvalue;
+				return command.ExecuteNonQuery();
 			}
 		}
 
