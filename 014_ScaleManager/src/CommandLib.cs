@@ -741,8 +741,7 @@ namespace ScaleManager
         public int GetFontHeight(FontNumber fontNumber)
         {
             System.Drawing.Font f = GetFont(fontNumber);
-            int height = f.Height;
-            return height;
+            return f.Height;
         }
 
         /// <summary>
