@@ -80,7 +80,7 @@ WHERE
         get {
           // Wraps Items directly, so edits to Items appear in the view.
           if (Property.BindingListItems == null)
-            Property.BindingListItems = new BindingListView<SpectroDataUpdate>((IList)Items);
+            Property.BindingListItems = new BindingListView<SpectroDataUpdate>(Items);
           return Property.BindingListItems;
         }
       }

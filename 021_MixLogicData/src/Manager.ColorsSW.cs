@@ -394,7 +394,7 @@ WHERE
                 // never rebuilt.
                 if (Property.BindingListItems == null)
                     Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<ColorsSW>(
-                      Items as System.Collections.IList);
+                      Items);
                 return Property.BindingListItems;
             }
         }

@@ -303,7 +303,7 @@ WHERE
             {
                 if (Property.BindingListItems == null)
                     Property.BindingListItems = new Equin.ApplicationFramework.BindingListView<UfiCodes>(
-                      Items as System.Collections.IList);
+                      Items);
                 return Property.BindingListItems;
             }
         }
