@@ -19,7 +19,7 @@ namespace InventoryManagement {
                 try {
                     // ResourceManager.GetString returns null for a missing key, so an unknown name
                     // yields null here rather than falling back to the name itself.
-                    return (string)titlesRM.GetString(name);
+                    return titlesRM.GetString(name);
                 } catch (Exception ex) {
                     // A failed lookup shows a modal dialog and then falls through to return the
                     // name, so callers still get usable text.
@@ -33,7 +33,7 @@ namespace InventoryManagement {
         public static string GetDescription(string name) {
             if (descRM != null) {
                 try {
-                    return (string)descRM.GetString(name);
+                    return descRM.GetString(name);
                 } catch {
                 }
             }

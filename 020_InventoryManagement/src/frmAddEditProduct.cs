@@ -857,7 +857,7 @@ namespace InventoryManagement
                     {
                         // A deleted DataRow throws on access to its current values, so the id is
                         // read from the Original version.
-                        dsProductAlternateBarcode.ProductBarcodeRow orginalinv = (dsProductAlternateBarcode.ProductBarcodeRow)inv;
+                        dsProductAlternateBarcode.ProductBarcodeRow orginalinv = inv;
                         tblProductAlternateBarcode.Delete((int)orginalinv["Id", DataRowVersion.Original], null, null, null, null, null, null);
                         continue;
                     }

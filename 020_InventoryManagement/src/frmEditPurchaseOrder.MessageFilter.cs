@@ -57,17 +57,17 @@ namespace InventoryManagement
                         {
                             Main.mInScanPrefix = true;
                             Filtered = true;
-                            if ((Int32)KeyCode == Main.ScannerPrefix1)
+                            if (KeyCode == Main.ScannerPrefix1)
                             {
-                                Main.InSeq[0] = (Int32)KeyCode;
+                                Main.InSeq[0] = KeyCode;
                             }
-                            else if ((Int32)KeyCode == Main.ScannerPrefix2)
+                            else if (KeyCode == Main.ScannerPrefix2)
                             {
                                 //Prefix 2 is only accepted right after prefix 1
                                 if (Main.InSeq[0] == Main.ScannerPrefix1)
-                                    Main.InSeq[1] = (Int32)KeyCode;
+                                    Main.InSeq[1] = KeyCode;
                             }
-                            else if ((Int32)KeyCode == Main.ScannerPrefix3)
+                            else if (KeyCode == Main.ScannerPrefix3)
                             {
                                 //Prefix 3 is only accepted after prefix 1 and 2 in order
                                 if (Main.InSeq[0] == Main.ScannerPrefix1 && Main.InSeq[1] == Main.ScannerPrefix2)

@@ -55,8 +55,8 @@ namespace InventoryManagement
 
                 Microsoft.Reporting.WinForms.LocalReport rpt2 = new Microsoft.Reporting.WinForms.LocalReport();
                 BuildPurchaseOrderReport(rpt2);
-                tblVendor v = tblVendor.SelectOne((int)this.EditItem.fkVendorId);
-                tblContactInformation compInfo = tblContactInformation.SelectOne((int)Session.LoginCompany.fkContactInformationId);
+                tblVendor v = tblVendor.SelectOne(this.EditItem.fkVendorId);
+                tblContactInformation compInfo = tblContactInformation.SelectOne(Session.LoginCompany.fkContactInformationId);
                 tblCompanySelectedVendors CSV = tblCompanySelectedVendors.SelectFirst(null, null, Session.LoginCompany.CompanyId, Vendor.VendorId);
                 CompanyVendorSettings settings = new CompanyVendorSettings(CSV);
                 bool Emailed = false;
@@ -67,7 +67,7 @@ namespace InventoryManagement
                     // Each receipt is rendered to PDF once, and the same attachment objects are
                     // added to every recipient's message. Their streams are closed only at the end
                     // of the method.
-                    System.IO.MemoryStream ms = new System.IO.MemoryStream(((Microsoft.Reporting.WinForms.Report)purchaseOrderDictionary[filename]).Render("PDF"), false);
+                    System.IO.MemoryStream ms = new System.IO.MemoryStream(purchaseOrderDictionary[filename].Render("PDF"), false);
                     Attachments.Add(new System.Net.Mail.Attachment(ms, filename + ".pdf"));
                     MemoryStreamCollection.Add(ms);
                 }
@@ -76,7 +76,7 @@ namespace InventoryManagement
                     string TheEmail = EmailList[i].Trim();
                     // The purchase order PDF is rendered again for each recipient. Each message
                     // gets its own stream, which is disposed when this block ends.
-                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(((Microsoft.Reporting.WinForms.Report)rpt2).Render("PDF"), false))
+                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(rpt2.Render("PDF"), false))
                     {
                         try
                         {
@@ -350,7 +350,7 @@ namespace InventoryManagement
                 // An invoice prices each line as quantity received times the item's own price. A
                 // receipt uses the stored total cost instead. For example, 3 received at 4.50
                 // gives 13.50 on an invoice.
-                decimal Total = IsInvoice ? (decimal)porli.fQuantityReceived * porli.fkPurchaseOrderLineItem.fkInventoryItem.fMyPrice : porli.fTotalCost;
+                decimal Total = IsInvoice ? porli.fQuantityReceived * porli.fkPurchaseOrderLineItem.fkInventoryItem.fMyPrice : porli.fTotalCost;
                 if (porli.fTaxable)
                 {
                     TaxableTotal += Total;
@@ -638,8 +638,8 @@ namespace InventoryManagement
                 tblPurchaseOrderReceipt receipt = tblPurchaseOrderReceipt.SelectFirst(null, EditItem.PurchaseOrderId);
                 Microsoft.Reporting.WinForms.LocalReport rpt = new Microsoft.Reporting.WinForms.LocalReport();
                 BuildPurchaseOrderReceiptReport(receipt, CompanyData.EffectiveTaxRate, rpt, true);
-                tblVendor v = tblVendor.SelectOne((int)this.EditItem.fkVendorId);
-                tblContactInformation c = tblContactInformation.SelectOne((int)Session.LoginCompany.fkContactInformationId);
+                tblVendor v = tblVendor.SelectOne(this.EditItem.fkVendorId);
+                tblContactInformation c = tblContactInformation.SelectOne(Session.LoginCompany.fkContactInformationId);
                 // If the company contact record is missing, the check is skipped. The Split below
                 // then dereferences the null.
                 if (c != null)
@@ -666,7 +666,7 @@ namespace InventoryManagement
                 {
                     // The invoice is rendered to a fresh PDF stream for each address, so every
                     // message owns its own attachment stream.
-                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(((Microsoft.Reporting.WinForms.Report)rpt).Render("PDF"), false))
+                    using (System.IO.MemoryStream ms = new System.IO.MemoryStream(rpt.Render("PDF"), false))
                     {
                         string TheEmail = EmailAddressArray[i].Trim();
                         if (TheEmail.Length > 0 && TheEmail.IndexOf("@") > 0)

@@ -588,7 +588,7 @@ namespace InventoryManagement
                                 }
                                 // The primary barcode label goes out with a count of 1, while the
                                 // alternate below uses the represented quantity.
-                                fpb.dt.AddBarcodeInfoRow((int)sbcSearch.ProductId, true, sbcSearch.fBrandDescription, sbcSearch.fPartNumber, sbcSearch.fProductDescription, sbcSearch.fBarcode, 1, uom, true);
+                                fpb.dt.AddBarcodeInfoRow(sbcSearch.ProductId, true, sbcSearch.fBrandDescription, sbcSearch.fPartNumber, sbcSearch.fProductDescription, sbcSearch.fBarcode, 1, uom, true);
 
                                 barcodes.Add(sbcSearch.fQuantityRepresented.Value);
                             }
@@ -606,7 +606,7 @@ namespace InventoryManagement
                                 {
                                     uom = "CASE";
                                 }
-                                fpb.dt.AddBarcodeInfoRow((int)sbcSearch.ProductId, true, sbcSearch.fBrandDescription, sbcSearch.fPartNumber, sbcSearch.fProductDescription, sbcSearch.fAlternateBarCode, sbcSearch.fQuantityRepresented.Value, uom, true);
+                                fpb.dt.AddBarcodeInfoRow(sbcSearch.ProductId, true, sbcSearch.fBrandDescription, sbcSearch.fPartNumber, sbcSearch.fProductDescription, sbcSearch.fAlternateBarCode, sbcSearch.fQuantityRepresented.Value, uom, true);
                             }
                         }
                     }

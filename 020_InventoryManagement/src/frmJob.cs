@@ -662,7 +662,7 @@ namespace InventoryManagement {
                     // Without a logged-in employee, the name falls back to the first employee of
                     // company 1. The grid shows the last name, or the first name when the last
                     // name is empty.
-                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1);
+                    INVDATA.tblEmployee ThisEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: 1);
 
                     INVDATA.tblEmployee EmployeeForEmployeeNameField = ThisEmployee;
                     string emp = !String.IsNullOrEmpty(EmployeeForEmployeeNameField.fkContactInformation.fContactLastName) ? EmployeeForEmployeeNameField.fkContactInformation.fContactLastName : EmployeeForEmployeeNameField.fkContactInformation.fContactFirstName;
@@ -821,7 +821,7 @@ namespace InventoryManagement {
 
             // Lines and tracking records are credited to the logged-in employee, or without one to
             // the first employee of company 1, as AddLineItem does.
-            INVDATA.tblEmployee JobEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: (int?)1);
+            INVDATA.tblEmployee JobEmployee = Session.LoginEmployee ?? INVDATA.tblEmployee.SelectFirst(fkCompanyId: 1);
             int SequenceCounter = 0;
             foreach (dsJobLineItems.JobLineItemsRow jobLineItem in LineItems.JobLineItems.Rows) {
                 int fkInventoryItemId = 0;

@@ -246,7 +246,7 @@ namespace InventoryManagement
 					// Progress is the 1-based position over the list size, so the last item
 					// reports exactly 100; with 4 items the steps are 25, 50, 75, 100. The list
 					// cannot be empty here, since the loop body only runs when there is an item.
-					double progress = ( ( ( double ) index ) / ( ( double ) lstToSave.Count ) ) * 100;
+					double progress = (index / ( ( double ) lstToSave.Count ) ) * 100;
 					frmProgress.SetProgress( ( int ) progress );
 
 					if ( InventoryItem.RowState == DataRowState.Added )

@@ -91,11 +91,11 @@ namespace InventoryManagement.Data
 
 			// The conversion has to stay in ticks, because the query compares these values against
 			// tick counts.
-			sp.DateFromClosed = FromDateClosed.HasValue ? FromDateClosed.Value.Ticks : (long?) null;
-			sp.DateToClosed = ToDateClosed.HasValue ? ToDateClosed.Value.Ticks : (long?) null;
+			sp.DateFromClosed = FromDateClosed.HasValue ? FromDateClosed.Value.Ticks : null;
+			sp.DateToClosed = ToDateClosed.HasValue ? ToDateClosed.Value.Ticks : null;
 
-			sp.DateFromCreated = FromDateCreated.HasValue ? FromDateCreated.Value.Ticks : (long?) null;
-			sp.DateToCreated = ToDateCreated.HasValue ? ToDateCreated.Value.Ticks : (long?) null;
+			sp.DateFromCreated = FromDateCreated.HasValue ? FromDateCreated.Value.Ticks : null;
+			sp.DateToCreated = ToDateCreated.HasValue ? ToDateCreated.Value.Ticks : null;
 
 			return glJob_tblJob.Select(sp);
 		}
@@ -125,11 +125,11 @@ namespace InventoryManagement.Data
 			sp.fPurchaseOrderNumber = PurchaseOrderNumber;
 			sp.srchPurchaseOrderStatusDescription = PurchaseOrderStatus;
 
-			sp.DateFromClosed = FromDateClosed.HasValue ? FromDateClosed.Value.Ticks : (long?) null;
-			sp.DateFromCreated = FromDateCreated.HasValue ? FromDateCreated.Value.Ticks : (long?) null;
+			sp.DateFromClosed = FromDateClosed.HasValue ? FromDateClosed.Value.Ticks : null;
+			sp.DateFromCreated = FromDateCreated.HasValue ? FromDateCreated.Value.Ticks : null;
 
-			sp.DateToClosed = ToDateClosed.HasValue ? ToDateClosed.Value.Ticks : (long?) null;
-			sp.DateToCreated = ToDateCreated.HasValue ? ToDateCreated.Value.Ticks : (long?) null;
+			sp.DateToClosed = ToDateClosed.HasValue ? ToDateClosed.Value.Ticks : null;
+			sp.DateToCreated = ToDateCreated.HasValue ? ToDateCreated.Value.Ticks : null;
 
 			return glPurchaseOrders_tblPurchaseOrder.Select(sp);
 		}

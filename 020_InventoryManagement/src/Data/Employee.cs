@@ -54,10 +54,10 @@ namespace InventoryManagement.Data
                 fJobNumber = JobNumber,
                 fJobDescription = JobDescription,
                 srchJobStatusDescription = JobStatus,
-                DateFromClosed = FromDateClosed == null ? null : (long?)FromDateClosed.Value.Ticks,
-                DateToClosed = ToDateClosed == null ? null : (long?)ToDateClosed.Value.Ticks,
-                DateFromCreated = FromDateCreated == null ? null : (long?)FromDateCreated.Value.Ticks,
-                DateToCreated = ToDateCreated == null ? null : (long?)ToDateCreated.Value.Ticks,
+                DateFromClosed = FromDateClosed == null ? null : FromDateClosed.Value.Ticks,
+                DateToClosed = ToDateClosed == null ? null : ToDateClosed.Value.Ticks,
+                DateFromCreated = FromDateCreated == null ? null : FromDateCreated.Value.Ticks,
+                DateToCreated = ToDateCreated == null ? null : ToDateCreated.Value.Ticks,
             };
             return InventoryData.Manager.glJob_tblJob.Select(sp);
         }

@@ -311,7 +311,7 @@ namespace InventoryManagement.Reports
                     // negative. For example, 12.00 × 1 / 4 = 3.00 is kept. A zero
                     // fMinimumPurchaseQuantity throws here, and the catch below then aborts the
                     // whole load.
-                    if (((decimal)mu.fPriceEach) * ((decimal)mu.fMinimumSellQuantity) / ((decimal)mu.fMinimumPurchaseQuantity) >= 0)
+                    if (mu.fPriceEach * mu.fMinimumSellQuantity / mu.fMinimumPurchaseQuantity >= 0)
                     {
                         this.mus.tblMaterialUsage.AddtblMaterialUsageRow(
                             new DateTime(mu.fDateTimeStamp), 

@@ -46,7 +46,7 @@ namespace InventoryManagement.Reports
                 this.rptViewer.ProcessingMode = ProcessingMode.Local;
                 // The name "dsMaterialUsage" must match the dataset name declared inside each
                 // .rdlc, or the report finds no data.
-                ReportDataSource source = new ReportDataSource("dsMaterialUsage", (DataTable)dt);
+                ReportDataSource source = new ReportDataSource("dsMaterialUsage", dt);
                 this.rptViewer.LocalReport.DataSources.Clear();
                 this.rptViewer.LocalReport.DataSources.Add(source);
                 rptViewer.SetDisplayMode(DisplayMode.PrintLayout);

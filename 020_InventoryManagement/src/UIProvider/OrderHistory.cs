@@ -134,17 +134,17 @@ WHERE
             foreach (var f in returnValue)
             {
                 var d = new DateTime(f.DateFrom);
-                received[monthMap[((d.Year * 100) + d.Month)]] += (decimal)(int)f.QuantityReceived;
+                received[monthMap[((d.Year * 100) + d.Month)]] += (int)f.QuantityReceived;
             }
             foreach (var f in usage)
             {
                 var d = new DateTime(f.DateFrom);
-                used[monthMap[((d.Year * 100) + d.Month)]] += (decimal)(int)f.Quantity;
+                used[monthMap[((d.Year * 100) + d.Month)]] += (int)f.Quantity;
             }
             foreach (var f in adjustments)
             {
                 var d = new DateTime(f.DateFrom);
-                adjusted[monthMap[((d.Year * 100) + d.Month)]] += (decimal)(int)f.fChange;
+                adjusted[monthMap[((d.Year * 100) + d.Month)]] += (int)f.fChange;
             }
             //add Avg and Total Column
             var sumreceived = 0M;
@@ -164,9 +164,9 @@ WHERE
             adjusted[adjusted.Length - 1] = sumadjusted;
             // Always divides by 13, even when some months have no activity. For example, a total
             // of 100 gives 7.69.
-            received[received.Length - 2] = Decimal.Round((sumreceived / (Decimal)13), 2);
-            used[used.Length - 2] = Decimal.Round((sumused / (Decimal)13), 2);
-            adjusted[adjusted.Length - 2] = Decimal.Round((sumadjusted / (Decimal)13), 2);
+            received[received.Length - 2] = Decimal.Round((sumreceived / 13), 2);
+            used[used.Length - 2] = Decimal.Round((sumused / 13), 2);
+            adjusted[adjusted.Length - 2] = Decimal.Round((sumadjusted / 13), 2);
             // Average and Total come before the months here to match the column order from
             // LoadTable.
             t.Rows.Add(new object[] { partnumber, 0, "Received", received[13], received[14], received[0], received[1], received[2], received[3], received[4], received[5],
