@@ -24,10 +24,10 @@ namespace UserDataService
         {
             this.FileName = FileName;
 
-            new Thread(doit).Start();
+            new Thread(ReceiveFile).Start();
         }
 
-        private void doit()
+        private void ReceiveFile()
         {
             TcpListener Listener = new TcpListener(IPAddress.Any, 23003);
             try
@@ -75,10 +75,10 @@ namespace UserDataService
         {
 
             this.client = client;
-            new Thread(doit).Start();
+            new Thread(HandleRequest).Start();
         }
 
-        private void doit()
+        private void HandleRequest()
         {
             if (client.Connected)
             {
@@ -473,10 +473,10 @@ namespace UserDataService
         public UserDataRequestHandler(TcpClient client)
         {
             this.client = client;
-            new Thread(doit).Start();
+            new Thread(HandleRequest).Start();
         }
 
-        private void doit()
+        private void HandleRequest()
         {
             if (client.Connected)
             {
