@@ -204,12 +204,8 @@ WHERE
     /// Only non-null fields of sp act as filters. A null sp throws.
     /// </summary>
     public static List<InternalNote> Select(SelectParams sp) {
-      var r0 = sp.InternalNoteId;
-      var r1 = sp.FormulasId;
-      var r2 = sp.Note;
-      var r3 = sp.Sequence;
       List<object[]> Rows = Manager.Select(SelectQuery, ColumnTypes
-        , r0, r1, r2, r3
+        , sp.InternalNoteId, sp.FormulasId, sp.Note, sp.Sequence
       );
       InternalNote First = null;
       InternalNote Last = null;
@@ -587,13 +583,8 @@ WHERE
     }
 
     public static List<PaintSystems> Select(SelectParams sp) {
-      var r0 = sp.PaintSystemsId;
-      var r1 = sp.PaintSystemNumber;
-      var r2 = sp.PaintSystemShortDescription;
-      var r3 = sp.PaintSystemDescription;
-      var r4 = sp.IsSelectable;
       List<object[]> Rows = Manager.Select(SelectQuery, ColumnTypes
-        , r0, r1, r2, r3, r4
+        , sp.PaintSystemsId, sp.PaintSystemNumber, sp.PaintSystemShortDescription, sp.PaintSystemDescription, sp.IsSelectable
       );
       PaintSystems First = null;
       PaintSystems Last = null;
