@@ -44,8 +44,7 @@ namespace InventoryManagement.Data
         /// </summary>
         public List<tblUOM> ListOfUOMs(string Description)
         {
-            var re = tblUOM.SelectAccountAndGlobalUOMs(this.AccountId, null, null, null, null, null, null, null);
-            return re;
+            return tblUOM.SelectAccountAndGlobalUOMs(this.AccountId, null, null, null, null, null, null, null);
         }
 
         /// <summary>
