@@ -37,7 +37,7 @@ namespace TALVITOR.BraviTra.Ws
             // {"Status": "Internal Server Error"}
             // So we try to get an object response status before return the empty list
             var status = WsClientHelper.CheckResponseStatus(ret);
-            return status != null ? new List<JobId>() : (List<JobId>)JsonUtils.ConvertJson2ObjList<JobId>(ret);
+            return status != null ? new List<JobId>() : JsonUtils.ConvertJson2ObjList<JobId>(ret);
         }
 
         public ResponseStatus DeleteJob(JobId job)

@@ -15,7 +15,7 @@ namespace TALVITOR.BraviTra.Ws
             // {"Status": "Internal Server Error"}
             // So we try to get an object response status before return the empty list
             var status = WsClientHelper.CheckResponseStatus(ret);
-            return status != null ? new List<Result>() : (List<Result>)JsonUtils.ConvertJson2ObjList<Result>(ret);
+            return status != null ? new List<Result>() : JsonUtils.ConvertJson2ObjList<Result>(ret);
         }
 
         public ResponseStatus DeleteResult(ResultId result)
