@@ -106,7 +106,7 @@ namespace ScaleMixing
             if (DisplayRange <= 0) DisplayRange = 25;
             // Bar scale uses 90% of the control width, leaving headroom past DisplayRange. At 391
             // px wide, that is 351.9 px.
-            decimal Width = (decimal)this.Width - (decimal)this.Width*0.1M;
+            decimal Width = this.Width - this.Width*0.1M;
             // Pixels per unit. 351.9 / 100 = 3.519, so LowRange 90 lands at 316 px and HighRange
             // 95 at 334 px.
             decimal Step = Width/DisplayRange;
@@ -170,7 +170,7 @@ namespace ScaleMixing
                 if (TopEnd == 0) TopEnd = 500;
                 // Negative values use a separate scale against TopEnd. -250 with TopEnd 500 fills
                 // half the scaled width.
-                decimal Tick2 = -this.CurrentValue / TopEnd * (decimal)Width;
+                decimal Tick2 = -this.CurrentValue / TopEnd * Width;
                 using (HatchBrush Hatch = new HatchBrush(HatchStyle.LightUpwardDiagonal, Color.Black, Color.White))
                 {
                     g.FillRectangle(Hatch, new Rectangle(0, 0, (int)Tick2, this.Height));
