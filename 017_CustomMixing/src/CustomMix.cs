@@ -109,7 +109,7 @@ namespace CustomMixing
 				return;
 			}
 			ObjectView<Toner> view = (ObjectView<Toner>)SelectedItem;
-			this.SelectedToner = ((ObjectView<Toner>)view).Object;
+			this.SelectedToner = view.Object;
 		}
 
 		/// <summary>
