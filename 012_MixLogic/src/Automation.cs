@@ -817,7 +817,7 @@ namespace MixLogic
                             // Converts the gram change into the quantity passed to inventory by
                             // dividing by density times 1000. For 20 g at density 1.25 that is 20
                             // / 1250 = 0.016. A negative delta passes a negative quantity.
-                            decimal deltaVol = deltaGrams / (decimal)(component.Ingredient.Density * 1000);
+                            decimal deltaVol = deltaGrams / (component.Ingredient.Density * 1000);
 
                             // update the inventory
                             CrossOver.Data.UpdateInventory(component.Product.ProductNumber, deltaVol);

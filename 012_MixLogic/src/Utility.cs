@@ -105,7 +105,7 @@ namespace MixLogic
             string txtVal = string.Empty;
 
             //for backspace
-            if ((int)e.KeyChar == 8)
+            if (e.KeyChar == 8)
                 return;
 
             if (sender.GetType() == typeof(DRANEBEX.TextBox))

@@ -20,7 +20,7 @@ namespace MixLogic.ColorSearch.Controllers
         /// This value is handed to the view whenever the view asks for its state through
         /// OnUpdateViewState.
         /// </summary>
-        private ulong ViewState = (ulong)0x00000001;
+        private ulong ViewState = 0x00000001;
 
         private Models.CriteriaSelect AllSelection
         {

@@ -218,7 +218,7 @@ namespace MixLogic.ColorSearch.Controllers
 
             // Allow any BindingListView object to notify the view of the changes in its list. 
             view.OnUpdateViewState += new MVC.UpdateViewStateEventHandler(view_OnUpdateViewState);
-            ((AggregateBindingListView<Models.MixAmount.Ingredient>)model.MixIngredients.BindingListItems).SynchronizingObject = (ISynchronizeInvoke)View;
+            model.MixIngredients.BindingListItems.SynchronizingObject = (ISynchronizeInvoke)View;
 
             DRANEBEX.Renderer.RenderView(View);
             return Status;
@@ -333,7 +333,7 @@ namespace MixLogic.ColorSearch.Controllers
 
             // Allow any BindingListView object to notify the view of the changes in its list. 
             view.OnUpdateViewState += new MVC.UpdateViewStateEventHandler(view_OnUpdateViewState);
-            ((AggregateBindingListView<Models.MixAmount.Ingredient>)model.MixIngredients.BindingListItems).SynchronizingObject = (ISynchronizeInvoke)View;
+            model.MixIngredients.BindingListItems.SynchronizingObject = (ISynchronizeInvoke)View;
 
             DRANEBEX.Renderer.RenderView(View);
             return Status;
@@ -511,7 +511,7 @@ namespace MixLogic.ColorSearch.Controllers
                             ing.CumulativeGrams = CumulativeAmount;
                         }
 
-                        ((AggregateBindingListView<Models.MixAmount.Ingredient>)(Model as Models.MixAmount).MixIngredients.BindingListItems).Refresh();
+                        (Model as Models.MixAmount).MixIngredients.BindingListItems.Refresh();
                         View.RefreshBindingSource2();
                         break;
                     }

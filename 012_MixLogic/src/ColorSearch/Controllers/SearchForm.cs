@@ -65,7 +65,7 @@ namespace MixLogic.ColorSearch.Controllers
 			// rendered.
 			if (System.IO.File.Exists("SkipSearchCriteria.ini"))
 			{
-				Status = new UsageResults().Run(WorkFlow, (Models.SearchForm)Model);
+				Status = new UsageResults().Run(WorkFlow, Model);
 				if (!ProcessStandardStatus())
 				{
 					throw new Exception(String.Format(Translation.Translate.Text("Unexpected work flow status {0}"), Status.WorkFlowStatus.ToString()));

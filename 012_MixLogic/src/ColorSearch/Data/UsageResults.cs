@@ -516,11 +516,11 @@ namespace MixLogic.ColorSearch.Data
         public static Dictionary<string, string> getFormulaCode(string colorChip, string paintSystem)
         {
             var ul = vwSearchUsageLookup.SelectFirst(null, null, null, null, null, null, null, null, null,
-                                              (int?)null, (int?)null,
+                                              null, null,
                                               null, null, null, null, null, null,
-                                              paintSystem, null, (int?)null, colorChip, (int?)null,
+                                              paintSystem, null, null, colorChip, null,
                                               null, null, null, null, null, null, null, null, null, null,
-                                              (DateTime?)null, null);
+                                              null, null);
 
             // Assumes SelectFirst found a row, because a null result would throw here.
             string retVal = ul.MainMixLogicCode ?? string.Empty;

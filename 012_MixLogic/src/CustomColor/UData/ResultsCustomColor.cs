@@ -73,23 +73,23 @@ namespace MixLogic.CustomColor.UData
             // "*RED*"; null leaves the filter off.
             var parameters = new SearchCustomApplicationColor.SelectParams()
             {
-                SprayoutCardNumber = searchTerm.SprayoutCardNumber == null ? (string)null : "*" + searchTerm.SprayoutCardNumber + "*",
-                OEMCode = searchTerm.OEMCode == null ? (string)null : "*" + searchTerm.OEMCode + "*",
-                AlternateOEMCode = searchTerm.AltCode == null ? (string)null : "*" + searchTerm.AltCode + "*",
-                ColorDescription = searchTerm.ColorDescription == null ? (string)null : "*" + searchTerm.ColorDescription + "*",
-                Model = searchTerm.Model == null ? (string)null : "*" + searchTerm.Model + "*",
-                Make = searchTerm.Make == null ? (string)null : "*" + searchTerm.Make + "*",
-                FormulaNumber = searchTerm.FormulaNumber == null ? (string)null : "*" + searchTerm.FormulaNumber + "*",
-                Customer = searchTerm.Customer == null ? (string)null : "*" + searchTerm.Customer + "*"
+                SprayoutCardNumber = searchTerm.SprayoutCardNumber == null ? null : "*" + searchTerm.SprayoutCardNumber + "*",
+                OEMCode = searchTerm.OEMCode == null ? null : "*" + searchTerm.OEMCode + "*",
+                AlternateOEMCode = searchTerm.AltCode == null ? null : "*" + searchTerm.AltCode + "*",
+                ColorDescription = searchTerm.ColorDescription == null ? null : "*" + searchTerm.ColorDescription + "*",
+                Model = searchTerm.Model == null ? null : "*" + searchTerm.Model + "*",
+                Make = searchTerm.Make == null ? null : "*" + searchTerm.Make + "*",
+                FormulaNumber = searchTerm.FormulaNumber == null ? null : "*" + searchTerm.FormulaNumber + "*",
+                Customer = searchTerm.Customer == null ? null : "*" + searchTerm.Customer + "*"
             };
 
             if (Configuration.BrandConfiguration == Configuration.eBrandConfiguration.Toyota)
             {
-                parameters.PaintSystemNumber = searchTerm.PaintSystem == null ? (string)null : "*" + searchTerm.PaintSystem + "*";
-                parameters.Layer = searchTerm.Layer == null ? (string)null : "*" + searchTerm.Layer + "*";
-                parameters.LayerDescription = searchTerm.LayerDescription == null ? (string)null : "*" + searchTerm.LayerDescription + "*";
-                parameters.FormulaPrefix = searchTerm.FormulaPrefix == null ? (string)null : "*" + searchTerm.FormulaPrefix + "*";
-                parameters.FormulaSuffix = searchTerm.FormulaSuffix == null ? (string)null : "*" + searchTerm.FormulaSuffix + "*";
+                parameters.PaintSystemNumber = searchTerm.PaintSystem == null ? null : "*" + searchTerm.PaintSystem + "*";
+                parameters.Layer = searchTerm.Layer == null ? null : "*" + searchTerm.Layer + "*";
+                parameters.LayerDescription = searchTerm.LayerDescription == null ? null : "*" + searchTerm.LayerDescription + "*";
+                parameters.FormulaPrefix = searchTerm.FormulaPrefix == null ? null : "*" + searchTerm.FormulaPrefix + "*";
+                parameters.FormulaSuffix = searchTerm.FormulaSuffix == null ? null : "*" + searchTerm.FormulaSuffix + "*";
 
             }
 

@@ -66,11 +66,11 @@ namespace MixLogic.CustomColor.Views
             // text, so surrounding spaces still affect matches.
             if (ltSearch.TextValue.Trim().Length == 0)
             {
-                ((Equin.ApplicationFramework.AggregateBindingListView<Models.EditCustomToner>)b.BindingListItems).RemoveFilter();
+                b.BindingListItems.RemoveFilter();
             }
             else
             {
-                ((Equin.ApplicationFramework.AggregateBindingListView<Models.EditCustomToner>)b.BindingListItems).ApplyFilter(toner =>
+                b.BindingListItems.ApplyFilter(toner =>
                 toner.ProductDescription.IndexOf(ltSearch.TextValue, StringComparison.CurrentCultureIgnoreCase) >= 0 ||
                 toner.ProductNumber.IndexOf(ltSearch.TextValue, StringComparison.CurrentCultureIgnoreCase) >= 0
                 );

@@ -51,7 +51,7 @@ namespace MixLogic.CustomMix.Controllers
 
             // Rows come through the BindingListView as ObjectView wrappers, so the model is read
             // from Object.
-            SelectedPaintSystem = (Models.SelectPaintSystem)((Equin.ApplicationFramework.ObjectView< Models.SelectPaintSystem>)SelectedItem).Object;
+            SelectedPaintSystem = ((Equin.ApplicationFramework.ObjectView< Models.SelectPaintSystem>)SelectedItem).Object;
         }
 
         void View_OnAction(IView ViewSource, int ActionId)
@@ -271,7 +271,7 @@ namespace MixLogic.CustomMix.Controllers
                                             {
                                                 // The second field is the weight in grams, read
                                                 // under the software culture it was written in.
-                                                grams = (decimal)Utility.ParseDecimalGlobally(productDescription);
+                                                grams = Utility.ParseDecimalGlobally(productDescription);
                                             }
 
                                             // Toners with no weight are dropped, so the sequence

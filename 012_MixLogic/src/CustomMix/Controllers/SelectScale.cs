@@ -43,7 +43,7 @@ namespace MixLogic.CustomMix.Controllers
             if (this.Model == SelectedItem)
                 return;
 
-            SelectedScale = (Models.SelectScale)((Equin.ApplicationFramework.ObjectView<Models.SelectScale>)SelectedItem).Object;
+            SelectedScale = ((Equin.ApplicationFramework.ObjectView<Models.SelectScale>)SelectedItem).Object;
         }
 
         void View_OnAction(IView ViewSource, int ActionId)

@@ -46,7 +46,7 @@ namespace MixLogic.MessageBox.Controllers
 
             switch (ActionId)
             {
-                case (int)MixLogic.MessageBox.Actions.RepairOrderNumberRequired.OK:
+                case MixLogic.MessageBox.Actions.RepairOrderNumberRequired.OK:
                     // OK with a blank or whitespace number leaves the dialog open and Status
                     // unchanged.
                     if (((MixLogic.MessageBox.Models.RepairOrderNumberRequired)this.Model).RepairOrderNumber.Trim().Length > 0)

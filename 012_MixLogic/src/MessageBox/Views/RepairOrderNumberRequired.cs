@@ -29,7 +29,7 @@ namespace MixLogic.MessageBox.Views
             // Keeps the dialog open; only the controller closes it once the number is non-blank.
             this.DialogResult = DialogResult.None;
 
-            ActionNotify((int)MixLogic.MessageBox.Actions.RepairOrderNumberRequired.OK);
+            ActionNotify(MixLogic.MessageBox.Actions.RepairOrderNumberRequired.OK);
         }
 
         private void ltRepairOrderNumber_Validating(object sender, CancelEventArgs e)

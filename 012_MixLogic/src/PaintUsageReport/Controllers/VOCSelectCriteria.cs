@@ -75,7 +75,7 @@ namespace MixLogic.PaintUsageReport.Controllers
 
                         if (brandInformationList.Count > 0)
                         {
-                            brandName = (brandInformationList[0] as IBrandInformation).BrandName;
+                            brandName = brandInformationList[0].BrandName;
                         }
                     }
 

@@ -63,7 +63,7 @@ namespace MixLogic.Reports.PaintObject
                 decimal gramsPerMil = ActualGrams / (SpecificGravity * 1000);
                 if (gramsPerMil == 0.0m) return 0.0m;
 
-                return (decimal)gramsPerMil / LitersPerGallon;
+                return gramsPerMil / LitersPerGallon;
             }
         }
         /// <summary>
@@ -80,7 +80,7 @@ namespace MixLogic.Reports.PaintObject
                 decimal gpVOC = (ActualGrams / (SpecificGravity * 1000)) * VOC_GetVolumeOfVOC(true, OnlyWaterExempt);
                 decimal vocLitersPerMil = gpVOC;
 
-                return (decimal)vocLitersPerMil / LitersPerGallon;
+                return vocLitersPerMil / LitersPerGallon;
             }
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace MixLogic.Reports.PaintObject
             // Returns zero when there is no non-exempt volume, which also avoids dividing by zero.
             if (totalVOCGalLessExempt == 0.0m) return 0.0m;
 
-            return ((decimal)(opatWeightedL) / totalVOCGalLessExempt) * LitersPerGallon / GramsPerPound;
+            return (opatWeightedL / totalVOCGalLessExempt) * LitersPerGallon / GramsPerPound;
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace MixLogic.Reports.PaintObject
 
             if (OnlyWaterExempt || !LessExempt) return denom_for_all;
             // Clamped at zero so that impossible percentages cannot give a negative volume.
-            return (decimal)(denom_for_less_exmpt < 0 ? 0 : denom_for_less_exmpt);
+            return denom_for_less_exmpt < 0 ? 0 : denom_for_less_exmpt;
         }
 
         /// <summary>

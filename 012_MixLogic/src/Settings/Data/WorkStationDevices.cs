@@ -92,8 +92,8 @@ namespace MixLogic.Settings.Data
                 foreach (Models.LabelPrinter labelPrinter in model.ToArray())
                 {
                     // Both printer name and label style must match, ignoring case.
-                    if (string.Compare((string)selectedPrinter.PrinterName, (string)labelPrinter.PrinterName, true) == 0
-                        && String.Compare((string)selectedPrinter.LabelStyle, (string)labelPrinter.LabelStyle, true) == 0)
+                    if (string.Compare(selectedPrinter.PrinterName, labelPrinter.PrinterName, true) == 0
+                        && String.Compare(selectedPrinter.LabelStyle, labelPrinter.LabelStyle, true) == 0)
                     {
                         labelPrinter.DatabaseId = (int)selectedPrinter.PrinterId;
                         labelPrinter.Selected = true;
@@ -113,7 +113,7 @@ namespace MixLogic.Settings.Data
                 {
                     // No installed printer and style pair matches this stored row, so it is
                     // deleted from the database during the load.
-                    UserData.Manager.Printer.Delete((int?)selectedPrinter.PrinterId);
+                    UserData.Manager.Printer.Delete(selectedPrinter.PrinterId);
                 }
             }
             return model;
@@ -234,7 +234,7 @@ namespace MixLogic.Settings.Data
                     }
                     else
                     {
-                        UserData.Manager.Scale.Delete((int?)scale.DatabaseId);
+                        UserData.Manager.Scale.Delete(scale.DatabaseId);
                     }
                 }
                 else if (scale.Selected)
