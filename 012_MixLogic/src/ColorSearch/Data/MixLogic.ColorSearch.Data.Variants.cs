@@ -936,7 +936,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_01, "999", true) == 0)
                                         {
                                             f.ProductNumber_01 = "9091";
-                                            f.WeightPercentage_01 = f.WeightPercentage_01 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_01 = f.WeightPercentage_01 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -945,7 +945,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_02, "999", true) == 0)
                                         {
                                             f.ProductNumber_02 = "9091";
-                                            f.WeightPercentage_02 = f.WeightPercentage_02 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_02 = f.WeightPercentage_02 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -954,7 +954,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_03, "999", true) == 0)
                                         {
                                             f.ProductNumber_03 = "9091";
-                                            f.WeightPercentage_03 = f.WeightPercentage_03 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_03 = f.WeightPercentage_03 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -963,7 +963,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_04, "999", true) == 0)
                                         {
                                             f.ProductNumber_04 = "9091";
-                                            f.WeightPercentage_04 = f.WeightPercentage_04 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_04 = f.WeightPercentage_04 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -972,7 +972,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_05, "999", true) == 0)
                                         {
                                             f.ProductNumber_05 = "9091";
-                                            f.WeightPercentage_05 = f.WeightPercentage_05 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_05 = f.WeightPercentage_05 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -981,7 +981,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_06, "999", true) == 0)
                                         {
                                             f.ProductNumber_06 = "9091";
-                                            f.WeightPercentage_06 = f.WeightPercentage_06 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_06 = f.WeightPercentage_06 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -990,7 +990,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_07, "999", true) == 0)
                                         {
                                             f.ProductNumber_07 = "9091";
-                                            f.WeightPercentage_07 = f.WeightPercentage_07 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_07 = f.WeightPercentage_07 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -999,7 +999,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_08, "999", true) == 0)
                                         {
                                             f.ProductNumber_08 = "9091";
-                                            f.WeightPercentage_08 = f.WeightPercentage_08 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_08 = f.WeightPercentage_08 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1008,7 +1008,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_09, "999", true) == 0)
                                         {
                                             f.ProductNumber_09 = "9091";
-                                            f.WeightPercentage_09 = f.WeightPercentage_09 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_09 = f.WeightPercentage_09 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1017,7 +1017,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_10, "999", true) == 0)
                                         {
                                             f.ProductNumber_10 = "9091";
-                                            f.WeightPercentage_10 = f.WeightPercentage_10 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_10 = f.WeightPercentage_10 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1026,7 +1026,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_11, "999", true) == 0)
                                         {
                                             f.ProductNumber_11 = "9091";
-                                            f.WeightPercentage_11 = f.WeightPercentage_11 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_11 = f.WeightPercentage_11 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1035,7 +1035,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_12, "999", true) == 0)
                                         {
                                             f.ProductNumber_12 = "9091";
-                                            f.WeightPercentage_12 = f.WeightPercentage_12 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_12 = f.WeightPercentage_12 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1044,7 +1044,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_13, "999", true) == 0)
                                         {
                                             f.ProductNumber_13 = "9091";
-                                            f.WeightPercentage_13 = f.WeightPercentage_13 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_13 = f.WeightPercentage_13 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1053,7 +1053,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_14, "999", true) == 0)
                                         {
                                             f.ProductNumber_14 = "9091";
-                                            f.WeightPercentage_14 = f.WeightPercentage_14 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_14 = f.WeightPercentage_14 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
@@ -1062,7 +1062,7 @@ namespace MixLogic.ColorSearch.Data
                                         if (string.Compare(f.ProductNumber_15, "999", true) == 0)
                                         {
                                             f.ProductNumber_15 = "9091";
-                                            f.WeightPercentage_15 = f.WeightPercentage_15 / (decimal)_disorientateComponentQuantity;
+                                            f.WeightPercentage_15 = f.WeightPercentage_15 / _disorientateComponentQuantity;
                                             DisorientationPossible = true;
                                         }
                                         break;
