@@ -610,7 +610,7 @@ namespace MixLogic.ColorSearch.Data
             // The last ingredient takes up any rounding difference, so the stored grams add up to
             // exactly 1000.
             if (vrt.Ingredients.Count > 0 && total < 1000)
-            {//---Round Off Correction to Base and Issue # 36843
+            {//---Round Off Correction to Base
                 vrt.Ingredients[vrt.Ingredients.Count - 1].Grams = 1000 - total;
                 vrt.Ingredients[vrt.Ingredients.Count - 1].ReferenceGramWeight = vrt.Ingredients[vrt.Ingredients.Count - 1].Grams;
             }
@@ -624,7 +624,7 @@ namespace MixLogic.ColorSearch.Data
                 vrt.Ingredients[x].ReferenceGramWeight = vrt.Ingredients[x].Grams;
             }
             if (vrt.Ingredients.Count > 0 && total < 1000)
-            {//---Round Off Correction to Base and Issue # 36843
+            {//---Round Off Correction to Base
                 vrt.Ingredients[vrt.Ingredients.Count - 1].Grams = 1000 - total;
                 vrt.Ingredients[vrt.Ingredients.Count - 1].ReferenceGramWeight = vrt.Ingredients[vrt.Ingredients.Count - 1].Grams;
             }
