@@ -19,8 +19,7 @@ namespace MixLogic
     {
       get
       {
-        bool canViewMixPrice = ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().CanViewMixPrice : true;
-        return canViewMixPrice;
+        return ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().CanViewMixPrice : true;
       }
     }
 
@@ -39,8 +38,7 @@ namespace MixLogic
     {
       get
       {
-        bool getSkipColorRts = ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().SkipColorRTS : false;
-        return getSkipColorRts;
+        return ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().SkipColorRTS : false;
       }
     }
 
@@ -51,8 +49,7 @@ namespace MixLogic
     {
       get
       {
-        bool canEdit = ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().CanEditUsageResults : false;
-        return canEdit;
+        return ApplicationIntegration.UserInformation.Requests.GetUserInformation != null ? ApplicationIntegration.UserInformation.Requests.GetUserInformation().CanEditUsageResults : false;
       }
     }
   }

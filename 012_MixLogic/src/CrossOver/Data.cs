@@ -1206,8 +1206,7 @@ namespace MixLogic.CrossOver
             {
                 if (ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings != null)
                 {
-                    ApplicationIntegration.RepairOrders.IRepairOrderSettings gs = ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings();
-                    return gs;
+                    return ApplicationIntegration.RepairOrders.Requests.RepairOrderSettings();
                 }
                 else
                 {

@@ -480,18 +480,14 @@ namespace MixLogic.ColorSearch.Data
         {
             var ul = vwSearchUsageLookup.Select(new vwSearchUsageLookup.SelectParams { });
 
-            List<string> en = ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.Finish)).OrderBy(x => x.Finish).Select(x => x.Finish).Distinct().ToList<string>();
-
-            return en;
+            return ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.Finish)).OrderBy(x => x.Finish).Select(x => x.Finish).Distinct().ToList<string>();
         }
 
         public static List<string> getTopcoatClearcoat()
         {
             var ul = vwSearchUsageLookup.Select(new vwSearchUsageLookup.SelectParams { });
 
-            List<string> en = ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.TopcoatClearcoat)).OrderBy(x => x.TopcoatClearcoat).Select(x => x.TopcoatClearcoat).Distinct().ToList<string>();
-
-            return en;
+            return ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.TopcoatClearcoat)).OrderBy(x => x.TopcoatClearcoat).Select(x => x.TopcoatClearcoat).Distinct().ToList<string>();
         }
 
         public static List<string> getColorStatus()
@@ -499,18 +495,14 @@ namespace MixLogic.ColorSearch.Data
             var ul = vwSearchUsageLookup.Select(new vwSearchUsageLookup.SelectParams { });
 
             // "Lab Verified" is excluded from the pick list.
-            List<string> en = ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.ColorStatus) && x.ColorStatus != "Lab Verified").OrderBy(x => x.ColorStatus).Select(x => x.ColorStatus).Distinct().ToList<string>();
-
-            return en;
+            return ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.ColorStatus) && x.ColorStatus != "Lab Verified").OrderBy(x => x.ColorStatus).Select(x => x.ColorStatus).Distinct().ToList<string>();
         }
 
         public static List<string> getColorChip(string paintSystem)
         {
             var ul = vwSearchUsageLookup.Select(new vwSearchUsageLookup.SelectParams { PaintSystemDescription = paintSystem });
 
-            List<string> en = ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.NavigatorNumber)).OrderBy(x => x.NavigatorNumber).Select(x => x.NavigatorNumber).Distinct().ToList<string>();
-
-            return en;
+            return ul.Where(x => x != null && !string.IsNullOrWhiteSpace(x.NavigatorNumber)).OrderBy(x => x.NavigatorNumber).Select(x => x.NavigatorNumber).Distinct().ToList<string>();
         }
 
         public static Dictionary<string, string> getFormulaCode(string colorChip, string paintSystem)

@@ -19,8 +19,7 @@ namespace MixLogic.Reports.UniversalObject
                 {
                     if (String.Compare(m.Name, "Liter", true) == 0)
                     {
-                        UOM u = new UOM(m.Name, 1.0M, Measure.CreateMeasure(m));
-                        return u;
+                        return new UOM(m.Name, 1.0M, Measure.CreateMeasure(m));
                     }
                 }
             }
