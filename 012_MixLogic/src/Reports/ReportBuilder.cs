@@ -2384,11 +2384,11 @@ namespace MixLogic.Reports
 				// usage by painter.
 				if (painterArray.Count > 0)
 				{
-					string teststatement = Translation.Translate.Text("Total");
+					string totalText = Translation.Translate.Text("Total");
 					foreach (string cat in productCategoryTotals.Keys)
 					{
 						PaintUsageProductCategoryTotalHelper ProductCategoryHelper = productCategoryTotals[cat] as PaintUsageProductCategoryTotalHelper;
-						WriteCell(10, fontBold, 2, y, teststatement + " " + ProductCategoryHelper.ProductCategoryName, ReportAlign.Left, 5);
+						WriteCell(10, fontBold, 2, y, totalText + " " + ProductCategoryHelper.ProductCategoryName, ReportAlign.Left, 5);
 						WriteCell(10, fontRegular, 3, y, ProductCategoryHelper.curProductCategoryQuantity.ToString("F2"), ReportAlign.Right, 5);
 
 						if (ShowPrices)
