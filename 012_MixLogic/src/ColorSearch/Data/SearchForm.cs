@@ -134,7 +134,7 @@ namespace MixLogic.ColorSearch.Data
                 ColorDescription = string.IsNullOrEmpty(sf.Description) ? null : string.Format("*{0}*", sf.Description),
                 MainMixLogicCode = NullIfEmpty(sf.FormulaCode),
                 Position = NullIfEmpty(sf.Location),
-                YearMinimum = int.TryParse(sf.Year, out year) ? (int?)year : null,
+                YearMinimum = int.TryParse(sf.Year, out year) ? year : null,
                 ColorFamily = NullIfEmpty(sf.ColorFamily),
                 PaintSystemNumber = NullIfEmpty(sf.PaintSystemNumber)
             });

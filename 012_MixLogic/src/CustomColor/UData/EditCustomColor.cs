@@ -382,7 +382,7 @@ namespace MixLogic.CustomColor.UData
                     var cc = new UserData.Manager.CustomColorComment()
                     {
                         Comment = comment.Comment,
-                        CustomColorCommentId = comment.DatabaseId == 0 ? null : (int?)comment.DatabaseId,
+                        CustomColorCommentId = comment.DatabaseId == 0 ? null : comment.DatabaseId,
                         CustomColorId = CustomColor.DatabaseId,
                         NeedsCommit = true
                     };
@@ -411,7 +411,7 @@ namespace MixLogic.CustomColor.UData
 					var cd = new UserData.Manager.CustomColorDescription()
 					{
 						ColorDescription = description.ColorDescription,
-                        CustomColorDescriptionId = description.DatabaseId == 0 ? null : (int?)description.DatabaseId,
+                        CustomColorDescriptionId = description.DatabaseId == 0 ? null : description.DatabaseId,
                         CustomColorId = CustomColor.DatabaseId,
                         NeedsCommit = true
 					};
@@ -450,7 +450,7 @@ namespace MixLogic.CustomColor.UData
                         ColorDescription = application.ColorDescription,
                         ColorFamily = application.ColorFamily,
                         Customer = application.Customer,
-                        CustomColorApplicationId = application.DatabaseId == 0 ? null : (int?)application.DatabaseId,
+                        CustomColorApplicationId = application.DatabaseId == 0 ? null : application.DatabaseId,
                         EndYear = application.EndYear,
                         Make = application.Make,
                         Model = application.Model,

@@ -73,7 +73,7 @@ namespace MixLogic.CustomColor.Views
             System.Windows.Forms.DataGridView grid = new System.Windows.Forms.DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false };
             foreach (string c in columns)
             {
-                DataGridViewColumn col = c == "Delete" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn col = c == "Delete" ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c;
                 col.HeaderText = (string)(trx)c;
                 col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

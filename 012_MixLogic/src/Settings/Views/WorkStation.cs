@@ -27,7 +27,7 @@ namespace MixLogic.Settings.Views
             foreach (string column in columns)
             {
                 string[] c = column.Split('|');
-                DataGridViewColumn col = c[0] == "Selected" || c[0] == "AutoPrintAfterMix" ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                DataGridViewColumn col = c[0] == "Selected" || c[0] == "AutoPrintAfterMix" ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 col.DataPropertyName = c[0];
                 col.HeaderText = (string)(trx)c[1];
                 col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
