@@ -23,7 +23,7 @@ namespace RemoteFileDialog
 
         public DialogResult ShowDialog()
         {
-            using (FileDialog dialog = forSave ? (FileDialog)new SaveFileDialog() : new OpenFileDialog())
+            using (FileDialog dialog = forSave ? new SaveFileDialog() : new OpenFileDialog())
             {
                 dialog.InitialDirectory = FileDialogSettings.DefaultFilePath;
                 dialog.FileName = SelectedFile;
