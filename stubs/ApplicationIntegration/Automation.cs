@@ -1,5 +1,5 @@
 // Stands in for the hub's command-line automation: a host started as `<exe> cmd <handler> <verb> ...`
-// (the line 022's QueueManager builds) runs the handler registered under <handler> instead of its screens.
+// (the line ScaleBusiness's QueueManager builds) runs the handler registered under <handler> instead of its screens.
 using System;
 using System.Collections.Generic;
 

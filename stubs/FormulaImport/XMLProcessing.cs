@@ -1,4 +1,4 @@
-// Stands in for the maker's formula import library as 012 ImportedFormulas calls it: reads the
+// Stands in for the maker's formula import library as MixLogic's ImportedFormulas calls it: reads the
 // formulas of an import file. The library's own file layout is not known; this stand-in reads
 // <Formulas><Formula>...</Formula></Formulas> with one element per member below.
 using System;

@@ -1,7 +1,7 @@
-// Stands in for the spectro converter 023 TALVITOR.IxvaDor runs as
+// Stands in for the spectro converter TALVITOR.IxvaDor runs as
 // ImportSpectro.exe "<reading file>" "<output xml>": each reading line (number, color name, time;
 // tab-separated, as the Spectro stand-in writes) becomes one formula of the import file that
-// 012 ImportedFormulas reads through FormulaImport.XMLProcessing.
+// MixLogic's ImportedFormulas reads through FormulaImport.XMLProcessing.
 using System;
 using System.Globalization;
 using System.IO;

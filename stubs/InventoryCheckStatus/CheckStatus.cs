@@ -1,4 +1,4 @@
-// Stands in for the proxy of the maker's mail web service (CheckStatus) through which 020 sends its
+// Stands in for the proxy of the maker's mail web service (CheckStatus) through which InventoryManagement sends its
 // subscription requests and e-mailed reports. No mail server is reached from here: each message is
 // written, with its attachment, into the folder CheckStatusOutbox under the temporary folder.
 using System;

@@ -1,4 +1,4 @@
-/* Stand-in for the native JALSANEX.Library.Sqlite library that 004_SQLite calls through P/Invoke.
+/* Stand-in for the native JALSANEX.Library.Sqlite library that SQLite calls through P/Invoke.
    Written from the C# side's calls, over the system's libsqlite3. Handles are 32-bit numbers in a
    thread-safe table, since the C# side keeps them in UInt32. Rows come back as text: columns joined
    by U+001F, rows by U+001E, SQL NULL as the text NULL; a failed step answers "Error". */

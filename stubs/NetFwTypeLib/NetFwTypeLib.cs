@@ -1,4 +1,4 @@
-// Stands in for the types of Windows' firewall COM library (HNetCfg) that 010's ProjectInstaller uses to let the
+// Stands in for the types of Windows' firewall COM library (HNetCfg) that UserDataService's ProjectInstaller uses to let the
 // service through the firewall: the interfaces and the scope value it names. The objects come only from the COM
 // classes "HNetCfg.FwMgr" and "HNetCfg.FwAuthorizedApplication"; there is no firewall COM server off Windows
 // (Type.GetTypeFromProgID gives null), and the installer's try/catch then skips the firewall step.

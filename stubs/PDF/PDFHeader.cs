@@ -1,4 +1,4 @@
-// Stands in for the maker's PDF writer library as 012 Reports (ReportBuilder, ReportObjects) calls it:
+// Stands in for the maker's PDF writer library as MixLogic's Reports (ReportBuilder, ReportObjects) calls it:
 // pages of text, lines and grey boxes in points with y counted from the page bottom (font 3 regular,
 // 4 bold), drawn and saved with PDFsharp in DejaVu Sans, read from the system's font files.
 using System;

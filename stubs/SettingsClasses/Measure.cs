@@ -1,5 +1,5 @@
 // Stands in for the maker's SettingsClasses library: units of measure, held in program settings as
-// "Name=Value,...;Name=Value,..." (one measure per ';', the default string of 016's Settings).
+// "Name=Value,...;Name=Value,..." (one measure per ';', the default string of ScaleMixing's Settings).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

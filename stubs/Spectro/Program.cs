@@ -1,4 +1,4 @@
-// Stands in for the spectrophotometer's software that 023 TALVITOR.IxvaDor starts as
+// Stands in for the spectrophotometer's software that TALVITOR.IxvaDor starts as
 // Spectro.exe /export "<folder>" /dataupdate <date>: it writes Run.dat and one reading to
 // SpectroInput.txt (number, color name, time; tab-separated) in the export folder, then exits.
 using System;

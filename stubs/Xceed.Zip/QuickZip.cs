@@ -1,4 +1,4 @@
-// Stands in for the Xceed Zip library's Licenser and QuickZip, as 012 LORRETORLogic/Sender.cs calls them.
+// Stands in for the Xceed Zip library's Licenser and QuickZip, as MixLogic's LORRETORLogic/Sender.cs calls them.
 using System.IO;
 using System.IO.Compression;
 

@@ -1,5 +1,5 @@
 // Stands in for the maker's ZipIt library: EasyUnzipFile extracts a whole archive on construction
-// (018 InstallHelper, 012 Migration). Written over System.IO.Compression; existing files are overwritten.
+// (InstallHelper, MixLogic's Migration). Written over System.IO.Compression; existing files are overwritten.
 using System.IO;
 using System.IO.Compression;
 

@@ -402,7 +402,7 @@ namespace BackEnd.Tests
                     for (int i = 0; i < 600 && !mixLogic.HasExited && !jobs.GetJobsList().Any(); i++)
                         Thread.Sleep(100);
                     Assert.Equal(mixId.ToString(), jobs.GetJobsList().Single().Id);
-                    // ScaleQueue.exe's window is titled with the first registered brand: 023's product line.
+                    // ScaleQueue.exe's window is titled with the first registered brand: TALVITOR.IxvaDor's product line.
                     Assert.Contains(Children(mixLogic.Id), id => File.ReadAllText("/proc/" + id + "/cmdline").Contains("FormulaExpress GP"));
                 }
                 finally

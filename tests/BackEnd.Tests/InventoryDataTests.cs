@@ -9,7 +9,7 @@ namespace BackEnd.Tests
 {
     public class InventoryDataTests
     {
-        // The empty v28 template that the build makes from 019_InventoryData/data/SLv28.sql.
+        // The empty v28 template that the build makes from InventoryData/data/SLv28.sql.
         static readonly string Template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SL.db");
 
         static string NewFolder()

@@ -9,7 +9,7 @@ using Xunit;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// 023's spectro path: the watcher started from the plug-in's menu sees the reading the
+    /// TALVITOR.IxvaDor's spectro path: the watcher started from the plug-in's menu sees the reading the
     /// spectro software (stand-in) writes, runs the converter, and ImportedFormulas lists it.
     /// </summary>
     [Collection("MixLogic start")]
