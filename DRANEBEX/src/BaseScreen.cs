@@ -117,9 +117,9 @@ namespace DRANEBEX
                 }
                 // Only direct children of the form are passed in. Translate walks group boxes, tab
                 // pages and other containers itself.
-                foreach (Control teldeno in this.Controls)
+                foreach (Control control in this.Controls)
                 {
-                    this.Translate(teldeno);
+                    this.Translate(control);
                 }
 
 				//Tell the derived view to populate its controls from the model
@@ -198,26 +198,26 @@ namespace DRANEBEX
         /// Returns true at the first match without looking inside it. Other controls are searched
         /// through their children in Controls order.
         /// </summary>
-        bool FindDefaultTextFocus(Control teldeno)
+        bool FindDefaultTextFocus(Control control)
         {
-            if (teldeno is DataGridView)
+            if (control is DataGridView)
             {
-                teldeno.Focus();
+                control.Focus();
                 return true;
             }
-            else if (teldeno is TextBox)
+            else if (control is TextBox)
             {
-                teldeno.Focus();
+                control.Focus();
                 return true;
             }
-            else if (teldeno is ComboBox)
+            else if (control is ComboBox)
             {
-                teldeno.Focus();
+                control.Focus();
                 return true;
             }
             else
             {
-                foreach (Control cctl in teldeno.Controls)
+                foreach (Control cctl in control.Controls)
                 {
                     if (this.FindDefaultTextFocus(cctl))
                     {
@@ -230,35 +230,35 @@ namespace DRANEBEX
 
 
         List<Control> TranslatedControls = new List<Control>();
-        void Translate(Control teldeno)
+        void Translate(Control control)
         {
             // Each control is handled at most once for the life of this form. The list is never
             // cleared, so each caption goes through the (trx) conversion only once.
-            if (!this.TranslatedControls.Contains(teldeno))
+            if (!this.TranslatedControls.Contains(control))
             {
-                this.TranslatedControls.Add(teldeno);
+                this.TranslatedControls.Add(control);
 
-                var dgv = teldeno as System.Windows.Forms.DataGridView;
+                var dgv = control as System.Windows.Forms.DataGridView;
 
-                var lblButton = teldeno as LabelButton;
-                var lblCombo = teldeno as LabelCombo;
-                var lblDate = teldeno as LabelDate;
-                var lblMaskedText = teldeno as LabelMaskedText;
-                var lblText = teldeno as LabelText;
+                var lblButton = control as LabelButton;
+                var lblCombo = control as LabelCombo;
+                var lblDate = control as LabelDate;
+                var lblMaskedText = control as LabelMaskedText;
+                var lblText = control as LabelText;
 
-                var button = teldeno as Button;
+                var button = control as Button;
 
-                var tabControl = teldeno as TabControl;
-                var groupBox = teldeno as GroupBox;
-                var label = teldeno as Label;
-                var cbox = teldeno as CheckBox;
+                var tabControl = control as TabControl;
+                var groupBox = control as GroupBox;
+                var label = control as Label;
+                var cbox = control as CheckBox;
 
-                var toolstrip = teldeno as ToolStrip;
-                var flowPanel = teldeno as FlowLayoutPanel;
+                var toolstrip = control as ToolStrip;
+                var flowPanel = control as FlowLayoutPanel;
 
-                var pnl = teldeno as Panel;
+                var pnl = control as Panel;
 
-                var radioButton = teldeno as RadioButton;
+                var radioButton = control as RadioButton;
 
                 // Only ToolStripButton items have their text converted. The strip itself then
                 // falls through to the final branch, which recurses into its child controls.
@@ -351,7 +351,7 @@ namespace DRANEBEX
                     }
                     else
                     {
-                        foreach (Control tctl in teldeno.Controls)
+                        foreach (Control tctl in control.Controls)
                         {
                             Translate(tctl);
                         }
@@ -1458,9 +1458,9 @@ namespace DRANEBEX
         /// stops at that page or at this form. Outer tab pages in nested tab controls are not
         /// switched.
         /// </summary>
-        private void SwitchTabs(Control teldeno)
+        private void SwitchTabs(Control control)
         {
-            for (Control item = teldeno.Parent; item != null; item = item.Parent)
+            for (Control item = control.Parent; item != null; item = item.Parent)
             {
                 if (item is TabPage)
                 {
