@@ -889,21 +889,21 @@ WHERE
                 {
                     if (Relation.Product != null)
                     {
-                        if ((Relation.Product).NeedsCommit)
+                        if (Relation.Product.NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
                     }
                     if (Relation.Mix != null)
                     {
-                        if ((Relation.Mix).NeedsCommit)
+                        if (Relation.Mix.NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
                     }
                     if (Relation.Job != null)
                     {
-                        if ((Relation.Job).NeedsCommit)
+                        if (Relation.Job.NeedsCommit)
                         {
                             NeedsCommit = true;
                         }
