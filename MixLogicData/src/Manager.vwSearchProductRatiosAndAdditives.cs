@@ -461,6 +461,7 @@ VALUES
 
 ";
 
+            /// <summary>An additive has no key of its own: it is found by its base ratio number and its sequence in that ratio.</summary>
             internal const string UpdateQuery = @"
 UPDATE [vwSearchRatioAdditives] SET
 [BaseRatioNumber] = {0}
@@ -473,7 +474,7 @@ UPDATE [vwSearchRatioAdditives] SET
 ,[RangeHigh] = {7}
 ,[Ratio] = {8}
 WHERE
-
+([BaseRatioNumber] = {0}) AND ([Sequence] = {5})
 ";
 
             /// <summary>
