@@ -74,6 +74,40 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void The_setup_account_screen_saves_nothing_and_stays_shown_when_the_passwords_differ()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryStartTests", Template, folder);
+            Timer user = new Timer { Interval = 200 };
+            user.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.OfType<DRANEBEX.MessageForm>().ToList())
+                    f.DialogResult = DialogResult.Yes;
+            };
+            Form account = (Form)Activator.CreateInstance(typeof(InventoryManagement.Program).Assembly.GetType("InventoryManagement.SetupWizard.frmAccount"));
+            try
+            {
+                user.Start();
+                account.Show();
+                Field(account, "uiAccountName").TextValue = "Acme Paint";
+                Field(account, "uiAccountNumber").TextValue = "1001";
+                Field(account, "uiAccountPassword").TextValue = "secret";
+                Field(account, "uiRetypePassword").TextValue = "secert";
+                account.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(account, new object[] { null, EventArgs.Empty });
+
+                Assert.Empty(Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()));
+                Assert.True(account.Visible);
+            }
+            finally
+            {
+                user.Dispose();
+                account.Dispose();
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         static TELDENO.ucLbl Field(Form form, string name)
         {
             return (TELDENO.ucLbl)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

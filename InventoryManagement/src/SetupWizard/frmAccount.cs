@@ -125,6 +125,27 @@ internal class frmAccount : frmSetupBase
 		{
 			return;
 		}
+		if (uiAccountPassword.TextValue != uiRetypePassword.TextValue)
+		{
+			DialogResult = DialogResult.None;
+			ShowMessageBox("Confirm Password", "The password you entered in the second field does not match the text of the first field.", "The passwords do not match.  Please try again.", DialogResult.OK, DialogResult.None, DialogResult.None);
+			uiAccountPassword.Focus();
+			return;
+		}
+		if (uiAccountNumber.TextValue.Trim().Length == 0)
+		{
+			DialogResult = DialogResult.None;
+			ShowMessage_OK_RequiredInformation("You must enter an account number.  Please correct the entry.");
+			uiAccountNumber.Focus();
+			return;
+		}
+		if (uiAccountName.TextValue.Trim().Length == 0)
+		{
+			DialogResult = DialogResult.None;
+			ShowMessage_OK_RequiredInformation("You must enter an account name.  Please correct the entry.");
+			uiAccountName.Focus();
+			return;
+		}
 		Manager.BeginTransaction();
 		tblAccount tblAccount2 = new tblAccount();
 		tblAccount2.fAccountDescription = uiAccountName.TextValue;
@@ -245,145 +266,124 @@ internal class frmAccount : frmSetupBase
 			}
 			list7 = tblAuditStatus.Select(new tblAuditStatus.SelectParams());
 		}
-		if (uiAccountPassword.TextValue != uiRetypePassword.TextValue)
+		tblCompany tblCompany = new tblCompany();
+		tblCompany.fLoginName = tblAccount2.fAccountNumber;
+		tblCompany.fLoginPassword = tblAccount2.fLoginPassword;
+		frmCompanyInformation frmCompanyInformation2 = new frmCompanyInformation(tblCompany);
+		if (frmCompanyInformation2.ShowDialog(this) != DialogResult.OK)
 		{
-			DialogResult = DialogResult.None;
-			ShowMessageBox("Confirm Password", "The password you entered in the second field does not match the text of the first field.", "The passwords do not match.  Please try again.", DialogResult.OK, DialogResult.None, DialogResult.None);
-			uiAccountPassword.Focus();
+			DialogResult = DialogResult.Cancel;
+			Close();
+			return;
 		}
-		else if (uiAccountNumber.TextValue.Trim().Length == 0)
+		tblAccount2.fkPrimaryCompanyId = tblCompany.CompanyId;
+		tblAccount2.Commit();
+		tblEmployee tblEmployee2 = new tblEmployee
 		{
-			DialogResult = DialogResult.None;
-			ShowMessage_OK_RequiredInformation("You must enter an account number.  Please correct the entry.");
-			uiAccountNumber.Focus();
-		}
-		else if (uiAccountName.TextValue.Trim().Length == 0)
+			fkCompany = tblCompany
+		};
+		tblEmployee2.fkEmployeeStatus = tblEmployeeStatus.Select(new tblEmployeeStatus.SelectParams
 		{
-			DialogResult = DialogResult.None;
-			ShowMessage_OK_RequiredInformation("You must enter an account name.  Please correct the entry.");
-			uiAccountName.Focus();
-		}
-		else
+			fEmployeeStatusDescription = "Active"
+		})[0];
+		tblEmployee2.fkEmployeeType = tblEmployeeType.Select(new tblEmployeeType.SelectParams
 		{
-			tblCompany tblCompany = new tblCompany();
-			tblCompany.fLoginName = tblAccount2.fAccountNumber;
-			tblCompany.fLoginPassword = tblAccount2.fLoginPassword;
-			frmCompanyInformation frmCompanyInformation2 = new frmCompanyInformation(tblCompany);
-			if (frmCompanyInformation2.ShowDialog(this) != DialogResult.OK)
+			fEmployeeTypeDescription = "Administrator"
+		})[0];
+		tblEmployee2.fLoginName = "Administrator";
+		tblContactInformation tblContactInformation2 = new tblContactInformation();
+		tblContactInformation2.fkCreatedByAccount = tblAccount2;
+		tblContactInformation2.fContactLastName = "";
+		tblContactInformation2.fContactFirstName = "Administrator";
+		tblContactInformation2.fContactTitle = "Mr";
+		tblContactInformation2.Commit();
+		tblEmployee2.fkContactInformation = tblContactInformation2;
+		tblEmployee2.Commit();
+		EmployeeSettings employeeSettings = new EmployeeSettings(tblEmployee2);
+		employeeSettings.CanChangeGeneralSettings = true;
+		employeeSettings.CanCreateJobs = true;
+		employeeSettings.CanCreateOrders = true;
+		employeeSettings.CanCreateUsers = true;
+		employeeSettings.CanDeleteJobs = true;
+		employeeSettings.CanDeleteOrders = true;
+		employeeSettings.CanDeleteUsers = true;
+		employeeSettings.CanEditJobs = true;
+		employeeSettings.CanEditOrders = true;
+		employeeSettings.CanEditUsers = true;
+		employeeSettings.CanReceiveOrders = true;
+		employeeSettings.CanViewEmployeeReport = true;
+		employeeSettings.CanViewJobCostReport = true;
+		employeeSettings.CanViewMixPrice = true;
+		employeeSettings.PasswordRequired = false;
+		employeeSettings.CanCreateAudits = true;
+		employeeSettings.CanApproveAudits = true;
+		tblVendor tblVendor2 = new tblVendor();
+		tblVendor2.fVendorName = "Local";
+		tblVendor2.fkCreatedByAccount = tblAccount2;
+		tblVendor2.Commit();
+		tblContactInformation tblContactInformation3 = new tblContactInformation();
+		tblContactInformation3.fkCreatedByAccount = tblAccount2;
+		tblContactInformation3.fContactLastName = "Vendor";
+		tblContactInformation3.fContactFirstName = "Local";
+		tblContactInformation3.fNote = "Local Vendor";
+		if (Requests.GetBrands != null)
+		{
+			List<IBrandInformation> list8 = Requests.GetBrands();
+			if (list8.Count > 0)
 			{
-				DialogResult = DialogResult.Cancel;
-				Close();
-				return;
+				tblContactInformation3.fContactLastName = "";
+				tblContactInformation3.fContactFirstName = "";
+				tblContactInformation3.fNote = list8[0].DefaultVendorName;
+				tblVendor2.fVendorName = list8[0].DefaultVendorName;
 			}
-			tblAccount2.fkPrimaryCompanyId = tblCompany.CompanyId;
-			tblAccount2.Commit();
-			tblEmployee tblEmployee2 = new tblEmployee
-			{
-				fkCompany = tblCompany
-			};
-			tblEmployee2.fkEmployeeStatus = tblEmployeeStatus.Select(new tblEmployeeStatus.SelectParams
-			{
-				fEmployeeStatusDescription = "Active"
-			})[0];
-			tblEmployee2.fkEmployeeType = tblEmployeeType.Select(new tblEmployeeType.SelectParams
-			{
-				fEmployeeTypeDescription = "Administrator"
-			})[0];
-			tblEmployee2.fLoginName = "Administrator";
-			tblContactInformation tblContactInformation2 = new tblContactInformation();
-			tblContactInformation2.fkCreatedByAccount = tblAccount2;
-			tblContactInformation2.fContactLastName = "";
-			tblContactInformation2.fContactFirstName = "Administrator";
-			tblContactInformation2.fContactTitle = "Mr";
-			tblContactInformation2.Commit();
-			tblEmployee2.fkContactInformation = tblContactInformation2;
-			tblEmployee2.Commit();
-			EmployeeSettings employeeSettings = new EmployeeSettings(tblEmployee2);
-			employeeSettings.CanChangeGeneralSettings = true;
-			employeeSettings.CanCreateJobs = true;
-			employeeSettings.CanCreateOrders = true;
-			employeeSettings.CanCreateUsers = true;
-			employeeSettings.CanDeleteJobs = true;
-			employeeSettings.CanDeleteOrders = true;
-			employeeSettings.CanDeleteUsers = true;
-			employeeSettings.CanEditJobs = true;
-			employeeSettings.CanEditOrders = true;
-			employeeSettings.CanEditUsers = true;
-			employeeSettings.CanReceiveOrders = true;
-			employeeSettings.CanViewEmployeeReport = true;
-			employeeSettings.CanViewJobCostReport = true;
-			employeeSettings.CanViewMixPrice = true;
-			employeeSettings.PasswordRequired = false;
-			employeeSettings.CanCreateAudits = true;
-			employeeSettings.CanApproveAudits = true;
-			tblVendor tblVendor2 = new tblVendor();
-			tblVendor2.fVendorName = "Local";
-			tblVendor2.fkCreatedByAccount = tblAccount2;
-			tblVendor2.Commit();
-			tblContactInformation tblContactInformation3 = new tblContactInformation();
-			tblContactInformation3.fkCreatedByAccount = tblAccount2;
-			tblContactInformation3.fContactLastName = "Vendor";
-			tblContactInformation3.fContactFirstName = "Local";
-			tblContactInformation3.fNote = "Local Vendor";
-			if (Requests.GetBrands != null)
-			{
-				List<IBrandInformation> list8 = Requests.GetBrands();
-				if (list8.Count > 0)
-				{
-					tblContactInformation3.fContactLastName = "";
-					tblContactInformation3.fContactFirstName = "";
-					tblContactInformation3.fNote = list8[0].DefaultVendorName;
-					tblVendor2.fVendorName = list8[0].DefaultVendorName;
-				}
-			}
-			tblContactInformation3.Commit();
-			tblVendorContact tblVendorContact2 = new tblVendorContact();
-			tblVendorContact2.fkContactInformation = tblContactInformation3;
-			tblVendorContact2.fkCreatedByAccount = tblAccount2;
-			tblVendorContact2.fkVendor = tblVendor2;
-			tblVendorContact2.Commit();
-			tblVendorProductList tblVendorProductList2 = new tblVendorProductList
-			{
-				fkCreatedByAccount = tblAccount2,
-				fkVendor = tblVendor2,
-				fVendorProductListDescription = "Default Product List"
-			};
-			tblVendorProductList2.Commit();
-			new tblCompanyAvailableVendorContacts
-			{
-				fkCompany = tblCompany,
-				fkCreatedByAccount = tblAccount2,
-				fkVendorContact = tblVendorContact2
-			}.Commit();
-			new tblCompanySelectedVendorContacts
-			{
-				fkCompany = tblCompany,
-				fkVendorContact = tblVendorContact2
-			}.Commit();
-			new tblCompanyAvailableVendorProductLists
-			{
-				fkCompany = tblCompany,
-				fkCreatedByAccount = tblAccount2,
-				fkVendorProductList = tblVendorProductList2
-			}.Commit();
-			new tblCompanySelectedVendorProductLists
-			{
-				fkCompany = tblCompany,
-				fkVendorProductList = tblVendorProductList2
-			}.Commit();
-			new tblCompanyAvailableVendors
-			{
-				fkCompany = tblCompany,
-				fkCreatedByAccount = tblAccount2,
-				fkVendor = tblVendor2
-			}.Commit();
-			new tblCompanySelectedVendors
-			{
-				fkCompany = tblCompany,
-				fkVendor = tblVendor2,
-				fkCreatedByAccount = tblAccount2
-			}.Commit();
-			Manager.EndTransaction();
 		}
+		tblContactInformation3.Commit();
+		tblVendorContact tblVendorContact2 = new tblVendorContact();
+		tblVendorContact2.fkContactInformation = tblContactInformation3;
+		tblVendorContact2.fkCreatedByAccount = tblAccount2;
+		tblVendorContact2.fkVendor = tblVendor2;
+		tblVendorContact2.Commit();
+		tblVendorProductList tblVendorProductList2 = new tblVendorProductList
+		{
+			fkCreatedByAccount = tblAccount2,
+			fkVendor = tblVendor2,
+			fVendorProductListDescription = "Default Product List"
+		};
+		tblVendorProductList2.Commit();
+		new tblCompanyAvailableVendorContacts
+		{
+			fkCompany = tblCompany,
+			fkCreatedByAccount = tblAccount2,
+			fkVendorContact = tblVendorContact2
+		}.Commit();
+		new tblCompanySelectedVendorContacts
+		{
+			fkCompany = tblCompany,
+			fkVendorContact = tblVendorContact2
+		}.Commit();
+		new tblCompanyAvailableVendorProductLists
+		{
+			fkCompany = tblCompany,
+			fkCreatedByAccount = tblAccount2,
+			fkVendorProductList = tblVendorProductList2
+		}.Commit();
+		new tblCompanySelectedVendorProductLists
+		{
+			fkCompany = tblCompany,
+			fkVendorProductList = tblVendorProductList2
+		}.Commit();
+		new tblCompanyAvailableVendors
+		{
+			fkCompany = tblCompany,
+			fkCreatedByAccount = tblAccount2,
+			fkVendor = tblVendor2
+		}.Commit();
+		new tblCompanySelectedVendors
+		{
+			fkCompany = tblCompany,
+			fkVendor = tblVendor2,
+			fkCreatedByAccount = tblAccount2
+		}.Commit();
+		Manager.EndTransaction();
 	}
 }
