@@ -322,22 +322,23 @@ namespace Scale
 
                             }
                         }
-                        else if (string.Compare(LastResult, "-" + wt) == 0)
+                        else if (this.LastWeightRead == -nextWeight)
                         {
                             ShowMessage(string.Format("{0}/{1}g", msg, wt));
                             break;
                         }
 
                     }
-                    else if (LastResult.IndexOf("TA L") == 0)
+                    else
                     {
-                        if (tareWeight > 7500)
+                        // A refused tare (TA L) or any other reply, such as a read timeout, ends the
+                        // call; a tare over the scale's limit also closes the port.
+                        if (LastResult.IndexOf("TA L") == 0 && tareWeight > 7500)
                         {
                             LastResult = "ERROR: Invalid weight " + tareWeight.ToString("F1");
                             DoClose();
-                            return false;
                         }
-
+                        return false;
                     }
 
                 }
