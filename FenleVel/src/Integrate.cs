@@ -153,7 +153,8 @@ namespace FenleVel
 					{
 						// The price adjustment is loaded once, from the first mix, so the wave or
 						// non-wave choice of that mix applies to every later mix. With no
-						// PaintBrand it stays null, and CreateInvoiceDetails dereferences it.
+						// PaintBrand it stays null, and the mixes are priced unadjusted (every
+						// factor 100).
 						if (priceAdjust == null && string.IsNullOrEmpty(PaintBrand) == false)
 						{
 							priceAdjust = lorretor.LoadPriceAdjustment(PaintBrand, (qi.MixProduct.ToString().IndexOf("wave", StringComparison.CurrentCultureIgnoreCase) >= 0));
@@ -161,7 +162,7 @@ namespace FenleVel
 
 						decimal fMixPercentage = 1.00M;
 
-						paintIdList.AddRange(CreateInvoiceDetails(qi, fMixPercentage, priceAdjust));
+						paintIdList.AddRange(CreateInvoiceDetails(qi, fMixPercentage, priceAdjust ?? new LORRETORData.PriceAdjustment()));
 					}
 
 					decimal TotalParts = 0.0M;
