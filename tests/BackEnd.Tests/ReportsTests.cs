@@ -195,6 +195,37 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Each_copy_of_a_two_part_label_prints_its_first_part_in_the_styles_own_orientation()
+        {
+            // A landscape style whose label splits into two parts; each part is one centred line
+            // as wide as the paper across the printed orientation (width 1000).
+            string labels = Path.Combine(Environment.CurrentDirectory, "Labels");
+            string styles = Path.Combine(labels, "MixPrinterLabels.config");
+            File.WriteAllText(styles, File.ReadAllText(styles).Replace("</appSettings>", "<add key=\"TwoPart\" value=\"labelid=TwoPart;height=2.25;width=4;portrait=false\" />\n</appSettings>"));
+            File.WriteAllLines(Path.Combine(labels, "PrinterLabelFields_TwoPart.config"), new[] { "<configuration><appSettings>",
+                "<add key=\"first\" value=\"PageNumber=1;XInches=0;YInches=0.1;WidthInches=1000;HeightInches=0.3;FontSize=8;FontName=Arial;Justification=center;StaticText=FIRST\" />",
+                "<add key=\"second\" value=\"PageNumber=2;XInches=0;YInches=0.1;WidthInches=1000;HeightInches=0.3;FontSize=8;FontName=Arial;Justification=center;StaticText=SECOND\" />",
+                "</appSettings></configuration>" });
+            new Printer { WorkStation = ConfigurationSettings.ProgramEnvironment.WorkStationName, PrinterName = "FilePrinter", LabelStyle = "TwoPart", AutoPrintAfterMix = true, AutoPrintCopyCount = 2 }.Commit();
+            Mix mix = SaveJob("RO-2PART", ("T100", 40m)).Mixs.Single();
+
+            // Four print jobs (two copies of two parts); the FilePrinter PDF keeps only the last,
+            // so each job's document is read from the CUPS spool, whose bounding box shows where
+            // the centred line went: its centre across the page.
+            Func<List<int>> completed = () => Process.Start(new ProcessStartInfo("lpstat", "-W completed -o FilePrinter") { UseShellExecute = false, RedirectStandardOutput = true })
+                .StandardOutput.ReadToEnd().Split('\n').Where(l => l.StartsWith("FilePrinter-")).Select(l => int.Parse(l.Split(' ')[0].Substring("FilePrinter-".Length))).ToList();
+            List<int> before = completed();
+            Printed(() => MixLogic.Reports.LabelPrinter.PrintMixLabel(mix, true, false));
+            List<decimal> centres = completed().Except(before).OrderBy(j => j).Select(j => File.ReadLines(string.Format("/var/spool/cups/d{0:D5}-001", j)).First(l => l.StartsWith("%%BoundingBox:")))
+                .Select(l => l.Split(' ')).Select(b => (decimal.Parse(b[1]) + decimal.Parse(b[3])) / 2).ToList();
+
+            Assert.Equal(4, centres.Count);
+            // Each copy's first part is landscape, centred half a paper length across; its second
+            // part is portrait, centred half a paper width across (at least 1.25 in less).
+            Assert.Equal(new[] { true, true }, new[] { 0, 2 }.Select(i => centres[i] > centres[i + 1] + 100));
+        }
+
+        [Fact]
         public void Paint_usage_and_VOC_reports_over_two_jobs_total_the_mixes()
         {
             SaveJob("RO-PU1", ("T100", 100m), ("T200", 50m));

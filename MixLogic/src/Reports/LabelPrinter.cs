@@ -127,14 +127,14 @@ namespace MixLogic.Reports
                                 for (int i = 0; i < t.Length; i++)
                                 {
                                     // When a label splits into exactly two parts, the second
-                                    // prints portrait. This sets Portrait on the shared style
-                                    // option, so it stays set for later prints that use the same
-                                    // style.
+                                    // prints portrait; the first part of every copy keeps the
+                                    // style's own orientation.
+                                    bool portrait = styleOption.Portrait;
                                     if (i == 1 && t.Length == 2)
                                     {
-                                        styleOption.Portrait = true;
+                                        portrait = true;
                                     }
-                                    LabelPrinter.PrintLabel(pr.PrinterName, t[i], false, !styleOption.Portrait, (int)styleOption.Width, (int)styleOption.Height, ShowPrices);
+                                    LabelPrinter.PrintLabel(pr.PrinterName, t[i], false, !portrait, (int)styleOption.Width, (int)styleOption.Height, ShowPrices);
                                 }
                                 copyCount -= 1;
                             }
