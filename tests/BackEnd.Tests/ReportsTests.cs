@@ -226,6 +226,12 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_formulas_price_suffix_with_no_price_suffix_settings_is_not_available()
+        {
+            Assert.Equal("Not Available", new MixLogic.Reports.PaintObject.Formula(false, false, null, DateTime.Now, 1, "PS1").PriceSuffix("US"));
+        }
+
+        [Fact]
         public void Paint_usage_and_VOC_reports_over_two_jobs_total_the_mixes()
         {
             SaveJob("RO-PU1", ("T100", 100m), ("T200", 50m));

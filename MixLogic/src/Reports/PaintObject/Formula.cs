@@ -766,9 +766,12 @@ namespace MixLogic.Reports.PaintObject
 			UOM calcamt = null;
 			var Key = "";
 			string ret;
-			displayformat  = nvc["displayformat"];
-			// "calculationamount" must hold "amount:unit". A missing key or colon throws here.
-			calcamt	       = UOM.CreateAUOM(Convert.ToDecimal(nvc["calculationamount"].Split(':')[0]), nvc["calculationamount"].Split(':')[1]);
+			displayformat  = nvc["displayformat"] ?? displayformat;
+			// "calculationamount" must hold "amount:unit"; a missing colon throws here. With no
+			// settings (PriceSuffix passes none) no key below is found and the result is "Not
+			// Available".
+			if (nvc["calculationamount"] != null)
+				calcamt	       = UOM.CreateAUOM(Convert.ToDecimal(nvc["calculationamount"].Split(':')[0]), nvc["calculationamount"].Split(':')[1]);
 			// The key is looked up in this order: region:system, region:all, all:system, all:all.
 			// The first two need an exact lowercase key. The last two compare without regard to
 			// case.
