@@ -340,6 +340,38 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Change_RTS_of_a_saved_mix_that_is_not_XHS_lists_the_BCA_200_ratio()
+        {
+            // An IxveTec paint system 9 ratio with BCA-200 as its second product.
+            DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
+            string db = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), db);
+            using (SQLite.SQLiteConnection conn = new SQLite.SQLiteConnection(db))
+            {
+                new SQLite.SQLiteCommand(conn, "CREATE TEMP TABLE r AS SELECT * FROM vwSearchColorRatios").ExecuteNonQuery();
+                new SQLite.SQLiteCommand(conn, "UPDATE r SET BaseRatioNumber = 90, PaintSystemNumber = '9', ProductNumber_02 = 'BCA-200'").ExecuteNonQuery();
+                new SQLite.SQLiteCommand(conn, "INSERT INTO vwSearchColorRatios SELECT * FROM r").ExecuteNonQuery();
+            }
+            MixLogicData.SQLiteServerLayer.CloseConnections();
+            MixLogicData.SQLiteServerLayer.SetupHandlers(db);
+            ApplicationIntegration.MixLogix.Settings.IsIxveTec = true;
+            try
+            {
+                int listed = -1;
+                var mix = new UserData.Manager.Mix { PaintSystemNumber = "9", PaintSystemDescription = "System 9", Solids = "Normal Solids" };
+                Drive(() => new CS.Controllers.ColorSearchRatioSelector().Run(MixLogic.WorkFlow.MakeRTS, mix),
+                    On<CS.Views.ColorSearchRatioSelector>(s => { listed = ((CS.Models.ColorSearchRatioSelector)s.BindingSource1.DataSource).Items.Count; Act(s, -1); }));
+
+                Assert.Equal(1, listed);
+            }
+            finally
+            {
+                ApplicationIntegration.MixLogix.Settings.IsIxveTec = false;
+            }
+        }
+
+        [Fact]
         public void Save_as_custom_colour_stores_the_mix_formula()
         {
             SoftwareSubscription.SubscriptionInformation.IsTrialVersion = false;

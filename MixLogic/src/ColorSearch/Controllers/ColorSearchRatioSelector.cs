@@ -154,8 +154,8 @@ namespace MixLogic.ColorSearch.Controllers
 		}
 
 		/// <summary>
-		/// Overload used to change the ratio of an existing mix; Variant is not set by this
-		/// overload, so IS_Not_XHS stays false unless an earlier Run set it.
+		/// Overload used to change the ratio of an existing mix; the solids filters come from the
+		/// mix, as the other overload takes them from the variant.
 		/// </summary>
 		public MVC.ControllerStatus Run(MixLogic.WorkFlow WorkFlow, Mix mix)
 		{
@@ -168,10 +168,7 @@ namespace MixLogic.ColorSearch.Controllers
 			// solids.
 			bool IS_High_Solids = string.Compare(mix.Solids, "High Solids", true) == 0;
 
-			bool IS_Not_XHS = false;
-			
-			if (Variant != null && Variant.Solids != null)
-				IS_Not_XHS = string.Compare(Variant.Solids, "XHS", true) != 0;
+			bool IS_Not_XHS = string.Compare(mix.Solids, "XHS", true) != 0;
 
 			((Models.ColorSearchRatioSelector)base.Model).Items.AddRange(Data.ColorSearchRatioSelector.ColorRatios(Mix.PaintSystemNumber, Mix.PaintSystemDescription, IS_High_Solids, IS_Not_XHS));
 
