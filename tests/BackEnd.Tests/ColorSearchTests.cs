@@ -339,22 +339,27 @@ namespace BackEnd.Tests
             Assert.True(additive[1] > additive[0]);
         }
 
-        [Fact]
-        public void Change_RTS_of_a_saved_mix_that_is_not_XHS_lists_the_BCA_200_ratio()
+        /// <summary>Opens a fresh copy of the sample MX.db after running the statements on it.</summary>
+        static void OpenSampleWith(params string[] statements)
         {
-            // An IxveTec paint system 9 ratio with BCA-200 as its second product.
             DirectoryInfo root = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(root.FullName, "BackEnd.sln"))) root = root.Parent;
             string db = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
             File.Copy(Path.Combine(root.FullName, "bin", "MixLogic", "MX.db"), db);
             using (SQLite.SQLiteConnection conn = new SQLite.SQLiteConnection(db))
-            {
-                new SQLite.SQLiteCommand(conn, "CREATE TEMP TABLE r AS SELECT * FROM vwSearchColorRatios").ExecuteNonQuery();
-                new SQLite.SQLiteCommand(conn, "UPDATE r SET BaseRatioNumber = 90, PaintSystemNumber = '9', ProductNumber_02 = 'BCA-200'").ExecuteNonQuery();
-                new SQLite.SQLiteCommand(conn, "INSERT INTO vwSearchColorRatios SELECT * FROM r").ExecuteNonQuery();
-            }
+                foreach (string statement in statements)
+                    new SQLite.SQLiteCommand(conn, statement).ExecuteNonQuery();
             MixLogicData.SQLiteServerLayer.CloseConnections();
             MixLogicData.SQLiteServerLayer.SetupHandlers(db);
+        }
+
+        [Fact]
+        public void Change_RTS_of_a_saved_mix_that_is_not_XHS_lists_the_BCA_200_ratio()
+        {
+            // An IxveTec paint system 9 ratio with BCA-200 as its second product.
+            OpenSampleWith("CREATE TEMP TABLE r AS SELECT * FROM vwSearchColorRatios",
+                "UPDATE r SET BaseRatioNumber = 90, PaintSystemNumber = '9', ProductNumber_02 = 'BCA-200'",
+                "INSERT INTO vwSearchColorRatios SELECT * FROM r");
             ApplicationIntegration.MixLogix.Settings.IsIxveTec = true;
             try
             {
@@ -369,6 +374,33 @@ namespace BackEnd.Tests
             {
                 ApplicationIntegration.MixLogix.Settings.IsIxveTec = false;
             }
+        }
+
+        [Fact]
+        public void Saving_an_edit_of_a_merged_usage_row_whose_model_list_was_cut_saves_every_model()
+        {
+            // Five more models of the Civic's colour: the merged row shows "ACCORD, CIVIC, ELEMENT, I ...".
+            var statements = new List<string> { "CREATE TEMP TABLE u AS SELECT * FROM vwSearchUsageLookup WHERE Model = 'CIVIC'" };
+            foreach (string model in new[] { "ACCORD", "ELEMENT", "INSIGHT", "ODYSSEY", "PILOT" })
+                statements.AddRange(new[] { "UPDATE u SET Model = '" + model + "'", "INSERT INTO vwSearchUsageLookup SELECT * FROM u" });
+            OpenSampleWith(statements.ToArray());
+            var brand = ConfigurationSettings.Configuration.BrandConfiguration;
+            ConfigurationSettings.Configuration.BrandConfiguration = ConfigurationSettings.Configuration.eBrandConfiguration.PJAHWX;
+            try
+            {
+                var found = CS.Data.UsageResults.SearchUsage("HONDA", "NH731P");
+                CS.Controllers.UsageResults.originalUsageResult = found;
+                found.Single().Notes = "Two coats";
+                CS.Data.UsageResults.SaveUsageLookup(found);
+            }
+            finally
+            {
+                ConfigurationSettings.Configuration.BrandConfiguration = brand;
+            }
+
+            var rows = MixLogicData.Manager.vwSearchUsageLookup.Select(new MixLogicData.Manager.vwSearchUsageLookup.SelectParams { Make = "HONDA", OwnerColorCode = "NH731P" });
+            Assert.Equal(6, rows.Count);
+            Assert.All(rows, r => Assert.Equal("Two coats", r.Notes));
         }
 
         [Fact]

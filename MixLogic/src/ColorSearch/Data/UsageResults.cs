@@ -401,8 +401,8 @@ namespace MixLogic.ColorSearch.Data
                     ur.Model = string.Join(", ", lstModels.ToArray());
                     // Caps the display text at 25 characters plus " ...". A 31-character list
                     // becomes its first 25 characters followed by " ...", and a 30-character list
-                    // is kept whole. SaveUsageLookup later splits this text on commas and skips a
-                    // piece that is exactly " ...".
+                    // is kept whole. SaveUsageLookup reads a list cut this way back whole before
+                    // it splits it on commas.
                     if (ur.Model.Length > 30)
                         ur.Model = string.Format("{0} ...", ur.Model.Substring(0, 25));
                 }
@@ -545,8 +545,13 @@ namespace MixLogic.ColorSearch.Data
                 foreach (var ur in lst)
                 {
                     // A merged Model holds several models joined by ", ", so each trimmed model is
-                    // written separately. The truncated tail piece " ..." is skipped, and any
-                    // model hidden by the 30-character cap is not written at all.
+                    // written separately. A list cut at 30 characters is first read back whole
+                    // from the rows of the original make, paint system, formula, colour and code.
+                    if (ur.Model.EndsWith(" ..."))
+                    {
+                        var original = Controllers.UsageResults.originalUsageResult[ur.DatabaseId];
+                        ur.Model = string.Join(",", vwSearchUsageLookup.Select(new vwSearchUsageLookup.SelectParams { Make = original.Make, PaintSystemNumber = original.PaintSystemNumber, MainMixLogicCode = original.FormulaCode, ColorDescription = original.ColorDescription, OwnerColorCode = original.OwnerColorCode }).Select(l => l.Model).Distinct());
+                    }
                     if (ur.Model.Contains(",")) {
                         var models = ur.Model.Split(',');
 
