@@ -312,6 +312,42 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Import_takes_numeric_cells_as_text_and_every_application_of_a_colour()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                string workbook = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+                using (OfficeOpenXml.ExcelPackage package = new OfficeOpenXml.ExcelPackage(new FileInfo(workbook)))
+                {
+                    OfficeOpenXml.ExcelWorksheet colours = package.Workbook.Worksheets.Add("CustomColor");
+                    colours.Cells[2, 1].Value = 1;
+                    colours.Cells[2, 2].Value = "Harbour Blue";
+                    // The formula number typed in as a number, as Excel keeps one.
+                    colours.Cells[2, 14].Value = 4021;
+                    OfficeOpenXml.ExcelWorksheet applications = package.Workbook.Worksheets.Add("CustomColorApplication");
+                    applications.Cells[2, 1].Value = 1;
+                    applications.Cells[2, 2].Value = "FORD";
+                    applications.Cells[3, 1].Value = 1;
+                    applications.Cells[3, 2].Value = "HONDA";
+                    package.Save();
+                }
+
+                bool imported = false;
+                Drive(() => imported = CC.UData.ImportCustomColor.ImportExcelCustomColors(workbook));
+
+                Assert.True(imported);
+                UserData.Manager.CustomColor colour = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams { FormulaNumber = "4021" }).Single();
+                Assert.Equal(2, UserData.Manager.ApplicationToColor.Select(new UserData.Manager.ApplicationToColor.SelectParams { CustomColorId = colour.CustomColorId }).Count);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
         public void Custom_paint_system_product_is_added_and_edited_and_Home_on_it_goes_home()
         {
             string oldDirectory = Environment.CurrentDirectory;

@@ -64,7 +64,7 @@ namespace MixLogic.CustomColor.UData
                             if (worksheet.Cells[row, 18].Value != null) bool.TryParse(worksheet.Cells[row, 18].Value.ToString(), out bActive);
 
                             //Delete
-                            var customColors = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams() { ColorDescription = (string)worksheet.Cells[row, 2].Value, Layer = (string)worksheet.Cells[row, 3].Value, LayerDescription = (string)worksheet.Cells[row, 4].Value, Customer = (string)worksheet.Cells[row, 5].Value, SprayoutCardNumber = (string)worksheet.Cells[row, 6].Value, Notes = (string)worksheet.Cells[row, 7].Value, PaintSystemNumber = (string)worksheet.Cells[row, 8].Value, PaintSystemDescription = (string)worksheet.Cells[row, 9].Value, Make = (string)worksheet.Cells[row, 10].Value, Model = (string)worksheet.Cells[row, 11].Value, OEMCode_1 = (string)worksheet.Cells[row, 12].Value, OEMCode_2 = (string)worksheet.Cells[row, 13].Value, FormulaNumber = (string)worksheet.Cells[row, 14].Value, FormulaPrefix = (string)worksheet.Cells[row, 15].Value, FormulaSuffix = (string)worksheet.Cells[row, 16].Value, ApplicationLocation = (string)worksheet.Cells[row, 17].Value, RevisionDate = RevisionDate });
+                            var customColors = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams() { ColorDescription = worksheet.Cells[row, 2].Value?.ToString(), Layer = worksheet.Cells[row, 3].Value?.ToString(), LayerDescription = worksheet.Cells[row, 4].Value?.ToString(), Customer = worksheet.Cells[row, 5].Value?.ToString(), SprayoutCardNumber = worksheet.Cells[row, 6].Value?.ToString(), Notes = worksheet.Cells[row, 7].Value?.ToString(), PaintSystemNumber = worksheet.Cells[row, 8].Value?.ToString(), PaintSystemDescription = worksheet.Cells[row, 9].Value?.ToString(), Make = worksheet.Cells[row, 10].Value?.ToString(), Model = worksheet.Cells[row, 11].Value?.ToString(), OEMCode_1 = worksheet.Cells[row, 12].Value?.ToString(), OEMCode_2 = worksheet.Cells[row, 13].Value?.ToString(), FormulaNumber = worksheet.Cells[row, 14].Value?.ToString(), FormulaPrefix = worksheet.Cells[row, 15].Value?.ToString(), FormulaSuffix = worksheet.Cells[row, 16].Value?.ToString(), ApplicationLocation = worksheet.Cells[row, 17].Value?.ToString(), RevisionDate = RevisionDate });
                             // Every matching formula is removed together with its applications,
                             // link rows, comments, descriptions and ingredients, so duplicates in
                             // the database shrink to the single inserted copy.
@@ -97,22 +97,22 @@ namespace MixLogic.CustomColor.UData
                                 continue;
                             }
 
-                            var ColorDescription = (string)worksheet.Cells[row, 2].Value;
-                            var Layer = (string)worksheet.Cells[row, 3].Value;
-                            var LayerDescription = (string)worksheet.Cells[row, 4].Value;
-                            var Customer = (string)worksheet.Cells[row, 5].Value;
-                            var SprayoutCardNumber = (string)worksheet.Cells[row, 6].Value;
-                            var Notes = (string)worksheet.Cells[row, 7].Value;
-                            var PaintSystemNumber = (string)worksheet.Cells[row, 8].Value;
-                            var PaintSystemDescription = (string)worksheet.Cells[row, 9].Value;
-                            var Make = (string)worksheet.Cells[row, 10].Value;
-                            var Model = (string)worksheet.Cells[row, 11].Value;
-                            var OEMCode_1 = (string)worksheet.Cells[row, 12].Value;
-                            var OEMCode_2 = (string)worksheet.Cells[row, 13].Value;
-                            var FormulaNumber = (string)worksheet.Cells[row, 14].Value;
-                            var FormulaPrefix = (string)worksheet.Cells[row, 15].Value;
-                            var FormulaSuffix = (string)worksheet.Cells[row, 16].Value;
-                            var ApplicationLocation = (string)worksheet.Cells[row, 17].Value;
+                            var ColorDescription = worksheet.Cells[row, 2].Value?.ToString();
+                            var Layer = worksheet.Cells[row, 3].Value?.ToString();
+                            var LayerDescription = worksheet.Cells[row, 4].Value?.ToString();
+                            var Customer = worksheet.Cells[row, 5].Value?.ToString();
+                            var SprayoutCardNumber = worksheet.Cells[row, 6].Value?.ToString();
+                            var Notes = worksheet.Cells[row, 7].Value?.ToString();
+                            var PaintSystemNumber = worksheet.Cells[row, 8].Value?.ToString();
+                            var PaintSystemDescription = worksheet.Cells[row, 9].Value?.ToString();
+                            var Make = worksheet.Cells[row, 10].Value?.ToString();
+                            var Model = worksheet.Cells[row, 11].Value?.ToString();
+                            var OEMCode_1 = worksheet.Cells[row, 12].Value?.ToString();
+                            var OEMCode_2 = worksheet.Cells[row, 13].Value?.ToString();
+                            var FormulaNumber = worksheet.Cells[row, 14].Value?.ToString();
+                            var FormulaPrefix = worksheet.Cells[row, 15].Value?.ToString();
+                            var FormulaSuffix = worksheet.Cells[row, 16].Value?.ToString();
+                            var ApplicationLocation = worksheet.Cells[row, 17].Value?.ToString();
                             var Active = bActive;
                             customColorId = UserData.Manager.CustomColor.Insert(ColorDescription, Layer, LayerDescription, Customer, SprayoutCardNumber, Notes, PaintSystemNumber, PaintSystemDescription, Make, Model, OEMCode_1, OEMCode_2, FormulaNumber, FormulaPrefix, FormulaSuffix, ApplicationLocation, dtRevisionDate, Active);
 
@@ -140,21 +140,17 @@ namespace MixLogic.CustomColor.UData
                                         vehiclePartColorId = 0;
                                         if (worksheet2.Cells[row2, 7].Value != null) int.TryParse(worksheet2.Cells[row2, 7].Value.ToString(), out vehiclePartColorId);
 
-                                        ApplicationLocation2 = (string)worksheet2.Cells[row2, 2].Value;
-                                        Make2 = (string)worksheet2.Cells[row2, 3].Value;
-                                        Model2 = (string)worksheet2.Cells[row2, 4].Value;
-                                        OEMCode1 = (string)worksheet2.Cells[row2, 5].Value;
-                                        OEMCode2 = (string)worksheet2.Cells[row2, 8].Value;
-                                        SprayoutCardNumber2 = (string)worksheet2.Cells[row2, 9].Value;
-                                        PartsCatalogNumber = (string)worksheet2.Cells[row2, 10].Value;
-                                        customColorApplicationId = CustomColorApplication.Insert(ApplicationLocation2, Make2, Model2, OEMCode1, vehiclePartId, vehiclePartColorId, OEMCode2, SprayoutCardNumber2, PartsCatalogNumber, (string)worksheet2.Cells[row2, 11].Value, (string)worksheet2.Cells[row2, 12].Value, (string)worksheet2.Cells[row2, 13].Value);
+                                        ApplicationLocation2 = worksheet2.Cells[row2, 2].Value?.ToString();
+                                        Make2 = worksheet2.Cells[row2, 3].Value?.ToString();
+                                        Model2 = worksheet2.Cells[row2, 4].Value?.ToString();
+                                        OEMCode1 = worksheet2.Cells[row2, 5].Value?.ToString();
+                                        OEMCode2 = worksheet2.Cells[row2, 8].Value?.ToString();
+                                        SprayoutCardNumber2 = worksheet2.Cells[row2, 9].Value?.ToString();
+                                        PartsCatalogNumber = worksheet2.Cells[row2, 10].Value?.ToString();
+                                        customColorApplicationId = CustomColorApplication.Insert(ApplicationLocation2, Make2, Model2, OEMCode1, vehiclePartId, vehiclePartColorId, OEMCode2, SprayoutCardNumber2, PartsCatalogNumber, worksheet2.Cells[row2, 11].Value?.ToString(), worksheet2.Cells[row2, 12].Value?.ToString(), worksheet2.Cells[row2, 13].Value?.ToString());
                                         // The link is written only when the application insert
                                         // returned a positive id.
                                         if (customColorApplicationId > 0) ApplicationToColor.Insert(customColorId, customColorApplicationId);
-                                        // Only the first application row for this old id is used,
-                                        // unlike comments, descriptions and ingredients, which
-                                        // take every matching row.
-                                        break;
                                     }
                                     row2++;
                                 }
@@ -177,7 +173,7 @@ namespace MixLogic.CustomColor.UData
                                         CommentCategoryID = 0;
                                         // A missing or non-numeric category is stored as 0.
                                         if (worksheet2.Cells[row2, 2].Value != null) int.TryParse(worksheet2.Cells[row2, 2].Value.ToString(), out CommentCategoryID);
-                                        Comment = (string)worksheet2.Cells[row2, 3].Value;
+                                        Comment = worksheet2.Cells[row2, 3].Value?.ToString();
                                         CustomColorComment.Insert(customColorId, CommentCategoryID, Comment);
                                     }
                                     row2++;
@@ -199,7 +195,7 @@ namespace MixLogic.CustomColor.UData
                                     int.TryParse(worksheet2.Cells[row2, 1].Value.ToString(), out customColorApplicationId);
                                     if (customColorApplicationId == customColorIdOld)
                                     {
-                                        Description = (string)worksheet2.Cells[row2, 2].Value;
+                                        Description = worksheet2.Cells[row2, 2].Value?.ToString();
                                         CustomColorDescription.Insert(customColorId, Description);
                                     }
                                     row2++;
@@ -230,8 +226,8 @@ namespace MixLogic.CustomColor.UData
                                         if (worksheet2.Cells[row2, 5].Value != null) int.TryParse(worksheet2.Cells[row2, 5].Value.ToString(), out IngredientSort);
                                         AmountStart = 0;
                                         if (worksheet2.Cells[row2, 4].Value != null) AmountStart = Utility.ParseDecimalGlobally(worksheet2.Cells[row2, 4].Value.ToString());
-                                        Ingredient = (string)worksheet2.Cells[row2, 2].Value;
-                                        string ItemFamilyCode = (string)worksheet2.Cells[row2, 3].Value;
+                                        Ingredient = worksheet2.Cells[row2, 2].Value?.ToString();
+                                        string ItemFamilyCode = worksheet2.Cells[row2, 3].Value?.ToString();
                                         CustomColorIngredient.Insert(customColorId, Ingredient, ItemFamilyCode, AmountStart, IngredientSort);
                                     }
                                     row2++;
