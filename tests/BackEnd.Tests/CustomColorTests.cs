@@ -348,6 +348,48 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void The_comments_screen_keeps_the_screens_before_it_in_the_navigation_trail()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            try
+            {
+                FreshHome();
+                UserData.Manager.CustomPaintSystem.Insert("CPS1", "Custom One", "Custom One");
+                CC.Models.EditCustomColor colour = new CC.Models.EditCustomColor { PaintSystemNumber = "CPS1", PaintSystemDescription = "Custom One", FormulaNumber = "G-1", RevisionDate = DateTime.Today };
+                CC.UData.EditCustomColor.SaveCustomColor(colour, new List<CC.Models.EditCustomColor_Toners>());
+                CC.Models.EditCustomColor_Application applications = new CC.Models.EditCustomColor_Application();
+                applications.Items.Add(new CC.Models.EditCustomColor_Application { ColorDescription = "Lime Green", Customer = "Jones" });
+                CC.UData.EditCustomColor.SaveCustomColorApplication(colour, applications);
+
+                // Xvfb has no window manager, so each screen is told it is activated, as openbox tells it.
+                Action<Form> activated = f => typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty });
+                Form search = null, results = null;
+                bool[] inTrail = null;
+                Drive(() => new CC.Controllers.SearchCustomColor().Run(MixLogic.WorkFlow.CustomColor),
+                    On<CC.Views.SearchCustomColor>(v =>
+                    {
+                        activated(search = v);
+                        ((CC.Models.SearchCustomColor)v.BindingSource1.DataSource).ColorDescription = "lime*green";
+                        Send(v, CC.Actions.SearchCustomColor.Search);
+                    }),
+                    On<CC.Views.ResultsCustomColor>(v => { activated(results = v); Send(v, CC.Actions.ResultsCustomColor.ViewComments); }),
+                    On<CC.Views.ViewCustomColorComments>(v =>
+                    {
+                        activated(v);
+                        inTrail = new[] { search, results }.Select(f => DRANEBEX.BaseScreen.NavigationHistory.Contains((MVC.IView)f)).ToArray();
+                        Send(v, MVC.Actions.Standard.CancelledWorkFlow);
+                    }),
+                    On<CC.Views.ResultsCustomColor>(v => Send(v, MVC.Actions.Standard.CancelledWorkFlow)));
+
+                Assert.Equal(new[] { true, true }, inTrail);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+        }
+
+        [Fact]
         public void Custom_paint_system_product_is_added_and_edited_and_Home_on_it_goes_home()
         {
             string oldDirectory = Environment.CurrentDirectory;

@@ -19,9 +19,6 @@ namespace MixLogic.CustomColor.Views
 
         protected override void OnLoad(EventArgs e)
         {
-            // Navigation history is cleared before the base load runs, so Back cannot return to
-            // earlier screens from here.
-            DRANEBEX.BaseScreen.NavigationHistory.Clear();
             base.OnLoad(e);
         }
 
