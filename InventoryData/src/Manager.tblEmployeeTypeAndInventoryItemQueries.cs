@@ -571,7 +571,7 @@ WHERE
                 fkCreatedByAccount.Commit();
                 fkCreatedByAccountId = (int)fkCreatedByAccount.AccountId;
             }
-            else if(fkCreatedByAccountId == 0 && fkCreatedByAccount != null)
+            else if(fkCreatedByAccountId == 0 && Relation.fkCreatedByAccount != null)
             {
                 fkCreatedByAccount.Commit();
                 fkCreatedByAccountId = (int)fkCreatedByAccount.AccountId;

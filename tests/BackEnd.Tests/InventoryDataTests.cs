@@ -117,6 +117,22 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void ANewEmployeeTypeWithNoAccountInsertsNoBlankAccount()
+        {
+            string folder = NewFolder();
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryDataTests5", Template, folder);
+            try
+            {
+                Manager.tblEmployeeType type = new Manager.tblEmployeeType { fEmployeeTypeDescription = "Standard" };
+                type.Commit();
+
+                Assert.Empty(Manager.tblAccount.Select(new Manager.tblAccount.SelectParams()));
+                Assert.Equal(0, Manager.tblEmployeeType.SelectOne((int)type.EmployeeTypeId).fkCreatedByAccountId);
+            }
+            finally { SQLiteServerLayer.CloseConnections(); Directory.Delete(folder, true); }
+        }
+
+        [Fact]
         public void AnSLv27DatabaseIsUpgradedToV28()
         {
             string folder = NewFolder();
