@@ -108,6 +108,28 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void Getting_a_product_twice_that_is_not_yet_in_inventory_makes_it_once()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryStartTests", Template, folder);
+            try
+            {
+                Manager.tblAccount admin = new Manager.tblAccount { fActive = true };
+                admin.Commit();
+                InventoryManagement.Data.Account account = new InventoryManagement.Data.Account(admin.AccountId.Value);
+                Manager.tblProduct first = account.CreateOrGetProduct("Acme", "Paint", "P-1", "Red");
+
+                Assert.Equal(first.ProductId, account.CreateOrGetProduct("Acme", "Paint", "P-1", "Red").ProductId);
+                Assert.Single(Manager.tblProduct.Select(new Manager.tblProduct.SelectParams()));
+            }
+            finally
+            {
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         static TELDENO.ucLbl Field(Form form, string name)
         {
             return (TELDENO.ucLbl)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -462,6 +462,10 @@ namespace InventoryManagement.Data
             // of their keys.
             tblBrand oBrand = CreateOrGetBrand(BrandDescription)[0];
             tblProductCategory oProductCategory = CreateOrGetProductCatgegory(ProductCategoryDescription);
+            // The view above lists only products that have an inventory item, so a product made
+            // here earlier is looked up in tblProduct before a new one is created.
+            foreach (var o in tblProduct.Select(new tblProduct.SelectParams() { fkCreatedByAccountId = AccountId, fkBrandId = oBrand.BrandId, fPartNumber = PartNumber, fProductDescription = ProductDescription }))
+                return o;
             var oNewProduct = new tblProduct(AccountId, oBrand.BrandId.Value, oProductCategory.ProductCategoryId.Value, PartNumber, BarCode, ProductDescription);
             oNewProduct.Commit();
             return oNewProduct;
