@@ -130,6 +130,33 @@ namespace BackEnd.Tests
             }
         }
 
+        [Fact]
+        public void Adding_the_same_alternate_and_superseding_product_twice_links_each_once()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
+            InitSupplyLogicDatabase.UpgradeAndInit("InventoryStartTests", Template, folder);
+            try
+            {
+                Manager.tblAccount admin = new Manager.tblAccount { fActive = true };
+                admin.Commit();
+                InventoryManagement.Data.Account account = new InventoryManagement.Data.Account(admin.AccountId.Value);
+                Manager.tblProduct original = account.CreateOrGetProduct("Acme", "Paint", "P-1", "Red");
+                for (int i = 0; i < 2; i++)
+                {
+                    account.CreateOrGetAlternateProduct(original, "Acme", "Paint", "P-2", "Blue");
+                    account.CreateOrGetSupercededProduct(original, "Acme", "Paint", "P-3", "Green");
+                }
+
+                Assert.Single(Manager.tblAlternateProduct.Select(new Manager.tblAlternateProduct.SelectParams()));
+                Assert.Single(Manager.tblSupercededProduct.Select(new Manager.tblSupercededProduct.SelectParams()));
+            }
+            finally
+            {
+                SQLiteServerLayer.CloseConnections();
+                Directory.Delete(folder, true);
+            }
+        }
+
         static TELDENO.ucLbl Field(Form form, string name)
         {
             return (TELDENO.ucLbl)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

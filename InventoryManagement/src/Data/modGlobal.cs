@@ -230,9 +230,10 @@ namespace InventoryManagement.Data
         {
             Verify.OriginalProduct(OriginalProduct);
             var Alt = CreateOrGetProduct(AlternateBrandDescription, AlternateProductCategory, AlternatePartNumber, AlternateProductDescription, AlternateBarCode);
-            // The link is committed on every call, even when the alternate product already
-            // existed. Calling twice with the same pair therefore tries to write the link again.
+            // The link is committed only when this account has no link for the same pair yet.
             // ProductId.Value throws if either product has no key.
+            foreach (var o in tblAlternateProduct.Select(new tblAlternateProduct.SelectParams() { fkCreatedByAccountId = AccountId, fkOriginalProductId = OriginalProduct.ProductId.Value, fkAlternateProductId = Alt.ProductId.Value }))
+                return Alt;
             new tblAlternateProduct(AccountId, OriginalProduct.ProductId.Value, Alt.ProductId.Value).Commit();
             return Alt;
         }
@@ -427,8 +428,10 @@ namespace InventoryManagement.Data
             // before the supersession link is written.
             Verify.OriginalProduct(OldProduct);
             var Alt = CreateOrGetProduct(SupercedingBrandDescription, SupercedingProductCategory, SupercedingPartNumber, SupercedingProductDescription, SupercedingBarCode);
-            // Like alternates, the link is recorded on every call, whether the superseding product
-            // was new or found.
+            // Like alternates, the link is recorded only when this account has no link for the
+            // same pair yet.
+            foreach (var o in tblSupercededProduct.Select(new tblSupercededProduct.SelectParams() { fkCreatedByAccountId = AccountId, fkOldProductId = OldProduct.ProductId.Value, fkNewProductId = Alt.ProductId.Value }))
+                return Alt;
             new tblSupercededProduct(AccountId, OldProduct.ProductId.Value, Alt.ProductId.Value).Commit();
             return Alt;
         }
