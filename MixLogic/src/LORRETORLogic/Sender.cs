@@ -44,7 +44,8 @@ namespace MixLogic.LORRETORLogic
 
         public delegate void StatusSend(string message);
         /// <summary>
-        /// MaxToSend limits only the .env pass, and later passes can add more ids. UniqueFileIds
+        /// MaxToSend limits only the .env pass, and later passes can add more ids, though none that
+        /// has an .env file: the .env pass alone decides those (lock, history, MaxToSend). UniqueFileIds
         /// gets only the ids found in that .env pass. countProcessed counts every id picked.
         /// </summary>
         public Sender(bool CreateLockFile,string accountnumber, string emstype, string emsfolder, string EMSReceiverServerAddress, int EMSReceiverPort, int EMSOldestDay,Sender.StatusSend ss,out int countProcessed,int MaxToSend, List<string>UniqueFileIds)
@@ -155,6 +156,7 @@ namespace MixLogic.LORRETORLogic
             DirectoryInfo EMSDirectory = new DirectoryInfo(emsfolder);
             List<string> SentFileIds = new List<string>();
             List<string> RawSentFileids = new List<string>();
+            List<string> EnvFileIds = new List<string>();
             List<string> OldRecentHistoryFiles = new List<string>();
             List<string> Locked = new List<string>();
             List<System.IO.FileInfo> NewFiles = new List<FileInfo>();
@@ -163,6 +165,7 @@ namespace MixLogic.LORRETORLogic
             //------------------------------
             foreach (FileInfo fi in EMSDirectory.GetFiles("*.env"))
             {
+                EnvFileIds.Add(fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length));
                 if (CreateLockFile)
                 {
                     string inUseLock = string.Format("{0}\\{1}_{2}.lorretor.lck", LockDir.FullName, fi.Name, ConfigurationSettings.ProgramEnvironment.WorkStationName);
@@ -340,8 +343,9 @@ namespace MixLogic.LORRETORLogic
                                 if (!File.Exists(RecentHistoryDir.FullName + "\\" + basename))
                                 {
                                     string tobase = fi.Name.Substring(0, fi.Name.Length - fi.Extension.Length);
-                                    // An id already picked keeps its first history key.
-                                    if (!SentFileIds.Contains(tobase))
+                                    // An id already picked keeps its first history key, and an id
+                                    // with an .env file is left to the .env pass.
+                                    if (!SentFileIds.Contains(tobase) && !EnvFileIds.Contains(tobase))
                                     {
                                         SentFileIds.Add(tobase);
                                         OldRecentHistoryFiles.Add(basename);
