@@ -398,7 +398,7 @@ namespace MixLogicData
 
             internal const string IdsQuery = @"
 SELECT
-
+[BaseRatioNumber], [Sequence]
 FROM
 [vwSearchRatioAdditives]
 WHERE
