@@ -348,6 +348,31 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void Text_import_takes_a_line_ending_in_a_tab_with_all_its_ingredients()
+        {
+            string oldDirectory = Environment.CurrentDirectory;
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            try
+            {
+                FreshHome();
+                // Seventeen formula columns (the revision date empty), two ingredients, then a trailing tab.
+                File.WriteAllText(file, "header\n" + string.Join("\t", "Roof", "Sea Green", "Smith", "T-7", "", "", "", "", "", "", "", "", "", "Custom One", "CPS1", "", "",
+                    "W1", "White", "10", "1", "B1", "Black", "2.5", "2") + "\t\n");
+
+                CC.UData.ImportCustomColor.ImportCustomColors(file);
+
+                UserData.Manager.CustomColor colour = UserData.Manager.CustomColor.Select(new UserData.Manager.CustomColor.SelectParams { FormulaNumber = "T-7" }).Single();
+                Assert.Equal(new[] { 10m, 2.5m }, UserData.Manager.CustomColorIngredient.Select(new UserData.Manager.CustomColorIngredient.SelectParams { CustomColorId = colour.CustomColorId })
+                    .OrderBy(i => i.Sequence).Select(i => i.GramWeight).ToArray());
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void The_comments_screen_keeps_the_screens_before_it_in_the_navigation_trail()
         {
             string oldDirectory = Environment.CurrentDirectory;

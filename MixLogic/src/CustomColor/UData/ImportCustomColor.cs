@@ -319,8 +319,8 @@ namespace MixLogic.CustomColor.UData
 
                     // Ingredients start at column 17 in groups of abbreviation, family code,
                     // amount and sort. For example, 25 columns give two groups, at 17 and 21. A
-                    // trailing group with fewer than four columns throws IndexOutOfRangeException.
-                    for (int i = 17; i < splits.Length; i += 4)
+                    // trailing group with fewer than four columns (such as a trailing tab) is skipped.
+                    for (int i = 17; i + 3 < splits.Length; i += 4)
                     {
                         var IngredientAbbreviation = splits[i + 0];
                         var ItemFamilyCode = splits[i + 1];
