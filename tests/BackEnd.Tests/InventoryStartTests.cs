@@ -109,28 +109,6 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Getting_a_product_twice_that_is_not_yet_in_inventory_makes_it_once()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
-            InitSupplyLogicDatabase.UpgradeAndInit("InventoryStartTests", Template, folder);
-            try
-            {
-                Manager.tblAccount admin = new Manager.tblAccount { fActive = true };
-                admin.Commit();
-                InventoryManagement.Data.Account account = new InventoryManagement.Data.Account(admin.AccountId.Value);
-                Manager.tblProduct first = account.CreateOrGetProduct("Acme", "Paint", "P-1", "Red");
-
-                Assert.Equal(first.ProductId, account.CreateOrGetProduct("Acme", "Paint", "P-1", "Red").ProductId);
-                Assert.Single(Manager.tblProduct.Select(new Manager.tblProduct.SelectParams()));
-            }
-            finally
-            {
-                SQLiteServerLayer.CloseConnections();
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
         public void Adding_the_same_alternate_and_superseding_product_twice_links_each_once()
         {
             string folder = Path.Combine(Path.GetTempPath(), "inventory-" + Path.GetRandomFileName());
@@ -149,6 +127,8 @@ namespace BackEnd.Tests
 
                 Assert.Single(Manager.tblAlternateProduct.Select(new Manager.tblAlternateProduct.SelectParams()));
                 Assert.Single(Manager.tblSupercededProduct.Select(new Manager.tblSupercededProduct.SelectParams()));
+                // A product made earlier with no inventory item yet is found again, not made twice.
+                Assert.Equal(3, Manager.tblProduct.Select(new Manager.tblProduct.SelectParams()).Count);
             }
             finally
             {
